@@ -1,0 +1,16 @@
+using Soldalin.Domain.Catalog;
+using Soldalin.Domain.Contracts;
+using Soldalin.Domain.Ledger;
+using Soldalin.Domain.Moadian;
+
+namespace Soldalin.App.Accounting;
+
+/// <summary>
+/// Debit and Credit are whole numbers held as long; party and cash account are optional per line.
+/// </summary>
+public sealed record OpeningLine(
+    Guid AccountId, long Debit, long Credit, Guid? PartyId = null, Guid? CashAccountId = null);
+
+[Permission("vouchers.write")]
+[Audited("ثبت سند افتتاحیه")]
+public sealed record SaveOpeningVoucher(DateOnly Date, IReadOnlyList<OpeningLine> Lines) : ICommand<Guid>;

@@ -1,0 +1,62 @@
+using Soldalin.App.Data;
+using Soldalin.App.Services;
+using Soldalin.Domain;
+using Microsoft.EntityFrameworkCore;
+using Schema;
+
+namespace Soldalin.App.Company;
+
+/// <summary>
+/// Populates the selected company with a demo dataset so the UI can be
+/// demonstrated without manual data entry.
+/// </summary>
+public sealed partial class DemoCompany
+{
+    /// <summary>
+    /// Sets the cancellation token, session and fiscal period that the seeding steps read, so all
+    /// of them must be assigned before the first step runs.
+    /// </summary>
+    public async Task PopulateAsync(CancellationToken ct, SessionInfo session)
+    {
+        cancellation = ct;
+        // Without a session the demo logs in with the stored demo credentials.
+        if (session is null) session = await dispatcher.Execute<SessionInfo>(new Login(StringTable.UserName(), StringTable.Password()), null, ct);
+        this.session = session;
+        periodEnd = clock.Today;
+        int year = Jalali.Parts(periodEnd).Item1;
+        // The period runs from one day after the first day of the current Jalali year up to today.
+        periodStart = Jalali.FirstDayOfYear(year).AddDays(1);
+
+        // Steps run one after another, with accounts and parties seeded before the records that
+        // use them.
+        await SeedDemoDataAsync();
+        await SeedAccountsAsync();
+        await SeedPartiesAsync();
+        await SeedNotesAsync();
+        await SeedWarehousesAsync();
+        await SeedPricesAsync();
+        await SeedStockAsync();
+        await SeedSettingsAsync();
+        await SeedRolesAsync();
+        await SeedReportsAsync();
+        await SeedOrdersAsync();
+        await SeedTasksAsync();
+        await SeedExpensesAsync();
+        await SeedRemittancesAsync();
+        await FinishSeedingAsync();
+        await SeedSubscriptionsAsync();
+        await SeedCreditNotesAsync();
+        await SeedMoadianAsync();
+        await SeedProductionCyclesAsync();
+        await SeedExportsAsync();
+        await SeedSupplementalCompanyDataAsync();
+        await SeedClosingDataAsync();
+    }
+
+    private async Task<Guid> FirstIdAsync<T>(Func<IQueryable<T>, IQueryable<Guid>> query) where T : class
+    {
+        await using var db = await databaseFactory.CreateDbContextAsync(cancellation);
+        // FirstAsync throws when nothing matches.
+        return await query(db.Set<T>().AsNoTracking()).FirstAsync(cancellation);
+    }
+}

@@ -1,0 +1,11 @@
+using Soldalin.App.Notifications;
+using Soldalin.Domain.Enums;
+using Soldalin.Domain.Exceptions;
+using Microsoft.EntityFrameworkCore;
+
+namespace Soldalin.App.Company;
+
+/// <summary>
+/// Carries no data; the int result is the number of notifications found.
+/// </summary>
+public sealed record ScanNotifications : ICommand<int>;

@@ -1,0 +1,29 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using Soldalin.App.Messaging;
+using Soldalin.App.Messaging.Handlers;
+using Soldalin.App.Modularity;
+using Soldalin.App.Permissions;
+using Soldalin.App.Security;
+using Soldalin.Domain.Contracts;
+using Soldalin.Domain.Entities;
+
+namespace Soldalin.App.Company;
+
+/// <summary>
+/// Reading status needs only the permission, not the sync module.
+/// </summary>
+[Permission("sync.manage"), ThisComputerOnly]
+public sealed record GetSyncStatus : IQuery<SyncStatusView>;
+
+[Permission("sync.manage"), Module("sync"), ThisComputerOnly]
+public sealed record EnableSync(bool Enabled) : IQuery<SyncStatusView>;
+
+/// <summary>
+/// A run checks only the module, with no permission attribute, unlike the other sync commands.
+/// </summary>
+[Module("sync"), ThisComputerOnly]
+public sealed record RunSync(bool Manual = false) : IQuery<SyncRunResult>;
+
+[Permission("sync.manage"), Module("sync"), ThisComputerOnly]
+public sealed record GetSyncActivity : IQuery<SyncActivity>;

@@ -1,0 +1,18 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Soldalin.App.Data;
+
+#nullable disable
+
+namespace Soldalin.App.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20261123105331_OnlineStore")]
+    partial class OnlineStore
+    {
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {}
+    }
+}

@@ -1,0 +1,222 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using Microsoft.EntityFrameworkCore.Migrations;
+using S = System.String;
+using R = Microsoft.EntityFrameworkCore.RelationalPropertyBuilderExtensions;
+
+#nullable disable
+
+namespace Soldalin.App.Data.Migrations
+{
+    public partial class Recipes : Migration
+    {
+        #pragma warning disable CA1861
+        private sealed partial class TableConfigurations
+        {
+            internal void ConfigureCoreTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("SendToSepidar"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsActive"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<Guid>(builder.Property<Guid>("InstituteId"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("Mask"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("Name").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Description").IsRequired(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                builder.HasKey("Id");
+                builder.ToTable(s[754]);
+            }
+
+            internal void ConfigureTimedTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<Guid>(builder.Property<Guid>("InstituteId"), s[417]);
+                R.HasColumnType<Guid>(builder.Property<Guid>("OwnerId"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("Mask"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("Value").IsRequired(), s[417]);
+                R.HasColumnType<int>(builder.Property<int>("ChangeAttempt"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("ReferenceId"), s[419]);
+                builder.HasKey("Id");
+                builder.ToTable(s[753]);
+            }
+
+            internal void ConfigureIndexedTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("City").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Province").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Address").IsRequired(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("BirthDateTime"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("CreatedAt"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("FinancialName").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("CreationSource").IsRequired(), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsActive"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsBankDefault"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsFinancialDefault"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("NationalCode").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Name").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("NationalId").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Description").IsRequired(), s[417]);
+                R.HasColumnType<int>(builder.Property<int>("InstituteType"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("RegistrationNumber").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("EconomicCode").IsRequired(), s[417]);
+                R.HasColumnType<Nullable<Guid>>(builder.Property<Nullable<Guid>>("LogoImageId"), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("PostalCode").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("AcceptCode").IsRequired(), s[417]);
+                R.HasColumnType<int>(builder.Property<int>("Category"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeAttempt"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                builder.HasKey("Id");
+                builder.HasIndex("Address");
+                builder.HasIndex("NationalCode");
+                builder.HasIndex("Name");
+                builder.ToTable(s[759]);
+            }
+
+            internal void ConfigureCounterTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("FileBlukPageNumber"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("MatchCodingPagenumber"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("NationalComdingPagenumber"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<Guid>(builder.Property<Guid>("InstituteId"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("Mask"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("FromItemCode"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("ToItemCode"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("LastItemId"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("LastItemCode"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("LastCodingNationalNumber"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("LastCodingReferenceId"), s[419]);
+                R.HasColumnType<Guid>(builder.Property<Guid>("MatchCodingId"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("LastRetailReceiveNumber"), s[419]);
+                builder.HasKey("Id");
+                builder.ToTable(s[749]);
+            }
+
+            internal void ConfigureScheduledTable2(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<DateOnly>(builder.Property<DateOnly>("InvoiceDate"), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsLocked"), s[419]);
+                R.HasColumnType<int>(builder.Property<int>("InvoiceType"), s[419]);
+                R.HasColumnType<int>(builder.Property<int>("SubjectType"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("PatternName").IsRequired(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("CreatedAt"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("InvoiceNumber"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                R.HasColumnType<Nullable<Guid>>(builder.Property<Nullable<Guid>>("PatternSettingsId"), s[417]);
+                builder.HasKey("Id");
+                builder.ToTable(s[745]);
+            }
+
+            internal void ConfigureSharedTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("EccStatus"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<DateOnly>(builder.Property<DateOnly>("InvoiceDate"), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Payload").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("PayloadGuid").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Response").IsRequired(), s[417]);
+                R.HasColumnType<Nullable<Guid>>(builder.Property<Nullable<Guid>>("GroupId"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("Mask"), s[419]);
+                R.HasColumnType<Guid>(builder.Property<Guid>("InstituteId"), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("PatternName").IsRequired(), s[417]);
+                R.HasColumnType<Guid>(builder.Property<Guid>("InvoiceId"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("HttpCode"), s[419]);
+                R.HasColumnType<DateOnly>(builder.Property<DateOnly>("SendAt"), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("CreatedAt"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("Message").IsRequired(), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                builder.HasKey("Id");
+                builder.ToTable(s[740]);
+            }
+
+            internal void ConfigureFlaggedTable2(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsSystem"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("Name").IsRequired(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                builder.HasKey("Id");
+                builder.ToTable(s[743]);
+            }
+
+            internal void ConfigureStatusTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Description").IsRequired(), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsSystem"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("Code").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Name").IsRequired(), s[417]);
+                R.HasColumnType<int>(builder.Property<int>("MatchingCountSign"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                builder.HasKey("Id");
+                builder.ToTable(s[744]);
+            }
+
+            internal void ConfigureLinkedTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IncludeInPriceList"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsFinancialDefault"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("Name").IsRequired(), s[417]);
+                R.HasColumnType<S>(builder.Property<S>("Title").IsRequired(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                builder.HasKey("Id");
+                builder.ToTable("Category");
+            }
+
+            internal void ConfigureExtendedTable(EntityTypeBuilder builder)
+            {
+                R.HasColumnType<Guid>(builder.Property<Guid>("Id").ValueGeneratedOnAdd(), s[417]);
+                R.HasColumnType<Nullable<Guid>>(builder.Property<Nullable<Guid>>("InstituteId"), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("Ts"), s[417]);
+                R.HasColumnType<DateOnly>(builder.Property<DateOnly>("FromDate"), s[417]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsActive"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("IsDeleted"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("PeriodCode").IsRequired(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("Sequence"), s[419]);
+                R.HasColumnType<S>(builder.Property<S>("Name").IsRequired(), s[417]);
+                R.HasColumnType<long>(builder.Property<long>("Mask"), s[419]);
+                R.HasColumnType<int>(builder.Property<int>("PeriodType"), s[419]);
+                R.HasColumnType<bool>(builder.Property<bool>("CancelPeriod"), s[419]);
+                R.HasColumnType<long>(builder.Property<long>("ChangeSet"), s[419]);
+                R.HasColumnType<DateOnly>(builder.Property<DateOnly>("ToDate"), s[417]);
+                R.HasColumnType<DateTime>(builder.Property<DateTime>("UpdatedAt"), s[417]);
+                builder.HasKey("Id");
+                builder.ToTable(s[742]);
+            }
+        }
+        #pragma warning restore CA1861
+    }
+}

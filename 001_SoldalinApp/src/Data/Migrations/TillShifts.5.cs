@@ -1,0 +1,707 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Soldalin.App.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20261114075006_TillShifts")]
+    public partial class TillShifts : Migration
+    {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The new column is nullable, so existing invoices stay valid with no shift attached
+            // and no default value has to be invented for them. It must stay nullable, because the
+            // SetNull rule added at the end of Up writes null into it when a shift is deleted.
+            migrationBuilder.AddColumn<Guid>(
+                name: "TillShiftId",
+                table: "SaleInvoices",
+                type: "TEXT",
+                nullable: true);
+
+            // A shift's closing fields (ClosedUtc, ClosedByUserId, CountedCash, ExpectedCash,
+            // Variance) are nullable because they have no values while the shift is open. The
+            // opening fields are required from the start.
+            migrationBuilder.CreateTable(
+                name: "TillShifts",
+                columns: table => new
+                {
+                    Id = table.Column<Guid>(type: "TEXT", nullable: false),
+                    OpenedUtc = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    OpenedByUserId = table.Column<Guid>(type: "TEXT", nullable: false),
+                    OpeningBalance = table.Column<long>(type: "INTEGER", nullable: false),
+                    ClosedUtc = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    ClosedByUserId = table.Column<Guid>(type: "TEXT", nullable: true),
+                    CountedCash = table.Column<long>(type: "INTEGER", nullable: true),
+                    ExpectedCash = table.Column<long>(type: "INTEGER", nullable: true),
+                    Variance = table.Column<int>(type: "INTEGER", nullable: true),
+                    IsClosed = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Notes = table.Column<string>(type: "TEXT", nullable: true),
+                    Version = table.Column<long>(type: "INTEGER", nullable: false),
+                    ModifiedUtc = table.Column<DateTime>(type: "TEXT", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TillShifts", x => x.Id);
+                });
+
+            // CashTransactions is created here together with its link to TillShifts.
+            // RelatedInvoiceId and RelatedTransferId are plain nullable columns with no foreign
+            // key, so the database does not check them.
+            migrationBuilder.CreateTable(
+                name: "CashTransactions",
+                columns: table => new
+                {
+                    Id = table.Column<Guid>(type: "TEXT", nullable: false),
+                    Direction = table.Column<int>(type: "INTEGER", nullable: false),
+                    Amount = table.Column<long>(type: "INTEGER", nullable: false),
+                    Description = table.Column<string>(type: "TEXT", nullable: true),
+                    RelatedInvoiceId = table.Column<Guid>(type: "TEXT", nullable: true),
+                    RelatedTransferId = table.Column<Guid>(type: "TEXT", nullable: true),
+                    OccurredUtc = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    RecordedByUserId = table.Column<Guid>(type: "TEXT", nullable: false),
+                    TillShiftId = table.Column<Guid>(type: "TEXT", nullable: true),
+                    Version = table.Column<long>(type: "INTEGER", nullable: false),
+                    ModifiedUtc = table.Column<DateTime>(type: "TEXT", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_CashTransactions", x => x.Id);
+                    // Deleting a shift clears TillShiftId on its cash movements and keeps the
+                    // rows.
+                    table.ForeignKey(
+                        name: "FK_CashTransactions_TillShifts_TillShiftId",
+                        column: x => x.TillShiftId,
+                        principalTable: "TillShifts",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.SetNull);
+                });
+
+            // Indexing the foreign key columns lets the database look up a shift's invoices and
+            // movements, and check the SetNull rule on delete, without scanning the whole table.
+            migrationBuilder.CreateIndex(
+                name: "IX_SaleInvoices_TillShiftId",
+                table: "SaleInvoices",
+                column: "TillShiftId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_CashTransactions_TillShiftId",
+                table: "CashTransactions",
+                column: "TillShiftId");
+
+            // The foreign key is added only after TillShifts exists and after the index is in
+            // place. SQLite cannot add a constraint to an existing table in place, so the provider
+            // rebuilds SaleInvoices to apply it. Moving this step before the CreateTable for
+            // TillShifts would point the key at a table that does not yet exist.
+            migrationBuilder.AddForeignKey(
+                name: "FK_SaleInvoices_TillShifts_TillShiftId",
+                table: "SaleInvoices",
+                column: "TillShiftId",
+                principalTable: "TillShifts",
+                principalColumn: "Id",
+                onDelete: ReferentialAction.SetNull);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Down undoes Up in reverse. The key from SaleInvoices to TillShifts goes first, so
+            // TillShifts is no longer referenced when it is dropped two steps later.
+            migrationBuilder.DropForeignKey(
+                name: "FK_SaleInvoices_TillShifts_TillShiftId",
+                table: "SaleInvoices");
+
+            // CashTransactions is dropped before TillShifts because its own foreign key points at
+            // TillShifts. Dropping the principal table first would leave that key dangling.
+            migrationBuilder.DropTable(
+                name: "CashTransactions");
+
+            migrationBuilder.DropTable(
+                name: "TillShifts");
+
+            // The index is dropped before its column, so DropColumn does not have to deal with an
+            // index that still covers the column.
+            migrationBuilder.DropIndex(
+                name: "IX_SaleInvoices_TillShiftId",
+                table: "SaleInvoices");
+
+            // Dropping this column removes every invoice's shift link for good. Running Up again
+            // brings the column back with all values null.
+            migrationBuilder.DropColumn(
+                name: "TillShiftId",
+                table: "SaleInvoices");
+        }
+
+        [Serializable]
+        private sealed partial class TableConfigurations
+        {
+            internal void ConfigureBaseRecordTable(EntityTypeBuilder entity)
+            {
+                // ValueGeneratedOnAdd makes EF Core fill in a new Guid for the key when an entity
+                // is added with the default value. Guids are stored as TEXT.
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.BaseRecordIntColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                // DateTime values are stored as TEXT in SQLite, so comparing and ordering them
+                // relies on the text format that EF Core writes.
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.BaseRecordGuidColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                // IsRequired makes these text columns NOT NULL. Inserting a null string fails at
+                // save time.
+                entity.Property<string>(Schema.ColumnTypeMap.BaseRecordTextColumn1())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.BaseRecordTextColumn2())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime?>(Schema.ColumnTypeMap.BaseRecordOptionalDateTimeColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                // SharedValueColumn is a long INTEGER in this table but a required string stored
+                // as TEXT in the document table. The shared name does not imply a shared type, so
+                // each table has to be checked separately.
+                entity.Property<long>(Schema.ColumnTypeMap.SharedValueColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.SharedIntColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.BaseRecordIntColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.BaseRecordTextColumn3())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                // The key is set after the property declarations. The Id property must already be
+                // defined as a Guid in TEXT so that the key uses that type.
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.BaseRecordTableName());
+            }
+
+            internal void ConfigureExtendedRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.ExtendedRecordTextColumn1())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ExtendedRecordLongColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ExtendedRecordLongColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.ExtendedRecordTextColumn2())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ExtendedRecordDateTimeColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ExtendedRecordLongColumn3())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.ExtendedRecordTextColumn3())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ExtendedRecordLongColumn4())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ExtendedRecordLongColumn5())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ExtendedRecordLongColumn6())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.ExtendedRecordTextColumn4())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ExtendedRecordDateTimeColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.ExtendedRecordIntColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.ExtendedRecordGuidColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.ExtendedRecordIntColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                // These Guid? columns are nullable. Setting them is optional and none of them
+                // carries a foreign key here.
+                entity.Property<Guid?>(Schema.ColumnTypeMap.ExtendedRecordOptionalIdColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.ExtendedRecordTableName());
+            }
+
+            internal void ConfigureReferenceRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn5())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn3())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.ReferenceRecordOptionalIdColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                // DateOnly is stored as TEXT, holding the date with no time part.
+                entity.Property<DateOnly>(Schema.ColumnTypeMap.SharedDateColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn1())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.ReferenceRecordIntColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn2())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                // SharedIdColumn1 is nullable here and in the foreign-indexed table, but required
+                // (Guid) in the date-only and document tables. The same name has a different
+                // nullability in each table.
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ReferenceRecordLongColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.ReferenceRecordTableName());
+            }
+
+            internal void ConfigureIndexedRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.IndexedRecordLongColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn4())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.IndexedRecordOptionalIdColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.IndexedRecordGuidColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.IndexedRecordIntColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.IndexedRecordTextColumn())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.IndexedRecordOptionalIdColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                // A single-column index supports lookups by this Guid. It is not unique, so
+                // duplicates are allowed.
+                entity.HasIndex(Schema.ColumnTypeMap.IndexedRecordGuidColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.IndexedRecordTableName());
+            }
+
+            internal void ConfigureFlaggedRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.FlaggedRecordBoolColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn3())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.FlaggedRecordTableName());
+            }
+
+            internal void ConfigureDateOnlyRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateOnly>(Schema.ColumnTypeMap.SharedDateColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.DateOnlyRecordOptionalIdColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.SharedIdColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.DateOnlyRecordTextColumn())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.DateOnlyRecordGuidColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.DateOnlyRecordTableName());
+            }
+
+            internal void ConfigureMultiIndexRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateOnly>(Schema.ColumnTypeMap.SharedDateColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn1())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.MultiIndexRecordGuidColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn2())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.MultiIndexRecordIntColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.MultiIndexRecordOptionalIdColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.SharedIntColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.MultiIndexRecordLongColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                // These indexes are not unique, so repeated dates or Guids are allowed.
+                entity.HasIndex(Schema.ColumnTypeMap.SharedDateColumn());
+
+                entity.HasIndex(Schema.ColumnTypeMap.MultiIndexRecordGuidColumn());
+
+                // In a composite index the int column leads. Filters on that column, or on both
+                // columns together, can use it; a filter on the optional Id column alone generally
+                // cannot. Rows whose second column is null are still indexed.
+                entity.HasIndex(Schema.ColumnTypeMap.MultiIndexRecordIntColumn(), Schema.ColumnTypeMap.MultiIndexRecordOptionalIdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.MultiIndexRecordTableName());
+            }
+
+            internal void ConfigureForeignIndexedRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.SharedIdColumn5())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn4())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn3())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ForeignIndexedRecordLongColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.ForeignIndexedRecordLongColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn1())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.ForeignIndexedRecordBoolColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.SharedIdColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateOnly?>(Schema.ColumnTypeMap.ForeignIndexedRecordOptionalDateColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<int>(Schema.ColumnTypeMap.ForeignIndexedRecordIntColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                // SharedIdColumn2 is required here but nullable in the extended and reference
+                // tables.
+                entity.Property<Guid>(Schema.ColumnTypeMap.SharedIdColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                // Each of these four id columns gets its own index, so a lookup on any one of them
+                // avoids a full scan. Lookups on a combination of them have no composite index to
+                // use.
+                entity.HasIndex(Schema.ColumnTypeMap.SharedIdColumn5());
+
+                entity.HasIndex(Schema.ColumnTypeMap.SharedIdColumn4());
+
+                entity.HasIndex(Schema.ColumnTypeMap.SharedIdColumn1());
+
+                entity.HasIndex(Schema.ColumnTypeMap.SharedIdColumn2());
+
+                entity.ToTable(Schema.ColumnTypeMap.ForeignIndexedRecordTableName());
+            }
+
+            internal void ConfigureSimpleRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SimpleRecordTextColumn1())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SimpleRecordTextColumn2())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.SimpleRecordBoolColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.SimpleRecordBoolColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn3())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.SimpleRecordTableName());
+            }
+
+            internal void ConfigureDocumentRecordTable(EntityTypeBuilder entity)
+            {
+                entity.Property<Guid>(Schema.ColumnTypeMap.IdColumn())
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.CreatedColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.DocumentRecordTextColumn1())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateOnly>(Schema.ColumnTypeMap.DocumentRecordDateColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.DocumentRecordOptionalIdColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<bool>(Schema.ColumnTypeMap.StatusFlagColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<Guid?>(Schema.ColumnTypeMap.DocumentRecordOptionalIdColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedTextColumn2())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<Guid>(Schema.ColumnTypeMap.SharedIdColumn1())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.DocumentRecordTextColumn2())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.SharedValueColumn())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateOnly>(Schema.ColumnTypeMap.DocumentRecordDateColumn2())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<long>(Schema.ColumnTypeMap.VersionColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.IntegerType());
+
+                entity.Property<string>(Schema.ColumnTypeMap.DocumentRecordTextColumn3())
+                    .IsRequired()
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.Property<DateTime>(Schema.ColumnTypeMap.ModifiedUtcColumn())
+                    .HasColumnType(Schema.ColumnTypeMap.TextType());
+
+                entity.HasKey(Schema.ColumnTypeMap.IdColumn());
+
+                entity.ToTable(Schema.ColumnTypeMap.DocumentRecordTableName());
+            }
+
+            /// <summary>
+            /// This relation has no navigation property on the dependent side and no collection on
+            /// the parent, so it exists only as a foreign key in the model.
+            /// </summary>
+            internal void ConfigureRequiredParentRelation(EntityTypeBuilder entity)
+            {
+                entity.HasOne(Schema.ColumnTypeMap.ParentEntityName(), null)
+                    .WithMany()
+                    .HasForeignKey(Schema.ColumnTypeMap.ParentIdColumn())
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+            }
+        }
+    }
+}

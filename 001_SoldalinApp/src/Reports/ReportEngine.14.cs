@@ -1,0 +1,56 @@
+using Microsoft.EntityFrameworkCore;
+using Soldalin.Domain;
+
+namespace Soldalin.App.Reports;
+
+public sealed partial class ReportEngine
+    : IHandler<RunReport, ReportResult>, IHandler<ListReports, IReadOnlyList<ReportInfo>>
+{
+    /// <summary>
+    /// Builds one row per invoice date in the period, rows ordered by date, each row starting with
+    /// that date.
+    /// </summary>
+    private async Task<ReportResult> ProductMovementReport(Dictionary<string, string> p, CancellationToken ct)
+    {
+        // The period is parsed before loading so the same from and to bounds feed both the query
+        // and the report subtitle.
+        var (from, to) = await ParsePeriod(p, ct);
+        var rows = await LoadLines(from, to, ct);
+
+        IReadOnlyList<ReportColumn> columns =
+        [
+            new(SharedText.DMovementDate, ColumnKind.Date, false),
+            new(SharedText.DInvoiceNoShort, ColumnKind.Integer, true),
+            .. ReportColumns
+        ];
+
+        // Each date group yields the date followed by the values of every line on that date; an
+        // empty period gives an empty grid with the columns still set.
+        var grid = rows
+            .GroupBy(r => r.Date)
+            .OrderBy(g => g.Key)
+            .Select(g => new ReportRow(g.Select(ProductMovementValues).Prepend<object?>(g.Key).ToList()))
+            .ToList();
+
+        return new ReportResult(FaReport.kcTitle, FormatPeriod(from, to), columns, grid);
+    }
+
+    /// <summary>The product-movement lines over an inclusive date range: fiscal sale and return rows, returns negated.</summary>
+    private async Task<List<LedgerEntry>> LoadLines(
+        DateOnly from, DateOnly to, CancellationToken ct) =>
+        await database.InvoiceLines.AsNoTracking()
+            .Join(database.Invoices.AsNoTracking(),
+                l => l.InvoiceId, i => i.Id,
+                (l, i) => new { l, i })
+            .Where(x => x.i.Status == InvoiceStatus.Fiscal
+                        && (x.i.Kind == InvoiceKind.Sell || x.i.Kind == InvoiceKind.Return)
+                        && x.i.Date >= from && x.i.Date <= to)
+            .Select(x => new LedgerEntry(
+                x.i.Id, x.i.Number, x.i.Date, x.i.Kind, x.i.PartyId,
+                x.l.ItemId,
+                x.i.Kind == InvoiceKind.Return ? -x.l.Quantity : x.l.Quantity,
+                (x.i.Kind == InvoiceKind.Return ? -1 : 1) * (x.l.Total - x.l.Vat - x.l.Toll),
+                (x.i.Kind == InvoiceKind.Return ? -1 : 1) * x.l.Cost,
+                x.i.CreatedByUserId))
+            .ToListAsync(ct);
+}

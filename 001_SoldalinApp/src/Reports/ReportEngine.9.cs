@@ -1,0 +1,110 @@
+using System.Linq.Expressions;
+
+using Microsoft.EntityFrameworkCore;
+
+using Soldalin.Core.Results;
+using Soldalin.Domain;
+
+namespace Soldalin.App.Reports;
+
+public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
+    IHandler<ListReports, IReadOnlyList<ReportInfo>>
+{
+    private async Task<ReportResult> OnHandChequesAsync(Dictionary<string, string> p, CancellationToken ct)
+    {
+        var from = ParseDate(p, "from");
+        var to = ParseDate(p, "to");
+        var direction = ParseInt(p, "direction");
+
+        // Only cheques in New, Issued or ReceivedInPossession status are listed, and the inner
+        // join drops any cheque whose PartyId matches no party.
+        var rows = database.Cheques.AsNoTracking()
+            .Join(database.Parties.AsNoTracking(), c => c.PartyId, x => x.Id,
+                (c, x) => new { Cheque = c, Party = x })
+            .Where(j => j.Cheque.Status == ChequeStatus.New
+                        || j.Cheque.Status == ChequeStatus.Issued
+                        || j.Cheque.Status == ChequeStatus.ReceivedInPossession)
+            .Select(j => new { j.Cheque, PartyName = j.Party.Name });
+
+        // Both bounds are inclusive, and either may be absent, leaving that side of the range
+        // open.
+        if (from is { } fromDate) rows = rows.Where(r => r.Cheque.DueDate >= fromDate);
+        if (to is { } toDate) rows = rows.Where(r => r.Cheque.DueDate <= toDate);
+
+        // Direction is compared as its integer value, so the "direction" parameter must hold the
+        // enum's numeric value rather than its name.
+        if (direction is { } directionValue)
+            rows = rows.Where(r => (int)r.Cheque.Direction == directionValue);
+
+        // Ordering happens in the query, so rows come back by ascending due date; cheques sharing
+        // a due date have no guaranteed order between them.
+        var list = await rows.OrderBy(r => r.Cheque.DueDate).ToListAsync(ct);
+
+        return new ReportResult(
+            ReportCatalog.OnHandCheques,
+            FormatPeriod(from, to),
+            [
+                new ReportColumn("تاریخ سررسید", ColumnKind.Date),
+                new ReportColumn("بانک / بنیاد", ColumnKind.Text),
+                new ReportColumn("شماره چک", ColumnKind.Text),
+                new ReportColumn("شماره حساب", ColumnKind.Text),
+                new ReportColumn("صفحه چک", ColumnKind.Text),
+                new ReportColumn("طرف حساب", ColumnKind.Text),
+                new ReportColumn("مبلغ", ColumnKind.Money, IsTotal: true)
+            ],
+            list.Select(r => new ReportRow(
+            [
+                r.Cheque.DueDate,
+                r.Cheque.FinancialInstitution,
+                r.Cheque.Number,
+                r.Cheque.AccountNumber,
+                r.Cheque.Serial ?? "",
+                r.PartyName,
+                r.Cheque.Amount
+            ])).ToList());
+    }
+
+    private async Task<ReportResult> CostCenterBalancesAsync(Dictionary<string, string> p, CancellationToken ct)
+    {
+        var to = ParseDate(p, "to") ?? clock.Today;
+        // The start is resolved only after the end is known, because ResolveDate takes the end
+        // date as input.
+        var from = ParseDate(p, "from") ?? await ResolveDate(to, ct);
+
+        var names = await database.CostCenters.AsNoTracking()
+            .ToDictionaryAsync(c => c.Id, c => c.Name, ct);
+
+        // Lines without a cost centre are dropped here, which is why CostCenterId!.Value below
+        // cannot be null.
+        var entries = await BuildVoucherLines()
+            .Where(b => b.CostCenterId != null && b.Date >= from && b.Date <= to)
+            .Select(b => new { b.CostCenterId, b.Debit, b.Credit })
+            .ToListAsync(ct);
+
+        return new ReportResult(
+            ReportCatalog.BudgetPerCostCenter,
+            FormatPeriod(from, to),
+            [
+                new ReportColumn("مرکز هزینه", ColumnKind.Text),
+                new ReportColumn("بدهکار", ColumnKind.Money, IsTotal: true),
+                new ReportColumn("بستانکار", ColumnKind.Money, IsTotal: true),
+                new ReportColumn("تفاوت", ColumnKind.Money, IsTotal: true)
+            ],
+            entries
+                .GroupBy(e => e.CostCenterId!.Value)
+                .Select(g =>
+                {
+                    var debit = g.Sum(e => e.Debit);
+                    var credit = g.Sum(e => e.Credit);
+                    // A cost centre id that is missing from the names dictionary is still
+                    // reported, under a fixed fallback label.
+                    var name = names.TryGetValue(g.Key, out var found)
+                        ? found
+                        : "بدون مرکز هزینه";
+                    // The net column is debit minus credit, so 500 debit and 200 credit give 300,
+                    // and a credit-heavy centre shows a negative value.
+                    return new ReportRow([name, debit, credit, debit - credit]);
+                })
+                .ToList());
+    }
+}

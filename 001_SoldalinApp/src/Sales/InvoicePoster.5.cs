@@ -1,0 +1,5 @@
+namespace Soldalin.App.Sales;
+
+public sealed partial class InvoicePoster
+{
+}

@@ -1,0 +1,44 @@
+namespace Soldalin.App.Sales;
+
+/// <summary>The till's note buttons: label and rial value, largest first.</summary>
+public static class TillNotes
+{
+    /// <summary>
+    /// Adds Tr.Pfx only when the name doesn't already start with it, so calling it twice doesn't
+    /// double the prefix.
+    /// </summary>
+    public static string Till(string name) => name.StartsWith(Tr.Pfx, StringComparison.Ordinal) ? name : Tr.Pfx + name;
+
+    /// <summary>
+    /// The order is largest first, as the summary says. The 20,000,000 and 5,000,000 labels also
+    /// carry a second, smaller figure.
+    /// </summary>
+    public static readonly (string Label, long Rial)[] All =
+    [
+        (Tr.Ayn() + Ns.Dll(20_000_000) + " " + Ns.Dll(2_000_000), 20_000_000L),
+        (Tr.Ayn() + Ns.Dll(5_000_000)  + " " + Ns.Dll(500_000),    5_000_000L),
+        (Tr.Ayn() + Ns.Dll(1_000_000),                             1_000_000L),
+        (Tr.Ayn() + Ns.Dll(500_000),                                 500_000L),
+        (Tr.Ayn() + Ns.Dll(200_000),                                 200_000L),
+        (Tr.Ayn() + Ns.Dll(100_000),                                 100_000L),
+    ];
+}
+
+/// <summary>A shift's printable end-of-day summary.</summary>
+public sealed record ShiftSummary(
+    Guid RegisterId, string? Register, string? Cashier, DateTime Start,
+    int Receipts, int Returns,
+    long Float, long CashSales, long CardSales, long Expected, long Tolerance);
+
+/// <summary>How many notes of one denomination were counted.</summary>
+public sealed record NoteCount(long Rial, int Count);
+
+/// <summary>
+/// A closed shift as stored, with its note counts. Difference sits beside Expected and Counted but
+/// is its own field.
+/// </summary>
+public sealed record ShiftView(
+    Guid Id, string? Register, string? Cashier, DateTime OpenedAt, DateTime ClosedAt,
+    int Receipts, int Returns,
+    long Float, long CashSales, long CardSales, long Expected, long Counted, long Difference,
+    IReadOnlyList<NoteCount> Counts, string? ApprovedBy, string? Notes);

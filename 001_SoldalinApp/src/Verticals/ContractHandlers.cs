@@ -1,0 +1,306 @@
+using Microsoft.EntityFrameworkCore;
+using Soldalin.App.Data;
+using Soldalin.Domain;
+
+namespace Soldalin.App.Verticals;
+
+/// <summary>Contracts, milestones, weekly timesheets and billing. A service contract is either priced per milestone
+/// or billed by the hour; worked time is booked per day against a milestone, moves draft → submitted → approved, and
+/// issuing the billables invoices finished milestones and approved, not yet billed hours.</summary>
+public sealed class ContractHandlers(AppDbContext db, Numbering numbering, IDispatcherInner inner, SettingsStore settings, IClock clock)
+    : IHandler<ListContracts, IReadOnlyList<ContractRow>>, IHandler<GetContract, ContractView>, IHandler<SaveContract, Guid>,
+      IHandler<SetMilestoneState, Done>, IHandler<GetTimesheet, TimesheetView>, IHandler<SaveTimesheet, Done>,
+      IHandler<SubmitTimesheet, Done>, IHandler<ApproveTimesheet, Done>, IHandler<ListBillables, IReadOnlyList<BillRow>>,
+      IHandler<IssueBills, IReadOnlyList<Guid>>
+{
+    /// <summary>The catalog item that bills a contract's time.</summary>
+    public const string ServiceItemCode = "SV-CONTRACT";
+    private readonly AppDbContext Db = db;
+    private readonly Numbering NumberingService = numbering;
+    private readonly IDispatcherInner Dispatcher = inner;
+    private readonly SettingsStore Settings = settings;
+    private readonly IClock Clock = clock;
+    /// <summary>
+    /// Unknown kinds fall through to a third label rather than throwing.
+    /// </summary>
+    public static string KindName(ContractKind k) => k switch
+    {
+        ContractKind.Fixed => Schema.StringTable.GetString552(),
+        ContractKind.TimeAndMaterials => Schema.StringTable.GetString553(),
+        _ => Schema.StringTable.GetString554(),
+    };
+
+    public async Task<IReadOnlyList<ContractRow>> Handle(ListContracts r, CancellationToken ct)
+    {
+        var contracts = await this.Db.Contracts.OrderBy(c => c.Number).ToListAsync(ct);
+        var contractIds = contracts.Select(c => c.Id).ToList();
+        var names = await this.Db.Parties.ToDictionaryAsync(p => p.Id, p => p.Name, ct);
+        var milestones = await this.Db.Milestones.Where(m => contractIds.Contains(m.ContractId)).ToListAsync(ct);
+        return contracts.Select(c =>
+        {
+            var ms = milestones.Where(m => m.ContractId == c.Id).ToList();
+            long totalFee = ms.Sum(m => m.Amount);
+            // PercentComplete is the invoiced share of the contract's total milestone fee, rounded
+            // to a whole percent. For example, fees of 300,000 with 100,000 invoiced give 33. A
+            // contract with no fee, or no milestones, shows 0 rather than dividing by zero.
+            return new ContractRow(c.Id, c.Number, c.Title, names.GetValueOrDefault(c.PartyId, Schema.StringTable.GetString361()), c.Kind, c.Terms,
+                PercentComplete: totalFee == 0 ? 0m : Math.Round(ms.Where(m => m.State == MilestoneState.Invoiced).Sum(m => m.Amount) * 100m / totalFee, 0));
+        }).ToList();
+    }
+
+    public async Task<ContractView> Handle(GetContract r, CancellationToken ct)
+    {
+        var contract = await this.Db.Contracts.FirstOrDefaultAsync(c => c.Id == r.ContractId, ct) ?? throw new AppException("Contract not found: " + r.ContractId);
+        var ms = await this.Db.Milestones.Where(m => m.ContractId == contract.Id).ToListAsync(ct);
+        var msIds = ms.Select(m => m.Id).ToList();
+        var totals = (await this.Db.TimeEntries
+                .Where(t => t.MilestoneId != null && msIds.Contains(t.MilestoneId.Value))
+                .Select(t => new { t.MilestoneId, t.Hours })
+                .ToListAsync(ct))
+            .GroupBy(t => t.MilestoneId!.Value)
+            .ToDictionary(gr => gr.Key, gr => gr.Sum(t => t.Hours));
+        return new ContractView(contract, ms.Select(m => new MilestoneView(
+            m.Id, m.Title, m.DueDate, m.EstimatedHours, totals.GetValueOrDefault(m.Id), m.Amount, m.State, m.InvoiceId != null)).ToList());
+    }
+
+    public async Task<Guid> Handle(SaveContract r, CancellationToken ct)
+    {
+        var dto = r.Contract;
+        // Rows with a blank title are dropped before validation. The error numbers count only the
+        // remaining rows.
+        var miles = dto.Milestones.Where(m => m.Title.Trim().Length > 0).ToList();
+        for (int i = 0; i < miles.Count; i++)
+        {
+            if (miles[i].Amount < 0) throw new AppException($"Milestone {i + 1}: the amount cannot be negative.");
+        }
+        if (!await this.Db.Parties.AnyAsync(p => p.Id == dto.PartyId, ct)) throw new AppException("Select the contract's party.");
+        var contract = dto.Id is { } id
+            ? await this.Db.Contracts.FirstOrDefaultAsync(c => c.Id == id, ct) ?? throw new AppException("Contract not found: " + id)
+            : this.Db.Contracts.Add(new ServiceContract { Kind = dto.Kind, Number = await this.NumberingService.NextSalesNumber(ct, dto.Kind == ContractKind.Fixed) }).Entity;
+        // A new contract is created with the requested kind, so this check can only fail when
+        // editing an existing contract.
+        if (contract.Kind != dto.Kind)
+            throw new AppException("A contract's kind cannot be changed once tracked.");
+        contract.Title = PersianText.Normalize(dto.Title);
+        contract.PartyId = dto.PartyId;
+        contract.Terms = PersianText.Normalize(dto.Terms);
+        var existing = await this.Db.Milestones.Where(m => m.ContractId == contract.Id).ToListAsync(ct);
+        foreach (var md in miles)
+        {
+            // Milestones are matched to the stored ones by their normalized title.
+            var m = existing.FirstOrDefault(x => x.Title == PersianText.Normalize(md.Title).Trim());
+            if (m is null)
+            {
+                m = new ContractMilestone { ContractId = contract.Id };
+                this.Db.Milestones.Add(m);
+            }
+            else if (m.State == MilestoneState.Invoiced && (m.DueDate != md.DueDate || m.Amount != md.Amount))
+                throw new AppException("A milestone that has been billed can no longer be edited — its invoice already booked its figures.");
+            m.Title = PersianText.Normalize(md.Title).Trim();
+            m.DueDate = md.DueDate;
+            m.EstimatedHours = md.EstimatedHours;
+            m.Amount = md.Amount;
+        }
+        await this.Db.SaveChangesAsync(ct);
+        return contract.Id;
+    }
+
+    public async Task<Done> Handle(SetMilestoneState r, CancellationToken ct)
+    {
+        var m = await this.Db.Milestones.FirstOrDefaultAsync(x => x.Id == r.MilestoneId, ct) ?? throw new AppException("Milestone not found: " + r.MilestoneId);
+        // Any state except Invoiced may be set here, including moving back from Done to Open.
+        // Invoiced is reached only by issuing a bill.
+        if (m.State == MilestoneState.Invoiced) throw new AppException("A billed milestone's state can no longer be changed.");
+        m.State = r.State;
+        await this.Db.SaveChangesAsync(ct);
+        return Done.It;
+    }
+
+    // The six working days of the week that starts at the given date.
+    private static IReadOnlyList<DateOnly> WeekDays(DateOnly start) =>
+        Enumerable.Range(0, 6).Select(start.AddDays).ToList();
+
+    public async Task<TimesheetView> Handle(GetTimesheet r, CancellationToken ct)
+    {
+        var date = r.Date;
+        var days = WeekDays(date);
+        var entries = await this.Db.TimeEntries
+            .Where(t => t.Date >= date && t.Date <= date.AddDays(days.Count - 1))
+            .ToListAsync(ct);
+        // These are the milestones that already hold time in this week. They stay on the sheet
+        // even after they are no longer open.
+        var stageIds = entries.Where(t => t.MilestoneId.HasValue).Select(t => t.MilestoneId!.Value).Distinct().ToList();
+        // the open milestones, plus any milestone that already carries time in this week
+        var stages = await (from m in this.Db.Milestones
+                            join c in this.Db.Contracts on m.ContractId equals c.Id
+                            where m.State == MilestoneState.Open || stageIds.Contains(m.Id)
+                            orderby c.Title, m.Title
+                            select new { c.Id, c.Title, c.Kind, m.Amount, Stage = m.Id, StageTitle = m.Title }).ToListAsync(ct);
+        // Each row carries one total per week day, summing every entry booked to that milestone on
+        // that day.
+        var rows = stages.Select(s => new TimeRow(s.Id, s.Stage, s.Title, s.StageTitle + Schema.StringTable.GetString1897() + KindName(s.Kind), true,
+            days.Select(d => entries.Where(t => t.MilestoneId == s.Stage && t.Date == d).Sum(t => t.Hours)).ToList())).ToList();
+        // Time booked without a milestone is summed per day into a separate line.
+        var unlinked = days.Select(d => entries.Where(t => !t.MilestoneId.HasValue && t.Date == d).Sum(t => t.Hours)).ToList();
+        // The week reports its least advanced state, taken as the lowest value in enum order. An
+        // empty week counts as Draft.
+        var state = entries.Count == 0 ? TimeEntryState.Draft : entries.Select(t => t.State).Min();
+        // Any entry past Draft locks the whole week, matching the check in SaveTimesheet.
+        var locked = entries.Any(t => t.State != TimeEntryState.Draft);
+        return new TimesheetView(date, days, rows, unlinked, state, locked);
+    }
+
+    public async Task<Done> Handle(SaveTimesheet r, CancellationToken ct)
+    {
+        var day = r.Date;
+        var days = WeekDays(day);
+        // Every row must carry exactly one value per week day, and each value must be between 0
+        // and 24.
+        if (r.Rows.Any(row => row.Hours.Count != days.Count || row.Hours.Any(h => h < decimal.Zero || h > 24m)))
+            throw new AppException("A timesheet day is outside 0 through 24.");
+        var existing = await this.Db.TimeEntries
+            .Where(t => t.Date >= day && t.Date <= day.AddDays(days.Count - 1))
+            .ToListAsync(ct);
+        // a submitted or approved week is locked
+        if (existing.Any(t => t.State != TimeEntryState.Draft)) throw new AppException("This week has been submitted; it can no longer be edited.");
+        // Saving replaces the whole week. Every stored entry in the range is removed and rebuilt
+        // from the request. All of this is committed by the single save below, so a rejection
+        // leaves the week untouched.
+        this.Db.TimeEntries.RemoveRange(existing);
+        for (int i = 0; i < days.Count; i++)
+        {
+            // The combined hours across all rows on one day may not exceed 24. For example, 10 + 9
+            // + 6 = 25 is rejected.
+            if (r.Rows.Sum(row => row.Hours[i]) > 24m) throw new AppException("A timesheet day is outside 0 through 24.");
+            foreach (var row in r.Rows)
+            {
+                // Days with zero hours are not stored, so an empty cell leaves no entry.
+                if (row.Hours[i] == 0) continue;
+                this.Db.TimeEntries.Add(new TimeEntry { ContractId = row.ContractId, MilestoneId = row.MilestoneId, Date = days[i], Hours = row.Hours[i], State = TimeEntryState.Draft });
+            }
+        }
+        await this.Db.SaveChangesAsync(ct);
+        return Done.It;
+    }
+
+    /// <summary>Moves a contract's entries of the week that starts at <paramref name="date"/> from one state to the next.</summary>
+    private async Task ApplyTimeEntryState(Guid contractId, DateOnly date, TimeEntryState currentState, TimeEntryState targetState, string reason, CancellationToken ct)
+    {
+        var days = WeekDays(date);
+        var from = days[0];
+        var to = days[^1];
+        var entries = await this.Db.TimeEntries
+            .Where(t => t.ContractId == contractId && t.Date >= from && t.Date <= to && t.State != targetState)
+            .ToListAsync(ct);
+        if (entries.Count == 0) throw new AppException(reason);
+        foreach (var entry in entries)
+        {
+            // One entry in any other state rejects the whole move. Nothing is saved, so the week
+            // never ends up partly moved.
+            if (entry.State != currentState) throw new AppException(reason);
+            entry.State = targetState;
+        }
+        await this.Db.SaveChangesAsync(ct);
+    }
+
+    public async Task<Done> Handle(SubmitTimesheet r, CancellationToken ct)
+    {
+        await this.ApplyTimeEntryState(r.ContractId, r.Date, TimeEntryState.Draft, TimeEntryState.Submitted, "Only a draft week can be submitted.", ct);
+        return Done.It;
+    }
+
+    public async Task<Done> Handle(ApproveTimesheet r, CancellationToken ct)
+    {
+        await this.ApplyTimeEntryState(r.ContractId, r.Date, TimeEntryState.Submitted, TimeEntryState.Approved, "Only a submitted week can be approved.", ct);
+        return Done.It;
+    }
+
+    /// <summary>Lists the finished, not yet invoiced milestones of fixed-price contracts and the unbilled hours of
+    /// hourly contracts, without posting anything.</summary>
+    public async Task<IReadOnlyList<BillRow>> Handle(ListBillables r, CancellationToken ct)
+    {
+        // The service catalog item must exist even for listing, because the same loader supplies
+        // the VAT rate.
+        var (_, vatPercent) = await this.LoadBillingTotals(ct);
+        var names = await this.Db.Parties.ToDictionaryAsync(p => p.Id, p => p.Name, ct);
+        var contracts = await this.Db.Contracts.ToListAsync(ct);
+        var fixedIds = contracts.Where(c => c.Kind == ContractKind.Fixed).Select(c => c.Id).ToList();
+        var hourlyIds = contracts.Where(c => c.Kind == ContractKind.TimeAndMaterials).Select(c => c.Id).ToList();
+        var today = this.Clock.Today;
+        var bills = new List<BillRow>();
+        var milestones = await this.Db.Milestones
+            .Where(m => fixedIds.Contains(m.ContractId) && m.State == MilestoneState.Done && m.InvoiceId == null)
+            .ToListAsync(ct);
+        foreach (var m in milestones)
+        {
+            var contract = contracts.First(c => c.Id == m.ContractId);
+            // A milestone bill's key is "contractId:milestoneId". IssueBills splits on the colon
+            // to tell it apart from an hourly bill, whose key is the contract id alone.
+            bills.Add(new BillRow { Key = $"{contract.Id}:{m.Id}", Client = names.GetValueOrDefault(contract.PartyId, ""), Contract = contract.Title, Title = m.Title, Due = m.DueDate ?? today, Amount = m.Amount, State = BillState.Open });
+        }
+        var entries = await this.Db.TimeEntries
+            .Where(t => t.ContractId != null && hourlyIds.Contains(t.ContractId.Value) && t.BilledInvoiceId == null)
+            .ToListAsync(ct);
+        foreach (var group in entries.GroupBy(t => t.ContractId!.Value))
+        {
+            var contract = contracts.First(c => c.Id == group.Key);
+            // Only approved hours are billed. Draft and submitted hours are shown as pending, and
+            // a contract with pending hours only is listed with state Pending.
+            var approved = group.Where(t => t.State == TimeEntryState.Approved).Sum(t => t.Hours);
+            var pending = group.Where(t => t.State != TimeEntryState.Approved).Sum(t => t.Hours);
+            // The cast drops any fraction of the amount. For example, 7.25 h × 1,001 = 7,257.25,
+            // which becomes 7,257.
+            bills.Add(new BillRow { Key = contract.Id.ToString(), Client = names.GetValueOrDefault(contract.PartyId, ""), Contract = contract.Title, Title = contract.Title, Due = today, Hours = approved, PendingHours = pending, Amount = (long)(approved * contract.HourlyRate), State = approved > 0 ? BillState.Open : BillState.Pending });
+        }
+        // Rows are sorted by state in enum order, then by due date, then by client. The current
+        // VAT percent is stamped on every row.
+        return bills.OrderBy(b => b.State).ThenBy(b => b.Due).ThenBy(b => b.Client).Select(b => b with { VatPercent = vatPercent }).ToList();
+    }
+
+    private async Task<(Guid, decimal)> LoadBillingTotals(CancellationToken ct)
+    {
+        var service = await this.Db.CatalogItems.FirstOrDefaultAsync(i => i.Code == ServiceItemCode, ct) ?? throw new AppException("The contract service catalog item is missing.");
+        var current = await this.Settings.Load(ct);
+        return (service.Id, current.VatPercent);
+    }
+
+    public async Task<IReadOnlyList<Guid>> Handle(IssueBills r, CancellationToken ct)
+    {
+        var (serviceItemId, _) = await this.LoadBillingTotals(ct);
+        // Bills are rebuilt from the live listing, so a requested key that is no longer open, or
+        // is unknown, is silently skipped.
+        var open = (await this.Handle(new ListBillables(), ct)).Where(b => b.State == BillState.Open && r.Keys.Contains(b.Key)).ToList();
+        var ids = new List<Guid>();
+        foreach (var bill in open)
+        {
+            var keys = bill.Key.Split(':');
+            var contractId = Guid.Parse(keys[0]);
+            var contract = await this.Db.Contracts.FirstAsync(c => c.Id == contractId, ct);
+            // The invoice is raised first so that its id can be written onto the milestone or the
+            // time entries.
+            var invoiceId = await this.Dispatcher.SendAsync(new IssueContractInvoice(contract.PartyId, serviceItemId, bill.Title, bill.Hours, bill.Amount, bill.VatPercent), ct);
+            if (keys.Length > 1)
+            {
+                var milestoneId = Guid.Parse(keys[1]);
+                var milestone = await this.Db.Milestones.FirstAsync(m => m.ContractId == contractId && m.Id == milestoneId, ct);
+                milestone.InvoiceId = invoiceId;
+                milestone.State = MilestoneState.Invoiced;
+            }
+            else
+            {
+                // The entries are marked by querying again rather than reusing the listed rows.
+                // They are selected with the same filter: approved and not yet billed for this
+                // contract.
+                var entries = await this.Db.TimeEntries
+                    .Where(t => t.ContractId == contractId && t.State == TimeEntryState.Approved && t.BilledInvoiceId == null)
+                    .ToListAsync(ct);
+                foreach (var entry in entries) entry.BilledInvoiceId = invoiceId;
+            }
+            ids.Add(invoiceId);
+        }
+        // All milestone and time-entry marks are written in one save after every invoice has been
+        // dispatched.
+        await this.Db.SaveChangesAsync(ct);
+        return ids;
+    }
+}

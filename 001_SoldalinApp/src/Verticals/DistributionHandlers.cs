@@ -1,0 +1,332 @@
+using Microsoft.EntityFrameworkCore;
+using Schema;
+using Soldalin.App.Data;
+using Soldalin.App.Accounting;
+using Soldalin.App.Sales;
+using Soldalin.Domain;
+
+namespace Soldalin.App.Verticals;
+
+/// <summary>Visitor pipeline: ordered route stops per visitor, visit recording,
+/// order dispatch and delivery, and visitor commissions.</summary>
+public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnlyList<RouteRow>>,
+    IHandler<GetRoute, RouteView>, IHandler<SaveRoute, Guid>, IHandler<MoveStop, Done>,
+    IHandler<RecordVisit, Guid>, IHandler<ListDispatchOrders, IReadOnlyList<DispatchRow>>,
+    IHandler<ApproveOrderCredit, Done>, IHandler<LoadOrders, LoadSheetView>,
+    IHandler<DispatchOrders, Done>, IHandler<DeliverOrder, Guid>,
+    IHandler<ListCommissions, IReadOnlyList<CommissionRow>>, IHandler<PostCommissions, Guid>
+{
+    private readonly AppDbContext database;
+    private readonly Numbering numbering;
+    private readonly IDispatcherInner dispatcher;
+    private readonly VoucherWriter vouchers;
+    private readonly RiskService risk;
+    private readonly SettingsStore settings;
+    private readonly IClock clock;
+
+    public DistributionHandlers(AppDbContext db, Numbering numbering, IDispatcherInner inner,
+        VoucherWriter vouchers, RiskService risk, SettingsStore settings, IClock clock)
+    {
+        database = db; this.numbering = numbering; dispatcher = inner; this.vouchers = vouchers; this.risk = risk; this.settings = settings; this.clock = clock;
+    }
+
+    // ---- helpers ----
+
+    private static List<Guid> VisitRouteStopIds(VisitRoute route)
+        => route.Stops.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(Guid.Parse).ToList();
+
+    // ---- routes ----
+
+    public async Task<IReadOnlyList<RouteRow>> Handle(ListRoutes r, CancellationToken ct)
+    {
+        DateOnly today = clock.Today();
+        List<VisitRoute> routes = await database.VisitRoutes.OrderBy(x => x.Name).ToListAsync(ct);
+        Dictionary<Guid, string> parties = (await database.Parties.ToListAsync(ct)).ToDictionary(x => x.Id, x => x.Name);
+        // Only visits that produced an order today count toward the visited total of a route.
+        List<(Guid visitor, Guid party)> visitedToday = await database.VisitRecords
+            .Where(x => x.OrderInvoiceId.HasValue && x.VisitDate == today)
+            .Select(x => new ValueTuple<Guid, Guid>(x.VisitorId, x.PartyId)).ToListAsync(ct);
+
+        return routes.Select(route => {
+            List<Guid> stops = VisitRouteStopIds(route);
+            return new RouteRow(route.Id, route.Name, parties.GetValueOrDefault(route.VisitorId, StringTable.GetString361()),
+                route.Days, stops.Count, stops.Count(s => visitedToday.Contains((route.VisitorId, s))));
+        }).ToList();
+    }
+
+    public async Task<RouteView> Handle(GetRoute r, CancellationToken ct)
+    {
+        VisitRoute route = await database.VisitRoutes.FirstAsync(x => x.Id == r.RouteId, ct);
+        List<Guid> stopIds = VisitRouteStopIds(route);
+        Dictionary<Guid, Party> parties = (await database.Parties.Where(x => stopIds.Contains(x.Id)).ToListAsync(ct))
+            .ToDictionary(x => x.Id);
+        DateOnly today = clock.Today();
+        List<VisitRecord> todays = await database.VisitRecords
+            .Where(x => x.VisitorId == route.VisitorId && x.VisitDate == today).ToListAsync(ct);
+        List<Guid> orderIds = todays.Where(x => x.OrderInvoiceId.HasValue)
+            .Select(x => x.OrderInvoiceId!.Value).ToList();
+        Dictionary<Guid, long> invoiced = (await database.Invoices.Where(x => orderIds.Contains(x.Id)).ToListAsync(ct))
+            .ToDictionary(x => x.Id, x => x.Total);
+
+        return new RouteView(route.Id, route.Name, route.VisitorId, route.Days, stopIds.Select(s => {
+            // Every stop id must still match a party, otherwise the indexer throws.
+            Party party = parties[s];
+            VisitRecord? last = todays.Where(x => x.PartyId == s)
+                .OrderByDescending(x => x.CreatedAt).FirstOrDefault();
+            // Only today's latest visit decides the state: no visit is Pending, a visit without an
+            // order is NotOrdered, and a visit with an order is Visited.
+            StopState state = last is null ? StopState.Pending
+                : last.OrderInvoiceId is null ? StopState.NotOrdered : StopState.Visited;
+            return new StopView(s, party.Name, party.Address, state,
+                last?.OrderInvoiceId is { } oid ? invoiced.GetValueOrDefault(oid) : 0L,
+                last is not null && last.OrderInvoiceId is null ? last.Result : StringTable.GetString361());
+        }).ToList());
+    }
+
+    public async Task<Guid> Handle(SaveRoute r, CancellationToken ct)
+    {
+        VisitRoute route = r.RouteId is { } id ? await database.VisitRoutes.FirstAsync(x => x.Id == id, ct)
+            : database.VisitRoutes.Add(new VisitRoute()).Entity;
+        route.Name = r.Name; route.VisitorId = r.VisitorId; route.Days = r.Days;
+        // Stops are stored as a comma-separated id list, and their order is the route order.
+        route.Stops = string.Join(',', r.Stops);
+        await database.SaveChangesAsync(ct);
+        return route.Id;
+    }
+
+    public async Task<Done> Handle(MoveStop r, CancellationToken ct)
+    {
+        VisitRoute route = await database.VisitRoutes.FirstAsync(x => x.Id == r.RouteId, ct);
+        List<Guid> stops = VisitRouteStopIds(route);
+        // A party that is not already a stop is left out rather than added. The index is clamped
+        // to the end of the list, so large values append.
+        if (stops.Remove(r.PartyId)) { stops.Insert(Math.Min(r.ToIndex, stops.Count), r.PartyId); }
+        route.Stops = string.Join(',', stops);
+        await database.SaveChangesAsync(ct);
+        return Done.V;
+    }
+
+    public async Task<Guid> Handle(RecordVisit r, CancellationToken ct)
+    {
+        VisitRecord visit = database.VisitRecords.Add(new VisitRecord {
+            VisitorId = r.VisitorId, PartyId = r.PartyId, VisitDate = clock.Today(),
+            Gps = r.Gps, Accuracy = r.Accuracy, CreatedOffline = r.CreatedOffline,
+            Result = r.Result, NotSold = r.NotSold
+        }).Entity;
+        await database.SaveChangesAsync(ct);
+        return visit.Id;
+    }
+
+    /// <summary>
+    /// Factors of 1 or less return the quantity unchanged. For example, 25 units with a factor of
+    /// 12 round up to 3 cartons.
+    /// </summary>
+    private static decimal CeilingQuotient(decimal a, decimal b) => b > 1 ? Math.Ceiling(a / b) : a;
+
+    // ---- dispatch ----
+
+    private async Task<List<DispatchRow>> LoadDispatchRows(IReadOnlyCollection<Guid> only, CancellationToken ct)
+    {
+        List<Invoice> orders = await database.Invoices
+            .Where(x => x.Kind == InvoiceKind.Order && !x.Voided &&
+                        (only.Count == 0 || only.Contains(x.Id)))
+            .ToListAsync(ct);
+        List<Guid> orderIds = orders.Select(x => x.Id).ToList();
+        List<InvoiceLine> lines = await database.Lines.Where(x => orderIds.Contains(x.InvoiceId)).ToListAsync(ct);
+        HashSet<Guid> goodIds = lines.Select(x => x.GoodId).Where(x => x is not null)
+            .Select(x => x!.Value).ToHashSet();
+        Dictionary<Guid, Good> goods = (await database.Goods.Where(x => goodIds.Contains(x.Id)).ToListAsync(ct))
+            .ToDictionary(x => x.Id);
+        List<(Guid good, string location, decimal qty)> stock = await database.Stock
+            .Where(x => goodIds.Contains(x.GoodId))
+            .Select(x => new ValueTuple<Guid, string, decimal>(x.GoodId, x.Location, x.Quantity)).ToListAsync(ct);
+        Dictionary<Guid, Party> parties = (await database.Parties
+            .Where(x => orders.Select(o => o.PartyId).Contains(x.Id)).ToListAsync(ct)).ToDictionary(x => x.Id);
+        List<VisitRoute> routes = await database.VisitRoutes.ToListAsync(ct);
+
+        var rows = orders.Select(o => {
+            List<InvoiceLine> mine = lines.Where(x => x.InvoiceId == o.Id).ToList();
+            // A line counts as missing when it has no good or when no warehouse stock row exists
+            // for that good. The stock quantity is not compared.
+            int missing = mine.Count(l => l.GoodId is null
+                                          || stock.Any(x => x.good == l.GoodId && x.location == LocationIds.Warehouse) == false);
+            Party p = parties[o.PartyId];
+            return new DispatchRow(o.Id, o.Number, p.Name, p.Address,
+                routes.FirstOrDefault(x => VisitRouteStopIds(x).Contains(p.Id))?.Name ?? StringTable.GetString361(), o.CreatedAt,
+                mine.Sum(l => CeilingQuotient(l.Quantity, l.GoodId is { } goodId && goods.TryGetValue(goodId, out Good? g) ? g.SecondUnitFactor : 1m)),
+                o.State, o.State is DispatchState.Exception or DispatchState.Blocked, missing);
+        });
+        // Queued orders are listed first, and each group is ordered by creation date.
+        return rows.OrderBy(x => x.State == DispatchState.Queued ? 0 : 1).ThenBy(x => x.Date).ToList();
+    }
+
+    public async Task<IReadOnlyList<DispatchRow>> Handle(ListDispatchOrders r, CancellationToken ct)
+        => await LoadDispatchRows([], ct);
+
+    public async Task<Done> Handle(ApproveOrderCredit r, CancellationToken ct)
+    {
+        Invoice order = await database.Invoices.FirstAsync(x => x.Id == r.OrderId, ct);
+        if (order.State is not (DispatchState.Exception or DispatchState.Blocked)) { throw new AppRuleException(Labels.Dispatch.hwvkbhqigyk); }
+        // Rejecting an order leaves its state unchanged. Only approval clears the credit flag and
+        // requeues it.
+        if (r.Approve)
+        { order.CreditApproved = true; order.State = DispatchState.Queued; }
+        await database.SaveChangesAsync(ct);
+        return Done.V;
+    }
+
+    public async Task<LoadSheetView> Handle(LoadOrders r, CancellationToken ct)
+    {
+        IReadOnlyCollection<DispatchRow> rows = await LoadDispatchRows(r.OrderIds, ct);
+        // Loading is refused if any selected order has a line with no warehouse stock.
+        if (rows.Any(x => x.MissingStock > 0))
+        { throw new AppRuleException(string.Format(Labels.Dispatch.sfxjsngofkm.aawy(), StringTable.GetString361())); }
+        var lines = await database.Lines.Where(x => r.OrderIds.Contains(x.InvoiceId))
+            .Join(database.Goods, x => x.GoodId, g => (Guid?)g.Id, (x, g) => new { g.Name, g.SecondUnitFactor, x.Quantity })
+            .ToListAsync(ct);
+        // The load sheet groups lines by good name and carton factor. Lines without a good are
+        // dropped by the join.
+        return new LoadSheetView(lines.GroupBy(x => (x.Name, x.SecondUnitFactor))
+            .Select(g => new LoadLine(g.Key.Item1, g.Sum(x => x.Quantity),
+                CeilingQuotient(g.Sum(x => x.Quantity), g.Key.Item2))).ToList(),
+            rows.Sum(x => x.Cartons));
+    }
+
+    public async Task<Done> Handle(DispatchOrders r, CancellationToken ct)
+    {
+        foreach (Guid id in r.OrderIds)
+        {
+            Invoice order = await database.Invoices.FirstAsync(x => x.Id == id, ct);
+            // Only queued orders may be dispatched, so blocked or exception orders must pass
+            // credit approval first.
+            if (order.State != DispatchState.Queued) { throw new AppRuleException(Labels.Dispatch.hwvkbhqigyk); }
+            List<InvoiceLine> lines = await database.Lines.Where(x => x.InvoiceId == id).ToListAsync(ct);
+            foreach (InvoiceLine l in lines.Where(x => x.GoodId is not null))
+            {
+                // The postings for lines without a good are rebuilt inside the loop, so each
+                // voucher for a good line repeats them. Each voucher credits inventory and the
+                // warehouse and balances against InventoryDiff with the same 5000-per-unit amount.
+                List<(Xat p, long q)> postings = lines.Where(x => x.GoodId is null).Select(x =>
+                    (new Xat(x.SalesPoints ?? LocationIds.Warehouse, x.GrantPoints), (long)-x.Quantity)).ToList();
+                postings.Insert(0, (new Xat(LocationIds.Warehouse, l.GrantPoints), (long)-l.Quantity));
+                postings.Insert(0, (new Xat(Accounts.Inventory), (long)(-l.Quantity * 5000)));
+                CommandResult<Guid> v = await vouchers.Write(new VoucherRequest(clock.Today(), null,
+                    order.CurrencyCode, VoucherKind.Automatic, VoucherNature.Adjustment,
+                    Labels.Dispatch.fngwgctknt.aawy(), [.. postings, (new Xat(Accounts.InventoryDiff), (long)(l.Quantity * 5000))],
+                    DocumentRef: 200), ct);
+                // A failed voucher throws before the state changes and before saving. Orders
+                // earlier in the list have already been saved as Transit.
+                if (!v.Ok) { throw new AppRuleException(v.Error!); }
+            }
+            order.State = DispatchState.Transit;
+            await database.SaveChangesAsync(ct);
+        }
+        return Done.V;
+    }
+
+    public async Task<Guid> Handle(DeliverOrder r, CancellationToken ct)
+    {
+        Invoice order = await database.Invoices.FirstAsync(x => x.Id == r.OrderId, ct);
+        if (order.State != DispatchState.Transit) { throw new AppRuleException(Labels.Dispatch.kcqyszuitox); }
+        Invoice sale = database.Invoices.Add(new Invoice {
+            Kind = InvoiceKind.Sale, Number = await numbering.Next(InvoiceKind.Sale, ct),
+            PartyId = order.PartyId, CurrencyCode = order.CurrencyCode, RateBps = order.RateBps,
+            VisitorId = order.VisitorId, BrokerId = order.BrokerId, Priority = order.Priority,
+            RefInvoiceId = order.Id, Tag = Labels.Dispatch.rtmwcafpsybf.aawy()
+        }).Entity;
+        long total = 0;
+        foreach (ReceiptLine d in r.Lines)
+        {
+            InvoiceLine s = database.Lines.First(x => x.InvoiceId == r.OrderId && x.Index == d.Index);
+            // Delivery is capped at the quantity still outstanding on the order line. For example,
+            // ordered 10, already received 4 and delivered 8 gives 6 taken, so repeated or excess
+            // deliveries never push Received past Quantity.
+            decimal taken = Math.Min(d.Delivered, s.Quantity - s.Received);
+            s.Received += taken;
+            // The cast truncates any fractional amount toward zero, and the sale total is the sum
+            // of these truncated line amounts.
+            long amount = (long)(taken * s.UnitPrice);
+            total += amount;
+            database.Lines.Add(new InvoiceLine {
+                InvoiceId = sale.Id, Index = d.Index, GoodId = s.GoodId, Description = s.Description,
+                Quantity = taken, FreeQuantity = 0, UnitPrice = s.UnitPrice, Amount = amount,
+                GrantPoints = s.GrantPoints, SalesPoints = s.SalesPoints
+            });
+        }
+        sale.Total = total;
+        risk.VerifyCommissionRecipients(sale);
+        // The order closes after the first delivery even when some lines stay partly received, so
+        // a second delivery is rejected by the Transit check.
+        order.State = DispatchState.Closed;
+        await database.SaveChangesAsync(ct);
+        return sale.Id;
+    }
+
+    // ---- commissions ----
+
+    public async Task<IReadOnlyList<CommissionRow>> Handle(ListCommissions r, CancellationToken ct)
+    {
+        // Both sales-rep parties and enabled users are included as possible visitors. Any id found
+        // in both lists produces two identical rows.
+        List<Guid> visitorIds = (await database.Parties.Where(x => x.PartyKinds.Contains(PartyKind.SalesRep))
+            .ToListAsync(ct)).Select(x => x.Id).Concat(database.Users.Where(x => !x.Disabled).Select(x => x.Id)).ToList();
+        List<Guid> invoiceIds = (await database.Invoices.Where(x => x.Date >= r.FromDate && x.Date <= r.ToDate).ToListAsync(ct)).Select(x => x.Id).ToList();
+        var invoices = await database.Invoices
+            .Where(x => visitorIds.Contains(x.VisitorId!.Value) && invoiceIds.Contains(x.Id) &&
+                        x.Kind != InvoiceKind.Order && !x.Voided)
+            .Select(x => new { x.Id, Visitor = x.VisitorId!.Value, x.Kind, x.Total })
+            .ToListAsync(ct);
+        List<Guid> saleIds = invoices.Where(x => x.Kind == InvoiceKind.Sale).Select(x => x.Id).ToList();
+        Dictionary<Guid, long> collections = (await database.Collections
+                .Where(x => saleIds.Contains(x.InvoiceId))
+                .Select(x => new { x.InvoiceId, x.Amount }).ToListAsync(ct))
+            .GroupBy(x => x.InvoiceId).ToDictionary(g => g.Key, g => g.Sum(x => x.Amount));
+        List<(long, decimal)> tiers = (await database.CommissionTiers.ToListAsync(ct))
+            .Select(x => (x.FromProfit, x.RatePermille)).ToList();
+        Dictionary<Guid, string> parties = (await database.Parties.ToListAsync(ct)).ToDictionary(x => x.Id, x => x.Name);
+        List<VisitRoute> routes = await database.VisitRoutes.ToListAsync(ct);
+
+        // Rows whose computed commission is zero or less are dropped, so visitors with no
+        // qualifying sales do not appear and are not paid. The next-tier gap and rate are zero
+        // when no higher tier exists.
+        return visitorIds.Select(v => {
+            var mine = invoices.Where(x => x.Visitor == v).ToList();
+            // Every non-order invoice that is not a sale counts against the visitor. A sale of
+            // 1,000 and a return of 300 give a net of 700.
+            long net = mine.Sum(x => x.Kind != InvoiceKind.Sale ? -x.Total : x.Total);
+            // Collected counts only payments against sales in the range and subtracts the full
+            // total of returns. For example, 1,000 collected against sales and a 300 return give
+            // 700.
+            long collected = mine.Where(x => x.Kind == InvoiceKind.Sale).Sum(x => collections.GetValueOrDefault(x.Id))
+                             - mine.Where(x => x.Kind == InvoiceKind.SaleReturn).Sum(x => x.Total);
+            // The basis is clamped at zero, so returns that exceed sales or collections yield no
+            // commission rather than a negative one. Last picks the highest tier whose threshold
+            // the basis reaches and throws if no tier starts at or below the basis, so the tier
+            // table needs a zero floor. It assumes tiers come back in ascending threshold order,
+            // since they are read without sorting.
+            long basis = Math.Max(0, r.OnCollected ? collected : net);
+            (long min, decimal rate) tier = tiers.Last(t => basis >= t.Item1);
+            (long min, decimal rate) next = tiers.FirstOrDefault(t => t.Item1 > basis);
+            return new CommissionRow(v, parties.GetValueOrDefault(v, StringTable.GetString361()),
+                routes.FirstOrDefault(x => x.VisitorId == v)?.Name ?? StringTable.GetString361(), net, Math.Max(0, collected), basis,
+                tier.rate, next.min > 0 ? next.min - basis : 0, next.min > 0 ? next.rate : 0,
+                Money.Percent(basis, tier.rate));
+        }).Where(x => x.Commission > 0).ToList();
+    }
+
+    public async Task<Guid> Handle(PostCommissions r, CancellationToken ct)
+    {
+        // Commissions are recomputed from the same date range and basis at posting time, so the
+        // posted amounts match what the listing shows for unchanged data.
+        IReadOnlyList<CommissionRow> list = await Handle(new ListCommissions(r.FromDate, r.ToDate, r.OnCollected), ct);
+        List<PaymentStep.Line> pays = list.Select(x => new PaymentStep.Line(
+            Kind: PartyKind.SalesRep, PartyId: x.Visitor, Account: Accounts.SalariesAndCommission,
+            Basis: x.Basis, Method: PayMethod.Transfer, Amount: x.Commission,
+            Description: Labels.Dispatch.vewshttb.aawy())).ToList();
+        PostPayments payments = new(pays, clock.Today(), x => {
+            x.VoucherNature = VoucherNature.Calculation;
+            x.Tag = Labels.Dispatch.tsdgifzoaaq.aawy();
+        });
+        return await dispatcher.Dispatch(payments, ct);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Soldalin.Domain.Contracts;
+
+/// <summary>Checkout data coming from the storefront.</summary>
+public sealed record StoreCustomerInput(
+    string Name,
+    string Mobile,
+    string Email,
+    string Address,
+    string PostalCode);
