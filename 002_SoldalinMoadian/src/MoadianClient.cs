@@ -4,9 +4,6 @@ using System.Text.Json.Nodes;
 
 namespace Soldalin.Moadian;
 
-public sealed record ServerKey(string Id, string Key);
-public sealed record SubmitResult(string Uid, string Reference);
-public sealed record InquiryResult(string Uid, string Reference, string Status, IReadOnlyList<string> Errors);
 
 /// <summary>
 /// Moadian (tax.gov.ir) API 2.0 client: nonce→token→encrypt→submit/inquiry.

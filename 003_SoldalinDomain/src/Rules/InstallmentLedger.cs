@@ -123,10 +123,10 @@ public static class InstallmentLedger
 
             // Overdue is checked before Partial, so a partly paid installment past its due date
             // reports as Overdue.
-            var state = remaining == 0 ? InstallmentState.Settled
+            var state = remaining == 0 ? InstallmentState.Paid
                 : today > due.DueDate ? InstallmentState.Overdue
-                : credited[i] > 0 ? InstallmentState.Partial
-                : today == due.DueDate ? InstallmentState.Due
+                : credited[i] > 0 ? InstallmentState.PartiallyPaid
+                : today == due.DueDate ? InstallmentState.DueToday
                 : InstallmentState.Upcoming;
 
             // Lateness is measured against today while a balance is outstanding, and against
