@@ -1,7 +1,5 @@
 namespace Soldalin.Domain.Rules;
 
-/// <summary>چگونگی محاسبهٔ سود در فروش اقساطی.</summary>
-public enum MarkupMode { None, PercentOfFinanced, MonthlyPercent, FixedAmount }
 
 /// <summary>
 /// ورودی محاسبهٔ یک برنامهٔ فروش اقساطی. همهٔ عدد‌ها ریال.
