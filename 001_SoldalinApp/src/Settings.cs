@@ -97,7 +97,7 @@ public sealed class SettingsStore(AppDbContext db)
     /// بخش را از ردیف Settings می‌خواند و خصوصیت‌های [DeviceSecret] را از
     /// LocalSettings پر می‌کند؛ اگر ردیفی نباشد مقدارهای پیش‌فرض برمی‌گردند.
     /// </summary>
-    public async Task<T> LoadAsync<T>(CancellationToken ct = default) where T : class, new()
+    public async Task<T> Get<T>(CancellationToken ct = default) where T : class, new()
     {
         // The type name is the row key, so renaming a section class orphans its stored row and its
         // device secrets.
@@ -132,7 +132,7 @@ public sealed class SettingsStore(AppDbContext db)
     /// خصوصیت‌های [DeviceSecret] به‌جای ردیف Settings در جدول
     /// LocalSettings ذخیره می‌شوند و ردیف Settings از آن‌ها پاک‌سازی می‌شود.
     /// </summary>
-    public async Task SaveAsync<T>(T value, CancellationToken ct = default) where T : class
+    public async Task Save<T>(T value, CancellationToken ct = default) where T : class
     {
         var name = typeof(T).Name;
 

@@ -1,7 +1,4 @@
-using Soldalin.Domain.Catalog;
 using Soldalin.Domain.Contracts;
-using Soldalin.Domain.Ledger;
-using Soldalin.Domain.Moadian;
 
 namespace Soldalin.App.Accounting;
 

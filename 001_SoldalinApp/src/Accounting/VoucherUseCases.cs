@@ -1,6 +1,4 @@
-using Soldalin.App.Auditing;
 using Soldalin.App.Sales;
-using Soldalin.App.Sales.Handlers;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Accounting;

@@ -5,7 +5,7 @@ using Soldalin.Domain;
 namespace Soldalin.App.Company;
 
 public sealed partial class AdministrationHandlers :
-    IHandler<Login, SessionInfo>, IHandler<GetAppInfo, AppInfo>,
+    IHandler<Login, Soldalin.App.SessionInfo>, IHandler<GetAppInfo, AppInfo>,
     IHandler<ListUsers, IReadOnlyList<UserRow>>, IHandler<SaveUser, Guid>, IHandler<DeleteUser, Done>,
     IHandler<ListRoles, IReadOnlyList<RoleRow>>, IHandler<SaveRole, Guid>, IHandler<DeleteRole, Done>,
     IHandler<GetPermissionCatalog, IReadOnlyList<PermissionInfo>>,
@@ -16,7 +16,7 @@ public sealed partial class AdministrationHandlers :
     IHandler<GetDashboard, DashboardView>,
     IHandler<ListNotifications, IReadOnlyList<NotificationRow>>, IHandler<MarkNotificationsRead, Done>
 {
-    public async Task<SessionInfo> Handle(Login r, CancellationToken ct)
+    public async Task<Soldalin.App.SessionInfo> Handle(Login r, CancellationToken ct)
     {
         // Digits are mapped to Latin, trimmed and lower-cased before both the throttle and the
         // lookup, so variants of one name share a single failure count.
@@ -36,7 +36,7 @@ public sealed partial class AdministrationHandlers :
 
         // The token is 24 random bytes written as 48 hex characters. An empty permission string
         // yields an empty array.
-        var session = new SessionInfo(user.Id, user.Username, user.DisplayName, role.IsAdministrator,
+        var session = new Soldalin.App.SessionInfo(user.Id, user.Username, user.DisplayName, role.IsAdministrator,
             role.Permissions.Split(',', StringSplitOptions.RemoveEmptyEntries),
             user.DefaultCashAccountId,
             Convert.ToHexString(RandomNumberGenerator.GetBytes(24)),
@@ -54,10 +54,6 @@ public sealed partial class AdministrationHandlers :
         return new AppInfo(profile.Name, profile.Industry, general.DisplayUnit, year?.Title ?? "",
             clock.Today, year?.Id, profile.LogoPath);
     }
-
-    public async Task<IReadOnlyList<UserRow>> Handle(ListUsers r, CancellationToken ct) =>
-        await database.Users.AsNoTracking().Select(u => new UserRow(
-            u.Id, u.Username, u.DisplayName, u.RoleId, u.IsActive, u.MustChangePassword, u.LastLoginAt)).ToListAsync(ct);
 
     /// <summary>
     /// Throws unless some other active user holds an administrator role, or the target itself, in

@@ -9,7 +9,7 @@ namespace Soldalin.App.Company;
 /// ورود، کاربران، نقش‌ها و تنظیمات.
 /// </summary>
 public sealed partial class AdministrationHandlers
-    : IHandler<Login, SessionInfo>,
+    : IHandler<Login, Soldalin.App.SessionInfo>,
     IHandler<GetAppInfo, AppInfo>,
     IHandler<ListUsers, IReadOnlyList<UserRow>>,
     IHandler<SaveUser, Guid>,

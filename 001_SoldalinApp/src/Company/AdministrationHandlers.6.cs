@@ -1,8 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Schema;
 using Soldalin.Domain;
-using Soldalin.Infrastructure;
-using Soldalin.Poms;
 
 namespace Soldalin.App.Company;
 

@@ -11,7 +11,7 @@ namespace Soldalin.App.Company;
 
 /// <summary>ورود، کاربران و نقش‌ها، تنظیمات و کارتابل.</summary>
 public sealed partial class AdministrationHandlers
-    : IHandler<Login, SessionInfo>, IHandler<GetAppInfo, AppInfo>,
+    : IHandler<Login, Soldalin.App.SessionInfo>, IHandler<GetAppInfo, AppInfo>,
       IHandler<ListUsers, IReadOnlyList<UserRow>>, IHandler<SaveUser, Guid>, IHandler<DeleteUser, Done>,
       IHandler<ListRoles, IReadOnlyList<RoleRow>>, IHandler<SaveRole, Guid>, IHandler<DeleteRole, Done>,
       IHandler<GetPermissionCatalog, IReadOnlyList<PermissionInfo>>, IHandler<ChangeOwnPassword, Done>,
@@ -51,70 +51,7 @@ public sealed partial class AdministrationHandlers
         loginThrottle = throttle;
     }
 
-    public async Task<SessionInfo> Handle(Login r, CancellationToken ct)
-    {
-        // The throttle is checked before any lookup, so blocked names are refused whether or not
-        // the user exists.
-        loginThrottle.EnsureAllowed(r.UserName);
-        var user = await database.Users
-            .Include(a => a.Role)
-            .FirstOrDefaultAsync(a => a.UserName == r.UserName && a.IsActive, ct);
-        if (user == null || !MoneyPassword.Verify(r.Password, user.Password))
-            return new SessionInfo(false, null, "AUTH_INVALID", default);   // نام/عبور نادرست
-        // An expired password still returns the user and instance id, with success false, so the
-        // caller can lead on to a password change.
-        if (user.PasswordExpiresAt is { } exp && clock.Now >= exp)
-            return new SessionInfo(false, user, "AUTH_PASSWORD_EXPIRED", r.LocalInstanceId);
-        return new SessionInfo(true, user, null, r.LocalInstanceId);
-    }
-
-    public Task<AppInfo> Handle(GetAppInfo r, CancellationToken ct) => Task.FromResult(Specs.Info);
-
     // ---------- مدیران و نقش‌ها ----------
-    public async Task<IReadOnlyList<UserRow>> Handle(ListUsers r, CancellationToken ct)
-    {
-        var users = await database.Users.Include(a => a.Role).AsNoTracking().OrderBy(a => a.FirstName).ToListAsync(ct);
-        return users.Select(a => new UserRow(a.Id, a.FirstName, a.LastName, a.UserName, a.Role?.Name ?? StringTable.aar(),
-            a.RoleId, a.IsActive, a.IsAdministrator)).ToList();
-    }
-
-    public async Task<Guid> Handle(SaveUser r, CancellationToken ct)
-    {
-        // Excludes the user's own Id so that saving without a name change is not a duplicate. A
-        // new user's Id is still default here.
-        if (await database.Set<AppUser>().Where(a => a.UserName == r.UserName && a.Id != r.Id).AnyAsync(ct))
-            throw new DomainException(DomainError.DuplicateUser, StringTable.aci());
-        AppUser u;
-        if (r.Id == default)
-        {
-            // A new user must get a password. For an existing user, an empty password leaves the
-            // stored hash unchanged.
-            if (!AccountInput.PasswordPolicy(r.Password))
-                throw new DomainException(DomainError.WeakCredential, StringTable.aii());
-            u = new AppUser();
-            database.Users.Add(u);
-        }
-        else
-        {
-            u = await database.Set<AppUser>().SingleOrDefaultAsync(a => a.Id == r.Id, ct) ?? throw new NotFoundException(StringTable.ahw());
-            // Runs against the user's stored state, before the new values are applied. It is
-            // needed only when the change could remove an administrator.
-            if (!r.IsActive || r.RoleId != u.RoleId || r.IsAdministrator != u.IsAdministrator) await EnsureAnotherAdmin(u, ct);
-        }
-        if (r.Password is { Length: > 0 } p)
-        {
-            if (!AccountInput.PasswordPolicy(p)) throw new DomainException(DomainError.WeakCredential, StringTable.aii());
-            u.Password = MoneyPassword.Hash(p);
-            // A password set here expires at once, so Login answers AUTH_PASSWORD_EXPIRED until
-            // the user sets their own. ChangeOwnPassword clears the expiry.
-            u.PasswordExpiresAt = clock.Now;
-        }
-        u.FirstName = r.FirstName; u.LastName = r.LastName; u.UserName = r.UserName;
-        u.RoleId = r.RoleId; u.IsAdministrator = r.IsAdministrator; u.IsActive = r.IsActive;
-        await database.SaveChangesAsync(ct);
-        return u.Id;
-    }
-
     private async Task EnsureAnotherAdmin(AppUser user, CancellationToken ct)
     {
         var roleIds = await database.Roles.Where(a => a.IsAdministrator).Select(a => a.Id).ToListAsync(ct);
@@ -199,20 +136,6 @@ public sealed partial class AdministrationHandlers
         => Task.FromResult<IReadOnlyList<PermissionInfo>>(Perm.Catalog.Select(p => new PermissionInfo(p.Item1, p.Item2, p.Item3)).ToList());
 
     public Task<CompanyProfile> Handle(GetCompanyProfile r, CancellationToken ct) => settingsStore.Get<CompanyProfile>(ct);
-
-    public async Task<Done> Handle(ChangeOwnPassword r, CancellationToken ct)
-    {
-        var u = await database.Users.SingleAsync(a => a.Id == currentUser.Id(), ct);
-        if (!MoneyPassword.Verify(r.CurrentPassword, u.Password))
-            throw new DomainException(DomainError.AuthInvalid, StringTable.php());
-        if (!AccountInput.PasswordPolicy(r.NewPassword))
-            throw new DomainException(DomainError.WeakCredential, StringTable.aii());
-        u.Password = MoneyPassword.Hash(r.NewPassword); u.PasswordExpiresAt = null;
-        await database.SaveChangesAsync(ct);
-        // همهٔ جلسات این کاربر بسته می‌شوند: ورود دوباره با رمز جدید
-        sessionRegistry.RemoveUser(currentUser.Id());
-        return Done.Value;
-    }
 
     public Task<IReadOnlyList<SettingsSection>> Handle(ListSettingsSections r, CancellationToken ct) =>
         Task.FromResult<IReadOnlyList<SettingsSection>>(SettingsCatalog.SettingsSections

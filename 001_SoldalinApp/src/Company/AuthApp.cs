@@ -1,7 +1,5 @@
 namespace Soldalin.App.Company;
 
-public sealed record AppInfo(string CompanyName, string SoftwareName, string Version, string CashCodingMode);
-
 public sealed record GetAppInfo() : IQuery<AppInfo>;
 
 public sealed record GetCompanyProfile() : IQuery<CompanyProfile>;

@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 using System.Text.Json;
 using Microsoft.Data.Sqlite;
 using Soldalin.Domain;
-using Soldalin.Poms;
 
 namespace Soldalin.App.Company;
 

@@ -5,7 +5,6 @@ using Soldalin.App.Data;
 using Soldalin.App.Sales;
 using Soldalin.Domain;
 using Soldalin.Domain.Contracts;
-using Soldalin.Domain.Enums;
 
 namespace Soldalin.App.Company;
 

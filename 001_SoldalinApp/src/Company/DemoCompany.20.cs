@@ -2,12 +2,7 @@ using System.Security.Cryptography;
 using App.Records2;
 using Microsoft.EntityFrameworkCore;
 using Schema;
-using Soldalin.App.Banking;
 using Soldalin.App.Data;
-using Soldalin.App.Inventory.Costing;
-using Soldalin.App.Mobile;
-using Soldalin.App.Security;
-using Soldalin.App.Surface;
 using Soldalin.App.Verticals;
 using Soldalin.Domain;
 

@@ -1,5 +1,4 @@
 using Soldalin.App.Data;
-using Soldalin.App.Settings;
 using Soldalin.App.Treasury;
 using Soldalin.Domain;
 

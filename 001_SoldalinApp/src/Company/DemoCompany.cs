@@ -2,11 +2,9 @@ using System.Globalization;
 using Microsoft.EntityFrameworkCore;
 using Schema;
 using Soldalin.App.Accounting;
-using Soldalin.App.Contracts;
 using Soldalin.App.Data;
 using Soldalin.App.Inventory;
 using Soldalin.App.Metadata;
-using Soldalin.App.Partners;
 using Soldalin.Domain;
 namespace Soldalin.App.Company;
 /// <summary>

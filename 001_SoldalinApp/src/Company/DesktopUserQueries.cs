@@ -3,11 +3,6 @@ using Soldalin.Domain;
 
 namespace Soldalin.App.Company;
 
-public sealed record RoleRow(Guid Id, string Name);
-
-/// <summary>همهٔ کاربران با نام نمایشی نقششان — فقط خواندن.</summary>
-public sealed record UserRow(Guid Id, string Username, string DisplayName, string Role, bool IsActive, Guid? DefaultCashAccountId);
-
 /// <summary>
 /// Managing users, roles and the permission catalog all share the single users.manage permission.
 /// </summary>

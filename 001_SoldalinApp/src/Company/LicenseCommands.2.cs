@@ -1,6 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using Soldalin.App.Messaging;
-using Soldalin.App.Security;
 using Soldalin.Domain.Contracts;
 
 namespace Soldalin.App.Company;

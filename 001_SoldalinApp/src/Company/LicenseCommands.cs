@@ -1,4 +1,3 @@
-using Soldalin.Domain.Licensing;
 
 namespace Soldalin.App.Company;
 

@@ -11,5 +11,5 @@ public sealed record RecentDoc(
     string Party,
     DateOnly Date,
     long Amount,
-    InvoiceStatus Status = InvoiceStatus.Final,
+    InvoiceStatus Status = InvoiceStatus.Posted,
     PaymentTerm Term = PaymentTerm.Cash);

@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.Domain.Entities;
 
 namespace Soldalin.App.Company;
 

@@ -1,6 +1,3 @@
-using Soldalin.App.Notifications;
-using Soldalin.Domain.Enums;
-using Soldalin.Domain.Exceptions;
 using Microsoft.EntityFrameworkCore;
 
 namespace Soldalin.App.Company;

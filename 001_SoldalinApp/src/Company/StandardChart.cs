@@ -18,7 +18,7 @@ public static class StandardChart
     /// </summary>
     private const AccountNature Debit = AccountNature.Debit;
     private const AccountNature Credit = AccountNature.Credit;
-    private const AccountNature Both = AccountNature.Both;
+    private const AccountNature Both = AccountNature.Either;
 
     internal static readonly ChartAccountSeed[] Accounts =
     [

@@ -1,8 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using Soldalin.App.Messaging;
-using Soldalin.App.Modularity;
-using Soldalin.App.Permissions;
-using Soldalin.App.Security;
 using Soldalin.Domain.Contracts;
 
 namespace Soldalin.App.Company;

@@ -1,12 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
-using Soldalin.App.Messaging;
-using Soldalin.App.Messaging.Handlers;
-using Soldalin.App.Modularity;
-using Soldalin.App.Permissions;
-using Soldalin.App.Security;
 using Soldalin.Domain.Contracts;
-using Soldalin.Domain.Entities;
 
 namespace Soldalin.App.Company;
 

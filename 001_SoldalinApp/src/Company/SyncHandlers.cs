@@ -2,7 +2,6 @@ using Microsoft.EntityFrameworkCore;
 using Soldalin.App.Data;
 using Soldalin.Domain;
 using Soldalin.Domain.Contracts;
-using static Soldalin.Domain.Org;
 
 namespace Soldalin.App.Company;
 

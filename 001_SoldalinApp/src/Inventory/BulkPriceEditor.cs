@@ -1,6 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.App.Identity;
-using Soldalin.Domain.Inventory;
 
 namespace Soldalin.App.Inventory;
 

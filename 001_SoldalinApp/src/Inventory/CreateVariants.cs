@@ -1,6 +1,4 @@
 using System.Text.Json;
-using Soldalin.App.Cqrs;
-using Soldalin.App.Security;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Inventory;

@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.App.Persistence;
 
 namespace Soldalin.App.Inventory;
 

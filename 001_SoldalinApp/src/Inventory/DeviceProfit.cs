@@ -1,5 +1,4 @@
 using Soldalin.App.Data;
-using Soldalin.App.Warranty;
 
 namespace Soldalin.App.Inventory;
 

@@ -1,6 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.Domain.Inventory;
-using Soldalin.Domain.Inventory.Enums;
 
 namespace Soldalin.App.Inventory;
 

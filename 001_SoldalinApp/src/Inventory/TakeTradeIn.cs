@@ -1,5 +1,3 @@
-using Soldalin.App.Cqrs.Pipeline;
-using Soldalin.Domain.Inventory;
 
 namespace Soldalin.App.Inventory;
 

@@ -1,5 +1,3 @@
-using Soldalin.App.Actions;
-using Soldalin.App.Common;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Inventory;

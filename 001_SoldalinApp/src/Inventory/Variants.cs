@@ -1,4 +1,3 @@
-using Soldalin.Domain.Inventory;
 
 namespace Soldalin.App.Inventory;
 

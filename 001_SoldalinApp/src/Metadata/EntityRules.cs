@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 using Microsoft.EntityFrameworkCore;
 using Soldalin.App.Data;
-using Soldalin.App.Licensing;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Metadata;

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Migrations;
-using Soldalin.App.Fiscal;
 using Soldalin.App.Sales;
 using Soldalin.Domain;
 

@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.App.Shared;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Reports;

@@ -1,7 +1,5 @@
 using System.Collections.Frozen;
-using Soldalin.CoreLib;
 using Microsoft.EntityFrameworkCore;
-using Soldalin.App.Catalog;
 using Soldalin.App.Data;
 using Soldalin.App.Metadata;
 using Soldalin.Domain;

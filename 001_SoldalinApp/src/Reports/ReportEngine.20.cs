@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using Soldalin.App.Catalog;
 using Soldalin.App.Data;
 using Microsoft.EntityFrameworkCore;
 using Soldalin.App.Metadata;

@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 
 using Microsoft.EntityFrameworkCore;
 
-using Soldalin.Core.Results;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Reports;

@@ -1,7 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using Soldalin.App.Catalog;
-using Soldalin.App.Core;
-using Soldalin.App.Stock;
 using Soldalin.Domain;
 using Soldalin.Domain.Rules;
 

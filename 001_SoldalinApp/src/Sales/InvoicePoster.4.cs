@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.Accounting;
 using Soldalin.Domain;
 using Soldalin.Moadian;
 

@@ -5,11 +5,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Soldalin.App.Sales;
 
-/// <summary>خلاصهٔ «ریسک اعتباری» طرف حساب — فقط-خواندنی.</summary>
-public sealed record PartyRisk(
-    Guid PartyId, string PartyName, bool IsBlacklisted, string BlacklistReason,
-    long Debit, long CreditLimit, bool OverLimit,
-    int Score, string Band, int OverdueCount, long RemainingTotal, int PostdatedCount);
 
 public sealed class RiskService
 {

@@ -1,10 +1,3 @@
-using Application.Common;
-using Domain.Carts;
-using Domain.Items;
-using Domain.Parties;
-using Domain.PriceLists;
-using Domain.Promotions;
-using Domain.Stock;
 using Microsoft.EntityFrameworkCore;
 using System.Text.Json.Serialization;
 using Soldalin.Domain;

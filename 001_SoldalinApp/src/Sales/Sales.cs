@@ -1,6 +1,5 @@
 using Soldalin.App.Data;
 using Soldalin.Domain;
-using static Soldalin.App.Messages;
 
 namespace Soldalin.App.Sales;
 

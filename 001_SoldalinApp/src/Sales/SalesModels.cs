@@ -1,6 +1,4 @@
-using Soldalin.Domain.Entities.Sales;
 using Soldalin.Moadian;
-using Soldalin.Moadian.Payload;
 
 namespace Soldalin.App.Sales;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Microsoft.EntityFrameworkCore;
-using Soldalin.Domain.Sales;
 
 namespace Soldalin.App.Sales;
 

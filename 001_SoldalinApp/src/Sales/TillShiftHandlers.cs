@@ -169,15 +169,3 @@ public sealed class TillShiftHandlers(AppDbContext db, SettingsStore settings, C
             .ToListAsync(ct);
     }
 }
-
-public sealed record GetShiftSummary(Guid RegisterId) : IRequest<ShiftSummary>;
-
-public sealed record CloseShift(
-    Guid RegisterId,
-    IReadOnlyList<int> Counts,
-    string? Notes,
-    string? ManagerUsername,
-    string? ManagerPassword) : IRequest<Guid>;
-
-public sealed record GetShift(Guid Id) : IRequest<ShiftView>;
-public sealed record ListShifts(int Take = 200) : IRequest<IReadOnlyList<ShiftRow>>;

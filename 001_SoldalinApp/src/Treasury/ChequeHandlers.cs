@@ -1,5 +1,4 @@
 using Soldalin.App.Accounting;
-using Soldalin.App.Auth;
 using Soldalin.App.Data;
 using Soldalin.App.Sales;
 using Soldalin.Domain;

@@ -1,8 +1,3 @@
-using Soldalin.Domain.Catalog;
-using Soldalin.Domain.Common;
-using Soldalin.Domain.Control;
-using Soldalin.Domain.Distribution;
-using Soldalin.Domain.Guarantees;
 
 namespace Soldalin.App.Verticals;
 

@@ -1,5 +1,3 @@
-using MediatR;
-using Soldalin.App.Ledger;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Verticals;

@@ -1,9 +1,3 @@
-using Soldalin.Domain.Common;
-using Soldalin.Domain.Customers;
-using Soldalin.Domain.Distribution;
-using Soldalin.Domain.Finance;
-using Soldalin.Domain.FiscalYears;
-using Soldalin.Domain.HumanCapital;
 
 namespace Soldalin.App.Verticals;
 

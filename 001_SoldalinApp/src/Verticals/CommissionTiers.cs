@@ -1,6 +1,4 @@
 using System.Globalization;
-using Soldalin.Domain.Customers;
-using Soldalin.Domain.Distribution;
 
 namespace Soldalin.App.Verticals;
 

@@ -1,5 +1,4 @@
 using Soldalin.Domain;
-using Soldalin.Shared;
 
 namespace Soldalin.App.Verticals;
 

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using Microsoft.EntityFrameworkCore;
 using Soldalin.App.Sales;
 using Soldalin.App.Treasury;
-using Soldalin.App.Verticals.Ops;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Verticals;

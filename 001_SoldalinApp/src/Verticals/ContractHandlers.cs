@@ -7,7 +7,7 @@ namespace Soldalin.App.Verticals;
 /// <summary>Contracts, milestones, weekly timesheets and billing. A service contract is either priced per milestone
 /// or billed by the hour; worked time is booked per day against a milestone, moves draft → submitted → approved, and
 /// issuing the billables invoices finished milestones and approved, not yet billed hours.</summary>
-public sealed class ContractHandlers(AppDbContext db, Numbering numbering, IDispatcherInner inner, SettingsStore settings, IClock clock)
+public sealed partial class ContractHandlers(AppDbContext db, Numbering numbering, IDispatcherInner inner, SettingsStore settings, IClock clock)
     : IHandler<ListContracts, IReadOnlyList<ContractRow>>, IHandler<GetContract, ContractView>, IHandler<SaveContract, Guid>,
       IHandler<SetMilestoneState, Done>, IHandler<GetTimesheet, TimesheetView>, IHandler<SaveTimesheet, Done>,
       IHandler<SubmitTimesheet, Done>, IHandler<ApproveTimesheet, Done>, IHandler<ListBillables, IReadOnlyList<BillRow>>,
@@ -120,36 +120,6 @@ public sealed class ContractHandlers(AppDbContext db, Numbering numbering, IDisp
     private static IReadOnlyList<DateOnly> WeekDays(DateOnly start) =>
         Enumerable.Range(0, 6).Select(start.AddDays).ToList();
 
-    public async Task<TimesheetView> Handle(GetTimesheet r, CancellationToken ct)
-    {
-        var date = r.Date;
-        var days = WeekDays(date);
-        var entries = await this.Db.TimeEntries
-            .Where(t => t.Date >= date && t.Date <= date.AddDays(days.Count - 1))
-            .ToListAsync(ct);
-        // These are the milestones that already hold time in this week. They stay on the sheet
-        // even after they are no longer open.
-        var stageIds = entries.Where(t => t.MilestoneId.HasValue).Select(t => t.MilestoneId!.Value).Distinct().ToList();
-        // the open milestones, plus any milestone that already carries time in this week
-        var stages = await (from m in this.Db.Milestones
-                            join c in this.Db.Contracts on m.ContractId equals c.Id
-                            where m.State == MilestoneState.Open || stageIds.Contains(m.Id)
-                            orderby c.Title, m.Title
-                            select new { c.Id, c.Title, c.Kind, m.Amount, Stage = m.Id, StageTitle = m.Title }).ToListAsync(ct);
-        // Each row carries one total per week day, summing every entry booked to that milestone on
-        // that day.
-        var rows = stages.Select(s => new TimeRow(s.Id, s.Stage, s.Title, s.StageTitle + Schema.StringTable.GetString1897() + KindName(s.Kind), true,
-            days.Select(d => entries.Where(t => t.MilestoneId == s.Stage && t.Date == d).Sum(t => t.Hours)).ToList())).ToList();
-        // Time booked without a milestone is summed per day into a separate line.
-        var unlinked = days.Select(d => entries.Where(t => !t.MilestoneId.HasValue && t.Date == d).Sum(t => t.Hours)).ToList();
-        // The week reports its least advanced state, taken as the lowest value in enum order. An
-        // empty week counts as Draft.
-        var state = entries.Count == 0 ? TimeEntryState.Draft : entries.Select(t => t.State).Min();
-        // Any entry past Draft locks the whole week, matching the check in SaveTimesheet.
-        var locked = entries.Any(t => t.State != TimeEntryState.Draft);
-        return new TimesheetView(date, days, rows, unlinked, state, locked);
-    }
-
     public async Task<Done> Handle(SaveTimesheet r, CancellationToken ct)
     {
         var day = r.Date;
@@ -213,48 +183,6 @@ public sealed class ContractHandlers(AppDbContext db, Numbering numbering, IDisp
     {
         await this.ApplyTimeEntryState(r.ContractId, r.Date, TimeEntryState.Submitted, TimeEntryState.Approved, "Only a submitted week can be approved.", ct);
         return Done.It;
-    }
-
-    /// <summary>Lists the finished, not yet invoiced milestones of fixed-price contracts and the unbilled hours of
-    /// hourly contracts, without posting anything.</summary>
-    public async Task<IReadOnlyList<BillRow>> Handle(ListBillables r, CancellationToken ct)
-    {
-        // The service catalog item must exist even for listing, because the same loader supplies
-        // the VAT rate.
-        var (_, vatPercent) = await this.LoadBillingTotals(ct);
-        var names = await this.Db.Parties.ToDictionaryAsync(p => p.Id, p => p.Name, ct);
-        var contracts = await this.Db.Contracts.ToListAsync(ct);
-        var fixedIds = contracts.Where(c => c.Kind == ContractKind.Fixed).Select(c => c.Id).ToList();
-        var hourlyIds = contracts.Where(c => c.Kind == ContractKind.TimeAndMaterials).Select(c => c.Id).ToList();
-        var today = this.Clock.Today;
-        var bills = new List<BillRow>();
-        var milestones = await this.Db.Milestones
-            .Where(m => fixedIds.Contains(m.ContractId) && m.State == MilestoneState.Done && m.InvoiceId == null)
-            .ToListAsync(ct);
-        foreach (var m in milestones)
-        {
-            var contract = contracts.First(c => c.Id == m.ContractId);
-            // A milestone bill's key is "contractId:milestoneId". IssueBills splits on the colon
-            // to tell it apart from an hourly bill, whose key is the contract id alone.
-            bills.Add(new BillRow { Key = $"{contract.Id}:{m.Id}", Client = names.GetValueOrDefault(contract.PartyId, ""), Contract = contract.Title, Title = m.Title, Due = m.DueDate ?? today, Amount = m.Amount, State = BillState.Open });
-        }
-        var entries = await this.Db.TimeEntries
-            .Where(t => t.ContractId != null && hourlyIds.Contains(t.ContractId.Value) && t.BilledInvoiceId == null)
-            .ToListAsync(ct);
-        foreach (var group in entries.GroupBy(t => t.ContractId!.Value))
-        {
-            var contract = contracts.First(c => c.Id == group.Key);
-            // Only approved hours are billed. Draft and submitted hours are shown as pending, and
-            // a contract with pending hours only is listed with state Pending.
-            var approved = group.Where(t => t.State == TimeEntryState.Approved).Sum(t => t.Hours);
-            var pending = group.Where(t => t.State != TimeEntryState.Approved).Sum(t => t.Hours);
-            // The cast drops any fraction of the amount. For example, 7.25 h × 1,001 = 7,257.25,
-            // which becomes 7,257.
-            bills.Add(new BillRow { Key = contract.Id.ToString(), Client = names.GetValueOrDefault(contract.PartyId, ""), Contract = contract.Title, Title = contract.Title, Due = today, Hours = approved, PendingHours = pending, Amount = (long)(approved * contract.HourlyRate), State = approved > 0 ? BillState.Open : BillState.Pending });
-        }
-        // Rows are sorted by state in enum order, then by due date, then by client. The current
-        // VAT percent is stamped on every row.
-        return bills.OrderBy(b => b.State).ThenBy(b => b.Due).ThenBy(b => b.Client).Select(b => b with { VatPercent = vatPercent }).ToList();
     }
 
     private async Task<(Guid, decimal)> LoadBillingTotals(CancellationToken ct)

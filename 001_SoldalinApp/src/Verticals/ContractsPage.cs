@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.Bus;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Verticals;

@@ -1,5 +1,3 @@
-using MediatR;
-using Soldalin.App.Abstractions;
 
 namespace Soldalin.App.Verticals;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Soldalin.App.Infrastructure;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Verticals;

@@ -76,11 +76,6 @@ public sealed partial class DistributionHandlers
 
     // ------------------------------------------------------- load & commission
 
-    /// <summary>The dispatch list ("لیست ارسال").</summary>
-    public async Task<IReadOnlyList<DispatchRow>> Handle(
-        ListDispatchOrders q, CancellationToken ct = default)
-        => await LoadDispatchRows(null, ct);
-
     public async Task<Done> Handle(ApproveOrderCredit c, CancellationToken ct = default) {
         Invoice inv = await database.Invoices.FirstOrDefaultAsync(
                           f => f.Id == c.OrderId && f.Kind == 6, ct)

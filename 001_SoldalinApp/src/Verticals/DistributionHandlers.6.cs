@@ -1,7 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.App.Kernel;
-using Soldalin.App.Kernel.Pipeline;
-using Soldalin.Common;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Verticals;

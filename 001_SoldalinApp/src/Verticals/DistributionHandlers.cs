@@ -94,29 +94,6 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
         return route.Id;
     }
 
-    public async Task<Done> Handle(MoveStop r, CancellationToken ct)
-    {
-        VisitRoute route = await database.VisitRoutes.FirstAsync(x => x.Id == r.RouteId, ct);
-        List<Guid> stops = VisitRouteStopIds(route);
-        // A party that is not already a stop is left out rather than added. The index is clamped
-        // to the end of the list, so large values append.
-        if (stops.Remove(r.PartyId)) { stops.Insert(Math.Min(r.ToIndex, stops.Count), r.PartyId); }
-        route.Stops = string.Join(',', stops);
-        await database.SaveChangesAsync(ct);
-        return Done.V;
-    }
-
-    public async Task<Guid> Handle(RecordVisit r, CancellationToken ct)
-    {
-        VisitRecord visit = database.VisitRecords.Add(new VisitRecord {
-            VisitorId = r.VisitorId, PartyId = r.PartyId, VisitDate = clock.Today(),
-            Gps = r.Gps, Accuracy = r.Accuracy, CreatedOffline = r.CreatedOffline,
-            Result = r.Result, NotSold = r.NotSold
-        }).Entity;
-        await database.SaveChangesAsync(ct);
-        return visit.Id;
-    }
-
     /// <summary>
     /// Factors of 1 or less return the quantity unchanged. For example, 25 units with a factor of
     /// 12 round up to 3 cartons.
@@ -162,18 +139,6 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
 
     public async Task<IReadOnlyList<DispatchRow>> Handle(ListDispatchOrders r, CancellationToken ct)
         => await LoadDispatchRows([], ct);
-
-    public async Task<Done> Handle(ApproveOrderCredit r, CancellationToken ct)
-    {
-        Invoice order = await database.Invoices.FirstAsync(x => x.Id == r.OrderId, ct);
-        if (order.State is not (DispatchState.Exception or DispatchState.Blocked)) { throw new AppRuleException(Labels.Dispatch.hwvkbhqigyk); }
-        // Rejecting an order leaves its state unchanged. Only approval clears the credit flag and
-        // requeues it.
-        if (r.Approve)
-        { order.CreditApproved = true; order.State = DispatchState.Queued; }
-        await database.SaveChangesAsync(ct);
-        return Done.V;
-    }
 
     public async Task<LoadSheetView> Handle(LoadOrders r, CancellationToken ct)
     {
@@ -222,44 +187,6 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
             await database.SaveChangesAsync(ct);
         }
         return Done.V;
-    }
-
-    public async Task<Guid> Handle(DeliverOrder r, CancellationToken ct)
-    {
-        Invoice order = await database.Invoices.FirstAsync(x => x.Id == r.OrderId, ct);
-        if (order.State != DispatchState.Transit) { throw new AppRuleException(Labels.Dispatch.kcqyszuitox); }
-        Invoice sale = database.Invoices.Add(new Invoice {
-            Kind = InvoiceKind.Sale, Number = await numbering.Next(InvoiceKind.Sale, ct),
-            PartyId = order.PartyId, CurrencyCode = order.CurrencyCode, RateBps = order.RateBps,
-            VisitorId = order.VisitorId, BrokerId = order.BrokerId, Priority = order.Priority,
-            RefInvoiceId = order.Id, Tag = Labels.Dispatch.rtmwcafpsybf.aawy()
-        }).Entity;
-        long total = 0;
-        foreach (ReceiptLine d in r.Lines)
-        {
-            InvoiceLine s = database.Lines.First(x => x.InvoiceId == r.OrderId && x.Index == d.Index);
-            // Delivery is capped at the quantity still outstanding on the order line. For example,
-            // ordered 10, already received 4 and delivered 8 gives 6 taken, so repeated or excess
-            // deliveries never push Received past Quantity.
-            decimal taken = Math.Min(d.Delivered, s.Quantity - s.Received);
-            s.Received += taken;
-            // The cast truncates any fractional amount toward zero, and the sale total is the sum
-            // of these truncated line amounts.
-            long amount = (long)(taken * s.UnitPrice);
-            total += amount;
-            database.Lines.Add(new InvoiceLine {
-                InvoiceId = sale.Id, Index = d.Index, GoodId = s.GoodId, Description = s.Description,
-                Quantity = taken, FreeQuantity = 0, UnitPrice = s.UnitPrice, Amount = amount,
-                GrantPoints = s.GrantPoints, SalesPoints = s.SalesPoints
-            });
-        }
-        sale.Total = total;
-        risk.VerifyCommissionRecipients(sale);
-        // The order closes after the first delivery even when some lines stay partly received, so
-        // a second delivery is rejected by the Transit check.
-        order.State = DispatchState.Closed;
-        await database.SaveChangesAsync(ct);
-        return sale.Id;
     }
 
     // ---- commissions ----

@@ -1,11 +1,5 @@
 using System.Text.Json;
 using Microsoft.EntityFrameworkCore;
-using Soldalin.App.Runtime;
-using Soldalin.App.Verticals.Finance;
-using Soldalin.Domain.Entities;
-using Soldalin.Domain.Gold;
-using Soldalin.Domain.Gold.Aggregation;
-using Soldalin.Domain.Ledger;
 
 namespace Soldalin.App.Verticals;
 

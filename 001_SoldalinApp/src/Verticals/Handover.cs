@@ -1,8 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 
-using Soldalin.App.Contracts;
 using Soldalin.Domain;
-using Soldalin.Domain.Entities;
 
 namespace Soldalin.App.Verticals;
 

@@ -1,7 +1,5 @@
 using Microsoft.EntityFrameworkCore;
-using Soldalin.App.Admin;
 using Soldalin.Domain;
-using Soldalin.Domain.Verticals;
 
 namespace Soldalin.App.Verticals;
 

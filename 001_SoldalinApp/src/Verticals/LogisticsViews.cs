@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.EntityFrameworkCore;
 using Soldalin.Domain;
-using Soldalin.Domain.Entities;
 
 namespace Soldalin.App.Verticals;
 

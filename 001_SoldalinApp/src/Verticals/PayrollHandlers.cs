@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Soldalin.App;
-using Soldalin.Domain.Verticals.Payroll;
 
 namespace Soldalin.App.Verticals;
 

@@ -1,4 +1,3 @@
-using Soldalin.App.Operations;
 using Soldalin.App.Treasury;
 using Soldalin.Domain;
 

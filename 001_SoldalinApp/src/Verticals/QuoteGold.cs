@@ -13,5 +13,5 @@ public sealed record QuoteGold(
     decimal Fee,
     decimal ProfitPercent,
     decimal? TaxPercent = null,
-    GoldMakingFeeMode FeeMode = GoldMakingFeeMode.Amount,
+    GoldMakingFeeMode FeeMode = GoldMakingFeeMode.Fixed,
     long? RatePerGram = null) : IQuery<GoldQuote>;

@@ -3,7 +3,6 @@ using System.Text.Json;
 using Microsoft.EntityFrameworkCore;
 using Soldalin.App;
 using Soldalin.App.Data;
-using Soldalin.App.Logistics;
 using Soldalin.App.Sales;
 using Soldalin.Domain;
 

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Soldalin.App.Data;
-using Soldalin.App.Jobs;
 using Soldalin.App.Sales;
 using Soldalin.Domain;
 

@@ -1,4 +1,3 @@
-using Soldalin.App.Invoicing;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Verticals;
