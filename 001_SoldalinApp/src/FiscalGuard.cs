@@ -45,6 +45,12 @@ public sealed class AccountResolver(AppDbContext db)
 {
     private Dictionary<string, Guid>? _cache;
 
+    /// <summary>System keys of the cheque accounts, as the cheque postings name them.</summary>
+    public const string ReceiveCheques = SystemAccounts.NotesReceivable;
+    public const string ChequesInCollection = SystemAccounts.ChequesInCollection;
+    public const string BouncedCheques = SystemAccounts.BouncedCheques;
+    public const string IssuedCheques = SystemAccounts.NotesPayable;
+
     /// <summary>The Id of the master account carrying this system key.</summary>
     public async Task<Guid> Id(string systemKey, CancellationToken ct = default)
     {
@@ -61,7 +67,7 @@ public sealed class AccountResolver(AppDbContext db)
     public static string CashKey(CashAccountKind kind) => kind switch
     {
         CashAccountKind.Bank => SystemAccounts.Bank,
-        CashAccountKind.Pos => SystemAccounts.Pos,
+        CashAccountKind.PettyCash => SystemAccounts.PettyCash,
         _ => SystemAccounts.Cash,
     };
 }

@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Schema;
 using Soldalin.App.Data;
 using Soldalin.Domain;
 
@@ -10,6 +11,31 @@ namespace Soldalin.App;
 public sealed class LocalSettingsStore
 {
     static readonly DateTime SeedDate = new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+    // ---- the keys the licence and sync requests keep here ----
+
+    /// <summary>The signed licence as LicenseCodec text: the key LicenseManager reads.</summary>
+    public static readonly string License = StringTable.GetString4746();
+    /// <summary>The trial ticket as LicenseCodec text: the key LicenseManager falls back on.</summary>
+    public static readonly string Trial = StringTable.GetString4751();
+    /// <summary>The cloud address this device activated against.</summary>
+    public const string CloudUrl = "cloud.url";
+    /// <summary>The token the cloud issued to this device at activation.</summary>
+    public const string DeviceToken = "cloud.device_token";
+    /// <summary>When the last sync run finished, as round-trip UTC text.</summary>
+    public const string SyncAt = "sync.last_run_at";
+    /// <summary>The error of the last sync run; empty after a run that succeeded.</summary>
+    public const string LastFlagged = "sync.last_error";
+    /// <summary>The clock skew in seconds the last push measured: the key SyncEngine writes.</summary>
+    public static readonly string LastBlocked = StringTable.GetString4754();
+    /// <summary>The pull cursor, the last cloud sequence applied: the key SyncEngine writes.</summary>
+    public static readonly string LastSyncUp = StringTable.GetString4240();
+    /// <summary>The sync phase: the mode key SyncEngine reads to decide on a bootstrap pull.</summary>
+    public static readonly string SyncPhase = StringTable.GetString4241();
+    /// <summary>The phase of a device that syncs: the value SyncEngine leaves after seeding or a bootstrap.</summary>
+    public static readonly string SyncEnabled = StringTable.GetString246();
+    /// <summary>The phase of a device that does not sync: no value at all.</summary>
+    public const string? SyncUnset = null;
 
     AppDbContext _db;
 

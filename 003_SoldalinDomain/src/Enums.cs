@@ -390,6 +390,7 @@ public enum SerialStatus
     Defective,
     Missing,
     Assembled,
+    InRepair,   // out for repair or service
 }
 
 /// <summary>

@@ -35,7 +35,7 @@ public sealed class VoucherHandlers(
         // only.
         if (levels.Count != ids.Count)
             throw new DomainException("یکی از حساب های انتخاب شده وجود ندارد یا بسته است.", "account");
-        if (levels.Any(l => l != AccountLevel.Detail))
+        if (levels.Any(l => l != AccountLevel.Subsidiary))
             throw new DomainException("فقط حساب های تفصیلی قابل استفاده هستند.", "account");
 
         Voucher voucher;
@@ -44,7 +44,7 @@ public sealed class VoucherHandlers(
         {
             voucher = await db.Vouchers.FirstOrDefaultAsync(x => x.Id == id, ct) ?? throw new NotFoundException("سند یافت نشد.");
             if (voucher.Source != VoucherSource.Manual) throw new DomainException("فقط سند های دستی قابل ویرایش هستند.", "source");
-            if (voucher.Status == VoucherStatus.Reversed) throw new DomainException("سند ابطال شده قابل ویرایش نیست.", "status");
+            if (voucher.Status == VoucherStatus.Permanent) throw new DomainException("سند ابطال شده قابل ویرایش نیست.", "status");
             // Both the voucher's current date and its new date must fall in open fiscal years.
             // This stops a voucher from being moved into or out of a locked period.
             await fiscal.EnsureOpen(voucher.Date, ct);
@@ -141,26 +141,19 @@ public sealed class VoucherHandlers(
             .Concat(lines.Where(l => l.CashAccountId != null).Select(l => l.CashAccountId!.Value))
             .Concat(lines.Where(l => l.CostCenterId != null).Select(l => l.CostCenterId!.Value)).Distinct().ToList();
         var names = await db.Accounts.AsNoTracking().Where(a => ids.Contains(a.Id))
-            .ToDictionaryAsync(a => a.Id, a => $"{a.Code} - {a.Name}", ct);
-        var itemNames = ids.Count == 0 ? new Dictionary<Guid, string>() :
-            await db.Items.AsNoTracking()
-                .Where(i => ids.Contains(i.Id) && i.Settings.HasFlag(ItemSettings.Sellable | ItemSettings.Purchasable))
-                .ToDictionaryAsync(i => i.Id, i => i.Name, ct);
-        var cashIds = lines.Select(l => l.CashBankId).OfType<Guid>().Distinct().ToList();
-        var cashNames = cashIds.Count == 0 ? new Dictionary<Guid, string>() :
-            await db.CashAndBanks.AsNoTracking().Where(c => cashIds.Contains(c.Id))
-                .ToDictionaryAsync(c => c.Id, c => c.Name, ct);
-        return new VoucherView(v.Id, v.Number, v.Date, v.Status, v.Source, v.Description,
-            v.SourceId is { } s
-                ? await db.Vouchers.AsNoTracking().Where(x => x.Id == s)
-                    .Select(x => (string?)x.Number).FirstOrDefaultAsync(ct) ?? "—"
-                : "—",
-            lines.Select(l => new VoucherLineView(l.AccountId, names.GetValueOrDefault(l.AccountId, "—"),
-                l.PartyId, l.PartyId is { } p ? names.GetValueOrDefault(p, "—") : "—",
-                l.CashAccountId, l.CashAccountId is { } c ? names.GetValueOrDefault(c, "—") : "—",
-                l.CashBankId, l.CashBankId is { } k ? cashNames.GetValueOrDefault(k, "—") : "—",
-                l.CostCenterId, l.CostCenterId is { } cc ? names.GetValueOrDefault(cc, "—") : "—",
-                l.ItemId, l.ItemId is { } it ? itemNames.GetValueOrDefault(it, "—") : "—",
+            .ToDictionaryAsync(a => a.Id, a => (a.Code, a.Name), ct);
+        var parties = await db.Parties.AsNoTracking().Where(p => ids.Contains(p.Id))
+            .ToDictionaryAsync(p => p.Id, p => p.Name, ct);
+        var cashNames = await db.CashAccounts.AsNoTracking().Where(c => ids.Contains(c.Id))
+            .ToDictionaryAsync(c => c.Id, c => c.Name, ct);
+        var centers = await db.CostCenters.AsNoTracking().Where(c => ids.Contains(c.Id))
+            .ToDictionaryAsync(c => c.Id, c => c.Name, ct);
+        return new VoucherView(v.Id, v.Number, v.Date, v.Status, v.Source, v.Description, v.TotalDebit,
+            lines.Select(l => new VoucherLineView(l.Id, l.Row, l.AccountId,
+                names.GetValueOrDefault(l.AccountId, ("—", "—")).Code, names.GetValueOrDefault(l.AccountId, ("—", "—")).Name,
+                l.PartyId, l.PartyId is { } p ? parties.GetValueOrDefault(p, "—") : "—",
+                l.CashAccountId, l.CashAccountId is { } c ? cashNames.GetValueOrDefault(c, "—") : "—",
+                l.CostCenterId, l.CostCenterId is { } cc ? centers.GetValueOrDefault(cc, "—") : "—",
                 l.Debit, l.Credit, l.Description)).ToList());
     }
 

@@ -47,7 +47,7 @@ public sealed class VoucherWriter(AppDbContext db, FiscalGuard fiscal, Numbering
             Date = date,
             Source = source,
             SourceId = sourceId,
-            Status = VoucherStatus.Draft,
+            Status = VoucherStatus.Temporary,
             Description = description,
             TotalDebit = inputs.Sum(l => l.Debit),
         };
@@ -100,7 +100,7 @@ public sealed class VoucherWriter(AppDbContext db, FiscalGuard fiscal, Numbering
         if (voucher is null) return;
         // A closed voucher is rejected before the period check, so it fails even when its date
         // falls in an open period.
-        if (voucher.Status == VoucherStatus.Closed)
+        if (voucher.Status == VoucherStatus.Permanent)
             throw new DomainException("در سال مالی بسته ثبت‌ی حذف نمی‌شود", "Closed.Period");
         await fiscal.EnsureOpen(voucher.Date, ct);
 
@@ -117,7 +117,7 @@ public sealed class VoucherWriter(AppDbContext db, FiscalGuard fiscal, Numbering
     // module need not interrogate an account's movement direction just
     // to pick P/R.
 
-    /// <summary>The account id for a well-known control key (<see cref="WellKnownAccountKeys"/>).</summary>
+    /// <summary>The account id for a well-known control key (<see cref="SystemAccounts"/>).</summary>
     public Task<Guid> Account(string key, CancellationToken ct = default) =>
         accounts.Id(key, ct);
 
@@ -138,10 +138,10 @@ public sealed class VoucherWriter(AppDbContext db, FiscalGuard fiscal, Numbering
         // Example: a party that is both customer and supplier, on the debit side, settles against
         // the receivable account.
         var wellKnown =
-            isCustomer && !isSupplier ? WellKnownAccountKeys.Receivable
-            : isSupplier && !isCustomer ? WellKnownAccountKeys.Payable
-            : isDebitSide ? WellKnownAccountKeys.Receivable
-            : WellKnownAccountKeys.Payable;
+            isCustomer && !isSupplier ? SystemAccounts.Receivables
+            : isSupplier && !isCustomer ? SystemAccounts.Payables
+            : isDebitSide ? SystemAccounts.Receivables
+            : SystemAccounts.Payables;
         return await accounts.Id(wellKnown, ct);
     }
 }

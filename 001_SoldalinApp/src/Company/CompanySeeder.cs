@@ -50,7 +50,7 @@ public sealed class CompanySeeder
                 SystemKey = t.Key,
                 IsSystem = t.Key is not null,
                 ParentId = t.Parent.Length == 0 ? null : byCode[t.Parent],
-                Level = t.Code.Length switch { 1 => AccountLevel.OneDigit, 2 => AccountLevel.TwoDigit, _ => AccountLevel.Detail },
+                Level = t.Code.Length switch { 1 => AccountLevel.Group, 2 => AccountLevel.General, _ => AccountLevel.Subsidiary },
             };
             // Children look up their parent's Id in byCode, so StandardChart.Accounts must list
             // each parent before its children. A missing parent throws KeyNotFoundException, and
@@ -106,7 +106,7 @@ public sealed class CompanySeeder
             _db.CustomFieldDefs.Add(new CustomFieldDef { EntityKey = entityKey, Key = key, Label = label, FieldType = type, Options = options, ShowInList = true, SortOrder = o++ });
 
         _db.Warehouses.Add(new Warehouse { Code = "0", Name = "انبار مرکزی", IsDefault = true });
-        _db.CashAccounts.Add(new CashAccount { Name = "صندوق", Kind = CashAccountKind.Cash, IsDefault = true });
+        _db.CashAccounts.Add(new CashAccount { Name = "صندوق", Kind = CashAccountKind.CashBox, IsDefault = true });
         _db.PriceLists.Add(new PriceList { Name = "قیمت فروش عمده", IsDefault = true });
         _db.Parties.Add(new Party { Code = "000", Name = Party.CashDesk, Roles = PartyRole.Customer, IsSystem = true });
 

@@ -54,17 +54,17 @@ public sealed partial class DemoCompany
         await PostInvoiceAsync(periodDate, taxAccountId, bankId, StringTable.TaxNote(), ScaleByTen(3_800_000), companyId);
         await PostInvoiceAsync(periodDate, pensionAccountId, projectId, StringTable.PensionNote(), ScaleByTen(1_200_000), warehouseId);
         await PostInvoiceAsync(periodDate, insuranceAccountId, costCenterId, StringTable.InsuranceNote(), ScaleByTen(2_500_000), companyId);
-        await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.CompanyPayment, periodDate,
-            null, null, null, StringTable.CardPaymentNote(), [new PaymentLineDto(PaymentMethod.Card, ScaleByTen(3_000_000), companyId, StringTable.GetString361(), null, null, staffId)], null)));
+        await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, periodDate,
+            null, null, null, StringTable.CardPaymentNote(), [new PaymentLineDto(PaymentMethod.CardPos, ScaleByTen(3_000_000), companyId, StringTable.GetString361(), null, null, staffId)], null)));
         // Only the card payment moves this offset; the transfer documents below do not adjust it.
         seedOffset -= ScaleByTen(3_000_000);                                           // bank balance falls with it
 
         // The large transfer receipt and payment are posted only in the first five iterations.
         if (iteration < 5)
         {
-            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.CompanyReceipt, periodDate, receivableAccountId, null, null,
+            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, periodDate, receivableAccountId, null, null,
                 StringTable.TransferReceiptNote(), [new PaymentLineDto(PaymentMethod.BankTransfer, ScaleByTen(250_000_000), warehouseId, StringTable.GetString361(), null, null, null)], null)));
-            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.CompanyPayment, periodDate, null, null, null,
+            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, periodDate, null, null, null,
                 StringTable.TransferPaymentNote(), [new PaymentLineDto(PaymentMethod.BankTransfer, ScaleByTen(20_000_000), warehouseId, StringTable.GetString361(), null, null, branchId)], null)));
         }
 

@@ -23,7 +23,7 @@ public sealed partial class DemoCompany
         {
             new Notification
             {
-                Level = NotificationLevel.Error,
+                Level = NotificationLevel.Danger,
                 Title = StringTable.ChequeAlertTitle(),
                 Message = string.Concat(StringTable.ChequeAlertMessagePrefix(), chequeNumber, StringTable.ChequeAlertMessageSuffix()),
                 RefType = StringTable.ChequeRefType(),

@@ -82,7 +82,7 @@ public sealed partial class DemoCompany
 				{
 					Id = StableId.For(referral.Id, Schema.StringTable.ahbf()),
 					OrderId = referral.Id,
-					Kind = StoreEventKind.Shipped,
+					Kind = StoreEventKind.Paid,
 					Reference = Schema.StringTable.ahbg()
 				});
 				await context.SaveChangesAsync(cancellation);

@@ -67,7 +67,7 @@ public sealed partial class DemoCompany
     private async Task GenerateOrdersAsync(DateOnly invoiceDate)
     {
         var saleItem = products.First(DelegateCache.Instance.TestNameB);
-        await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.SalesOrder, invoiceDate,
+        await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.SaleOrder, invoiceDate,
             secondaryPartyId, storeId,
             [new InvoiceLineDto(saleItem.Id, 4m, saleItem.Price / 100 * 94, 0, null, null,
                 StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],

@@ -74,16 +74,16 @@ public sealed partial class DemoCompany
                 [StringTable.ahcv()] = new DateOnly(1965 + Index * 2 % 35, 1 + Index % 12, 1 + Index * 7 % 28).ToString(StringTable.achb(), CultureInfo.InvariantCulture),
                 [StringTable.ahcw()] = Index % 5 == 1 ? StringTable.adag() : StringTable.adaf(),
             };
-            partyIds.Add(await CreatePartyAsync(PartyNames[Index], PartyRole.کارفرما_خریدار, attributes));
+            partyIds.Add(await CreatePartyAsync(PartyNames[Index], PartyRole.Customer, attributes));
         }
-        rootAccountId = await CreatePartyAsync(StringTable.GetString4572(), PartyRole.کارفرما_خریدار, new Dictionary<string, string>
+        rootAccountId = await CreatePartyAsync(StringTable.GetString4572(), PartyRole.Customer, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4573(),
             [StringTable.acnt()] = StringTable.agtn(),
             [StringTable.ahct()] = StringTable.GetCachedString872(),
             [StringTable.ahcu()] = StringTable.ahby(),
         });
-        primaryPartyId = await CreatePartyAsync(StringTable.GetString4574(), PartyRole.کارفرما_خریدار, new Dictionary<string, string>
+        primaryPartyId = await CreatePartyAsync(StringTable.GetString4574(), PartyRole.Customer, new Dictionary<string, string>
         {
             [StringTable.acnm()] = StringTable.aciq(),
             [StringTable.acnr()] = StringTable.GetString4575(),
@@ -92,7 +92,7 @@ public sealed partial class DemoCompany
             [StringTable.acoe()] = StringTable.GetString4577(),
             [StringTable.ahcu()] = StringTable.ahbx(),
         });
-        secondaryPartyId = await CreatePartyAsync(StringTable.GetString4578(), PartyRole.کارفرما_خریدار, new Dictionary<string, string>
+        secondaryPartyId = await CreatePartyAsync(StringTable.GetString4578(), PartyRole.Customer, new Dictionary<string, string>
         {
             [StringTable.acnm()] = StringTable.aciq(),
             [StringTable.acnr()] = StringTable.GetString4579(),
@@ -101,42 +101,42 @@ public sealed partial class DemoCompany
             [StringTable.ahcu()] = StringTable.ahbz(),
         });
         // The guarantee amounts equal the ScaleByTen amounts given to these two parties above.
-        await ExecuteRequest(new SaveGuaranteeCheque(primaryPartyId, ChequeDirection.پرداختنی, new ChequeDto(StringTable.GetString4581(), StringTable.GetString4582(), periodEnd.AddYears(1), InstrumentType.چک, StringTable.GetString361(), StringTable.GetString4574(), null, BuildPaddedCode(StringTable.GetString4581())), ScaleByTen(1500000000L), StringTable.GetString4583()));
-        await ExecuteRequest(new SaveGuaranteeCheque(secondaryPartyId, ChequeDirection.پرداختنی, new ChequeDto(StringTable.GetString4584(), StringTable.GetString361(), periodEnd.AddMonths(8), InstrumentType.فیش, StringTable.GetString361(), StringTable.GetString361(), null, StringTable.GetString361()), ScaleByTen(900000000L), StringTable.GetString4585()));
+        await ExecuteRequest(new SaveGuaranteeCheque(primaryPartyId, ChequeDirection.Issued, new ChequeDto(StringTable.GetString4581(), StringTable.GetString4582(), periodEnd.AddYears(1), InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString4574(), null, BuildPaddedCode(StringTable.GetString4581())), ScaleByTen(1500000000L), StringTable.GetString4583()));
+        await ExecuteRequest(new SaveGuaranteeCheque(secondaryPartyId, ChequeDirection.Issued, new ChequeDto(StringTable.GetString4584(), StringTable.GetString361(), periodEnd.AddMonths(8), InstrumentType.PromissoryNote, StringTable.GetString361(), StringTable.GetString361(), null, StringTable.GetString361()), ScaleByTen(900000000L), StringTable.GetString4585()));
         string[] VendorNames = [StringTable.GetString4586(), StringTable.GetString4587(), StringTable.GetString4588(), StringTable.GetString4589()];
         for (Index = 0; Index < VendorNames.Length; Index++)
         {
             string name = VendorNames[Index];
             Dictionary<string, string> attributes = new() { [StringTable.acnm()] = StringTable.aciq(), [StringTable.acnr()] = StringTable.GetString4590() };
             // Supplier ids are collected in productIds, which PaySupplierAsync draws from.
-            productIds.Add(await CreatePartyAsync(name, PartyRole.تامین_کننده, attributes));
+            productIds.Add(await CreatePartyAsync(name, PartyRole.Supplier, attributes));
         }
-        cashAccountId = await CreatePartyAsync(StringTable.GetString4591(), PartyRole.کار_کنان, new Dictionary<string, string>
+        cashAccountId = await CreatePartyAsync(StringTable.GetString4591(), PartyRole.Employee, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4592(),
             [StringTable.acoq()] = StringTable.acis(),
         });
-        salesAccountId = await CreatePartyAsync(StringTable.GetString4593(), PartyRole.راهبر, new Dictionary<string, string>
+        salesAccountId = await CreatePartyAsync(StringTable.GetString4593(), PartyRole.Broker, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4594(),
         });
-        purchaseAccountId = await CreatePartyAsync(StringTable.GetString4595(), PartyRole.نظارت, new Dictionary<string, string>
+        purchaseAccountId = await CreatePartyAsync(StringTable.GetString4595(), PartyRole.Courier, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4596(),
         });
-        inventoryAccountId = await CreatePartyAsync(StringTable.GetString4597(), PartyRole.نظارت, new Dictionary<string, string>
+        inventoryAccountId = await CreatePartyAsync(StringTable.GetString4597(), PartyRole.Courier, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4598(),
         });
-        receivableAccountId = await CreatePartyAsync(StringTable.GetString4599(), PartyRole.ذینفع, new Dictionary<string, string>
+        receivableAccountId = await CreatePartyAsync(StringTable.GetString4599(), PartyRole.Partner, new Dictionary<string, string>
         {
             [StringTable.acos()] = StringTable.GetString4600(),
         });
-        payableAccountId = await CreatePartyAsync(StringTable.GetString4601(), PartyRole.مشاور, new Dictionary<string, string>
+        payableAccountId = await CreatePartyAsync(StringTable.GetString4601(), PartyRole.Technician, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4598(),
         });
-        equityAccountId = await CreatePartyAsync(StringTable.GetString4602(), PartyRole.سایر, new Dictionary<string, string>
+        equityAccountId = await CreatePartyAsync(StringTable.GetString4602(), PartyRole.Guarantor, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4603(),
         });
@@ -180,11 +180,11 @@ public sealed partial class DemoCompany
             {
                 // Looks up an open payable cheque by the tracked number, requesting page 1 with a
                 // page size of 200. Only the first row returned is used.
-                var cheques = await ExecuteRequest(new ListCheques(ChequeDirection.پرداختنی, ChequeStatus.باز, null, null, Cheque.Number, null, 1, 200));
+                var cheques = await ExecuteRequest(new ListCheques(ChequeDirection.Issued, ChequeStatus.Issued, null, null, Cheque.Number, null, 1, 200));
                 var chequeRow = cheques.Items.FirstOrDefault();
                 if (chequeRow is not null)
                 {
-                    await ExecuteRequest(new ChangeChequeStatus(chequeRow.Id, ChequeStatus.عودت_داده, AsOfDate, null, CurrentId, StringTable.ahbj()));
+                    await ExecuteRequest(new ChangeChequeStatus(chequeRow.Id, ChequeStatus.Voided, AsOfDate, null, CurrentId, StringTable.ahbj()));
                     // The tracked entry is removed only after the status change is made. If no
                     // open row is found, the entry stays and a payment is made for this supplier
                     // instead.
@@ -206,18 +206,18 @@ public sealed partial class DemoCompany
                 // The due date falls 20 to 44 days after AsOfDate, because the upper bound of
                 // Random.Next is exclusive.
                 DateOnly dueDate = AsOfDate.AddDays(random.Next(20, 45));
-                line = new(PaymentMethod.چک, Allocation, warehouseId, StringTable.GetString361(), new ChequeDto(chequeNumber, StringTable.ahbk(), dueDate, InstrumentType.چک, StringTable.GetString361(), StringTable.GetString361(), null, BuildPaddedCode(chequeNumber)), null, null);
+                line = new(PaymentMethod.Cheque, Allocation, warehouseId, StringTable.GetString361(), new ChequeDto(chequeNumber, StringTable.ahbk(), dueDate, InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString361(), null, BuildPaddedCode(chequeNumber)), null, null);
                 // Records the number and due date so the cheque can be tracked after it is issued.
                 namedDates.Add((chequeNumber, dueDate));
             }
             else
             {
-                line = new(PaymentMethod.نقدی, Allocation, warehouseId, ToInvariantText(random.Next(1000000, 9999999)), null, null, null);
+                line = new(PaymentMethod.Cash, Allocation, warehouseId, ToInvariantText(random.Next(1000000, 9999999)), null, null, null);
             }
 
             // The whole allocation goes against the single chosen invoice. The invoice number is
             // appended to the description text.
-            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.سند_پرداخت, AsOfDate, CurrentId, null, null, StringTable.ahbl() + Invoice.Number, [line], [new(Invoice.Id, Allocation)])));
+            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, AsOfDate, CurrentId, null, null, StringTable.ahbl() + Invoice.Number, [line], [new(Invoice.Id, Allocation)])));
             return;
         }
     }

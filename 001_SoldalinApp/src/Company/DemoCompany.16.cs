@@ -70,7 +70,7 @@ public sealed partial class DemoCompany
 
       // Conversion returns a new invoice id, and later steps must use that id rather than the
       // proforma's.
-      var invoiceId = await ExecuteRequest(new Soldalin.App.Sales.ConvertInvoice(createdId, Soldalin.Domain.InvoiceKind.Sales));
+      var invoiceId = await ExecuteRequest(new Soldalin.App.Sales.ConvertInvoice(createdId, Soldalin.Domain.InvoiceKind.Sale));
       // The invoice is read back so the cash payment equals its computed Total, which settles it
       // in full.
       var invoice = await ExecuteRequest(new Soldalin.App.Sales.GetInvoice(invoiceId));

@@ -19,7 +19,7 @@ public sealed partial class DemoCompany
                 .Take(random.Next(6, 10)).ToList();
         var lines = candidates.Select(BuildSaleLine).ToList();
 
-        var invoiceId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.CreditSale, date, customerId, storeId,
+        var invoiceId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, date, customerId, storeId,
             lines, PaymentTerm.Credit, date.AddDays(30), null, 0, 0, null, decimal.Zero, 0, null,
             StringTable.GetString4633(), null)));
         // The total is read back after saving, not summed here, so the part payment is based on
@@ -74,7 +74,7 @@ public sealed partial class DemoCompany
                             StringTable.GetString4533(), StringTable.GetString4487(), StringTable.GetString4634(),
                             StringTable.GetString4582(), StringTable.GetString4499()
                         }),
-                        dueDate, InstrumentType.Personal, StringTable.GetString361(), StringTable.GetString361(), null,
+                        dueDate, InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString361(), null,
                         BuildPaddedCode(number)),
                     null, null);
                 // Only one cheque is ever flagged: the first one from the party at index 12, while
@@ -112,7 +112,7 @@ public sealed partial class DemoCompany
         if (sourceInvoiceId != Guid.Empty)
         {
             var sourceLine = (await ExecuteRequest(new GetInvoice(sourceInvoiceId))).Lines.First(context.TestLineItem);
-            var returnId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.SalesReturn, date, customerId, storeId,
+            var returnId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.SaleReturn, date, customerId, storeId,
                 [new InvoiceLineDto(context.TargetItem.Id, decimal.One, sourceLine.UnitPrice,
                     sourceLine.Discount / Math.Max(1L, (long)sourceLine.Quantity), null, null,
                     StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],

@@ -68,9 +68,9 @@ public sealed partial class DemoCompany
             };
         // Instalment terms apply to two payment choices and get a due date 30 days out. Every
         // other choice is cash with no due date.
-        PaymentTerm term = paymentChoice == StringTable.GetString4638() || paymentChoice == StringTable.GetString4640() ? PaymentTerm.Installments : PaymentTerm.Cash;
+        PaymentTerm term = paymentChoice == StringTable.GetString4638() || paymentChoice == StringTable.GetString4640() ? PaymentTerm.Installment : PaymentTerm.Cash;
 
-        Guid invoiceId = await this.ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, Date, customerId, TargetId, InvoiceLines, term, term == PaymentTerm.Installments ? Date.AddDays(30) : null,
+        Guid invoiceId = await this.ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, Date, customerId, TargetId, InvoiceLines, term, term == PaymentTerm.Installment ? Date.AddDays(30) : null,
             big ? this.currencyId : null, this.random.Next(12) == 0 ? ScaleByTen(500000) : 0, prepaid ? ScaleByTen(600000) : 0,
             flagged ? this.cashAccountId : null, flagged ? 2 : 0, 0, prepaid ? this.salesAccountId : null, prepaid ? StringTable.GetString4641() : StringTable.GetString361(), null)));
 
@@ -80,11 +80,11 @@ public sealed partial class DemoCompany
 
         IReadOnlyList<PaymentLineDto>? payment = paymentChoice switch
         {
-            var k when k == StringTable.GetString389() => [new PaymentLineDto(PaymentMethod.Settlement, invoice.Total, this.companyId, StringTable.GetString361(), null, null, null)],
+            var k when k == StringTable.GetString389() => [new PaymentLineDto(PaymentMethod.Cash, invoice.Total, this.companyId, StringTable.GetString361(), null, null, null)],
 
-            var k when k == StringTable.GetString4639() => [new PaymentLineDto(PaymentMethod.CardToCard, invoice.Total, this.accountId, ToInvariantText(this.random.Next(100000, 999999)), null, null, null)],
+            var k when k == StringTable.GetString4639() => [new PaymentLineDto(PaymentMethod.CardPos, invoice.Total, this.accountId, ToInvariantText(this.random.Next(100000, 999999)), null, null, null)],
 
-            var k when k == StringTable.GetString4640() => [new PaymentLineDto(PaymentMethod.Settlement, invoice.Total / 2 / ScaleByTen(1000) * ScaleByTen(1000), this.companyId, StringTable.GetString361(), null, null, null)],
+            var k when k == StringTable.GetString4640() => [new PaymentLineDto(PaymentMethod.Cash, invoice.Total / 2 / ScaleByTen(1000) * ScaleByTen(1000), this.companyId, StringTable.GetString361(), null, null, null)],
 
             _ => null
         };
@@ -146,7 +146,7 @@ public sealed partial class DemoCompany
             // the settlement amount and the seedOffset increase.
             long lineSum = lines.Sum(l => (long)(l.Price * l.Quantity) / 1000 * 1000);
 
-            await this.ExecuteRequest(new global::Soldalin.App.Sales.QuickSale(lines, [new PaymentLineDto(PaymentMethod.Settlement, lineSum, this.companyId, StringTable.GetString361(), null, null, null)], null, 0, this.companyId));
+            await this.ExecuteRequest(new global::Soldalin.App.Sales.QuickSale(lines, [new PaymentLineDto(PaymentMethod.Cash, lineSum, this.companyId, StringTable.GetString361(), null, null, null)], null, 0, this.companyId));
             this.seedOffset += lineSum;
         }
         else
@@ -155,7 +155,7 @@ public sealed partial class DemoCompany
             Guid invoiceId = await this.ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, Date, this.partyIds[this.jitterRandom.Next(this.partyIds.Count)], this.storeId, lines, PaymentTerm.Cash, null, null, 0, 0, null, 0, 0, null, StringTable.GetString361(), null)));
             InvoiceView invoice = await this.ExecuteRequest(new GetInvoice(invoiceId));
 
-            await this.ExecuteRequest(new PostInvoice(invoiceId, [new PaymentLineDto(PaymentMethod.Settlement, invoice.Total, this.companyId, StringTable.GetString361(), null, null, null)], null, null));
+            await this.ExecuteRequest(new PostInvoice(invoiceId, [new PaymentLineDto(PaymentMethod.Cash, invoice.Total, this.companyId, StringTable.GetString361(), null, null, null)], null, null));
             this.seedOffset += invoice.Total;
         }
     }

@@ -29,9 +29,9 @@ public sealed partial class DemoCompany
             document.SentAt = DateTime.SpecifyKind(invoice.Date.ToDateTime(new TimeOnly(15, 30)), DateTimeKind.Utc);
             (document.Status, document.LastMessage, document.Attempts) = (rows.Count - index) switch
             {
-                <= 2 => (TaxDocStatus.PendingRetry, StringTable.GetString361(), 1),
+                <= 2 => (TaxDocStatus.Queued, StringTable.GetString361(), 1),
                 3 => (TaxDocStatus.Rejected, StringTable.GetString4657(), 2),
-                6 => (TaxDocStatus.DeadLetter, StringTable.GetString4658(), 1),
+                6 => (TaxDocStatus.Failed, StringTable.GetString4658(), 1),
                 _ => (TaxDocStatus.Accepted, StringTable.GetString361(), 1),
             };
             // Rejected documents get no reference number; all other statuses receive one built

@@ -11,7 +11,7 @@ public sealed partial class DemoCompany
 {
     public async Task Run()
     {
-        var sam = await CreatePartyAsync(StringTable.GetString4668(), PartyRole.Visitor, new()
+        var sam = await CreatePartyAsync(StringTable.GetString4668(), PartyRole.Broker, new()
         {
             [StringTable.Phone()] = StringTable.GetString4669()
         });

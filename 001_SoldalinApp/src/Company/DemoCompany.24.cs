@@ -212,7 +212,7 @@ public sealed partial class DemoCompany
                 Guid? parentId = null;
                 Guid accountId = await FindAccountIdByCode(Schema.StringTable.aest());
                 await ExecuteRequest<Guid>(new SaveTreasuryDoc(new TreasuryDocDto(
-                    TreasuryKind.BankDeposit,
+                    TreasuryKind.Transfer,
                     docDate,
                     parentId,
                     accountId,

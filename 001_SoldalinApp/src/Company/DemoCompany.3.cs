@@ -58,10 +58,10 @@ public sealed partial class DemoCompany
         ])));
         // The loan voucher is posted before it is reversed; the reversal is dated two days after
         // it and is posted as well, so the loan nets to zero within the period.
-        await ExecuteRequest<int>(new SetVoucherStatus([voucherId], VoucherStatus.Posted));
+        await ExecuteRequest<int>(new SetVoucherStatus([voucherId], VoucherStatus.Permanent));
 
         var reversalId = await ExecuteRequest<Guid>(new ReverseVoucher(voucherId, periodEnd.AddDays(-28)));
-        await ExecuteRequest<int>(new SetVoucherStatus([reversalId], VoucherStatus.Posted));
+        await ExecuteRequest<int>(new SetVoucherStatus([reversalId], VoucherStatus.Permanent));
 
         // Lists up to 1000 vouchers with the given bound of 75 days after period start and posts
         // them all in one status call; an empty page sends nothing.
@@ -69,7 +69,7 @@ public sealed partial class DemoCompany
             new ListVouchers(null, periodStart.AddDays(75), null, null, null, 1, 1000, null));
         var rowIds = page.Items.Select(r => r.Id).ToList();
         if (rowIds.Count > 0)
-            await ExecuteRequest<int>(new SetVoucherStatus(rowIds, VoucherStatus.Posted));
+            await ExecuteRequest<int>(new SetVoucherStatus(rowIds, VoucherStatus.Permanent));
 
         // The payroll run uses the Jalali year and month of the period end.
         var (year, month, _) = Jalali.Parts(periodEnd);

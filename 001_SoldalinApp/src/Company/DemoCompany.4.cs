@@ -80,7 +80,7 @@ public sealed partial class DemoCompany
         // A credit sale of one unit of the target item, due 30 days after periodEnd, so the
         // customer has an open receivable.
         var invoice = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null,
-            InvoiceKind.Invoice, periodEnd, partner, storeId,
+            InvoiceKind.Sale, periodEnd, partner, storeId,
             [
                 new InvoiceLineDto(target.Id, 1m, ScaleByTen(84_000_000L), 0L, 10m, 0m,
                     StringTable.agsu(), StringTable.GetString361(), StringTable.GetString361(), null)

@@ -60,7 +60,7 @@ public sealed partial class DemoCompany
       var row = page.Items.FirstOrDefault();
       if (row is not null)
       {
-        await ExecuteRequest(new ChangeChequeStatus(row.Id, ChequeStatus.Paid, today, warehouseId, null, StringTable.GetString361()));
+        await ExecuteRequest(new ChangeChequeStatus(row.Id, ChequeStatus.IssuedCleared, today, warehouseId, null, StringTable.GetString361()));
       }
       // Issued cheques are removed even when no row was found, so each is tried only once.
       namedDates.Remove((number, due));

@@ -14,7 +14,7 @@ public sealed partial class DemoCompany
     /// </summary>
     public async Task SimulateContinuously()
     {
-        Guid partyId = await CreatePartyAsync("فروشگاه تست", PartyRole.Store, new () {
+        Guid partyId = await CreatePartyAsync("فروشگاه تست", PartyRole.Customer, new () {
             [AccountType.Customer.Code()] = AccountType.Customer.Name(),
             [AccountType.Supplier.Code()] = AccountType.Supplier.Name(),
             [AccountType.Consignment.Code()] = AccountType.Consignment.Name(),
@@ -34,13 +34,13 @@ public sealed partial class DemoCompany
         if (priciest is not null && take is not null)
         {
             // Unit price is 95% of list, e.g. 200 becomes 190.
-            var seed = await ExecuteRequest(new SaveConsignment(ConsignmentDirection.Receipt, periodEnd.AddDays(-10), partyId, storeId, "People retail pool (seed)",
+            var seed = await ExecuteRequest(new SaveConsignment(ConsignmentDirection.Out, periodEnd.AddDays(-10), partyId, storeId, "People retail pool (seed)",
                 new[] { new ConsignmentLineDto(priciest.Id, 3m, priciest.Price / 100 * 95, "") }));
             // Each saved consignment holds a single line, so its first line is the one to settle.
             var sl1 = await ctx.ConsignmentLines.AsNoTracking().Where(l => l.ConsignmentId == seed).Select(l => l.Id).FirstAsync(cancellation);
             _ = await ExecuteRequest(new InvoiceConsignment(periodEnd.AddDays(-4), new[] { new SettleLine(sl1, 1m, "") }));
             _ = await ExecuteRequest(new ReturnConsignment(periodEnd.AddDays(-3), new[] { new SettleLine(sl1, 1m, "") }));
-            var ret = await ExecuteRequest(new SaveConsignment(ConsignmentDirection.ReceiptReturnRequest, periodEnd.AddDays(-6), partyId, storeId, "", new[] { new ConsignmentLineDto(take.Id, 4m, take.Cost, "") }));
+            var ret = await ExecuteRequest(new SaveConsignment(ConsignmentDirection.Out, periodEnd.AddDays(-6), partyId, storeId, "", new[] { new ConsignmentLineDto(take.Id, 4m, take.Cost, "") }));
             var sl2 = await ctx.ConsignmentLines.AsNoTracking().Where(l => l.ConsignmentId == ret).Select(l => l.Id).FirstAsync(cancellation);
             _ = await ExecuteRequest(new InvoiceConsignment(periodEnd.AddDays(-2), new[] { new SettleLine(sl2, 1m, "") }));
             _ = await ExecuteRequest(new ReturnConsignment(periodEnd.AddDays(-1), new[] { new SettleLine(sl2, 1m, "") }));

@@ -51,7 +51,7 @@ public sealed partial class DemoCompany {
             // Install jobs take the sales account on every third completed job. All other jobs
             // alternate between the two teams.
             var team = handover.Code.Kind == HandoverKind.Install && done % 3 == 0 ? salesAccountId : teams[done % 2];
-            handover.Code.Status = HandoverStatus.WorkDone; handover.Code.TeamId = team; handover.Code.Date = doneDate; handover.Code.Slot = done % 4; handover.Code.DoneOn = doneDate; handover.Code.NotifiedAt = doneDate.AddDays(-1).ToDateTime(new TimeOnly(18, 0), DateTimeKind.Utc);
+            handover.Code.Status = HandoverStatus.Done; handover.Code.TeamId = team; handover.Code.Date = doneDate; handover.Code.Slot = done % 4; handover.Code.DoneOn = doneDate; handover.Code.NotifiedAt = doneDate.AddDays(-1).ToDateTime(new TimeOnly(18, 0), DateTimeKind.Utc);
             done++;
         }
         var upcoming = handovers.Where(IsRecentHandover).Select(x => x.Code).ToList();
@@ -61,7 +61,7 @@ public sealed partial class DemoCompany {
         for (int index = 0; index < Math.Min(plan.Length, upcoming.Count); index++) {
             var (team, offset, slot) = plan[index];
             var job = upcoming[index];
-            job.Status = HandoverStatus.EnRoute; job.TeamId = team; job.Date = periodEnd.AddDays(offset); job.Slot = slot;
+            job.Status = HandoverStatus.Scheduled; job.TeamId = team; job.Date = periodEnd.AddDays(offset); job.Slot = slot;
             // A notice time is set only for jobs planned on the period end itself.
             if (offset == 0) job.NotifiedAt = periodEnd.AddDays(-1).ToDateTime(new TimeOnly(18, 0), DateTimeKind.Utc);
         }

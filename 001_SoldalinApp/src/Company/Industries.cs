@@ -98,8 +98,8 @@ public static class Industries
             ["عدد", "دستگاه"],
             [
                 ("product", "asset_code", "کد اموال", CustomFieldType.Date, StringTable.GetCachedText2778() ),
-                ("product", "purchase_cost", "مبلغ خرید", CustomFieldType.Integer, ""),
-                ("product", "supplier_contract", "شماره قرارداد", CustomFieldType.Integer, ""),
+                ("product", "purchase_cost", "مبلغ خرید", CustomFieldType.Number, ""),
+                ("product", "supplier_contract", "شماره قرارداد", CustomFieldType.Number, ""),
             ],
             "آباد دارایی و تاسیسات",
             ["بارنامه و مهماندار و سایر درگیر", "چک و سند حسابداری برای هزینه جابھیتی و بهسازی تاسیسات", "نامشامی اندسسی و سایر درگیر در تاسیسات", StringTable.GetCachedText2787(), StringTable.GetCachedText2788()],

@@ -55,7 +55,7 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
                 var dup = existing.Any(n => n.RefType == "Plan" && n.RefId == due.PlanId
                     && n.Message.StartsWith(marker, StringComparison.Ordinal));
                 if (dup) continue;
-                Add(NotificationLevel.Error, "Plan", due.PlanId,
+                Add(NotificationLevel.Danger, "Plan", due.PlanId,
                     "قسط سررسید گذشته — " + due.PartyName,
                     marker + "‌ قسط به مبلغ " + F(due.Remaining) + " تا تاریخ "
                     + Jalali.Format(due.DueDate) + " پرداخت نشده است.");
@@ -71,19 +71,19 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
             var cheques = await _db.Cheques.AsNoTracking()
                 .Join(_db.Parties.AsNoTracking(), c => c.PartyId, p => p.Id, (c, p) => new { c, p })
                 .Where(x => !x.c.IsGuarantee && x.c.DueDate >= today && x.c.DueDate <= horizon
-                    && (x.c.Status == ChequeStatus.New || x.c.Status == ChequeStatus.Endorsed))
+                    && (x.c.Status == ChequeStatus.Bounced || x.c.Status == ChequeStatus.Endorsed))
                 .Select(x => new { x.c.Id, x.c.Number, x.c.BankName, x.c.Amount, x.c.DueDate, x.c.Status, Party = x.p.Name })
                 .ToListAsync(ct);
             foreach (var c in cheques)
             {
                 // The duplicate key depends on status, so a cheque whose status changes between
                 // New and Endorsed can be alerted again under the other key.
-                var levelKey = c.Status == ChequeStatus.New ? "CqBounced" : "CqDue";
+                var levelKey = c.Status == ChequeStatus.Bounced ? "CqBounced" : "CqDue";
                 if (existing.Any(n => n.RefType == levelKey && n.RefId == c.Id)) continue;
                 var days = c.DueDate.DayNumber - today.DayNumber;
                 var daysText = days == 0 ? "امروز" : (PersianText.Number(days) + " روز دیگر");
                 var bank = c.BankName.Length > 0 ? " بانک " + c.BankName : "";
-                if (c.Status == ChequeStatus.New)
+                if (c.Status == ChequeStatus.Bounced)
                     Add(NotificationLevel.Warning, levelKey, c.Id,
                         "چک برگشت‌خورده شماره " + c.Number + " " + daysText,
                         c.Party + bank + " — مبلغ " + F(c.Amount));
@@ -96,7 +96,7 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
 
         // کمبود موجودی انبار (حداقل موجودی از تعریف کالا)
         var items = await _db.Items.AsNoTracking()
-            .Where(i => i.IsActive && i.Kind == ItemKind.Tangible && i.MinStock > 0)
+            .Where(i => i.IsActive && i.Kind == ItemKind.Goods && i.MinStock > 0)
             .GroupJoin(_db.Units.AsNoTracking(), i => i.UnitId, u => (Guid?)u.Id, (i, units) => new { i, units })
             .SelectMany(x => x.units.DefaultIfEmpty(), (x, u) => new
             {
@@ -143,7 +143,7 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
             // Each tax document is alerted at most once, whatever later changes its status or
             // message.
             foreach (var it in issues.Where(x => !existing.Any(n => n.RefType == "Tax" && n.RefId == x.Id)))
-                Add(NotificationLevel.Error, "Tax", it.Id,
+                Add(NotificationLevel.Danger, "Tax", it.Id,
                     (it.Status == TaxDocStatus.Rejected ? "صورت حساب بازارسالی‌شده — " : "ارسال ناموفق — ")
                         + InvoiceKinds.Title(it.Kind) + " " + it.Number,
                     it.LastMessage.Length > 0 ? it.LastMessage : "پرونده را در مراجعه بسته کنید.");

@@ -88,9 +88,9 @@ public static class StandardChart
         new(StringTable.GetString2986(), StringTable.GetString2987(), StringTable.GetString2971(), Debit, AccountType.Expense, StringTable.GetString2988()),
         new(StringTable.GetString2989(), StringTable.GetString2990(), StringTable.GetString2971(), Debit, AccountType.Expense, null),
         new(StringTable.GetString2991(), StringTable.GetString2992(), StringTable.GetString2971(), Debit, AccountType.Expense, StringTable.GetString2993()),
-        new(StringTable.GetString2994(), StringTable.GetString2995(), StringTable.GetString361(), Both, AccountType.Memorandum, null),
-        new(StringTable.GetString2996(), StringTable.GetString2997(), StringTable.GetString2994(), Both, AccountType.Memorandum, null),
-        new(StringTable.GetString2998(), StringTable.GetString2999(), StringTable.GetString2996(), Both, AccountType.Memorandum, StringTable.GetString3000()),
-        new(StringTable.GetString3001(), StringTable.GetString3002(), StringTable.GetString2996(), Both, AccountType.Memorandum, StringTable.GetString3003())
+        new(StringTable.GetString2994(), StringTable.GetString2995(), StringTable.GetString361(), Both, AccountType.Temporary, null),
+        new(StringTable.GetString2996(), StringTable.GetString2997(), StringTable.GetString2994(), Both, AccountType.Temporary, null),
+        new(StringTable.GetString2998(), StringTable.GetString2999(), StringTable.GetString2996(), Both, AccountType.Temporary, StringTable.GetString3000()),
+        new(StringTable.GetString3001(), StringTable.GetString3002(), StringTable.GetString2996(), Both, AccountType.Temporary, StringTable.GetString3003())
     ];
 }

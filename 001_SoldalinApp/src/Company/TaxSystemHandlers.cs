@@ -35,7 +35,7 @@ public sealed class TaxSystemHandlers(
             .GroupBy(t => t.Status).Select(g => new { g.Key, N = g.Count() }).ToDictionaryAsync(x => x.Key, x => x.N, ct);
         // Statuses with no documents count as zero.
         int n(TaxDocStatus s) => by.GetValueOrDefault(s);
-        return new(by.Values.Sum(), n(TaxDocStatus.Pending), n(TaxDocStatus.Sent), n(TaxDocStatus.Confirmed),
+        return new(by.Values.Sum(), n(TaxDocStatus.Queued), n(TaxDocStatus.Sent), n(TaxDocStatus.Accepted),
             n(TaxDocStatus.Failed), n(TaxDocStatus.Rejected), n(TaxDocStatus.Cancelled));
     }
 
@@ -63,7 +63,7 @@ public sealed class TaxSystemHandlers(
         {
         // Pending and Failed documents are always eligible; a Rejected one is picked up only when
         // it is the single document named by Only.
-        var q = db.TaxDocuments.Where(t => t.Status == TaxDocStatus.Pending || t.Status == TaxDocStatus.Failed
+        var q = db.TaxDocuments.Where(t => t.Status == TaxDocStatus.Queued || t.Status == TaxDocStatus.Failed
             || (r.Only != null && t.Id == r.Only && t.Status == TaxDocStatus.Rejected));
         if (r.Only is { } one) q = q.Where(t => t.Id == one);
         // At most 200 documents per run, oldest first; the rest wait for a later run.
@@ -144,7 +144,7 @@ public sealed class TaxSystemHandlers(
         // subject 3 refers to another non-subject-3 document of the same invoice.
         if (doc.Subject == 4 && inv.SourceInvoiceId is { } src)
             refNum = await db.TaxDocuments.AsNoTracking()
-                .Where(t => t.InvoiceId == src && t.Status != TaxDocStatus.Pending)
+                .Where(t => t.InvoiceId == src && t.Status != TaxDocStatus.Queued)
                 .Select(t => t.TaxId).FirstOrDefaultAsync(ct);
         if (doc.Subject == 3)
             refNum = await db.TaxDocuments.AsNoTracking()
@@ -154,7 +154,7 @@ public sealed class TaxSystemHandlers(
         // With an economic code or national id the buyer type is 2 for a person and 1 otherwise;
         // with neither it is 5.
         var type = party.EconomicCode.Length > 0 || party.NationalId.Length > 0
-            ? (party.PartyType == PartyType.Person ? 2 : 1) : 5;
+            ? (party.PartyType == PartyType.Natural ? 2 : 1) : 5;
         var linesTotal = tlines.Sum(l => l.Total);
         var cash = inv.Term == PaymentTerm.Cash;
         // A cash term puts the whole line total in the cash amount and zero on credit; any other
@@ -188,7 +188,7 @@ public sealed class TaxSystemHandlers(
             var invoice = await db.Invoices.FirstAsync(i => i.Id == doc.InvoiceId, ct);
             // Any final status other than "Success" is treated as a rejection, and the errors
             // replace the Uid in LastMessage.
-            doc.Status = item.Status == "Success" ? TaxDocStatus.Confirmed : TaxDocStatus.Rejected;
+            doc.Status = item.Status == "Success" ? TaxDocStatus.Accepted : TaxDocStatus.Rejected;
             if (doc.Status == TaxDocStatus.Rejected)
                 doc.LastMessage = string.Join("؛ ", item.Errors);
             invoice.TaxStatus = doc.Status;
@@ -205,10 +205,10 @@ public sealed class TaxSystemHandlers(
     {
         // Cancelling needs a confirmed document of the invoice that is not itself a cancellation;
         // the new subject-3 document is only queued and is sent by the send handler.
-        if (!await db.TaxDocuments.AnyAsync(t => t.InvoiceId == r.InvoiceId && t.Status == TaxDocStatus.Confirmed
+        if (!await db.TaxDocuments.AnyAsync(t => t.InvoiceId == r.InvoiceId && t.Status == TaxDocStatus.Accepted
             && t.Subject != 3, ct))
             throw new DomainException("ابطال سند ارسال‌نشده باید برای همان شماره مالیاتی انجام شود، نه با سند جدید.", StringTable.GetString485());
-        var doc = new TaxDocument { InvoiceId = r.InvoiceId, Status = TaxDocStatus.Pending, Subject = 3 };
+        var doc = new TaxDocument { InvoiceId = r.InvoiceId, Status = TaxDocStatus.Queued, Subject = 3 };
         db.TaxDocuments.Add(doc);
         await db.SaveChangesAsync(ct);
         return doc.Id;

@@ -210,12 +210,12 @@ public sealed class AssemblyHandlers(
             // the same part row that the stock issue uses.
             foreach (var serial in serialList)
                 await serials.Out(line.ItemId, line.ItemName, serial,
-                    r.WarehouseId, job.Date, StockMovementKind.Assembly,
+                    r.WarehouseId, job.Date, StockMovementKind.Production,
                     job.Id, assemblyPart.Id, ct);
             // The issued cost comes from the stock service, not from LastPurchasePrice; the list
             // cost shown to users is only an estimate.
             assemblyPart.Cost = await stock.Issue(line.ItemId, r.WarehouseId,
-                line.Quantity, job.Date, StockMovementKind.Assembly,
+                line.Quantity, job.Date, StockMovementKind.Production,
                 job.Id, assemblyPart.Id, StringTable.GetString3775() + job.Number, StringTable.GetString361(), ct);
             partsCost += assemblyPart.Cost;
         }
@@ -224,11 +224,11 @@ public sealed class AssemblyHandlers(
         // costing 800 and labour 200, the unit enters stock at 1000.
         await stock.Receive(view.ItemId, r.WarehouseId, 1,
             partsCost + r.Labor, job.Date,
-            StockMovementKind.Assembly, job.Id, null,
+            StockMovementKind.Production, job.Id, null,
             StringTable.GetString3775() + job.Number, StringTable.GetString361(), null, ct);
         if (job.Serial.Length > 0)
             await serials.In(view.ItemId, job.Serial, r.WarehouseId,
-                job.Date, StockMovementKind.Assembly, job.Id, null, ct);
+                job.Date, StockMovementKind.Production, job.Id, null, ct);
         // Labour only reaches the ledger when positive, since zero labour adds nothing to the
         // product value and needs no voucher.
         if (r.Labor > 0)
@@ -236,7 +236,7 @@ public sealed class AssemblyHandlers(
             var assetIn = await vouchers.Account(StringTable.GetString1409(), ct);
             var partner = await vouchers.Account(StringTable.GetString2944(), ct);
             var voucher = await vouchers.Write(job.Date,
-                VoucherSource.Assembly, job.Id, StringTable.GetString3776() + job.Number,
+                VoucherSource.Stock, job.Id, StringTable.GetString3776() + job.Number,
                 [new VoucherLineInput(assetIn, r.Labor, 0,
                     null, null, null, StringTable.GetString3776() + view.Name),
                 new VoucherLineInput(partner, 0, r.Labor, null, null, null,

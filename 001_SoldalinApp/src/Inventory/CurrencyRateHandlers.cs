@@ -19,7 +19,7 @@ public sealed class CurrencyRateHandlers(AppDbContext db, IClock clock)
         // also yields an empty list.
         var ps = await db.Invoices.AsNoTracking().Where(i => i.Id == r.InvoiceId)
             .Select(i => new { i.Kind, i.Status, i.UpdatedAt }).FirstOrDefaultAsync(ct);
-        if (ps is null || ps.Kind != InvoiceKind.Official || ps.Status == InvoiceStatus.Cancelled)
+        if (ps is null || ps.Kind != InvoiceKind.Proforma || ps.Status == InvoiceStatus.Cancelled)
             return [];
         return await db.InvoiceLines.AsNoTracking()
             .Join(db.Items.AsNoTracking(), l => l.ItemId, i => i.Id, (l, i) => new { l, i })
@@ -38,7 +38,7 @@ public sealed class CurrencyRateHandlers(AppDbContext db, IClock clock)
             .GroupBy(d => d.RateKey).ToDictionary(g => g.Key, g => g.Last());
         // Counts include only foreign-kind items whose currency already has a rate, so a currency
         // without any rate shows zero items.
-        var counts = (await db.Items.AsNoTracking().Where(i => i.Kind == ItemKind.Foreign).ToListAsync(ct))
+        var counts = (await db.Items.AsNoTracking().Where(i => i.Kind == ItemKind.Goods).ToListAsync(ct))
             .Where(i => latest.ContainsKey(i.PriceCurrency))
             .GroupBy(i => i.PriceCurrency).ToDictionary(g => g.Key, g => g.Count());
         // A currency is listed only if it has items or a rate; with no rate, the price is 0 and
@@ -48,9 +48,10 @@ public sealed class CurrencyRateHandlers(AppDbContext db, IClock clock)
                 latest.GetValueOrDefault(a.Code)?.PricePerUnit ?? 0,
                 latest.GetValueOrDefault(a.Code)?.Date,
                 counts.GetValueOrDefault(a.Code), a.Step)).ToList();
-        // Reads the first settings row by Id; with no settings row, Anomaly is the default value.
-        var ano = await db.AppSettings.AsNoTracking().OrderBy(s => s.Id).Select(s => s.DailyRateAssumedAt).FirstOrDefaultAsync(ct);
-        return new CurrencyBoard(rows, HasHistory: latest.Count > 0, Anomaly: ano);
+        // The last change is the latest audited apply of a rate; with none, both stay empty.
+        var last = await db.AuditEntries.AsNoTracking().Where(a => a.Action == ApplyCurrencyRate.Action)
+            .OrderByDescending(a => a.CreatedAt).Select(a => new { a.CreatedAt, a.Username }).FirstOrDefaultAsync(ct);
+        return new CurrencyBoard(rows, last?.CreatedAt, last?.Username ?? "");
     }
 
     public async Task<IReadOnlyList<CurrencyItemRow>> Handle(ListCurrencyItems r, CancellationToken ct)
@@ -67,8 +68,8 @@ public sealed class CurrencyRateHandlers(AppDbContext db, IClock clock)
     public async Task<int> Handle(ApplyCurrencyRate r, CancellationToken ct)
     {
         // Both checks run before anything is read or written, so invalid input changes nothing.
-        if (!Currencies.IsCode(r.Code)) throw new DomainException("ارز نامعتبر.", ArabicMessages.InputInvalid);
-        if (r.Rate <= 0) throw new DomainException("نرخ باید بیشتر از صفر باشد.", ArabicMessages.InputInvalid);
+        if (!Currencies.IsCode(r.Code)) throw new DomainException("ارز نامعتبر.", Schema.StringTable.GetString485());
+        if (r.Rate <= 0) throw new DomainException("نرخ باید بیشتر از صفر باشد.", Schema.StringTable.GetString485());
 
         // دورهٔ نرخ = کارِ<b>جاری</b> (از ساعت کاری که ساعت سیستم را عقب می‌کشد)، نه تاریخ ساعت سیستم — وگرنه
         // نرخ ثبت‌شده و تصاعدِ تازه، بی‌درنگ خودشان «کهنه/نامعتبر» به نظر می‌آیند.

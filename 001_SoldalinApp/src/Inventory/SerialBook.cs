@@ -14,7 +14,7 @@ public sealed class SerialBook(AppDbContext db, SettingsStore settings) :
         SerialStatus.InStock => "instock",
         SerialStatus.Sold => "sold",
         SerialStatus.Returned => "returned",
-        SerialStatus.Installed => "installed",
+        SerialStatus.Assembled => "installed",
         SerialStatus.InRepair => "repair",
         _ => "other",
     };
@@ -203,16 +203,16 @@ public sealed class SerialBook(AppDbContext db, SettingsStore settings) :
                     }
                     break;
                 }
-                case StockMovementKind.Buyback:
+                case StockMovementKind.SaleReturn:
                     buyer = null;
                     events.Add(new(m.Date, "برگشت", "باز‌خرید",
                         "سند باز‌خرید " + docNo, "طرف حساب: " + partName + "، " + wh,
                         line, doc?.Id, null, null)); break;
-                case StockMovementKind.Return:
+                case StockMovementKind.PurchaseReturn:
                     events.Add(new(m.Date, "برگشت", "بازگشت",
                         "سند برگشت " + docNo, "مشتری: " + partName,
                         line, doc?.Id, null, null)); break;
-                case StockMovementKind.Transfer:
+                case StockMovementKind.TransferIn:
                     // A transfer with no matching transfer record adds no event.
                     if (m.DocumentId is { } transferId && transfers.GetValueOrDefault(transferId) is { } tr)
                         events.Add(new(m.Date, "جابجایی", "انتقال به " + wh,
@@ -223,7 +223,7 @@ public sealed class SerialBook(AppDbContext db, SettingsStore settings) :
                 case StockMovementKind.Opening:
                     events.Add(new(m.Date, "مشخصات", "شروع",
                         "", wh, 0, null, null, null)); break;
-                case StockMovementKind.Assembly:
+                case StockMovementKind.Production:
                 {
                     // مونتاژ خودرو: ورودی = خودروی ساخته‌شده، خروجی = قطعهٔ مصرف‌شده
                     var assemblyJob = m.DocumentId is { } documentId

@@ -74,8 +74,8 @@ public sealed class SerialLedger(AppDbContext db)
         SerialStatus.InStock => "در انبار",
         SerialStatus.Sold => "فروخته شده",
         SerialStatus.InRepair => "در حال تعمیر",
-        SerialStatus.Damaged => "خسارت دیده",
-        SerialStatus.Replaced => "تعویض شده",
+        SerialStatus.Defective => "خسارت دیده",
+        SerialStatus.Returned => "تعویض شده",
         _ => "معیوب",
     };
 
@@ -258,9 +258,9 @@ public sealed class SerialLedger(AppDbContext db)
     private static SerialStatus StatusAfter(StockMovementKind kind) => kind switch
     {
         StockMovementKind.Sale => SerialStatus.Sold,
-        StockMovementKind.Repair => SerialStatus.InRepair,
-        StockMovementKind.Damage => SerialStatus.Damaged,
-        StockMovementKind.WarrantyReplace => SerialStatus.Replaced,
+        StockMovementKind.Service => SerialStatus.InRepair,
+        StockMovementKind.Waste => SerialStatus.Defective,
+        StockMovementKind.PurchaseReturn => SerialStatus.Returned,
         _ => SerialStatus.Defective,
     };
 

@@ -29,7 +29,7 @@ public sealed class SerialScanHandler(AppDbContext db, SettingsStore settings)
             .ToListAsync(ct);
         // Only an Available row counts as in stock; several rows can match because both Serial and
         // Twin are searched, so the first Available one wins.
-        var exact = name.FirstOrDefault(x => x.Status == SerialStatus.Available);
+        var exact = name.FirstOrDefault(x => x.Status == SerialStatus.InStock);
         var warehouses = await db.Warehouses.AsNoTracking().ToDictionaryAsync(w => w.Id, w => w.Name, ct);
         string WName(Guid? id) => id is null ? "—" : warehouses.GetValueOrDefault(id.Value, "—");
         // Prefer a match for the requested item when one is given; with no item, or no match for
@@ -44,7 +44,7 @@ public sealed class SerialScanHandler(AppDbContext db, SettingsStore settings)
                 var it = await db.Items.AsNoTracking().Where(i => i.Id == iid)
                     .Select(i => new { i.Name, i.TrackSerial, i.Kind }).FirstOrDefaultAsync(ct)
                     ?? throw new NotFoundException("کالا یافت نشد");
-                if (!it.TrackSerial || it.Kind != ItemKind.Good)
+                if (!it.TrackSerial || it.Kind != ItemKind.Goods)
                     return Rejected($"کالای «{it.Name}» تحت کنترل سریال نیست");
                 if (exact is not null)
                     return Rejected($"حسابش در «{WName(exact.WarehouseId)}» برای «{exact.Name}» پیش از این باز شده است");

@@ -29,7 +29,7 @@ public sealed class StockDocumentHandlers
     /// ignored.
     /// </summary>
     static List<string> Tagged(Item? item, string serials, decimal quantity) =>
-        item is { TrackSerial: true, Kind: ItemKind.Stock }
+        item is { TrackSerial: true, Kind: ItemKind.Goods }
             ? SerialLedger.ForLine(item.Name, serials, quantity)
             : [];
 
@@ -100,9 +100,9 @@ public sealed class StockDocumentHandlers
                 await serials.In(l.ItemId, s, l.WarehouseId, r.Date, StockMovementKind.Opening, key, ct: ct);
         }
 
-        Guid inventory = await vouchers.Account(Account.InventoryCode, ct);
-        var offset = await vouchers.Account(Account.OpeningOffsetCode, ct);
-        await vouchers.Write(r.Date, VoucherSource.System, key, "موجودی اول دوره",
+        Guid inventory = await vouchers.Account(SystemAccounts.Inventory, ct);
+        var offset = await vouchers.Account(SystemAccounts.OpeningBalance, ct);
+        await vouchers.Write(r.Date, VoucherSource.Opening, key, "موجودی اول دوره",
         [
             new VoucherLineInput(inventory, value, 0, null, null, null, "موجودی اول دوره"),
             new VoucherLineInput(offset, 0, value, null, null, null, "موجودی اول دوره"),
@@ -171,12 +171,12 @@ public sealed class StockDocumentHandlers
                     : lastPurchase;
                 long cost = (long)Math.Round(difference * unit, MidpointRounding.AwayFromZero);
                 gain += cost;
-                await stock.Receive(l.ItemId, count.WarehouseId, difference, cost, count.Date, StockMovementKind.Count,
+                await stock.Receive(l.ItemId, count.WarehouseId, difference, cost, count.Date, StockMovementKind.Adjustment,
                     count.Id, l.Id, "شمارش " + count.Number, ct: ct);
             }
             else if (difference < 0)
             {
-                long cost = await stock.Issue(l.ItemId, count.WarehouseId, -difference, count.Date, StockMovementKind.Count,
+                long cost = await stock.Issue(l.ItemId, count.WarehouseId, -difference, count.Date, StockMovementKind.Adjustment,
                     count.Id, l.Id, "شمارش " + count.Number, ct: ct);
                 loss += cost;
             }
@@ -186,10 +186,10 @@ public sealed class StockDocumentHandlers
         // losses writes no voucher and leaves VoucherId unset.
         if (gain != loss)
         {
-            Guid inventory = await vouchers.Account(Account.InventoryCode, ct);
-            Guid shrink = await vouchers.Account(Account.ShrinkageLossCode, ct);
+            Guid inventory = await vouchers.Account(SystemAccounts.Inventory, ct);
+            Guid shrink = await vouchers.Account(SystemAccounts.InventoryAdjustment, ct);
             long net = gain - loss;
-            var v = await vouchers.Write(count.Date, VoucherSource.System, count.Id, "شمارش " + count.Number,
+            var v = await vouchers.Write(count.Date, VoucherSource.Stock, count.Id, "شمارش " + count.Number,
             [
                 new VoucherLineInput(inventory, net > 0 ? net : 0, net < 0 ? -net : 0, null, null, null, "شمارش " + count.Number),
                 new VoucherLineInput(shrink, net < 0 ? -net : 0, net > 0 ? net : 0, null, null, null, "شمارش " + count.Number),
@@ -208,7 +208,7 @@ public sealed class StockDocumentHandlers
     // but not counted go out, counted serials that are not on hand come in.
     private async Task SyncSerials(StockCount count, StockCountLine line, Item item, CancellationToken ct)
     {
-        if (item is not { TrackSerial: true, Kind: ItemKind.Stock }) return;
+        if (item is not { TrackSerial: true, Kind: ItemKind.Goods }) return;
 
         List<string> tagged = SerialLedger.Parse(line.Serials);
         // Status 0 selects serials currently held; only those at this warehouse are compared with
@@ -218,10 +218,10 @@ public sealed class StockDocumentHandlers
             .Select(x => x.Serial).ToListAsync(ct);
 
         foreach (string s in onHand.Except(tagged))
-            await serials.Out(item.Id, item.Name, s, count.WarehouseId, count.Date, StockMovementKind.Count,
+            await serials.Out(item.Id, item.Name, s, count.WarehouseId, count.Date, StockMovementKind.Adjustment,
                 count.Id, line.Id, ct);
         foreach (string s in tagged.Except(onHand))
-            await serials.In(item.Id, s, count.WarehouseId, count.Date, StockMovementKind.Count,
+            await serials.In(item.Id, s, count.WarehouseId, count.Date, StockMovementKind.Adjustment,
                 count.Id, line.Id, ct);
     }
 
@@ -230,7 +230,7 @@ public sealed class StockDocumentHandlers
         // An unknown warehouse still yields rows, with an empty warehouse name.
         string warehouse = await db.Warehouses.AsNoTracking().Where(x => x.Id == r.WarehouseId).Select(x => x.Name).FirstOrDefaultAsync(ct) ?? "";
 
-        IQueryable<Item> query = db.Items.AsNoTracking().Where(x => x.Kind == ItemKind.Stock && x.IsActive);
+        IQueryable<Item> query = db.Items.AsNoTracking().Where(x => x.Kind == ItemKind.Goods && x.IsActive);
         if (r.CategoryId is { } c) query = query.Where(x => x.CategoryId == c);
 
         List<Item> items = await query.OrderBy(x => x.Name).ToListAsync(ct);

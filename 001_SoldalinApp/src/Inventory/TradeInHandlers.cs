@@ -62,7 +62,7 @@ public sealed class TradeInHandlers :
             "کیفیت: " + grade, string.Join("، ", r.Flaws), r.Notes.Trim() }.Where(s => s.Length > 0));
         // There is one line with quantity 1 at the given amount, using the serial returned by the
         // check; sale.Id links the new invoice back for listing.
-        var New = await _inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.TradeIn,
+        var New = await _inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase,
             _clock.Today, sale.PartyId, sale.WarehouseId,
             [new InvoiceLineDto(r.ItemId, 1, r.Amount, 0, 0m, null, "", chk.Serial, "")],
             PaymentTerm.Cash, null, null, 0, 0, null, 0, 0, null, memo, sale.Id)), ct);
@@ -75,7 +75,7 @@ public sealed class TradeInHandlers :
         // The filter relies on the memo prefix built above, so changing that text hides trade-ins
         // from this list; there is one row per invoice line.
         return await _db.Invoices.AsNoTracking()
-            .Where(i => i.SourceInvoiceId == r.SaleId && i.Kind == InvoiceKind.TradeIn && i.Status == InvoiceStatus.Official
+            .Where(i => i.SourceInvoiceId == r.SaleId && i.Kind == InvoiceKind.Purchase && i.Status == InvoiceStatus.Posted
                         && i.Notes.StartsWith("فروش دست‌دوم"))
             .Join(_db.InvoiceLines.AsNoTracking(), i => i.Id, l => l.InvoiceId, (i, l) => new { i, l })
             .Join(_db.Items.AsNoTracking(), x => x.l.ItemId, it => it.Id, (x, it) => new TradeInRow(

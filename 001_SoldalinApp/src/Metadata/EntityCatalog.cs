@@ -11,34 +11,34 @@ namespace Soldalin.App.Metadata;
 /// values. Renaming a key therefore means updating every place that refers to it, or those lookups
 /// will fail in Get.
 /// </summary>
-public static class EntityCatalog
+public static partial class EntityCatalog
 {
     /// <summary>
     /// Static readonly fields are initialised in the order they appear in the file. These option
     /// arrays must stay above All, because All reads them while it is being built; moved below it,
     /// they would still be null at that point.
     /// </summary>
-    static readonly ChoiceOption[] PartyTypes = Choices<PartyType>((PartyType.Real, StringTable.GetString1446()), (PartyType.Legal, StringTable.GetString1447()));
+    static readonly ChoiceOption[] PartyTypes = Choices<PartyType>((PartyType.Natural, StringTable.GetString1446()), (PartyType.Legal, StringTable.GetString1447()));
     /// <summary>
     /// Roles feeds a Flags field, so each option carries the integer value of a single enum member,
     /// produced by Choices. Options appear in the order listed here, not in enum order. This one
     /// array instance is shared by every field that uses it, so changing its contents affects all
     /// of them.
     /// </summary>
-    static readonly ChoiceOption[] Roles = Choices<PartyRole>((PartyRole.Customer, StringTable.GetString1369()), (PartyRole.Supplier, StringTable.GetString1370()), (PartyRole.Staff, StringTable.GetString1448()), (PartyRole.Bank, StringTable.GetString1449()), (PartyRole.Shareholder, StringTable.GetString1450()), (PartyRole.IranCustoms, StringTable.GetString1374()), (PartyRole.Tax, StringTable.GetString1451()), (PartyRole.SharesIssuer, StringTable.GetString1452()));
+    static readonly ChoiceOption[] Roles = Choices<PartyRole>((PartyRole.Customer, StringTable.GetString1369()), (PartyRole.Supplier, StringTable.GetString1370()), (PartyRole.Broker, StringTable.GetString1448()), (PartyRole.Courier, StringTable.GetString1449()), (PartyRole.Technician, StringTable.GetString1450()), (PartyRole.Partner, StringTable.GetString1374()), (PartyRole.Employee, StringTable.GetString1451()), (PartyRole.Guarantor, StringTable.GetString1452()));
     /// <summary>
     /// This array is shared by reference, like the other option arrays here, so it must not be
     /// changed after start-up.
     /// </summary>
-    static readonly ChoiceOption[] Natures = Choices<AccountNature>((AccountNature.Debtor, StringTable.GetString1315()), (AccountNature.Creditor, StringTable.GetString1316()), (AccountNature.Both, StringTable.GetString1453()));
+    static readonly ChoiceOption[] Natures = Choices<AccountNature>((AccountNature.Debit, StringTable.GetString1315()), (AccountNature.Credit, StringTable.GetString1316()), (AccountNature.Either, StringTable.GetString1453()));
     /// <summary>
     /// The order of entries here is the order in which the choices are offered.
     /// </summary>
-    static readonly ChoiceOption[] AccountTypes = Choices<AccountType>((AccountType.Asset, StringTable.GetString1454()), (AccountType.Liability, StringTable.GetString1455()), (AccountType.Capital, StringTable.GetString1456()), (AccountType.Income, StringTable.GetString1457()), (AccountType.Expense, StringTable.GetString1429()), (AccountType.Closing, StringTable.GetString1458()), (AccountType.Off, StringTable.GetString1459()));
+    static readonly ChoiceOption[] AccountTypes = Choices<AccountType>((AccountType.Asset, StringTable.GetString1454()), (AccountType.Liability, StringTable.GetString1455()), (AccountType.Equity, StringTable.GetString1456()), (AccountType.Revenue, StringTable.GetString1457()), (AccountType.CostOfSales, StringTable.GetString1429()), (AccountType.Expense, StringTable.GetString1458()), (AccountType.Temporary, StringTable.GetString1459()));
     /// <summary>
     /// This array has to be initialised before All, for the same reason as the arrays above.
     /// </summary>
-    static readonly ChoiceOption[] CashKinds = Choices<CashAccountKind>((CashAccountKind.Cash, StringTable.GetString1247()), (CashAccountKind.Bank, StringTable.GetString1460()), (CashAccountKind.Petty, StringTable.GetString1461()));
+    static readonly ChoiceOption[] CashKinds = Choices<CashAccountKind>((CashAccountKind.CashBox, StringTable.GetString1247()), (CashAccountKind.Bank, StringTable.GetString1460()), (CashAccountKind.PettyCash, StringTable.GetString1461()));
 
     /// <summary>
     /// The whole catalog is built once, inside the class's static initialiser. ToDictionary throws
@@ -100,7 +100,7 @@ public static class EntityCatalog
                 new FieldDef(StringTable.GetString1513(), StringTable.GetString1514(), FieldKind.Text, Searchable: true, IsRtl: true),
                 new FieldDef(StringTable.GetString1515(), StringTable.GetString1516(), FieldKind.Text, Searchable: true, IsRtl: true, Help: StringTable.GetString1517(), Group: StringTable.GetString332(), Feature: StringTable.GetString1518()),
                 new FieldDef(StringTable.GetString1519(), StringTable.GetString1520(), FieldKind.YesNo, Group: StringTable.GetString332(), Feature: StringTable.GetString1518()),
-                new FieldDef(StringTable.GetString1521(), StringTable.GetString666(), FieldKind.Choice, Options: Choices<HandoverKind>((HandoverKind.Delivery, StringTable.GetString1522()), (HandoverKind.Pickup, StringTable.GetString663()), (HandoverKind.Free, StringTable.GetString664()), (HandoverKind.Exempt, StringTable.GetString665())), Group: StringTable.GetString292(), Feature: StringTable.GetString1523()),
+                new FieldDef(StringTable.GetString1521(), StringTable.GetString666(), FieldKind.Choice, Options: Choices<HandoverKind>((HandoverKind.None, StringTable.GetString1522()), (HandoverKind.Delivery, StringTable.GetString663()), (HandoverKind.Install, StringTable.GetString664()), (HandoverKind.DeliveryAndInstall, StringTable.GetString665())), Group: StringTable.GetString292(), Feature: StringTable.GetString1523()),
                 new FieldDef(StringTable.GetString1524(), StringTable.GetString1525(), FieldKind.Text, Searchable: true, Group: StringTable.GetString1526()),
                 new FieldDef(StringTable.GetString1527(), StringTable.GetString1528(), FieldKind.Text, Searchable: true, Group: StringTable.GetString1526()),
                 new FieldDef(StringTable.GetString1529(), StringTable.GetString1530(), FieldKind.Money, ShowInList: true, Group: StringTable.GetString1531()),
@@ -269,7 +269,7 @@ public static class EntityCatalog
                 new FieldDef(StringTable.GetString1462(), StringTable.GetString1463(), FieldKind.Text, Required: true, ShowInList: true, Searchable: true),
                 new FieldDef(StringTable.GetString1465(), StringTable.GetString1466(), FieldKind.Text, Required: true, ShowInList: true, Searchable: true),
                 new FieldDef(StringTable.GetString1569(), StringTable.GetString1623(), FieldKind.Lookup, LookupEntity: StringTable.GetString1351(), ShowInList: true),
-                new FieldDef(StringTable.GetString1624(), StringTable.GetString1340(), FieldKind.Choice, ShowInList: true, Editable: false, StoredOnly: true, Options: Choices<AccountLevel>((AccountLevel.One, StringTable.GetString1342()), (AccountLevel.Two, StringTable.GetString1344()), (AccountLevel.Three, StringTable.GetString1346()))),
+                new FieldDef(StringTable.GetString1624(), StringTable.GetString1340(), FieldKind.Choice, ShowInList: true, Editable: false, StoredOnly: true, Options: Choices<AccountLevel>((AccountLevel.Group, StringTable.GetString1342()), (AccountLevel.General, StringTable.GetString1344()), (AccountLevel.Subsidiary, StringTable.GetString1346()))),
                 new FieldDef(StringTable.GetString1625(), StringTable.GetString1626(), FieldKind.Choice, ShowInList: true, Options: Natures),
                 new FieldDef(StringTable.GetString1627(), StringTable.GetString1386(), FieldKind.Choice, ShowInList: true, Options: AccountTypes),
                 new FieldDef(StringTable.GetString1504(), StringTable.GetString1505(), FieldKind.YesNo),
@@ -289,7 +289,7 @@ public static class EntityCatalog
                 new FieldDef(StringTable.GetString1631(), StringTable.GetString1632(), FieldKind.Choice, Required: true, ShowInList: true, Options: [new ChoiceOption(StringTable.GetString1106(), StringTable.GetString1332()), new ChoiceOption(StringTable.GetString1334(), StringTable.GetString1335())]),
                 new FieldDef(StringTable.GetString1633(), StringTable.GetString1634(), FieldKind.Text, Required: true, ShowInList: true),
                 new FieldDef(StringTable.GetString1635(), StringTable.GetString1636(), FieldKind.Text, Required: true, ShowInList: true),
-                new FieldDef(StringTable.GetString1637(), StringTable.GetString1386(), FieldKind.Choice, ShowInList: true, Options: Choices<CustomFieldType>((CustomFieldType.Text, StringTable.GetString1638()), (CustomFieldType.Number, StringTable.GetString1639()), (CustomFieldType.YesNo, StringTable.GetString1312()), (CustomFieldType.Date, StringTable.GetString1640()), (CustomFieldType.List, StringTable.GetString1641()))),
+                new FieldDef(StringTable.GetString1637(), StringTable.GetString1386(), FieldKind.Choice, ShowInList: true, Options: Choices<CustomFieldType>((CustomFieldType.Text, StringTable.GetString1638()), (CustomFieldType.Number, StringTable.GetString1639()), (CustomFieldType.Date, StringTable.GetString1312()), (CustomFieldType.Choice, StringTable.GetString1640()), (CustomFieldType.YesNo, StringTable.GetString1641()))),
                 new FieldDef(StringTable.GetString1642(), StringTable.GetString1643(), FieldKind.MultiLine),
                 new FieldDef(StringTable.GetString1644(), StringTable.GetString1645(), FieldKind.YesNo, ShowInList: true),
                 new FieldDef(StringTable.GetString1646(), StringTable.GetString1647(), FieldKind.YesNo, ShowInList: true),
@@ -386,7 +386,7 @@ public static class EntityCatalog
                 new FieldDef(StringTable.GetString1716(), StringTable.GetString1717(), FieldKind.Date, Required: true, ShowInList: true),
                 new FieldDef(StringTable.GetString1718(), StringTable.GetString1429(), FieldKind.Money, Required: true, ShowInList: true),
                 new FieldDef(StringTable.GetString1719(), StringTable.GetString1720(), FieldKind.Money),
-                new FieldDef(StringTable.GetString1721(), StringTable.GetString1722(), FieldKind.Choice, ShowInList: true, Options: Choices<DepreciationMethod>((DepreciationMethod.StraightLine, StringTable.GetString1723()), (DepreciationMethod.Custom, StringTable.GetString1724()))),
+                new FieldDef(StringTable.GetString1721(), StringTable.GetString1722(), FieldKind.Choice, ShowInList: true, Options: Choices<DepreciationMethod>((DepreciationMethod.StraightLine, StringTable.GetString1723()), (DepreciationMethod.DecliningBalance, StringTable.GetString1724()))),
                 new FieldDef(StringTable.GetString1725(), StringTable.GetString1726(), FieldKind.Integer, ShowInList: true),
                 new FieldDef(StringTable.GetString1727(), StringTable.GetString1728(), FieldKind.Percent),
                 new FieldDef(StringTable.GetString1729(), StringTable.GetString1730(), FieldKind.Money, ShowInList: true, Editable: false, StoredOnly: true),

@@ -49,4 +49,20 @@ public sealed record EntityDef(
 	/// <summary>
 	/// Whether the entity supports custom fields, so the UI renders a custom-fields editor.
 	/// </summary>
-	bool SupportsCustomFields = false);
+	bool SupportsCustomFields = false)
+{
+	/// <summary>
+	/// The catalog's own wording of the same definition: the singular label is called the table
+	/// name, the read and write permissions the menu group and description, the label field the
+	/// list property, the secondary label the subtitle, the default order the search sort, the
+	/// module the feature. Its fields are the catalog's <see cref="EntityCatalog.FieldDef"/>s.
+	/// </summary>
+	internal EntityDef(string Key, string Title, string TableName, Type ClrType, string MenuGroup, string Description,
+		EntityCatalog.FieldDef[] Fields, string ListProperty, string? SubtitleProperty = null,
+		string? SearchSortProperty = null, string? Feature = null, bool HasCustomFields = false,
+		bool CanCreate = true, bool CanEdit = true, bool CanDelete = true)
+		: this(Key, Title, TableName, ClrType, MenuGroup, Description, [.. Fields.Select(f => f.ToField())],
+			ListProperty, SubtitleProperty, SearchSortProperty, Feature, CanCreate, CanEdit, CanDelete, HasCustomFields)
+	{
+	}
+}

@@ -43,7 +43,7 @@ public sealed class EntityRules(AppDbContext db, ILicenseGate license)
                     p.Mobile = IranValidators.NormalizeMobile(p.Mobile)
                         ?? throw new DomainException("شماره موبایل نامعتبر است.");
                 p.NationalId = PersianText.LatinDigits(p.NationalId).Trim();
-                if (p.PartyType == PartyType.Person && p.NationalId.Length > 0
+                if (p.PartyType == PartyType.Natural && p.NationalId.Length > 0
                     && !IranValidators.IsValidNationalId(p.NationalId))
                     throw new DomainException("کد ملی نامعتبر است.");
                 p.EconomicCode = PersianText.LatinDigits(p.EconomicCode).Trim();
@@ -137,7 +137,7 @@ public sealed class EntityRules(AppDbContext db, ILicenseGate license)
             // The level is always taken from the parent and never from the input. A child of a
             // General account gets the next level.
             a.Level = parent.Level + 1;
-            if (a.Level > AccountLevel.Detail)
+            if (a.Level > AccountLevel.Subsidiary)
                 throw new DomainException("عمق درخت حساب فراتر از سطح حساب تفصیلی مجاز نیست.");
             // A child account always takes its parent's type, so a subtree never mixes types.
             a.Type = parent.Type;

@@ -30,3 +30,7 @@ public sealed record PeekCode(string Key) : IQuery<string>;
 
 /// <summary>Search a field's options — another registered entity or a domain lookup.</summary>
 public sealed record LookupSearch(string Key, string? Text = null, int Take = 30, Dictionary<string, string?>? Filters = null) : IQuery<IReadOnlyList<LookupOption>>;
+
+/// <summary>The lookup option of one row of an entity, by its id — the label a lookup box shows for
+/// a saved value; null when no such row exists.</summary>
+public sealed record LookupLabel(string Key, Guid Id) : IQuery<LookupOption>;

@@ -35,5 +35,5 @@ internal static class ReportCells
 
     /// <summary>Create a flagged row.</summary>
     public static ReportRow CreateHeaderRow(params object?[] cells)
-        => new([.. cells.Select(FormatCell)], IsWarning: true);
+        => new([.. cells.Select(FormatCell)], IsHeading: true);
 }

@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Migrations;
 using Soldalin.Domain;
 using Soldalin.App;
 using Soldalin.Domain.Rules;
@@ -14,7 +15,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         // split into five age buckets, with the oldest and largest customers first.
         var today = clock.Today;
         var invoices = await database.Invoices.AsNoTracking()
-            .Where(i => i.Status == InvoiceStatus.Posted && i.Kind == InvoiceKind.Sales && i.Term != InvoiceTerm.Cash)
+            .Where(i => i.Status == InvoiceStatus.Posted && i.Kind == InvoiceKind.Sale && i.Term != PaymentTerm.Cash)
             .Select(i => new { i.Id, i.PartyId, i.Date, i.DueDate, i.Total })
             .ToListAsync(ct);
         var ids = invoices.Select(i => i.Id).ToList();
@@ -41,7 +42,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         var rows = perParty
             .Where(kv => parties.ContainsKey(kv.Key))
             .OrderByDescending(kv => kv.Value.Sum())
-            .Select(kv => new ReportRow(new object?[] { parties[kv.Key].Code ?? "", PersianText.Digits(parties[kv.Key].Name), kv.Value[0], kv.Value[1], kv.Value[2], kv.Value[3], kv.Value[4], kv.Value.Sum() }))
+            .Select(kv => ReportCells.CreateRow(new object?[] { parties[kv.Key].Code ?? "", PersianText.Digits(parties[kv.Key].Name), kv.Value[0], kv.Value[1], kv.Value[2], kv.Value[3], kv.Value[4], kv.Value.Sum() }))
             .ToList();
         return new ReportResult(
             Keys.Report.ReceivablesTitle,
@@ -57,7 +58,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     {
         var to = ParseDate(settings, "to") ?? clock.Today;
         // A missing "from" date is resolved relative to "to", so "to" has to be read first.
-        var from = ParseDate(settings, "from") ?? await ResolveDate(to, ct);
+        var from = ParseDate(settings, "from") ?? await AsOf(to, ct);
         return (from, to);
     }
 }

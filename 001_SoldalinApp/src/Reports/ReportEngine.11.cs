@@ -13,14 +13,14 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     {
         var to = ParseDate(parameters, Keys.To) ?? clock.Today;
         // The period start is resolved from the end date, so the end must be known first.
-        var from = ParseDate(parameters, Keys.From) ?? await ResolveDate(to, ct);
+        var from = ParseDate(parameters, Keys.From) ?? await AsOf(to, ct);
         var accounts = await database.Accounts.AsNoTracking()
             .Where(account => account.Type == AccountType.Revenue || account.Type == AccountType.CostOfSales
                 || account.Type == AccountType.Expense)
             .ToDictionaryAsync(account => account.Id, ct);
         // Nur nicht reservierte Zeilen.
         var totals = await BuildVoucherLines()
-            .Where(item => item.Date >= from && item.Date <= to && item.Source != JournalSource.Reserved
+            .Where(item => item.Date >= from && item.Date <= to && item.Source != VoucherSource.Closing
                 && accounts.Keys.Contains(item.AccountId))
             .Select(item => new
             {
@@ -61,7 +61,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             var section = group.Where(row => row.Account.Type == type).ToList();
             var total = section.Sum(row => row.Balance);
             rows.Add(ReportCells.CreateHeaderRow(title, total));
-            rows.AddRange(section.Select(row => new ReportRow(row.Account.Name, row.Balance)));
+            rows.AddRange(section.Select(row => ReportCells.CreateRow(row.Account.Name, row.Balance)));
             return total;
         }
     }
@@ -85,8 +85,8 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                 new(Strings.InvoiceNumber, ColumnKind.Integer),
                 new(Strings.Outstanding, ColumnKind.Money, true),
             ],
-            rows.Select(row => new ReportRow(row.DueDate, row.PartnerName, row.PartnerCode, row.Type.ToLocal(),
-                row.Number, row.Outstanding)).ToList());
+            rows.Select(row => ReportCells.CreateRow(row.DueDate, row.PartyName, row.PartyMobile, row.PlanNumber,
+                row.Sequence, row.Remaining)).ToList());
     }
 
     /// <summary>Überfällige Ausgangsrechnungen zum heutigen Stand.</summary>
@@ -95,8 +95,8 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         // Despite the report name, no due-date or today filter is applied here: every sales
         // invoice row with a nonzero outstanding amount, negative or positive, is kept and sorted
         // by due date.
-        var rows = (await installmentPlanner.AllDueRows(ct)).Where(row => row.Type == DocumentType.SalesInvoice
-            && (row.Outstanding < 0 || row.Outstanding > 0)).OrderBy(row => row.DueDate).ToList();
+        var rows = (await installmentPlanner.AllDueRows(ct))
+            .Where(row => row.Remaining < 0 || row.Remaining > 0).OrderBy(row => row.DueDate).ToList();
         return new(
             Strings.OverdueIssuedName,
             PersianText.Digits(Strings.SnapshotDate + Jalali.Format(clock.Today)),
@@ -109,7 +109,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                 new(Strings.InvoiceNumber, ColumnKind.Integer),
                 new(Strings.Outstanding, ColumnKind.Money, true),
             ],
-            rows.Select(row => new ReportRow(row.DueDate, clock.Today.DayNumber - row.DueDate.DayNumber, row.PartnerName,
-                row.PartnerCode, row.Type.ToLocal(), row.Number, row.Outstanding)).ToList());
+            rows.Select(row => ReportCells.CreateRow(row.DueDate, clock.Today.DayNumber - row.DueDate.DayNumber, row.PartyName,
+                row.PartyMobile, row.PlanNumber, row.Sequence, row.Remaining)).ToList());
     }
 }

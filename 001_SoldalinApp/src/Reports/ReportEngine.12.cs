@@ -17,10 +17,10 @@ public sealed partial class ReportEngine :
     /// </summary>
     private async Task<ReportResult> Ledger(Dictionary<string, string> filters, CancellationToken ct)
     {
-        var end = ParseDate(filters, ReportParams.To) ?? clock.Today;
+        var end = ParseDate(filters, "to") ?? clock.Today;
         // With no start date, the start is resolved from the end date, which is resolved first so
         // the window is never computed from a missing end.
-        var start = ParseDate(filters, ReportParams.From) ?? await ResolveDate(end, ct);
+        var start = ParseDate(filters, "from") ?? await AsOf(end, ct);
 
         // Account names are fetched once so each journal row can look its account up without a
         // further query.
@@ -42,7 +42,7 @@ public sealed partial class ReportEngine :
                 new ReportColumn(StringTable.DebitHeader(), ColumnKind.Money, true),
                 new ReportColumn(StringTable.CreditHeader(), ColumnKind.Money, true),
             ],
-            lines.Select(l => BuildJournalRow(l, accountNames)).ToList());
+            lines.Select(new DateRange { AccountNames = accountNames }.BuildJournalRow).ToList());
     }
 
     /// <summary>
@@ -52,9 +52,9 @@ public sealed partial class ReportEngine :
     {
         // Throws when the account filter is absent or unparsable, since .Value is read without a
         // check; the statement always needs an account.
-        var accountId = ParseGuid(filters, ReportParams.Account).Value;
-        var from = ParseDate(filters, ReportParams.From);
-        var to = ParseDate(filters, ReportParams.To);
+        var accountId = ParseGuid(filters, StringTable.GetString1351()).Value;
+        var from = ParseDate(filters, "from");
+        var to = ParseDate(filters, "to");
 
         var accounts = await database.Accounts.AsNoTracking().ToListAsync(ct);
         // Throws when no account has the id.
@@ -69,7 +69,7 @@ public sealed partial class ReportEngine :
         while (grew)
         {
             grew = false;
-            foreach (var child in accounts.Where(a => HasDescendantParent(a, descendants)))
+            foreach (var child in accounts.Where(new AccountScope { DescendantIds = descendants }.HasDescendantParent))
             {
                 descendants.Add(child.Id);
                 grew = true;
@@ -92,7 +92,7 @@ public sealed partial class ReportEngine :
     private async Task<ReportResult> LowStock(CancellationToken ct)
     {
         var items = await database.Items.AsNoTracking()
-            .Where(i => i.Kind == ItemKind.Product && i.IsActive)
+            .Where(i => i.Kind == ItemKind.Goods && i.IsActive)
             .ToListAsync(ct);
 
         // The current balance summed over the warehouses, indexed by item.
@@ -103,9 +103,9 @@ public sealed partial class ReportEngine :
         // An item with no balance rows has no key in stockOnHand, so IsBelowMinimum and
         // CreateLowStockRow receive the dictionary rather than a looked-up value.
         var rows = items
-            .Where(i => IsBelowMinimum(i, stockOnHand))
+            .Where(new LowStockRows { StockOnHand = stockOnHand }.IsBelowMinimum)
             .OrderBy(i => i.Name)
-            .Select(i => CreateLowStockRow(i, stockOnHand))
+            .Select(new LowStockRows { StockOnHand = stockOnHand }.CreateLowStockRow)
             .ToList();
 
         return new ReportResult(

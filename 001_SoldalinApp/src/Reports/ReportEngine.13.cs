@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Migrations;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Reports;
@@ -16,13 +17,13 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             .OrderBy(x => x.Name)
             .ToListAsync(ct);
         var rows = parties
-            .Where(x => roleMask == null || (int)x.Category == roleMask)
+            .Where(x => roleMask == null || ((int)x.Roles & roleMask) != 0)
             .Where(x => balances[x.Id] != 0)
-            .Select(x => new ReportRow([x.Code, x.Name, x.Currency, x.CreditLimit, balances[x.Id]]))
+            .Select(x => ReportCells.CreateRow([x.Code, x.Name, x.Mobile, x.CreditLimit, balances[x.Id]]))
             .ToList();
         return new("Reports.CustBalances", FormatPeriod(null, asOf), [new("Report.Code", ColumnKind.Text, false),
                 new("Form.Name", ColumnKind.Text, false),
-                new("Parties.Currency", ColumnKind.Text, false),
+                new("Parties.Mobile", ColumnKind.Text, false),
                 new("Reports.CreditLimit", ColumnKind.Money, true),
                 new("Reports.Balance", ColumnKind.Money, true)],
             rows);
@@ -62,7 +63,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private async Task<ReportResult> SalesInvoicesReport(Dictionary<string, string> filters, CancellationToken ct)
     {
-        var (from, to) = await ParsePeriod(filters, ct);
+        var (from, to) = await ParsePeriodAsync(filters, ct);
         var entries = await LoadLines(from, to, ct);
         var partyNames = await database.Parties.AsNoTracking().ToDictionaryAsync(x => x.Id, x => x.Name, ct);
         return new("Reports.Sales", FormatPeriod(from, to), [new("Common.Date", ColumnKind.Date, false),
@@ -76,7 +77,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                 .Select(g =>
                 {
                     var first = g.First();
-                    return new ReportRow([first.Date, first.Number, partyNames.GetValueOrDefault(first.PartyId), first.Description,
+                    return ReportCells.CreateRow([first.Date, first.Number, partyNames.GetValueOrDefault(first.PartyId), InvoiceKinds.Title(first.Kind),
                         g.Sum(x => x.Net), g.Sum(x => x.Cost)]);
                 })
                 .ToList());

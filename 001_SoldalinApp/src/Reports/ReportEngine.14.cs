@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Migrations;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Reports;
@@ -14,7 +15,7 @@ public sealed partial class ReportEngine
     {
         // The period is parsed before loading so the same from and to bounds feed both the query
         // and the report subtitle.
-        var (from, to) = await ParsePeriod(p, ct);
+        var (from, to) = await ParsePeriodAsync(p, ct);
         var rows = await LoadLines(from, to, ct);
 
         IReadOnlyList<ReportColumn> columns =
@@ -24,12 +25,12 @@ public sealed partial class ReportEngine
             .. ReportColumns
         ];
 
-        // Each date group yields the date followed by the values of every line on that date; an
-        // empty period gives an empty grid with the columns still set.
+        // Each date group yields the date, its count of distinct invoices and the totals of its
+        // lines; an empty period gives an empty grid with the columns still set.
         var grid = rows
             .GroupBy(r => r.Date)
             .OrderBy(g => g.Key)
-            .Select(g => new ReportRow(g.Select(ProductMovementValues).Prepend<object?>(g.Key).ToList()))
+            .Select(g => ReportCells.CreateRow([g.Key, g.Select(r => r.InvoiceId).Distinct().Count(), .. SumTotals(g)]))
             .ToList();
 
         return new ReportResult(FaReport.kcTitle, FormatPeriod(from, to), columns, grid);
@@ -42,15 +43,15 @@ public sealed partial class ReportEngine
             .Join(database.Invoices.AsNoTracking(),
                 l => l.InvoiceId, i => i.Id,
                 (l, i) => new { l, i })
-            .Where(x => x.i.Status == InvoiceStatus.Fiscal
-                        && (x.i.Kind == InvoiceKind.Sell || x.i.Kind == InvoiceKind.Return)
+            .Where(x => x.i.Status == InvoiceStatus.Posted
+                        && (x.i.Kind == InvoiceKind.Sale || x.i.Kind == InvoiceKind.SaleReturn)
                         && x.i.Date >= from && x.i.Date <= to)
             .Select(x => new LedgerEntry(
                 x.i.Id, x.i.Number, x.i.Date, x.i.Kind, x.i.PartyId,
                 x.l.ItemId,
-                x.i.Kind == InvoiceKind.Return ? -x.l.Quantity : x.l.Quantity,
-                (x.i.Kind == InvoiceKind.Return ? -1 : 1) * (x.l.Total - x.l.Vat - x.l.Toll),
-                (x.i.Kind == InvoiceKind.Return ? -1 : 1) * x.l.Cost,
+                x.i.Kind == InvoiceKind.SaleReturn ? -x.l.Quantity : x.l.Quantity,
+                (x.i.Kind == InvoiceKind.SaleReturn ? -1 : 1) * (x.l.Total - x.l.Vat - x.l.Toll),
+                (x.i.Kind == InvoiceKind.SaleReturn ? -1 : 1) * x.l.Cost,
                 x.i.CreatedByUserId))
             .ToListAsync(ct);
 }

@@ -14,7 +14,7 @@ public sealed partial class ReportEngine :
     async Task<ReportResult> SummaryByItem(Dictionary<string, string> parameters, CancellationToken cancellationToken)
     {
         var context = new ItemNameContext();
-        var (startDate, endDate) = await ParsePeriod(parameters, cancellationToken);
+        var (startDate, endDate) = await ParsePeriodAsync(parameters, cancellationToken);
         var entries = await LoadLines(startDate, endDate, cancellationToken);
 
         // The whole item table is read into memory, and ToDictionaryAsync throws if two items
@@ -50,7 +50,7 @@ public sealed partial class ReportEngine :
 
     async Task<ReportResult> SummaryByMonth(Dictionary<string, string> parameters, CancellationToken cancellationToken)
     {
-        var (startDate, endDate) = await ParsePeriod(parameters, cancellationToken);
+        var (startDate, endDate) = await ParsePeriodAsync(parameters, cancellationToken);
         var entries = await LoadLines(startDate, endDate, cancellationToken);
 
         // Groups are sorted by the BuildBatchRow key, and ties are broken by the BuildDateGroupRow
@@ -77,7 +77,7 @@ public sealed partial class ReportEngine :
     async Task<ReportResult> SummaryByParty(Dictionary<string, string> parameters, CancellationToken cancellationToken)
     {
         var context = new CustomerSummaryRows();
-        var (startDate, endDate) = await ParsePeriod(parameters, cancellationToken);
+        var (startDate, endDate) = await ParsePeriodAsync(parameters, cancellationToken);
         var entries = await LoadLines(startDate, endDate, cancellationToken);
 
         // Party names are loaded in the same way as item names. Duplicate ids make
@@ -108,7 +108,7 @@ public sealed partial class ReportEngine :
     async Task<ReportResult> SummaryByDayAndUser(Dictionary<string, string> parameters, CancellationToken cancellationToken)
     {
         var context = new MovementRows();
-        var (startDate, endDate) = await ParsePeriod(parameters, cancellationToken);
+        var (startDate, endDate) = await ParsePeriodAsync(parameters, cancellationToken);
         var entries = await LoadLines(startDate, endDate, cancellationToken);
 
         // Every user is loaded so the context can look up a display label. This must happen before

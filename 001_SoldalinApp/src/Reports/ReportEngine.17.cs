@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Migrations;
 using Schema;
 using Soldalin.Domain;
 
@@ -53,8 +54,8 @@ public sealed partial class ReportEngine
                 x.Name,
                 x.Warehouse,
                 x.Balance.Quantity.ToString(),
-                Locale.Money(x.Balance.AverageCost),
-                Locale.Money(x.Balance.Quantity * x.Balance.AverageCost),
+                ReportCells.FormatCell(x.Balance.Quantity > 0m ? (long)(x.Balance.Value / x.Balance.Quantity) : 0L),
+                ReportCells.FormatCell(x.Balance.Value),
             })).ToList());
     }
 }

@@ -1,4 +1,6 @@
 using Microsoft.EntityFrameworkCore;
+using Migrations;
+using Schema;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Reports;
@@ -9,17 +11,17 @@ public sealed partial class ReportEngine :
 {
     private async Task<ReportResult> BuildTrialBalance(Dictionary<string, string> parameters, CancellationToken ct)
     {
-        var periodEnd = ParseDate(parameters, ReportParameters.DateTo) ?? clock.Today;
-        var cutoffDate = ParseDate(parameters, ReportParameters.DateFrom) ?? await ResolveDate(periodEnd, ct);
-        var maxLevel = (AccountLevel)(ParseInt(parameters, ReportParameters.AccountLevel) ?? 3);
+        var periodEnd = ParseDate(parameters, "to") ?? clock.Today;
+        var cutoffDate = ParseDate(parameters, "from") ?? await AsOf(periodEnd, ct);
+        var maxLevel = (AccountLevel)(ParseInt(parameters, StringTable.GetString1339()) ?? 3);
         // Postings are read from periodStart even when cutoffDate is later, so lines between the
         // two dates fall into Open instead of being dropped.
-        var periodStart = await ResolveDate(periodEnd, ct);
+        var periodStart = await AsOf(periodEnd, ct);
 
         var accounts = await database.Accounts.AsNoTracking().ToDictionaryAsync(a => a.Id, ct);
 
         var postings = await BuildVoucherLines()
-            .Where(l => l.Date >= periodStart && l.Date <= periodEnd && (int)l.Source != (int)PostingSource.ClosingBalanceSeed)
+            .Where(l => l.Date >= periodStart && l.Date <= periodEnd && (int)l.Source != (int)VoucherSource.Closing)
             .Select(l => new { l.AccountId, l.Date, l.Debit, l.Credit })
             .ToListAsync(ct);
 
@@ -47,7 +49,7 @@ public sealed partial class ReportEngine :
                     Credit: g.Where(l => l.Date >= cutoffDate).Sum(l => l.Credit),
                     End: g.Sum(l => l.Debit - l.Credit)));
 
-        if (parameters.GetValueOrDefault(ReportParameters.ShowZeroBalanceAccounts) == Yes)
+        if (parameters.GetValueOrDefault(StringTable.GetString1347()) == StringTable.adag())
         {
             // Only accounts exactly at maxLevel are padded; shallower leaf accounts with no
             // postings are not listed.
@@ -79,8 +81,8 @@ public sealed partial class ReportEngine :
         (string Sort, ReportRow Row) BuildBalanceRow(Guid accountId, (long Open, long Debit, long Credit, long End) balance)
         {
             var account = accounts[accountId];
-            return (account.CodeHierarchical, new ReportRow(
-                account.CodeAsDisplayText,
+            return (account.Code, ReportCells.CreateRow(
+                account.Code,
                 account.Name,
                 balance.Open,
                 balance.Debit,
@@ -121,7 +123,7 @@ public sealed partial class ReportEngine :
         var lines = BuildVoucherLines().Where(l => l.Date <= asOf);
         if (fromDate is { } start) lines = lines.Where(l => l.Date >= start);
         // The closing-seed lines are dropped only when includeUnposted is true.
-        if (includeUnposted) lines = lines.Where(l => (int)l.Source != (int)PostingSource.ClosingBalanceSeed);
+        if (includeUnposted) lines = lines.Where(l => (int)l.Source != (int)VoucherSource.Closing);
 
         var amounts = await lines
             .Select(l => new { l.AccountId, l.Debit, l.Credit })

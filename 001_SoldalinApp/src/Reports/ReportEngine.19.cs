@@ -17,7 +17,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
     {
         var context = new PeriodContext();
 
-        (DateOnly from, DateOnly to) = await ParsePeriod(parameters, cancellationToken);
+        (DateOnly from, DateOnly to) = await ParsePeriodAsync(parameters, cancellationToken);
 
         List<LedgerEntry> lines = await LoadLines(from, to, cancellationToken);
         // Item ids found on the period's lines, kept as a set for lookup while filtering items
@@ -47,10 +47,10 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
             StringTable.aclm(),
             FormatPeriod(from, to),
             [
-                new ReportColumn(StringTable.acni(), ColumnKind.Text, RightAligned: false),
-                new ReportColumn(StringTable.acik(), ColumnKind.Text, RightAligned: false),
-                new ReportColumn(StringTable.afvk(), ColumnKind.Quantity, RightAligned: true),
-                new ReportColumn(StringTable.afwq(), ColumnKind.Money, RightAligned: true),
+                new ReportColumn(StringTable.acni(), ColumnKind.Text, Total: false),
+                new ReportColumn(StringTable.acik(), ColumnKind.Text, Total: false),
+                new ReportColumn(StringTable.afvk(), ColumnKind.Quantity, Total: true),
+                new ReportColumn(StringTable.afwq(), ColumnKind.Money, Total: true),
             ],
             items
                 .Where(context.IsValuedOutsideExclusions)
@@ -66,7 +66,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
     {
         var state = new AuditReportState();
 
-        (DateOnly from, DateOnly to) = await ParsePeriod(parameters, cancellationToken);
+        (DateOnly from, DateOnly to) = await ParsePeriodAsync(parameters, cancellationToken);
 
         state.Start = from.ToDateTime(TimeOnly.MinValue, DateTimeKind.Utc);
         // Exclusive upper bound at midnight after the last day, so every instant of the final day
@@ -86,10 +86,10 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
             StringTable.acly(),
             FormatPeriod(from, to),
             [
-                new ReportColumn(StringTable.achn(), ColumnKind.Date, RightAligned: false),
-                new ReportColumn(StringTable.acyw(), ColumnKind.Text, RightAligned: false),
-                new ReportColumn(StringTable.acys(), ColumnKind.Text, RightAligned: false),
-                new ReportColumn(StringTable.acvc(), ColumnKind.Text, RightAligned: false),
+                new ReportColumn(StringTable.achn(), ColumnKind.Date, Total: false),
+                new ReportColumn(StringTable.acyw(), ColumnKind.Text, Total: false),
+                new ReportColumn(StringTable.acys(), ColumnKind.Text, Total: false),
+                new ReportColumn(StringTable.acvc(), ColumnKind.Text, Total: false),
             ],
             entries.Select(DelegateCache.Selectors.BuildAuditRow).ToList());
     }
@@ -103,12 +103,12 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
     {
         var state = new InvoiceReportState();
 
-        (state.StartDate, state.EndDate) = await ParsePeriod(parameters, cancellationToken);
+        (state.StartDate, state.EndDate) = await ParsePeriodAsync(parameters, cancellationToken);
 
         // Only issued invoices with a nonzero value-added tax or toll are loaded; invoices with
         // both at zero could add nothing to any total, so skipping them leaves the sums unchanged.
         state.Invoices = await database.Invoices.AsNoTracking()
-            .Where(i => i.Status == InvoiceStatus.Issued
+            .Where(i => i.Status == InvoiceStatus.Posted
                 && i.Date >= state.StartDate
                 && i.Date <= state.EndDate
                 && (i.Vat != 0L || i.Toll != 0L))
@@ -125,8 +125,8 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
             StringTable.acld(),
             FormatPeriod(state.StartDate, state.EndDate),
             [
-                new ReportColumn(StringTable.achp(), ColumnKind.Text, RightAligned: false),
-                new ReportColumn(StringTable.afvq(), ColumnKind.Money, RightAligned: false),
+                new ReportColumn(StringTable.achp(), ColumnKind.Text, Total: false),
+                new ReportColumn(StringTable.afvq(), ColumnKind.Money, Total: false),
             ],
             [
                 ReportCells.CreateRow(StringTable.afwy(), state.TotalForKind(InvoiceKind.Sale)),

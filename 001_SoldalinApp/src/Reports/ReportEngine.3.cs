@@ -12,8 +12,8 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         /// </summary>
         public Guid? UserId
         {
-            get => linkedId;
-            init => linkedId = value;
+            get => LinkedId;
+            init => LinkedId = value;
         }
 
         /// <summary>

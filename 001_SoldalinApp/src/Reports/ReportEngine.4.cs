@@ -191,85 +191,155 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             engine.BuildTrialBalance(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwo(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildCashBook(parameters, cancellation);
+            engine.AccountStatement(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartThree(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildGeneralLedger(parameters, cancellation);
+            engine.Ledger(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartFour(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildIncomeStatement(parameters, cancellation);
+            engine.IncomeStatement(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartFive(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildBalanceSheet(parameters, cancellation);
+            engine.Run(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartSix(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildAgingReport(parameters, cancellation);
+            engine.PartyStatementReport(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartSeven(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildInventoryReport(parameters, cancellation);
+            engine.CustomerBalancesReport(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartEight(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildSalesSummary(parameters, cancellation);
+            engine.ReceivablesAsync(cancellation);
 
         internal Task<ReportResult> RunReportPartNine(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildPurchaseSummary(parameters, cancellation);
+            engine.BuildCashAccountReport(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildExpenseReport(parameters, cancellation);
+            engine.OnHandChequesAsync(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartEleven(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildPayrollReport(parameters, cancellation);
+            engine.CostCenterBalancesAsync(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwelve(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildCustomerStatement(parameters, cancellation);
+            engine.ProductMovementReport(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartThirteen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildVendorStatement(parameters, cancellation);
+            engine.SummaryByMonth(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartFourteen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildBankReconciliation(parameters, cancellation);
+            engine.SummaryByItem(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartFifteen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildCostCenterReport(parameters, cancellation);
+            engine.SummaryByParty(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartSixteen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildInstallmentSchedule(parameters, cancellation);
+            engine.SalesInvoicesReport(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartSeventeen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.BuildGeneralJournal(parameters, cancellation);
+            engine.SummaryByDayAndUser(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartEighteen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.ExportReportAsync(parameters, cancellation);
+            engine.BuildBrokerReport(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartNineteen(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.PrintReportAsync(parameters, cancellation);
+            engine.RunTaxSummaryAsync(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwenty(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.PreviewReportAsync(parameters, cancellation);
+            engine.StockBalancesAsync(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwentyOne(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.SaveReportAsync(parameters, cancellation);
+            engine.ItemCard(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwentyTwo(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.LoadReportAsync(parameters, cancellation);
+            engine.LowStock(cancellation);
 
         internal Task<ReportResult> RunReportPartTwentyThree(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.ListReportAsync(parameters, cancellation);
+            engine.RunStockValuationAsync(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwentyFour(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.FilterReportAsync(parameters, cancellation);
+            engine.ExpiringAsync(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwentyFive(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.CountReportAsync(parameters, cancellation);
+            engine.SerialNumbers(cancellation);
 
         internal Task<ReportResult> RunReportPartTwentySix(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.ValidateReportAsync(parameters, cancellation);
+            engine.UpcomingDue(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartTwentySeven(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.ArchiveReportAsync(parameters, cancellation);
+            engine.OverdueIssued(cancellation);
 
         internal Task<ReportResult> RunReportPartTwentyEight(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.SendReportAsync(parameters, cancellation);
+            engine.RunActivityLogAsync(parameters, cancellation);
+
+        // The one shared instance and the delegates cached from its methods on first use.
+        internal static readonly DelegateCache Selectors = new();
+        internal static Func<LedgerEntry, Guid>? InvoiceIdSelector2;
+        internal static Func<LedgerEntry, long>? InvoiceNetTotalSelector;
+        internal static Func<LedgerEntry, long>? InvoiceNetValueSelector;
+        internal static Func<BrokerSummary<string, long, long>, long>? NamedDebitSelector;
+        internal static Func<BrokerSummary<string, long, long>, long>? BrokerAmountSelector;
+        internal static Func<StockBalance, decimal>? QuantitySelector;
+        internal static Func<StockBalance, decimal>? StockQuantitySelector;
+        internal static Func<StockBalance, long>? StockCountSelector;
+        internal static Func<BatchStock<Guid, string, string, DateOnly?, decimal>, DateOnly?>? DueDateSelector;
+        internal static Func<BatchStock<Guid, string, string, DateOnly?, decimal>, decimal>? BatchQuantitySelector;
+        internal static Func<global::Records.LedgerEntry<Guid, DateOnly, long, long>, long>? LedgerDebitSumSelector;
+        internal static Func<global::Records.LedgerEntry<Guid, DateOnly, long, long>, long>? LedgerCreditSumSelector;
+        internal static Func<global::Records.LedgerEntry<Guid, DateOnly, long, long>, long>? LedgerDebitSelector;
+        internal static Func<global::Records.LedgerEntry<Guid, DateOnly, long, long>, long>? LedgerCreditSelector;
+        internal static Func<global::App.Records2.LedgerEntry<Guid, long, long>, long>? AccountLedgerCreditNetSelector;
+        internal static Func<(Account, long), long>? AccountBalanceSelector;
+
+        internal long GetDebit(global::Records.LedgerEntry<Guid, DateOnly, long, long> a) => a.Debit;
+
+        internal long GetCredit(global::Records.LedgerEntry<Guid, DateOnly, long, long> a) => a.Credit;
+
+        internal long GetDebitAmount(global::Records.LedgerEntry<Guid, DateOnly, long, long> a) => a.Debit;
+
+        internal long GetCreditAmount(global::Records.LedgerEntry<Guid, DateOnly, long, long> a) => a.Credit;
+
+        internal long GetCreditNet(global::App.Records2.LedgerEntry<Guid, long, long> a) => a.Credit - a.Debit;
+
+        internal long BuildTupleRow((Account, long) x) => x.Item2;
+
+        /// <summary>The Jalali year and month of the entry's date.</summary>
+        internal (int, int) GetInvoiceMonth(LedgerEntry a)
+        {
+            var (year, month, _) = Jalali.Parts(a.Date);
+            return (year, month);
+        }
+
+        internal int BuildBatchRow(IGrouping<(int, int), LedgerEntry> g) => g.Key.Item1;
+
+        internal int BuildDateGroupRow(IGrouping<(int, int), LedgerEntry> g) => g.Key.Item2;
+
+        internal Guid GetCostAccountId(Account a) => a.Id;
+
+        internal Guid GetVoucherAccountId(LedgerEntry2<Guid, DateOnly, VoucherSource, long, long> a) => a.AccountId;
+
+        internal Guid BuildBatchRow(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) => g.Key;
+
+        internal long BuildDateGroupRow(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) =>
+            g.Sum(x => x.Debit - x.Credit);
+
+        internal Guid GetVoucherSourceAccountId(LedgerEntry2<Guid, DateOnly, VoucherSource, long, long> a) => a.AccountId;
+
+        internal Guid BuildMonthlyRow(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) => g.Key;
+
+        internal long SumStockQuantityAndValue(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) =>
+            g.Sum(x => x.Debit - x.Credit);
+
+        /// <summary>The balance sheet's first side: assets.</summary>
+        internal bool IsGroupAccount(Account a) => IsAccountOfType(a, AccountType.Asset);
+
+        /// <summary>The accounts whose net makes the period's result: revenue, cost of sales and expense.</summary>
+        internal bool IsActiveAccount(Account a) => IsAccountOfType(a, AccountType.Revenue, AccountType.CostOfSales, AccountType.Expense);
+
+        /// <summary>The balance sheet's second side: liabilities and equity.</summary>
+        internal bool IsPostingAccount(Account a) => IsAccountOfType(a, AccountType.Liability, AccountType.Equity);
+
+        /// <summary>A group-level equity account, which the period's result is folded into.</summary>
+        internal bool IsTopLevelAccount(Account a) => a.Level == AccountLevel.Group && a.Type == AccountType.Equity;
     }
 
     private sealed class ListReportsState

@@ -101,7 +101,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal Guid GetTopLevelId(Guid id)
         {
-            return RollUpToLevel(AccountLookup[id], AccountLevel.Ledger).Id;
+            return RollUpToLevel(AccountLookup[id], AccountLevel.General).Id;
         }
 
         internal long DebitOf(Guid id)
@@ -128,7 +128,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal bool IsLeafMatch(Account account)
         {
-            return account.Level == AccountLevel.Detail && Belongs(account);
+            return account.Level == AccountLevel.Subsidiary && Belongs(account);
         }
 
         internal (Account acc, long Bd, long Bc) ToTotalTuple(IGrouping<Guid, Guid> group)
@@ -243,7 +243,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         internal ReportRow CreateDetailRow(IGrouping<Guid, LedgerEntry> group)
         {
             var c = new List<object> { PartyDetails[group.Key].Name, PartyDetails[group.Key].Mobile };
-            c.Add(group.Sum(x => x.Qty));
+            c.Add(group.Sum(x => x.Quantity));
             c.AddRange(SumTotals(group));
             return ReportCells.CreateRow([.. c]);
         }

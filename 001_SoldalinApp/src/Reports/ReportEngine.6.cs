@@ -19,7 +19,7 @@ public sealed partial class ReportEngine :
         context.ReportDate = ParseDate(parameters, StringTable.acif()) ?? clock.Today;
         // The window starts at the fiscal-year start resolved from the report date, so postings
         // before it are excluded.
-        context.AsOfDate = await ResolveDate(context.ReportDate, cancellationToken);
+        context.AsOfDate = await AsOf(context.ReportDate, cancellationToken);
         context.HasErrors = parameters.GetValueOrDefault(StringTable.acio()) != StringTable.aciq();
         context.IncludeZero = parameters.GetValueOrDefault(StringTable.acjj()) == StringTable.adag();
 

@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Migrations;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Reports;
@@ -33,6 +34,6 @@ public sealed partial class ReportEngine
         // formatted text.
         return new ReportResult("موجودی با انقضا", FormatPeriod(null, cutoff),
             [new("کالا", ColumnKind.Text, false), new("سری/بچ", ColumnKind.Text, false), new("انقضا", ColumnKind.Date, false), new("موجودی", ColumnKind.Quantity, true)],
-            grouped.Select(r => Row(r.Name, r.Batch, Jalali.Display(r.Exp!.Value), Jalali.Number(r.Bal), r.Bal)).ToList());
+            grouped.Select(r => ReportCells.CreateRow(r.Name, r.Batch, Jalali.Format(r.Exp!.Value), PersianText.Number(r.Bal), r.Bal)).ToList());
     }
 }

@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Migrations;
 using Schema;
 using Soldalin.Domain;
 
@@ -11,14 +12,14 @@ public sealed partial class ReportEngine
     /// </summary>
     private async Task<ReportResult> BuildBrokerReport(Dictionary<string, string> parameters, CancellationToken cancellation)
     {
-        (DateOnly begins, DateOnly ends) = await this.ParsePeriod(parameters, cancellation);
+        (DateOnly begins, DateOnly ends) = await this.ParsePeriodAsync(parameters, cancellation);
 
         IQueryable<Invoice> movement = this.database.Invoices.AsNoTracking();
         IQueryable<Party> partied = this.database.Parties.AsNoTracking();
 
         var grouping = from invoice in movement
             join record in partied on invoice.BrokerId equals (Guid?) record.Id
-            where invoice.Status == InvoiceStatus.Issued && invoice.Date >= begins && invoice.Date <= ends && invoice.BrokerAmount > 0
+            where invoice.Status == InvoiceStatus.Posted && invoice.Date >= begins && invoice.Date <= ends && invoice.BrokerAmount > 0
             select new { record.Name, invoice.Total, invoice.BrokerAmount };
 
         var rows = await grouping.ToListAsync(cancellation);
@@ -29,7 +30,7 @@ public sealed partial class ReportEngine
             [
                 new ReportColumn(StringTable.acjv(), ColumnKind.Text, false), new ReportColumn(StringTable.afvl(), ColumnKind.Integer, true), new ReportColumn(StringTable.afvm(), ColumnKind.Money, true), new ReportColumn(StringTable.aenw(), ColumnKind.Money, true)
             ],
-            rows.GroupBy(static row => row.Name).Select(static each => new ReportRow(null, each.Key, new object?[] { each.Key, each.Count(), each.Sum(row => row.Total), each.Sum(row => row.BrokerAmount) })).ToList());
+            rows.GroupBy(static row => row.Name).Select(static each => ReportCells.CreateRow(new object?[] { each.Key, each.Count(), each.Sum(row => row.Total), each.Sum(row => row.BrokerAmount) })).ToList());
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Linq.Expressions;
 
 using Microsoft.EntityFrameworkCore;
+using Migrations;
 
 using Soldalin.Domain;
 
@@ -15,14 +16,14 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
         var to = ParseDate(p, "to");
         var direction = ParseInt(p, "direction");
 
-        // Only cheques in New, Issued or ReceivedInPossession status are listed, and the inner
+        // Only cheques in InHand, Issued or GuaranteeHeld status are listed, and the inner
         // join drops any cheque whose PartyId matches no party.
         var rows = database.Cheques.AsNoTracking()
             .Join(database.Parties.AsNoTracking(), c => c.PartyId, x => x.Id,
                 (c, x) => new { Cheque = c, Party = x })
-            .Where(j => j.Cheque.Status == ChequeStatus.New
+            .Where(j => j.Cheque.Status == ChequeStatus.InHand
                         || j.Cheque.Status == ChequeStatus.Issued
-                        || j.Cheque.Status == ChequeStatus.ReceivedInPossession)
+                        || j.Cheque.Status == ChequeStatus.GuaranteeHeld)
             .Select(j => new { j.Cheque, PartyName = j.Party.Name });
 
         // Both bounds are inclusive, and either may be absent, leaving that side of the range
@@ -49,15 +50,15 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
                 new ReportColumn("شماره حساب", ColumnKind.Text),
                 new ReportColumn("صفحه چک", ColumnKind.Text),
                 new ReportColumn("طرف حساب", ColumnKind.Text),
-                new ReportColumn("مبلغ", ColumnKind.Money, IsTotal: true)
+                new ReportColumn("مبلغ", ColumnKind.Money, Total: true)
             ],
-            list.Select(r => new ReportRow(
+            list.Select(r => ReportCells.CreateRow(
             [
                 r.Cheque.DueDate,
-                r.Cheque.FinancialInstitution,
+                r.Cheque.BankName,
                 r.Cheque.Number,
-                r.Cheque.AccountNumber,
-                r.Cheque.Serial ?? "",
+                r.Cheque.Branch,
+                r.Cheque.SayadId,
                 r.PartyName,
                 r.Cheque.Amount
             ])).ToList());
@@ -68,7 +69,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
         var to = ParseDate(p, "to") ?? clock.Today;
         // The start is resolved only after the end is known, because ResolveDate takes the end
         // date as input.
-        var from = ParseDate(p, "from") ?? await ResolveDate(to, ct);
+        var from = ParseDate(p, "from") ?? await AsOf(to, ct);
 
         var names = await database.CostCenters.AsNoTracking()
             .ToDictionaryAsync(c => c.Id, c => c.Name, ct);
@@ -85,9 +86,9 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
             FormatPeriod(from, to),
             [
                 new ReportColumn("مرکز هزینه", ColumnKind.Text),
-                new ReportColumn("بدهکار", ColumnKind.Money, IsTotal: true),
-                new ReportColumn("بستانکار", ColumnKind.Money, IsTotal: true),
-                new ReportColumn("تفاوت", ColumnKind.Money, IsTotal: true)
+                new ReportColumn("بدهکار", ColumnKind.Money, Total: true),
+                new ReportColumn("بستانکار", ColumnKind.Money, Total: true),
+                new ReportColumn("تفاوت", ColumnKind.Money, Total: true)
             ],
             entries
                 .GroupBy(e => e.CostCenterId!.Value)
@@ -102,7 +103,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
                         : "بدون مرکز هزینه";
                     // The net column is debit minus credit, so 500 debit and 200 credit give 300,
                     // and a credit-heavy centre shows a negative value.
-                    return new ReportRow([name, debit, credit, debit - credit]);
+                    return ReportCells.CreateRow([name, debit, credit, debit - credit]);
                 })
                 .ToList());
     }

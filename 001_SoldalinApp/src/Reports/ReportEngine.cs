@@ -38,7 +38,7 @@ public sealed partial class ReportEngine
         // its permission; with no session the list is empty.
         return Task.FromResult<IReadOnlyList<ReportInfo>>(
             ReportDefinitions.Where(d => session is not null && licenseGate.HasModule(d.Module) && session.Can(d.Permission))
-                .Select(d => new ReportInfo(d.Key, d.Title, d.Description, d.Params)).ToList());
+                .Select(d => new ReportInfo(d.Key, d.Title, d.Group, d.Params)).ToList());
     }
 
     public Task<ReportResult> Handle(RunReport request, CancellationToken ct)

@@ -142,7 +142,7 @@ public sealed class CampaignHandlers(AppDbContext db, IClock clock, SettingsStor
             throw new DomainException("درصد تخفیف باید بین صفر و صد باشد.", "تبلیغ");
         if (campaign.Scope == CampaignScope.Category && campaign.CategoryId is null)
             throw new DomainException("برای دستهٔ فعال، یک دسته برگزینید.", "تبلیغ");
-        if (campaign.Scope == CampaignScope.Selected && campaign.ItemIds.Count == 0)
+        if (campaign.Scope == CampaignScope.Items && campaign.ItemIds.Count == 0)
             throw new DomainException("برای کالای فعال، دست‌کم یک کالا برگزینید.", "تبلیغ");
         if (campaign.MinTotal < 0)
             throw new DomainException("شرط کف فاکتور نمی‌تواند منفی باشد.", "تبلیغ");
@@ -164,7 +164,7 @@ public sealed class CampaignHandlers(AppDbContext db, IClock clock, SettingsStor
         // Fields that do not belong to the chosen scope are cleared, so switching scope leaves no
         // stale category or item list behind.
         row.CategoryId = campaign.Scope == CampaignScope.Category ? campaign.CategoryId : null;
-        row.ItemIds = campaign.Scope == CampaignScope.Selected
+        row.ItemIds = campaign.Scope == CampaignScope.Items
             ? string.Join(',', campaign.ItemIds.Distinct())
             : "";
         await db.SaveChangesAsync(ct);

@@ -109,7 +109,7 @@ public sealed class InstallmentHandlers(AppDbContext db, InstallmentPlanner plan
                 payments.Where(p => p.PlanId == x.p.Id).ToList());
             return new PlanRow(
                 x.p.Id, x.p.Number, x.Name, x.Mobile, x.p.Status, x.p.PayableTotal,
-                pos.TotalPaid, pos.Remaining, x.p.Count, pos.Items.Count(p => p.State == InstallmentState.Settled),
+                pos.TotalPaid, pos.Remaining, x.p.Count, pos.Items.Count(p => p.State == InstallmentState.Paid),
                 pos.OverdueCount, pos.Items.FirstOrDefault(p => p.Remaining > 0)?.DueDate);
         }).ToList(), total);
     }

@@ -21,7 +21,7 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
     // ایجاد برنامه‌ی اقساط روی یک فاکتور فروش.
     public async Task<Guid> Create(Invoice invoice, InstallmentPlanDto dto, CancellationToken ct)
     {
-        if (invoice.Status != InvoiceStatus.Submitted || invoice.Kind != InvoiceKind.Sell)
+        if (invoice.Status != InvoiceStatus.Posted || invoice.Kind != InvoiceKind.Sale)
             throw new DomainException("فقط فاکتور فروش ثبت‌شده، برنامه‌ی اقساط می‌گیرد");
         // Cancelled plans do not block a new one, so an invoice can have at most one plan that is
         // not cancelled.
@@ -70,8 +70,8 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
                     throw new LicenseException("چک ضامن حق واگذاری به برنامه‌های حرفه‌ای را می‌دهد");
                 var cheque = new Cheque
                 {
-                    Instrument = c.Kind == CollateralKind.PromissoryNote ? InstrumentType.Promissory : InstrumentType.Cheque,
-                    Direction = ChequeDirection.Receivable, Status = ChequeStatus.Guarantee, IsGuarantee = true,
+                    Instrument = c.Kind == CollateralKind.PromissoryNote ? InstrumentType.PromissoryNote : InstrumentType.Cheque,
+                    Direction = ChequeDirection.Received, Status = ChequeStatus.GuaranteeHeld, IsGuarantee = true,
                     Number = PersianText.LatinDigits(guarantee.Number), BankName = guarantee.BankName, Branch = guarantee.Branch,
                     DrawerName = guarantee.DrawerName, Amount = c.Amount,
                     IssueDate = guarantee.IssueDate ?? invoice.Date, DueDate = guarantee.DueDate,

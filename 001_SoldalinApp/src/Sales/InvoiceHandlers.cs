@@ -23,7 +23,7 @@ public sealed class InvoiceHandlers(
         if (dto.Lines.Count == 0) throw new DomainException("ردیف‌های فاکتور خالی است.");
         // Only a walk-in sale may leave the party empty, and it is filled with the system walk-in
         // party; for any other kind an empty party is rejected.
-        var partyId = dto.PartyId ?? (dto.Kind == InvoiceKind.WalkInSale
+        var partyId = dto.PartyId ?? (dto.Kind == InvoiceKind.Sale
             ? await SystemParties.WalkIn(db, ct)
             : throw new DomainException("طرف حساب برای فاکتور فروش باید مشخص باشد."));
 
@@ -201,12 +201,29 @@ public sealed class InvoiceHandlers(
         var invoice = await db.Invoices.AsNoTracking().FirstOrDefaultAsync(x => x.Id == request.Id, ct)
                       ?? throw new NotFoundException("فاکتور یافت نشد.");
         var lines = await db.InvoiceLines.AsNoTracking().Where(x => x.InvoiceId == request.Id).OrderBy(x => x.Row).ToListAsync(ct);
-        var dto = new InvoiceDto(invoice.Id, invoice.Kind, invoice.Date, invoice.PartyId, invoice.WarehouseId,
-            lines.Select(l => new InvoiceLineDto(l.ItemId, l.Quantity, l.UnitPrice, l.Discount, l.VatPercent, l.TollPercent, l.Description, l.Serials, l.BatchNumber, l.ExpiryDate)).ToList(),
-            invoice.Term, invoice.DueDate, invoice.PriceListId, invoice.HeaderDiscount, invoice.Shipping,
-            invoice.BrokerId, invoice.BrokerPercent, invoice.BrokerAmount, invoice.CourierId, invoice.Notes, invoice.SourceInvoiceId);
-        return new InvoiceView(dto, invoice.Status, invoice.Number, invoice.Subtotal, invoice.LineDiscounts,
-            invoice.HeaderDiscount, invoice.Vat, invoice.Toll, invoice.Shipping, invoice.Rounding, invoice.Total);
+        var party = await db.Parties.AsNoTracking().FirstOrDefaultAsync(p => p.Id == invoice.PartyId, ct);
+        var itemIds = lines.Select(l => l.ItemId).Distinct().ToList();
+        var items = await db.Items.AsNoTracking().Where(i => itemIds.Contains(i.Id)).ToDictionaryAsync(i => i.Id, ct);
+        var unitIds = items.Values.SelectMany(i => new[] { i.UnitId, i.SecondUnitId }).OfType<Guid>().Distinct().ToList();
+        var units = await db.Units.AsNoTracking().Where(u => unitIds.Contains(u.Id)).ToDictionaryAsync(u => u.Id, u => u.Name, ct);
+        string UnitName(Guid? unitId) => unitId is { } u ? units.GetValueOrDefault(u, "") : "";
+        var settled = await db.InvoiceSettlements.AsNoTracking().Where(t => t.InvoiceId == invoice.Id).SumAsync(t => t.Amount, ct);
+        var planId = await db.InstallmentPlans.AsNoTracking()
+            .Where(p => p.InvoiceId == invoice.Id && p.Status != PlanStatus.Cancelled).Select(p => (Guid?)p.Id).FirstOrDefaultAsync(ct);
+        return new InvoiceView(invoice.Id, invoice.Kind, invoice.Status, invoice.Number, invoice.Date, invoice.PartyId,
+            party?.Name ?? "", party?.Mobile ?? "", party?.Address ?? "", party?.EconomicCode ?? "", party?.NationalId ?? "",
+            invoice.WarehouseId, invoice.PriceListId, invoice.Term, invoice.DueDate, invoice.Subtotal, invoice.LineDiscounts,
+            invoice.HeaderDiscount, invoice.Vat, invoice.Toll, invoice.Shipping, invoice.Rounding, invoice.Total, invoice.CostTotal,
+            settled, invoice.BrokerId, invoice.BrokerPercent, invoice.BrokerAmount, invoice.CourierId, invoice.VoucherId,
+            invoice.Notes, invoice.TaxStatus, invoice.TaxId, planId,
+            lines.Select(l =>
+            {
+                var item = items.GetValueOrDefault(l.ItemId);
+                return new InvoiceLineView(l.Id, l.Row, l.ItemId, item?.Name ?? "", UnitName(item?.UnitId), l.Quantity,
+                    l.UnitPrice, l.Discount, l.VatPercent, l.TollPercent, l.Vat, l.Toll, l.Total, l.Cost, l.Description,
+                    l.Serials, l.BatchNumber, l.ExpiryDate, item?.TrackSerial ?? false, item?.TrackBatch ?? false,
+                    UnitName(item?.SecondUnitId), item?.SecondUnitFactor ?? 0m);
+            }).ToList());
     }
 
     public async Task<PagedResult<InvoiceRow>> Handle(ListInvoices request, CancellationToken ct)

@@ -31,7 +31,7 @@ public sealed partial class InvoicePoster
             // credits, less the discount debit, make up that total.
             case InvoiceKind.Sale:
                 Lines.Add(new VoucherLineInput(
-                    await voucherWriter.PartyControl(Invoice.PartyId, creditBalance: false, Cancellation), Invoice.Total, 0, Invoice.PartyId, null, null, AccountCode));
+                    await voucherWriter.PartyControl(Invoice.PartyId, isDebitSide: true, Cancellation), Invoice.Total, 0, Invoice.PartyId, null, null, AccountCode));
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.SalesRevenue), 0, VoucherNumber, null, null, null, AccountCode));
                 Lines.Add(new VoucherLineInput(
@@ -52,7 +52,7 @@ public sealed partial class InvoicePoster
                 break;
             // Mirrors the sale with sides swapped. Revenue is reversed as one combined
             // sales-returns debit.
-            case InvoiceKind.Return:
+            case InvoiceKind.SaleReturn:
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.SalesReturns), VoucherNumber + ItemOrdinal, 0, null, null, null, AccountCode));
                 Lines.Add(new VoucherLineInput(
@@ -64,7 +64,7 @@ public sealed partial class InvoicePoster
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.Adjustment), Invoice.Rounding, 0, null, null, null, AccountRules.FiscalStamp));
                 Lines.Add(new VoucherLineInput(
-                    await voucherWriter.PartyControl(Invoice.PartyId, creditBalance: false, Cancellation), 0, Invoice.Total, Invoice.PartyId, null, null, AccountCode));
+                    await voucherWriter.PartyControl(Invoice.PartyId, isDebitSide: true, Cancellation), 0, Invoice.Total, Invoice.PartyId, null, null, AccountCode));
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.Inventory), PreviousSequence, 0, null, null, null, AccountCode));
                 Lines.Add(new VoucherLineInput(
@@ -80,7 +80,7 @@ public sealed partial class InvoicePoster
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.Adjustment), 0, -Invoice.Rounding, null, null, null, AccountRules.FiscalStamp));
                 Lines.Add(new VoucherLineInput(
-                    await voucherWriter.PartyControl(Invoice.PartyId, creditBalance: true, Cancellation), 0, Invoice.Total, Invoice.PartyId, null, null, AccountCode));
+                    await voucherWriter.PartyControl(Invoice.PartyId, isDebitSide: false, Cancellation), 0, Invoice.Total, Invoice.PartyId, null, null, AccountCode));
                 break;
             case InvoiceKind.PurchaseReturn:
                 // Net goods value left after taking out tax, toll, freight, rounding and the
@@ -88,7 +88,7 @@ public sealed partial class InvoicePoster
                 // and service 100 leave 800.
                 long Cents = Invoice.Total - Invoice.Vat - Invoice.Toll - Invoice.Shipping - Invoice.Rounding - RemainingSequence;
                 Lines.Add(new VoucherLineInput(
-                    await voucherWriter.PartyControl(Invoice.PartyId, creditBalance: true, Cancellation), Invoice.Total, 0, Invoice.PartyId, null, null, AccountCode));
+                    await voucherWriter.PartyControl(Invoice.PartyId, isDebitSide: false, Cancellation), Invoice.Total, 0, Invoice.PartyId, null, null, AccountCode));
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.Inventory), 0, LineSequence, null, null, null, AccountCode));
                 // The variance absorbs the gap between that net value and the inventory credit.
@@ -105,7 +105,7 @@ public sealed partial class InvoicePoster
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.Adjustment), 0, Invoice.Shipping + Invoice.Rounding, null, null, null, AccountCode));
                 break;
-            case InvoiceKind.Consumption:
+            case InvoiceKind.Waste:
                 Lines.Add(new VoucherLineInput(
                     await ResolveAccount(AccountRules.Consumption), LineSequence, 0, null, null, null, AccountCode));
                 Lines.Add(new VoucherLineInput(

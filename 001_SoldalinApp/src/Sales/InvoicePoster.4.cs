@@ -12,7 +12,7 @@ public sealed partial class InvoicePoster
     /// Reverses a posted invoice back to draft. Every removal is only tracked until the single
     /// SaveChangesAsync at the end, so any refusal below leaves the database unchanged.
     /// </summary>
-    public async Task UnpostAsync(Guid id, CancellationToken ct)
+    public async Task Unpost(Guid id, CancellationToken ct)
     {
         Invoice? inv = await dbContext.Invoices.FirstOrDefaultAsync(
             x => x.Id == id, ct);
@@ -29,8 +29,8 @@ public sealed partial class InvoicePoster
 
         // Approved or Generated tax documents block the reversal. Other tax states fall through,
         // and their documents are deleted further down.
-        if (inv.TaxStatus is TaxDocStatus.Approved
-            or TaxDocStatus.Generated)
+        if (inv.TaxStatus is TaxDocStatus.Accepted
+            or TaxDocStatus.Sent)
         {
             throw new DomainException(
                 "فاکتور مودیان در جریان است؛ ابطال فاکتور ابتدا لازم است.",
@@ -103,7 +103,7 @@ public sealed partial class InvoicePoster
         // These reset the invoice to a draft with no voucher, a pending tax state and zero cost.
         inv.VoucherId = null;
         inv.Status = InvoiceStatus.Draft;
-        inv.TaxStatus = TaxDocStatus.Pending;
+        inv.TaxStatus = TaxDocStatus.Queued;
         inv.CostTotal = 0;
 
         await dbContext.SaveChangesAsync(ct);

@@ -48,11 +48,11 @@ public sealed class OnlineStoreHandlers(
         // not listed here.
         int Cnt(StoreOrderStatus st) => byStatus.FirstOrDefault(x => x.Key == st)?.Count ?? 0;
         var counts = new StoreOrderCounts(
-            byStatus.Sum(x => x.Count), Cnt(StoreOrderStatus.Pending), Cnt(StoreOrderStatus.Imported),
-            Cnt(StoreOrderStatus.Failed), Cnt(StoreOrderStatus.Dismissed));
+            byStatus.Sum(x => x.Count), Cnt(StoreOrderStatus.Waiting), Cnt(StoreOrderStatus.Booked),
+            Cnt(StoreOrderStatus.Refused), Cnt(StoreOrderStatus.Cancelled));
 
         // فعال بودن ماژول در لایسنس
-        var licensed = license.HasModule(Modules.OnlinePayment);
+        var licensed = license.HasModule(Modules.OnlineStore);
 
         // زمان آخرین همگام‌سازی فهرست کالاها
         var lastSyncRaw = await local.Get("store-listing-last-sync", ct);
@@ -179,9 +179,9 @@ public sealed class OnlineStoreHandlers(
         var order = await db.StoreOrders.FirstOrDefaultAsync(o => o.Id == r.Id, ct)
             ?? throw new NotFoundException();
         // سفارش ناموفق به صف برمی‌گردد و خطای رویدادهای باز پاک می‌شود
-        if (order.Status == StoreOrderStatus.Failed)
+        if (order.Status == StoreOrderStatus.Refused)
         {
-            order.Status = StoreOrderStatus.Pending;
+            order.Status = StoreOrderStatus.Waiting;
             order.Error = "";
         }
         var events = await db.StoreOrderEvents
@@ -197,9 +197,9 @@ public sealed class OnlineStoreHandlers(
             ?? throw new NotFoundException();
         // Only Pending or Failed orders become Dismissed. An Imported order keeps its status, but
         // its open events are still marked handled below.
-        if (order.Status is StoreOrderStatus.Pending or StoreOrderStatus.Failed)
+        if (order.Status is StoreOrderStatus.Waiting or StoreOrderStatus.Refused)
         {
-            order.Status = StoreOrderStatus.Dismissed;
+            order.Status = StoreOrderStatus.Cancelled;
             order.Error = "سفارش بدون ثبت رها شد.";
         }
         var events = await db.StoreOrderEvents

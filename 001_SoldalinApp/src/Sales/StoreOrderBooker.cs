@@ -54,7 +54,7 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
 
         // SiteOrderId breaks ties between orders with the same date, so the booking order is
         // stable.
-        var pending = await db.StoreOrders.AsNoTracking().Where(s => s.Status == StoreOrderStatus.Pending)
+        var pending = await db.StoreOrders.AsNoTracking().Where(s => s.Status == StoreOrderStatus.Waiting)
             .OrderBy(s => s.Date).ThenBy(s => s.SiteOrderId).Select(s => s.Id).ToListAsync(ct);
         foreach (var id in pending) { await HandleOrder(id, ct); booked++; }
         // The count includes events that were left queued because their order had not arrived.
@@ -173,7 +173,7 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
             var total = await db.Invoices.Where(i => i.Id == invoiceId).Select(i => i.Total).FirstAsync(ct);
             await inner.Run<Done>(new PostInvoice(invoiceId, row.Paid ? new[] { new PaymentLineDto(
                         PaymentMethod.Cash, total, CashAccount(ws), row.Reference) } : null), ct);
-            row.Status = StoreOrderStatus.Done;
+            row.Status = StoreOrderStatus.Booked;
             row.InvoiceId = invoiceId;
             row.Error = "";
             await db.SaveChangesAsync(ct);
@@ -186,7 +186,7 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
             // The order is re-read fresh so that only the rejection is saved, outside the
             // rolled-back transaction.
             var row = await db.StoreOrders.FirstAsync(s => s.Id == id, ct);
-            row.Status = StoreOrderStatus.Rejected;
+            row.Status = StoreOrderStatus.Refused;
             row.Error = ex.Message;
             db.Notifications.Add(new()
             {
@@ -219,8 +219,8 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
                 case StoreEventKind.Paid:
                     // A pending or rejected order has no invoice yet, so the flag alone is enough.
                     // The invoice is later posted as a cash sale.
-                    if (row.Status is StoreOrderStatus.Pending or StoreOrderStatus.Rejected) row.Paid = true;
-                    else if (row != null && row.Status == StoreOrderStatus.Done && !row.Paid &&
+                    if (row.Status is StoreOrderStatus.Waiting or StoreOrderStatus.Refused) row.Paid = true;
+                    else if (row != null && row.Status == StoreOrderStatus.Booked && !row.Paid &&
                         row.InvoiceId is { } due)
                     {
                         var invoice = await db.Invoices.AsNoTracking().FirstAsync(i => i.Id == due, ct);
@@ -239,16 +239,16 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
                         row.Paid = true;
                     }
                     break;
-                case StoreEventKind.Returned:
-                    if (row.Status is StoreOrderStatus.Pending or StoreOrderStatus.Rejected)
+                case StoreEventKind.Cancelled:
+                    if (row.Status is StoreOrderStatus.Waiting or StoreOrderStatus.Refused)
                     {
-                        row.Status = StoreOrderStatus.Returned;
+                        row.Status = StoreOrderStatus.Cancelled;
                         row.Error = "";
                     }
-                    else if (row != null && row.Status == StoreOrderStatus.Done && row.InvoiceId is { } origin &&
+                    else if (row != null && row.Status == StoreOrderStatus.Booked && row.InvoiceId is { } origin &&
                         row.ReturnInvoiceId is null)
                     {
-                        var invoiceId = await inner.Run<Guid>(new ConvertInvoice(origin, InvoiceKind.ReturnOfSale), ct);
+                        var invoiceId = await inner.Run<Guid>(new ConvertInvoice(origin, InvoiceKind.SaleReturn), ct);
                         var total = await db.Invoices.Where(i => i.Id == invoiceId).Select(i => i.Total).FirstAsync(ct);
                         // The refund is paid out only when the sale was paid. Otherwise the return
                         // reduces what the customer owes.
@@ -257,7 +257,7 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
                             null;
                         await inner.Run<Done>(new PostInvoice(invoiceId, money), ct);
                         row!.ReturnInvoiceId = invoiceId;
-                        row.Status = StoreOrderStatus.Returned;
+                        row.Status = StoreOrderStatus.Cancelled;
                     }
                     break;
             }
@@ -275,7 +275,7 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
             failed.Error = ex.Message;
             db.Notifications.Add(new()
             {
-                Level = NotificationLevel.Warning, Title = failed.Kind == StoreEventKind.Returned ?
+                Level = NotificationLevel.Warning, Title = failed.Kind == StoreEventKind.Cancelled ?
                     "فروشگاه اینترنتی (برگشت)" : "فروشگاه اینترنتی (پرداخت)",
                 Message = $"برای سفارش {await db.StoreOrders.Where(s => s.Id == failed.OrderId).Select(s => s.Number).FirstOrDefaultAsync(ct)}: {ex.Message}",
                 RefType = "StoreOrder", RefId = failed.OrderId

@@ -18,11 +18,11 @@ public static class SystemParties
     public static async Task<Guid> WalkIn(AppDbContext db, CancellationToken ct) =>
         await db.Parties.AsNoTracking().Where(p => p.Code == WalkInCode).Select(p => (Guid?)p.Id)
                      .FirstOrDefaultAsync(ct)
-            ?? throw new DomainException("ПЕ-شبیع WALK-IN ОШР.", ErrorCode.NotFound);
+            ?? throw new NotFoundException("ПЕ-شبیع WALK-IN ОШР.");
 
     /// <summary>The store's warehouse for sale/return — the default one if marked, else the first found.</summary>
     public static async Task<Guid> DefaultWarehouse(AppDbContext db, CancellationToken ct) =>
         await db.Warehouses.AsNoTracking().OrderByDescending(w => w.IsDefault).Select(w => (Guid?)w.Id)
                      .FirstOrDefaultAsync(ct)
-            ?? throw new DomainException("ھج anbar yok.", ErrorCode.NotFound);
+            ?? throw new NotFoundException("ھج anbar yok.");
 }

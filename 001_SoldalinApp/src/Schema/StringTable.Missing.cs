@@ -7,8 +7,8 @@ namespace Schema
 	internal partial class StringTable
 	{
 		/// <summary>One slot per id: numbered getters use their number (up to 4811), named getters
-		/// the slots after it (4812..8314).</summary>
-		internal static readonly string[] CachedStrings = new string[8315];
+		/// the slots after it (4812..8310).</summary>
+		internal static readonly string[] CachedStrings = new string[8311];
 
 		/// <summary>
 		/// Does not decode: the table's data is not here. It fills slot <paramref name="id"/> with a marker
@@ -92,7 +92,6 @@ namespace Schema
 		public static string GetString1324() { return StringTable.CachedStrings[1324] ?? StringTable.DecodeAndCache(1324, 0, 0); }
 		public static string GetString1325() { return StringTable.CachedStrings[1325] ?? StringTable.DecodeAndCache(1325, 0, 0); }
 		public static string GetString1326() { return StringTable.CachedStrings[1326] ?? StringTable.DecodeAndCache(1326, 0, 0); }
-		public static string GetString1327() { return StringTable.CachedStrings[1327] ?? StringTable.DecodeAndCache(1327, 0, 0); }
 		public static string GetString1328() { return StringTable.CachedStrings[1328] ?? StringTable.DecodeAndCache(1328, 0, 0); }
 		public static string GetString1329() { return StringTable.CachedStrings[1329] ?? StringTable.DecodeAndCache(1329, 0, 0); }
 		public static string GetString1330() { return StringTable.CachedStrings[1330] ?? StringTable.DecodeAndCache(1330, 0, 0); }

@@ -17,8 +17,8 @@ public sealed partial class ChequeHandlers :
     IHandler<PreviewChequeStep, string>
 {
     // وضعیت‌های «روی میز» برای گیرنده و پرداخت‌کننده
-    private static readonly ChequeStatus[] InHand = [ChequeStatus.InHand, ChequeStatus.Deposited, ChequeStatus.BouncedAtHand];
-    private static readonly ChequeStatus[] GivenOut = [ChequeStatus.Issued, ChequeStatus.BouncedGiven];
+    private static readonly ChequeStatus[] InHand = [ChequeStatus.InHand, ChequeStatus.Deposited, ChequeStatus.Bounced];
+    private static readonly ChequeStatus[] GivenOut = [ChequeStatus.Issued, ChequeStatus.IssuedBounced];
 
     private AppDbContext db;
     private VoucherWriter vouchers;
@@ -202,7 +202,7 @@ public sealed partial class ChequeHandlers :
         {
             Instrument = r.Cheque.Instrument,
             Direction = r.Direction,
-            Status = ChequeStatus.Guaranteed,
+            Status = ChequeStatus.GuaranteeHeld,
             IsGuarantee = true,
             Number = PersianText.LatinDigits(r.Cheque.Number),
             BankName = r.Cheque.BankName,
@@ -247,7 +247,7 @@ public sealed partial class ChequeHandlers :
         {
             var reference = $"{ChequeRules.Name(r.To)} چک {cheque.Number}";
             var lines = await LinesFor(cheque, r, ct);
-            var voucher = await vouchers.Write(r.Date, VoucherSource.System, cheque.Id, reference, lines, ct);
+            var voucher = await vouchers.Write(r.Date, VoucherSource.Cheque, cheque.Id, reference, lines, ct);
             voucherId = voucher.Id;
         }
 
@@ -325,7 +325,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.Deposited, ChequeStatus.Realized):
+            case (ChequeStatus.Deposited, ChequeStatus.Cleared):
             {
                 lines.Add(await CashLine());
                 lines.Add(new VoucherLineInput(await Account(AccountResolver.ChequesInCollection),
@@ -333,7 +333,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.InHand, ChequeStatus.Realized):
+            case (ChequeStatus.InHand, ChequeStatus.Cleared):
             {
                 lines.Add(await CashLine());
                 lines.Add(new VoucherLineInput(await Account(AccountResolver.ReceiveCheques),
@@ -374,7 +374,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.Deposited, ChequeStatus.BouncedAtHand):
+            case (ChequeStatus.Deposited, ChequeStatus.Bounced):
             {
                 lines.Add(new VoucherLineInput(await Account(AccountResolver.BouncedCheques),
                     cheque.Amount, 0, cheque.PartyId, null, null, "برگشت " + Reference()));
@@ -383,7 +383,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.InHand, ChequeStatus.BouncedAtHand):
+            case (ChequeStatus.InHand, ChequeStatus.Bounced):
             {
                 lines.Add(new VoucherLineInput(await Account(AccountResolver.BouncedCheques),
                     cheque.Amount, 0, cheque.PartyId, null, null, "برگشت " + Reference()));
@@ -401,7 +401,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.BouncedAtHand, ChequeStatus.InHand):
+            case (ChequeStatus.Bounced, ChequeStatus.InHand):
             {
                 lines.Add(new VoucherLineInput(await Account(AccountResolver.ReceiveCheques),
                     cheque.Amount, 0, null, null, null, Reference()));
@@ -410,7 +410,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.BouncedAtHand, ChequeStatus.Deposited):
+            case (ChequeStatus.Bounced, ChequeStatus.Deposited):
             {
                 // Same rule as the first deposit: the bank account is stored now so that realizing
                 // the cheque later can find it.
@@ -426,7 +426,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.BouncedAtHand, ChequeStatus.Refunded):
+            case (ChequeStatus.Bounced, ChequeStatus.ReturnedToDrawer):
             {
                 lines.Add(new VoucherLineInput(await vouchers.PartyControl(cheque.PartyId, false, ct),
                     cheque.Amount, 0, cheque.PartyId, null, null, Reference()));
@@ -435,7 +435,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.InHand, ChequeStatus.Refunded):
+            case (ChequeStatus.InHand, ChequeStatus.ReturnedToDrawer):
             {
                 lines.Add(new VoucherLineInput(await vouchers.PartyControl(cheque.PartyId, false, ct),
                     cheque.Amount, 0, cheque.PartyId, null, null, "عودت " + Reference()));
@@ -445,7 +445,7 @@ public sealed partial class ChequeHandlers :
             }
 
             // چک‌های صادره
-            case (ChequeStatus.Issued, ChequeStatus.Paid):
+            case (ChequeStatus.Issued, ChequeStatus.IssuedCleared):
             {
                 // Paying an issued cheque uses the same fallback as CashLine: the request's
                 // account first, then the one stored on the cheque.
@@ -462,8 +462,8 @@ public sealed partial class ChequeHandlers :
 
             // Bouncing and revoking an issued cheque post the same lines. Both clear the
             // issued-cheques balance back onto the party.
-            case (ChequeStatus.Issued, ChequeStatus.BouncedGiven)
-                or (ChequeStatus.Issued, ChequeStatus.Revoked):
+            case (ChequeStatus.Issued, ChequeStatus.IssuedBounced)
+                or (ChequeStatus.Issued, ChequeStatus.Voided):
             {
                 lines.Add(new VoucherLineInput(await Account(AccountResolver.IssuedCheques),
                     cheque.Amount, 0, null, null, null, Reference()));
@@ -472,7 +472,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.BouncedGiven, ChequeStatus.Issued):
+            case (ChequeStatus.IssuedBounced, ChequeStatus.Issued):
             {
                 lines.Add(new VoucherLineInput(await vouchers.PartyControl(cheque.PartyId, true, ct),
                     cheque.Amount, 0, cheque.PartyId, null, null, Reference()));
@@ -483,7 +483,7 @@ public sealed partial class ChequeHandlers :
 
             // A bounced issued cheque that is later paid moves the party balance to the chosen
             // cash account.
-            case (ChequeStatus.BouncedGiven, ChequeStatus.Paid):
+            case (ChequeStatus.IssuedBounced, ChequeStatus.IssuedCleared):
             {
                 var cash = await db.CashAccounts.AsNoTracking()
                     .FirstOrDefaultAsync(a => a.Id == (r.CashAccountId ?? cheque.CashAccountId), ct)
@@ -496,7 +496,7 @@ public sealed partial class ChequeHandlers :
                 break;
             }
 
-            case (ChequeStatus.BouncedGiven, ChequeStatus.Revoked):
+            case (ChequeStatus.IssuedBounced, ChequeStatus.Voided):
             {
                 lines.Add(new VoucherLineInput(await vouchers.PartyControl(cheque.PartyId, true, ct),
                     cheque.Amount, 0, cheque.PartyId, null, null, Reference()));

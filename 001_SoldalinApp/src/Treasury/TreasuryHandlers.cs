@@ -31,7 +31,7 @@ public sealed class TreasuryHandlers(AppDbContext db, TreasuryPoster poster)
 
     public async Task<Guid> Handle(SaveTreasuryDoc request, CancellationToken ct)
     {
-        var d = await poster.Create(request.Doc, ct: ct);
+        var d = await poster.Create(request.Doc, null, ct);
         return d.Id;
     }
 
@@ -47,15 +47,23 @@ public sealed class TreasuryHandlers(AppDbContext db, TreasuryPoster poster)
         if (r.Kind is TreasuryKind kind) src = src.Where(x => x.Kind == kind);
         if (r.From is DateOnly from) src = src.Where(x => x.Date >= from);
         if (r.To is DateOnly to) src = src.Where(x => x.Date <= to);
+        if (!string.IsNullOrWhiteSpace(r.Search))
+        {
+            // Digits are matched in Latin form, as numbers are stored.
+            var search = PersianText.LatinDigits(PersianText.Normalize(r.Search));
+            src = src.Where(x => x.Number.Contains(search) || x.Description.Contains(search));
+        }
         // The count runs on the filtered query before paging, so the total covers every matching
         // document and not just the page.
         var total = await src.CountAsync(ct);
         // Number breaks ties between documents on the same date, which keeps page boundaries
-        // stable. Page is zero-based, so page 2 with size 20 skips 40 rows.
+        // stable. Page is counted from 1, so page 3 with size 20 skips 40 rows.
         var items = await src
             .OrderByDescending(x => x.Date).ThenByDescending(x => x.Number)
-            .Skip(r.Page * r.Size).Take(r.Size)
-            .Select(x => new { x.Id, x.Kind, x.Number, x.Date, x.PartyName, x.Total, x.Description, x.AccountId, x.CostCenterId })
+            .Skip((r.Page - 1) * r.PageSize).Take(r.PageSize)
+            .Select(x => new { x.Id, x.Kind, x.Number, x.Date,
+                PartyName = db.Parties.Where(p => p.Id == x.PartyId).Select(p => p.Name).FirstOrDefault() ?? "",
+                x.Total, x.Description, x.AccountId, x.CostCenterId })
             .ToListAsync(ct);
         // Names and payment lines are fetched only for the ids on the current page, in one query
         // per table, so the work done per row stays constant and no query runs per row.
@@ -64,7 +72,10 @@ public sealed class TreasuryHandlers(AppDbContext db, TreasuryPoster poster)
         var docIds = items.Select(x => x.Id).ToList();
         var payments = (await db.TreasuryLines.AsNoTracking()
                 .Where(x => docIds.Contains(x.DocId))
-                .Select(x => new { x.DocId, x.Method, x.From, x.To, x.Cheque })
+                .Select(x => new { x.DocId, x.Method,
+                    From = db.CashAccounts.Where(c => c.Id == x.CashAccountId).Select(c => c.Name).FirstOrDefault() ?? "",
+                    To = db.CashAccounts.Where(c => c.Id == x.ToCashAccountId).Select(c => c.Name).FirstOrDefault() ?? "",
+                    Cheque = db.Cheques.Where(c => c.Id == x.ChequeId).Select(c => c.Number).FirstOrDefault() ?? "" })
                 .ToListAsync(ct))
             .ToLookup(x => x.DocId);
         var accountNames = await db.Accounts.AsNoTracking()
@@ -104,10 +115,10 @@ public sealed class TreasuryHandlers(AppDbContext db, TreasuryPoster poster)
                     : pays[0].Method switch
                     {
                         PaymentMethod.Cash => StringTable.CashLabel(),
-                        PaymentMethod.Card => StringTable.CardLabel(),
-                        PaymentMethod.ReceivedCheque => StringTable.ReceivedChequeLabel() + pays[0].Cheque,
-                        PaymentMethod.IssuedCheque => StringTable.IssuedChequeLabel() + pays[0].Cheque,
-                        PaymentMethod.Transfer => StringTable.TransferLabel(),
+                        PaymentMethod.CardPos => StringTable.CardLabel(),
+                        PaymentMethod.Cheque => StringTable.ReceivedChequeLabel() + pays[0].Cheque,
+                        PaymentMethod.PromissoryNote => StringTable.IssuedChequeLabel() + pays[0].Cheque,
+                        PaymentMethod.BankTransfer => StringTable.TransferLabel(),
                         _ => pays[0].From,
                     };
             return new TreasuryRow(x.Id, x.Kind, x.Number, x.Date, x.PartyName, x.Total, x.Description, counterparty, payment);
@@ -119,18 +130,26 @@ public sealed class TreasuryHandlers(AppDbContext db, TreasuryPoster poster)
         // An unknown id raises a not-found domain error. A missing account or cost center only
         // leaves its name null.
         var d = await db.TreasuryDocs.AsNoTracking().FirstOrDefaultAsync(x => x.Id == r.Id, ct)
-            ?? throw new DomainException("سند خزانه پیدا نشد.", ErrorCode.NotFound);
+            ?? throw new NotFoundException("سند خزانه پیدا نشد.");
         string? accountName = d.AccountId is Guid accountId
             ? await db.Accounts.AsNoTracking().Where(x => x.Id == accountId).Select(x => x.Name).FirstOrDefaultAsync(ct)
             : null;
         string? costCenterName = d.CostCenterId is Guid costCenterId
             ? await db.CostCenters.AsNoTracking().Where(x => x.Id == costCenterId).Select(x => x.Name).FirstOrDefaultAsync(ct)
             : null;
+        string partyName = d.PartyId is Guid partyId
+            ? await db.Parties.AsNoTracking().Where(x => x.Id == partyId).Select(x => x.Name).FirstOrDefaultAsync(ct) ?? ""
+            : "";
         var lines = await db.TreasuryLines.AsNoTracking()
             .Where(x => x.DocId == d.Id)
-            .Select(x => new TreasuryLineView(x.Id, x.Method, x.Amount, x.From, x.To, x.Cheque))
+            .Select(x => new TreasuryLineView(x.Method,
+                db.CashAccounts.Where(c => c.Id == x.CashAccountId).Select(c => c.Name).FirstOrDefault() ?? "",
+                x.Amount, x.Reference,
+                db.Cheques.Where(c => c.Id == x.ChequeId).Select(c => c.Number).FirstOrDefault()))
             .ToListAsync(ct);
-        return new TreasuryDocView(d, accountName, costCenterName, lines);
+        return new TreasuryDocView(d.Id, d.Kind, d.Number, d.Date, d.PartyId, partyName,
+            (accountName ?? "") + (costCenterName is { } costCenter ? StringTable.CostCenterPrefix() + costCenter : ""),
+            d.Total, d.Description, lines);
     }
 
     // ---- گزارش‌های خزانه ---------------------------------------------------
@@ -154,9 +173,13 @@ public sealed class TreasuryHandlers(AppDbContext db, TreasuryPoster poster)
 
     public async Task<IReadOnlyList<OpenInvoiceRow>> Handle(GetOpenInvoices r, CancellationToken ct)
     {
-        var kinds = r.Kinds;
+        // The receipt side is what the party owes: its sales and purchase returns; the payment side
+        // is what it is owed: its purchases and sale returns. Only posted invoices are owed.
+        var kinds = r.Receivable
+            ? new[] { InvoiceKind.Sale, InvoiceKind.PurchaseReturn }
+            : new[] { InvoiceKind.Purchase, InvoiceKind.SaleReturn };
         var inv = await db.Invoices.AsNoTracking()
-            .Where(x => kinds.Contains(x.Kind) && x.PartyId == r.PartyId)
+            .Where(x => kinds.Contains(x.Kind) && x.PartyId == r.PartyId && x.Status == InvoiceStatus.Posted)
             .ToListAsync(ct);
         var ids = inv.Select(x => x.Id).ToList();
         var settled = (await db.InvoiceSettlements.AsNoTracking()

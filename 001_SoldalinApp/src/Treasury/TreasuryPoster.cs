@@ -109,7 +109,7 @@ public sealed class TreasuryPoster
 
             // A contra debits the destination cash account and credits the source cash account for
             // each line. This keeps each line balanced on its own without a counter side.
-            if (dto.Kind == TreasuryKind.Contra)
+            if (dto.Kind == TreasuryKind.Transfer)
             {
                 // No counter exists in a contra: the source cash falls, the destination cash rises by the same amount
                 CashAccount from = await CashAccountFor(line.CashAccountId, ct);
@@ -122,10 +122,10 @@ public sealed class TreasuryPoster
 
                 lines.Add(new VoucherLineInput(
                     await _vouchers.Account(AccountResolver.CashKey(to.Kind), ct),
-                    line.Amount, 0, cashAccountId: to.Id, description: narration));
+                    line.Amount, 0, CashAccountId: to.Id, Description: narration));
                 lines.Add(new VoucherLineInput(
                     await _vouchers.Account(AccountResolver.CashKey(from.Kind), ct),
-                    0, line.Amount, cashAccountId: from.Id, description: narration));
+                    0, line.Amount, CashAccountId: from.Id, Description: narration));
 
                 continue;
             }
@@ -149,8 +149,8 @@ public sealed class TreasuryPoster
             Guid cash = await _vouchers.Account(AccountResolver.CashKey(account.Kind), ct);
             // Cash is debited when money comes in and credited when it goes out.
             lines.Add(isReceipt
-                ? new VoucherLineInput(cash, line.Amount, 0, cashAccountId: account.Id, description: narration)
-                : new VoucherLineInput(cash, 0, line.Amount, cashAccountId: account.Id, description: narration));
+                ? new VoucherLineInput(cash, line.Amount, 0, CashAccountId: account.Id, Description: narration)
+                : new VoucherLineInput(cash, 0, line.Amount, CashAccountId: account.Id, Description: narration));
         }
 
         // Counter side: the caller's own lines, else the party, the chosen account or the capital account
@@ -170,12 +170,12 @@ public sealed class TreasuryPoster
                     Guid receivedFrom = await _vouchers
                         .PartyControl(dto.PartyId!.Value, false, ct);
                     // A receipt credits the party for the full total. A payment debits it.
-                    lines.Add(new VoucherLineInput(receivedFrom, 0, doc.Total, partyId: dto.PartyId, description: narration));
+                    lines.Add(new VoucherLineInput(receivedFrom, 0, doc.Total, PartyId: dto.PartyId, Description: narration));
                     break;
                 case TreasuryKind.Payment:
                     Guid paidTo = await _vouchers
                         .PartyControl(dto.PartyId!.Value, true, ct);
-                    lines.Add(new VoucherLineInput(paidTo, doc.Total, 0, partyId: dto.PartyId, description: narration));
+                    lines.Add(new VoucherLineInput(paidTo, doc.Total, 0, PartyId: dto.PartyId, Description: narration));
                     break;
                 case TreasuryKind.Expense:
                     lines.Add(new VoucherLineInput(dto.AccountId!.Value, doc.Total, 0, null, null, dto.CostCenterId, narration));
@@ -188,12 +188,12 @@ public sealed class TreasuryPoster
                     // is made for CapitalIn and CapitalOut.
                     Guid capitalIn = await _vouchers.Account(
                         dto.PartyId is null ? Y.StringTable.aeri() : Y.StringTable.aerl(), ct);
-                    lines.Add(new VoucherLineInput(capitalIn, 0, doc.Total, partyId: dto.PartyId, description: narration));
+                    lines.Add(new VoucherLineInput(capitalIn, 0, doc.Total, PartyId: dto.PartyId, Description: narration));
                     break;
                 case TreasuryKind.CapitalOut:
                     Guid capitalOut = await _vouchers.Account(
                         dto.PartyId is null ? Y.StringTable.aeri() : Y.StringTable.aerl(), ct);
-                    lines.Add(new VoucherLineInput(capitalOut, doc.Total, 0, partyId: dto.PartyId, description: narration));
+                    lines.Add(new VoucherLineInput(capitalOut, doc.Total, 0, PartyId: dto.PartyId, Description: narration));
                     break;
             }
         }
@@ -297,7 +297,7 @@ public sealed class TreasuryPoster
             // The endorsed cheque leaves cheques receivable as a credit for the full amount.
             return new VoucherLineInput(
                 heldCheques, 0, line.Amount,
-                description: Y.StringTable.afpf() + held.Number);
+                Description: Y.StringTable.afpf() + held.Number);
         }
 
         ChequeDto detail = line.Cheque
@@ -317,8 +317,8 @@ public sealed class TreasuryPoster
         var cheque = new Cheque
         {
             Instrument = detail.Instrument,
-            Direction = isReceipt ? ChequeDirection.Incoming : ChequeDirection.Outgoing,
-            Status = isReceipt ? ChequeStatus.Received : ChequeStatus.Issued,
+            Direction = isReceipt ? ChequeDirection.Received : ChequeDirection.Issued,
+            Status = isReceipt ? ChequeStatus.InHand : ChequeStatus.Issued,
             Number = PersianText.LatinDigits(detail.Number),
             BankName = detail.BankName,
             Branch = detail.Branch,
@@ -355,13 +355,13 @@ public sealed class TreasuryPoster
         {
             Guid receivable = await _vouchers.Account(Y.StringTable.aepc(), ct);
             return new VoucherLineInput(receivable, line.Amount, 0,
-                description: Y.StringTable.afpm() + instrumentLabel + Y.StringTable.acdc() + cheque.Number);
+                Description: Y.StringTable.afpm() + instrumentLabel + Y.StringTable.acdc() + cheque.Number);
         }
 
         Guid payable = await _vouchers
             .Account(Y.StringTable.aeqn(), ct);
         return new VoucherLineInput(payable, 0, line.Amount,
-            description: Y.StringTable.afpn() + instrumentLabel + Y.StringTable.acdc() + cheque.Number);
+            Description: Y.StringTable.afpn() + instrumentLabel + Y.StringTable.acdc() + cheque.Number);
     }
 
     /// <summary>
@@ -411,7 +411,7 @@ public sealed class TreasuryPoster
                     .FirstOrDefaultAsync(ct);
                 // If no endorsement event is found, the cheque falls back to Received, because
                 // only received cheques are held and endorsed.
-                cheque.Status = endorsement?.FromStatus ?? ChequeStatus.Received;
+                cheque.Status = endorsement?.FromStatus ?? ChequeStatus.InHand;
                 if (endorsement is not null)
                 {
                     _db.ChequeEvents.Remove(endorsement);
@@ -422,7 +422,7 @@ public sealed class TreasuryPoster
 
             // Only a cheque still in its creation status is deleted outright. Any later movement,
             // such as one cleared or bounced, blocks the deletion.
-            if (cheque.Status is ChequeStatus.Received or ChequeStatus.Issued)
+            if (cheque.Status is ChequeStatus.InHand or ChequeStatus.Issued)
             {
                 // A cheque that never moved after this document is removed with all its events
                 var events = await _db.ChequeEvents

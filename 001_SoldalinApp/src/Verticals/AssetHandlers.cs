@@ -118,7 +118,7 @@ public sealed class AssetHandlers(AppDbContext db, VoucherWriter vouchers, ICloc
         // Accumulated depreciation is reversed with a debit only when nonzero, so no empty line is
         // posted.
         if (asset.AccumulatedDepreciation > 0)
-            lines.Add(new VoucherLineInput(await vouchers.Account(AccountBlueprint.AccumulatedDepreciation, ct),
+            lines.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.AccumulatedDepreciation, ct),
                 asset.AccumulatedDepreciation, 0, null, null, null, header));
         if (r.Proceeds > 0)
         {
@@ -132,14 +132,14 @@ public sealed class AssetHandlers(AppDbContext db, VoucherWriter vouchers, ICloc
         // equals the whole book value.
         var take = r.Proceeds - book;
         if (take > 0)
-            lines.Add(new VoucherLineInput(await vouchers.Account(AccountBlueprint.FixedGain, ct), 0, take, null, null,
+            lines.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.OtherIncome, ct), 0, take, null, null,
                 null, "سود فروش دارایی۱ " + header));
         if (take < 0)
-            lines.Add(new VoucherLineInput(await vouchers.Account(AccountBlueprint.FixedLoss, ct), -take, 0, null, null,
+            lines.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.GeneralExpense, ct), -take, 0, null, null,
                 null, "زیان فروش دارایی۱ " + header));
         // The gross cost is always credited in full; with the lines above the voucher balances,
         // because debits of accumulated, proceeds and loss equal cost plus gain.
-        lines.Add(new VoucherLineInput(await vouchers.Account(AccountBlueprint.FixedAssetsGross, ct), 0, asset.Cost,
+        lines.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.FixedAssets, ct), 0, asset.Cost,
             null, null, null, header));
         var voucher = await vouchers.Write(r.Date, VoucherSource.Asset, asset.Id, header, lines, ct);
         // The asset is marked disposed only after the voucher is written, and both are saved
@@ -181,8 +181,8 @@ public sealed class AssetHandlers(AppDbContext db, VoucherWriter vouchers, ICloc
             var header = "استهلاک سال مالی " + year.Title;
             var voucher = await vouchers.Write(year.EndDate, VoucherSource.Asset, year.Id, header,
             [
-                new VoucherLineInput(await vouchers.Account(AccountBlueprint.Depreciation, ct), grand, 0, null, null, null, header),
-                new VoucherLineInput(await vouchers.Account(AccountBlueprint.AccumulatedDepreciation, ct), 0, grand, null, null, null, header),
+                new VoucherLineInput(await vouchers.Account(SystemAccounts.DepreciationExpense, ct), grand, 0, null, null, null, header),
+                new VoucherLineInput(await vouchers.Account(SystemAccounts.AccumulatedDepreciation, ct), 0, grand, null, null, null, header),
             ], ct);
             // Entries are linked to the voucher before saving, so they are stored with their
             // voucher id in the same save.

@@ -112,7 +112,7 @@ public sealed class BuildOrderHandlers(
         db.BuildOrders.Add(order);
         if (prepaid > 0)
         {
-            var treasuryAccount = await vouchers.Account(SystemAccounts.BuildPrepayAccount, ct);
+            var treasuryAccount = await vouchers.Account(SystemAccounts.CustomerAdvances, ct);
             // The receipt is credited to the build-prepayment account instead of the party's
             // balance, so the money stays as a liability until delivery offsets it against the
             // invoice.
@@ -174,7 +174,7 @@ public sealed class BuildOrderHandlers(
         var item = await db.Items.AsNoTracking().FirstAsync(i => i.Id == o.ItemId, ct);
         // The fabric name is appended to the invoice line text only when a fabric was given.
         var title = o.Fabric.Length > 0 ? o.Title + "، پارچه " + o.Fabric : o.Title;
-        var invoiceId = await inner.Run<Guid>(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sales, clock.Today, o.PartyId, null, [new InvoiceLineDto(o.ItemId, 1, o.Total, 0, item.VatPercent, item.TollPercent, title, "", "", null)], PaymentTerm.Cash, null, null, 0, 0, null, 0, 0, null, "بابت سفارش دوخت " + o.Number, null)), ct);
+        var invoiceId = await inner.Run<Guid>(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, clock.Today, o.PartyId, null, [new InvoiceLineDto(o.ItemId, 1, o.Total, 0, item.VatPercent, item.TollPercent, title, "", "", null)], PaymentTerm.Cash, null, null, 0, 0, null, 0, 0, null, "بابت سفارش دوخت " + o.Number, null)), ct);
         var inv = await db.Invoices.AsNoTracking().FirstAsync(i => i.Id == invoiceId, ct);
         // Cash taken at delivery may cover only what the prepayment leaves unpaid. The invoice
         // total is read after saving, so VAT and toll are already included.
@@ -185,7 +185,7 @@ public sealed class BuildOrderHandlers(
         if (o.Prepaid > 0 && o.PrepayDocId is { } preDoc)
         {
             var memo = "تهاتر پیش‌دریافت سفارش " + o.Number + " با فاکتور " + inv.Number;
-            var prepayAccount = await vouchers.Account(SystemAccounts.BuildPrepayAccount, ct);
+            var prepayAccount = await vouchers.Account(SystemAccounts.CustomerAdvances, ct);
             var ctrl = await vouchers.PartyControl(o.PartyId, false, ct);
             await vouchers.Write(clock.Today, VoucherSource.Treasury, o.Id, memo, [new VoucherLineInput(prepayAccount, o.Prepaid, 0, o.PartyId, null, null, memo), new VoucherLineInput(ctrl, 0, o.Prepaid, o.PartyId, null, null, memo)], ct);
             db.InvoiceSettlements.Add(new InvoiceSettlement { InvoiceId = invoiceId, DocId = preDoc, Amount = o.Prepaid });

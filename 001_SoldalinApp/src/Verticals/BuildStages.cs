@@ -12,10 +12,10 @@ public static class BuildStages
     /// </summary>
     public static string Name(BuildStage s) => s switch
     {
-        BuildStage.Placed => "ثبت‌شده",
-        BuildStage.InProgress => "در جریان ساخت",
-        BuildStage.Completed => "ساخت پایان یافته",
-        BuildStage.InstallComplete => "نصب شده",
+        BuildStage.Registered => "ثبت‌شده",
+        BuildStage.Workshop => "در جریان ساخت",
+        BuildStage.Finishing => "ساخت پایان یافته",
+        BuildStage.Ready => "نصب شده",
         BuildStage.Delivered => "تحویل شده",
         _ => "مرحلهٔ ناشناخته",
     };

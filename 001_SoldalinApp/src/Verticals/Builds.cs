@@ -42,6 +42,26 @@ public sealed record BuildOrderView(
 
 public sealed record FabricChoice(string Name, long Price);
 
+/// <summary>One specification row of a job, a label and its value, e.g. «سایز» and «۵۲».</summary>
+public sealed record SpecLine(string Label, string Value);
+
+/// <summary>
+/// One order on the build board: customer, due date with the days left (negative when overdue),
+/// stage, prepayment percent, totals and the rush flag.
+/// </summary>
+public sealed record BuildCard(
+    Guid Id,
+    string Number,
+    string Title,
+    string Customer,
+    DateOnly DueDate,
+    int DaysLeft,
+    BuildStage Stage,
+    int PrepayPercent,
+    long Total,
+    long Prepaid,
+    bool Rush);
+
 /// <summary>
 /// Ordering terms for new jobs, with the minimum prepayment, lead and rush days, rush fee and the
 /// fabric options.

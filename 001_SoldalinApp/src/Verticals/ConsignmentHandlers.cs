@@ -61,7 +61,7 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
             throw new DomainException(StringTable.GetString3288(), StringTable.GetString485());
 
         // Only stock items can be placed on consignment.
-        var notStock = items.Values.FirstOrDefault(i => i.Kind != ItemKind.Stock);
+        var notStock = items.Values.FirstOrDefault(i => i.Kind != ItemKind.Goods);
         if (notStock is not null)
             throw new DomainException(StringTable.GetString497() + notStock.Name + StringTable.GetString3289(), StringTable.GetString485());
 
@@ -72,7 +72,7 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
                 return new List<string>();
             // Outside withdraw, serials may be left blank. Withdraw always goes through ForLine,
             // so serials must match the quantity there.
-            if (r.Direction != ConsignmentDirection.Withdraw && l.Serials.Trim().Length == 0)
+            if (r.Direction != ConsignmentDirection.Out && l.Serials.Trim().Length == 0)
                 return new List<string>();
             return SerialLedger.ForLine(item.Name, l.Serials, l.Quantity);
         }).ToList();
@@ -89,7 +89,7 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
             Notes = PersianText.Normalize(r.Notes ?? StringTable.GetString361()),
         };
 
-        if (r.Direction == ConsignmentDirection.Withdraw)
+        if (r.Direction == ConsignmentDirection.Out)
         {
             // For withdraw, stock moves into the consignment warehouse through a transfer, and its
             // id is kept on the consignment.
@@ -196,13 +196,13 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
         var partyId = contexts[0].Doc.PartyId;
         // Guid.Empty is a placeholder for non-withdraw directions. The grouping below then uses
         // each document's warehouse and never reads this value.
-        var consignmentWarehouse = direction == ConsignmentDirection.Withdraw ? await WarehouseId(ct) : Guid.Empty;
+        var consignmentWarehouse = direction == ConsignmentDirection.Out ? await WarehouseId(ct) : Guid.Empty;
         var done = new List<Guid>();
 
         // Withdraw sends every line to one group keyed by the consignment warehouse, so one sale
         // invoice is made. Other directions get one purchase invoice per source warehouse: lines
         // from warehouses A and B give two invoices.
-        foreach (var group in r.Lines.GroupBy(l => direction == ConsignmentDirection.Withdraw ? consignmentWarehouse : contexts.First(c => c.Line.Id == l.LineId).Doc.WarehouseId))
+        foreach (var group in r.Lines.GroupBy(l => direction == ConsignmentDirection.Out ? consignmentWarehouse : contexts.First(c => c.Line.Id == l.LineId).Doc.WarehouseId))
         {
             var pairs = group.Select(l => (Line: l, Context: contexts.First(c => c.Line.Id == l.LineId))).ToList();
             // Strict mode throws when a serial-tracked line names no serials and fewer than
@@ -210,7 +210,7 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
             var serials = pairs.Select(p => SerialsFor(p.Context, p.Line, true)).ToList();
             var numbers = string.Join(StringTable.GetString3098(), pairs.Select(p => p.Context.Doc.Number).Distinct());
 
-            var invoice = new InvoiceDto(null, direction == ConsignmentDirection.Withdraw ? InvoiceKind.Sale : InvoiceKind.Purchase, r.Date, partyId, group.Key,
+            var invoice = new InvoiceDto(null, direction == ConsignmentDirection.Out ? InvoiceKind.Sale : InvoiceKind.Purchase, r.Date, partyId, group.Key,
                 [.. pairs.Select((p, i) => new InvoiceLineDto(p.Context.Item.Id, p.Line.Quantity, p.Context.Line.UnitPrice, 0, null, null, StringTable.GetString361(), serials[i], StringTable.GetString361(), null))],
                 PaymentTerm.Credit, null, null, 0, 0, null, decimal.Zero, 0, null, StringTable.GetString3276() + numbers, null);
             var id = await inner.Run<Guid>(new SaveInvoice(invoice), ct);
@@ -249,7 +249,7 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
         Validate(contexts, r.Lines);
 
         var direction = contexts[0].Doc.Direction;
-        var consignmentWarehouse = direction == ConsignmentDirection.Withdraw ? await WarehouseId(ct) : Guid.Empty;
+        var consignmentWarehouse = direction == ConsignmentDirection.Out ? await WarehouseId(ct) : Guid.Empty;
 
         // Returns are always grouped by each document's own warehouse, so withdrawn goods go back
         // to the warehouse they left.
@@ -259,10 +259,10 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
             // Serials are strict only for withdraw. For other directions a serial-tracked line
             // with too few remaining serials is settled with an empty serial list instead of
             // failing.
-            var serials = pairs.Select(p => SerialsFor(p.Context, p.Line, direction == ConsignmentDirection.Withdraw)).ToList();
+            var serials = pairs.Select(p => SerialsFor(p.Context, p.Line, direction == ConsignmentDirection.Out)).ToList();
 
             Guid? transferId = null;
-            if (direction == ConsignmentDirection.Withdraw)
+            if (direction == ConsignmentDirection.Out)
             {
                 var numbers = string.Join(StringTable.GetString3098(), pairs.Select(p => p.Context.Doc.Number).Distinct());
                 // Only withdraw returns move stock, from the consignment warehouse back to the
@@ -338,7 +338,7 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
                 return new ConsignmentLineView(l.Id, c.Number, c.Date, item.Id, item.Name, item.TrackSerial, l.Quantity, l.UnitPrice, l.Invoiced, l.Returned, l.Quantity - l.Invoiced - l.Returned, serials, warehouses.GetValueOrDefault(c.WarehouseId, "—"));
             }).ToList();
 
-        var out_ = r.Direction == ConsignmentDirection.Withdraw ? "تحویل به همکار" : "برگشت به فروشگاه";
+        var out_ = r.Direction == ConsignmentDirection.Out ? "تحویل به همکار" : "برگشت به فروشگاه";
         // The history lists each original line plus every settlement, newest first.
         var entries = lines.Select(l => new ConsignmentStep(consignments[l.ConsignmentId].Date, out_, items[l.ItemId].Name, l.Quantity, (long)Math.Round(l.Quantity * l.UnitPrice, MidpointRounding.AwayFromZero), $"مستند {consignments[l.ConsignmentId].Number}"))
             .Concat(settlements.Select(s =>
@@ -347,7 +347,7 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
                 // Invoices are looked up before transfers. A missing or unknown document shows a
                 // dash.
                 var source = s.DocumentId is { } id ? invoiceNumber.TryGetValue(id, out var n) ? $"فاکتور {n}" : transferNumber.TryGetValue(id, out var tn) ? $"مستند {tn}" : "—" : "—";
-                var title = s.Returned ? "برگشت به فروشگاه" : r.Direction == ConsignmentDirection.Withdraw ? "تسویه با فروش" : "تسویه با تحویل";
+                var title = s.Returned ? "برگشت به فروشگاه" : r.Direction == ConsignmentDirection.Out ? "تسویه با فروش" : "تسویه با تحویل";
                 return new ConsignmentStep(s.Date, title, items[l.ItemId].Name, s.Quantity, (long)Math.Round(s.Quantity * l.UnitPrice, MidpointRounding.AwayFromZero), source);
             })).OrderByDescending(e => e.Date).ToList();
 

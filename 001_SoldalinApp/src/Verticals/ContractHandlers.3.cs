@@ -31,14 +31,14 @@ public sealed partial class ContractHandlers :
 
         // A row = one milestone project for the week. Projects with no hours this week still
         // appear so the employee can enter the week's hours and send it for approval.
-        var ids = entries.Where(e => e.ContractMilestoneId != null)
-            .Select(e => e.ContractMilestoneId!.Value).Distinct().ToList();
+        var ids = entries.Where(e => e.MilestoneId != null)
+            .Select(e => e.MilestoneId!.Value).Distinct().ToList();
         // Pending stages show only when they already hold hours this week; stages of inactive
         // contracts never show, even with hours, so those hours are left out of every row.
         var rows = (await (Db.ContractMilestones.AsNoTracking()
                 .Join(Db.ServiceContracts.AsNoTracking(),
                     m => m.ContractId, c => c.Id, (m, c) => new { m, c })
-                .Where(x => x.c.IsActive && (x.m.State != ContractMilestoneState.Pending || ids.Contains(x.m.Id)))
+                .Where(x => x.c.IsActive && (x.m.State != MilestoneState.NotStarted || ids.Contains(x.m.Id)))
                 .OrderBy(x => x.c.Title).ThenBy(x => x.m.Row)
                 .Select(x => new
                 {
@@ -50,14 +50,14 @@ public sealed partial class ContractHandlers :
                     StageTitle = x.m.Title
                 })
                 .ToListAsync(ct)))
-            .Select(x => new TimeRow(x.Id, null, x.Title, x.Kind == ContractKind.Clock ? "ساعتی" : "مدیریت",
-                false, dates.Select(d => entries.Where(e => e.ContractMilestoneId == x.Stage && e.Date == d)
-                    .Sum(e => e.Hours)).ToList(), x.HourlyRate, x.Stage, x.StageTitle))
+            .Select(x => new TimeRow(x.Id, x.Stage, x.Title, x.StageTitle + Schema.StringTable.GetString1897() + (x.Kind == ContractKind.Hourly ? "ساعتی" : "مدیریت"),
+                x.Kind == ContractKind.Hourly, dates.Select(d => entries.Where(e => e.MilestoneId == x.Stage && e.Date == d)
+                    .Sum(e => e.Hours)).ToList()))
             .ToList();
         // Hours with no milestone fall into this last row, so every entry of the week is counted
         // in exactly one row.
         rows.Add(new TimeRow(null, null, Loc.Other, "مدیریت", false,
-            dates.Select(d => entries.Where(e => e.ContractMilestoneId == null && e.Date == d)
+            dates.Select(d => entries.Where(e => e.MilestoneId == null && e.Date == d)
                 .Sum(e => e.Hours)).ToList()));
 
         // An empty week reads as Draft; otherwise the week takes the lowest entry state, so one

@@ -28,7 +28,7 @@ public sealed partial class ContractHandlers
         List<Guid> billed = await Db.ContractBillings.AsNoTracking()
             .Where(b => b.Year == year && b.Month == month)
             .Select(b => b.ContractId).ToListAsync(ct);
-        foreach (ServiceContract c in contracts.Where(c => c.Kind == ContractKind.Retainer))
+        foreach (ServiceContract c in contracts.Where(c => c.Kind == ContractKind.Monthly))
         {
             // Billing day is capped at 29 so the date exists in every Jalali month; day 31 becomes
             // the 29th.
@@ -65,10 +65,10 @@ public sealed partial class ContractHandlers
         foreach (IGrouping<Guid, TimeEntry> group in entries.GroupBy(t => t.ContractId!.Value))
         {
             ServiceContract c = contracts.First(c => c.Id == group.Key);
-            decimal billable = group.Where(t => t.Billable).Sum(t => t.Hours);
+            decimal billable = group.Where(t => t.State == TimeEntryState.Approved).Sum(t => t.Hours);
             // Non-billable hours still show, priced at the hourly rate but Blocked, until
             // approved.
-            decimal pending = group.Where(t => !t.Billable).Sum(t => t.Hours);
+            decimal pending = group.Where(t => t.State != TimeEntryState.Approved).Sum(t => t.Hours);
             if (billable > 0) rows.Add(new BillRow($"ts:{c.Id}", parties.GetValueOrDefault(c.PartyId, "—"),
                 $"{c.Title} — {c.Number}", $"{PersianText.Number(billable, 3)} ساعت", query.Until,
                 (long)Math.Round(billable * c.HourlyRate, MidpointRounding.AwayFromZero), BillState.Ready, 0));
@@ -79,7 +79,7 @@ public sealed partial class ContractHandlers
 
         decimal vat = (await Settings.Get<GeneralSettings>(ct)).DefaultVatPercent;
         // Every row gets the default VAT; ordering is by state, then due date, then title.
-        return rows.Select(row => row with { SuggestedVatPercent = vat })
-            .OrderBy(r => r.State).ThenBy(r => r.DueAt).ThenBy(r => r.Title).ToList();
+        return rows.Select(row => row with { VatPercent = vat })
+            .OrderBy(r => r.State).ThenBy(r => r.Due).ThenBy(r => r.Contract).ToList();
     }
 }

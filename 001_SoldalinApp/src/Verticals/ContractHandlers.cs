@@ -25,17 +25,17 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
     /// </summary>
     public static string KindName(ContractKind k) => k switch
     {
-        ContractKind.Fixed => Schema.StringTable.GetString552(),
-        ContractKind.TimeAndMaterials => Schema.StringTable.GetString553(),
+        ContractKind.Monthly => Schema.StringTable.GetString552(),
+        ContractKind.Hourly => Schema.StringTable.GetString553(),
         _ => Schema.StringTable.GetString554(),
     };
 
     public async Task<IReadOnlyList<ContractRow>> Handle(ListContracts r, CancellationToken ct)
     {
-        var contracts = await this.Db.Contracts.OrderBy(c => c.Number).ToListAsync(ct);
+        var contracts = await this.Db.ServiceContracts.OrderBy(c => c.Number).ToListAsync(ct);
         var contractIds = contracts.Select(c => c.Id).ToList();
         var names = await this.Db.Parties.ToDictionaryAsync(p => p.Id, p => p.Name, ct);
-        var milestones = await this.Db.Milestones.Where(m => contractIds.Contains(m.ContractId)).ToListAsync(ct);
+        var milestones = await this.Db.ContractMilestones.Where(m => contractIds.Contains(m.ContractId)).ToListAsync(ct);
         return contracts.Select(c =>
         {
             var ms = milestones.Where(m => m.ContractId == c.Id).ToList();
@@ -44,14 +44,14 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
             // to a whole percent. For example, fees of 300,000 with 100,000 invoiced give 33. A
             // contract with no fee, or no milestones, shows 0 rather than dividing by zero.
             return new ContractRow(c.Id, c.Number, c.Title, names.GetValueOrDefault(c.PartyId, Schema.StringTable.GetString361()), c.Kind, c.Terms,
-                PercentComplete: totalFee == 0 ? 0m : Math.Round(ms.Where(m => m.State == MilestoneState.Invoiced).Sum(m => m.Amount) * 100m / totalFee, 0));
+                Progress: totalFee == 0 ? 0m : Math.Round(ms.Where(m => m.State == MilestoneState.Invoiced).Sum(m => m.Amount) * 100m / totalFee, 0));
         }).ToList();
     }
 
     public async Task<ContractView> Handle(GetContract r, CancellationToken ct)
     {
-        var contract = await this.Db.Contracts.FirstOrDefaultAsync(c => c.Id == r.ContractId, ct) ?? throw new AppException("Contract not found: " + r.ContractId);
-        var ms = await this.Db.Milestones.Where(m => m.ContractId == contract.Id).ToListAsync(ct);
+        var contract = await this.Db.ServiceContracts.FirstOrDefaultAsync(c => c.Id == r.Id, ct) ?? throw new NotFoundException("Contract not found: " + r.Id);
+        var ms = await this.Db.ContractMilestones.Where(m => m.ContractId == contract.Id).ToListAsync(ct);
         var msIds = ms.Select(m => m.Id).ToList();
         var totals = (await this.Db.TimeEntries
                 .Where(t => t.MilestoneId != null && msIds.Contains(t.MilestoneId.Value))
@@ -59,7 +59,9 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
                 .ToListAsync(ct))
             .GroupBy(t => t.MilestoneId!.Value)
             .ToDictionary(gr => gr.Key, gr => gr.Sum(t => t.Hours));
-        return new ContractView(contract, ms.Select(m => new MilestoneView(
+        var client = await this.Db.Parties.Where(p => p.Id == contract.PartyId).Select(p => p.Name).FirstOrDefaultAsync(ct) ?? Schema.StringTable.GetString361();
+        return new ContractView(contract.Id, contract.Number, contract.Title, contract.PartyId, client, contract.Kind, contract.Terms,
+            contract.HourlyRate, contract.MonthlyFee, contract.BillingDay, ms.Select(m => new MilestoneView(
             m.Id, m.Title, m.DueDate, m.EstimatedHours, totals.GetValueOrDefault(m.Id), m.Amount, m.State, m.InvoiceId != null)).ToList());
     }
 
@@ -71,20 +73,21 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
         var miles = dto.Milestones.Where(m => m.Title.Trim().Length > 0).ToList();
         for (int i = 0; i < miles.Count; i++)
         {
-            if (miles[i].Amount < 0) throw new AppException($"Milestone {i + 1}: the amount cannot be negative.");
+            if (miles[i].Amount < 0) throw new DomainException($"Milestone {i + 1}: the amount cannot be negative.");
         }
-        if (!await this.Db.Parties.AnyAsync(p => p.Id == dto.PartyId, ct)) throw new AppException("Select the contract's party.");
+        if (!await this.Db.Parties.AnyAsync(p => p.Id == dto.PartyId, ct)) throw new DomainException("Select the contract's party.");
         var contract = dto.Id is { } id
-            ? await this.Db.Contracts.FirstOrDefaultAsync(c => c.Id == id, ct) ?? throw new AppException("Contract not found: " + id)
-            : this.Db.Contracts.Add(new ServiceContract { Kind = dto.Kind, Number = await this.NumberingService.NextSalesNumber(ct, dto.Kind == ContractKind.Fixed) }).Entity;
+            ? await this.Db.ServiceContracts.FirstOrDefaultAsync(c => c.Id == id, ct) ?? throw new NotFoundException("Contract not found: " + id)
+            : this.Db.ServiceContracts.Add(new ServiceContract { Kind = dto.Kind, Number = await this.NumberingService.Next("CONTRACT", null, ct), Start = this.Clock.Today }).Entity;
         // A new contract is created with the requested kind, so this check can only fail when
         // editing an existing contract.
         if (contract.Kind != dto.Kind)
-            throw new AppException("A contract's kind cannot be changed once tracked.");
+            throw new DomainException("A contract's kind cannot be changed once tracked.");
         contract.Title = PersianText.Normalize(dto.Title);
         contract.PartyId = dto.PartyId;
         contract.Terms = PersianText.Normalize(dto.Terms);
-        var existing = await this.Db.Milestones.Where(m => m.ContractId == contract.Id).ToListAsync(ct);
+        contract.HourlyRate = dto.HourlyRate; contract.MonthlyFee = dto.MonthlyFee; contract.BillingDay = dto.BillingDay;
+        var existing = await this.Db.ContractMilestones.Where(m => m.ContractId == contract.Id).ToListAsync(ct);
         foreach (var md in miles)
         {
             // Milestones are matched to the stored ones by their normalized title.
@@ -92,10 +95,10 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
             if (m is null)
             {
                 m = new ContractMilestone { ContractId = contract.Id };
-                this.Db.Milestones.Add(m);
+                this.Db.ContractMilestones.Add(m);
             }
             else if (m.State == MilestoneState.Invoiced && (m.DueDate != md.DueDate || m.Amount != md.Amount))
-                throw new AppException("A milestone that has been billed can no longer be edited — its invoice already booked its figures.");
+                throw new DomainException("A milestone that has been billed can no longer be edited — its invoice already booked its figures.");
             m.Title = PersianText.Normalize(md.Title).Trim();
             m.DueDate = md.DueDate;
             m.EstimatedHours = md.EstimatedHours;
@@ -107,13 +110,13 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
 
     public async Task<Done> Handle(SetMilestoneState r, CancellationToken ct)
     {
-        var m = await this.Db.Milestones.FirstOrDefaultAsync(x => x.Id == r.MilestoneId, ct) ?? throw new AppException("Milestone not found: " + r.MilestoneId);
+        var m = await this.Db.ContractMilestones.FirstOrDefaultAsync(x => x.Id == r.MilestoneId, ct) ?? throw new NotFoundException("Milestone not found: " + r.MilestoneId);
         // Any state except Invoiced may be set here, including moving back from Done to Open.
         // Invoiced is reached only by issuing a bill.
-        if (m.State == MilestoneState.Invoiced) throw new AppException("A billed milestone's state can no longer be changed.");
+        if (m.State == MilestoneState.Invoiced) throw new DomainException("A billed milestone's state can no longer be changed.");
         m.State = r.State;
         await this.Db.SaveChangesAsync(ct);
-        return Done.It;
+        return new Done();
     }
 
     // The six working days of the week that starts at the given date.
@@ -122,17 +125,17 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
 
     public async Task<Done> Handle(SaveTimesheet r, CancellationToken ct)
     {
-        var day = r.Date;
+        var day = r.WeekStart;
         var days = WeekDays(day);
         // Every row must carry exactly one value per week day, and each value must be between 0
         // and 24.
         if (r.Rows.Any(row => row.Hours.Count != days.Count || row.Hours.Any(h => h < decimal.Zero || h > 24m)))
-            throw new AppException("A timesheet day is outside 0 through 24.");
+            throw new DomainException("A timesheet day is outside 0 through 24.");
         var existing = await this.Db.TimeEntries
-            .Where(t => t.Date >= day && t.Date <= day.AddDays(days.Count - 1))
+            .Where(t => t.EmployeeId == r.EmployeeId && t.Date >= day && t.Date <= day.AddDays(days.Count - 1))
             .ToListAsync(ct);
         // a submitted or approved week is locked
-        if (existing.Any(t => t.State != TimeEntryState.Draft)) throw new AppException("This week has been submitted; it can no longer be edited.");
+        if (existing.Any(t => t.State != TimeEntryState.Draft)) throw new DomainException("This week has been submitted; it can no longer be edited.");
         // Saving replaces the whole week. Every stored entry in the range is removed and rebuilt
         // from the request. All of this is committed by the single save below, so a rejection
         // leaves the week untouched.
@@ -141,33 +144,33 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
         {
             // The combined hours across all rows on one day may not exceed 24. For example, 10 + 9
             // + 6 = 25 is rejected.
-            if (r.Rows.Sum(row => row.Hours[i]) > 24m) throw new AppException("A timesheet day is outside 0 through 24.");
+            if (r.Rows.Sum(row => row.Hours[i]) > 24m) throw new DomainException("A timesheet day is outside 0 through 24.");
             foreach (var row in r.Rows)
             {
                 // Days with zero hours are not stored, so an empty cell leaves no entry.
                 if (row.Hours[i] == 0) continue;
-                this.Db.TimeEntries.Add(new TimeEntry { ContractId = row.ContractId, MilestoneId = row.MilestoneId, Date = days[i], Hours = row.Hours[i], State = TimeEntryState.Draft });
+                this.Db.TimeEntries.Add(new TimeEntry { EmployeeId = r.EmployeeId, ContractId = row.ContractId, MilestoneId = row.MilestoneId, Date = days[i], Hours = row.Hours[i], State = TimeEntryState.Draft });
             }
         }
         await this.Db.SaveChangesAsync(ct);
-        return Done.It;
+        return new Done();
     }
 
     /// <summary>Moves a contract's entries of the week that starts at <paramref name="date"/> from one state to the next.</summary>
-    private async Task ApplyTimeEntryState(Guid contractId, DateOnly date, TimeEntryState currentState, TimeEntryState targetState, string reason, CancellationToken ct)
+    private async Task ApplyTimeEntryState(Guid employeeId, DateOnly date, TimeEntryState currentState, TimeEntryState targetState, string reason, CancellationToken ct)
     {
         var days = WeekDays(date);
         var from = days[0];
         var to = days[^1];
         var entries = await this.Db.TimeEntries
-            .Where(t => t.ContractId == contractId && t.Date >= from && t.Date <= to && t.State != targetState)
+            .Where(t => t.EmployeeId == employeeId && t.Date >= from && t.Date <= to && t.State != targetState)
             .ToListAsync(ct);
-        if (entries.Count == 0) throw new AppException(reason);
+        if (entries.Count == 0) throw new DomainException(reason);
         foreach (var entry in entries)
         {
             // One entry in any other state rejects the whole move. Nothing is saved, so the week
             // never ends up partly moved.
-            if (entry.State != currentState) throw new AppException(reason);
+            if (entry.State != currentState) throw new DomainException(reason);
             entry.State = targetState;
         }
         await this.Db.SaveChangesAsync(ct);
@@ -175,21 +178,21 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
 
     public async Task<Done> Handle(SubmitTimesheet r, CancellationToken ct)
     {
-        await this.ApplyTimeEntryState(r.ContractId, r.Date, TimeEntryState.Draft, TimeEntryState.Submitted, "Only a draft week can be submitted.", ct);
-        return Done.It;
+        await this.ApplyTimeEntryState(r.EmployeeId, r.WeekStart, TimeEntryState.Draft, TimeEntryState.Submitted, "Only a draft week can be submitted.", ct);
+        return new Done();
     }
 
     public async Task<Done> Handle(ApproveTimesheet r, CancellationToken ct)
     {
-        await this.ApplyTimeEntryState(r.ContractId, r.Date, TimeEntryState.Submitted, TimeEntryState.Approved, "Only a submitted week can be approved.", ct);
-        return Done.It;
+        await this.ApplyTimeEntryState(r.EmployeeId, r.WeekStart, TimeEntryState.Submitted, TimeEntryState.Approved, "Only a submitted week can be approved.", ct);
+        return new Done();
     }
 
     private async Task<(Guid, decimal)> LoadBillingTotals(CancellationToken ct)
     {
-        var service = await this.Db.CatalogItems.FirstOrDefaultAsync(i => i.Code == ServiceItemCode, ct) ?? throw new AppException("The contract service catalog item is missing.");
-        var current = await this.Settings.Load(ct);
-        return (service.Id, current.VatPercent);
+        var service = await this.Db.Items.FirstOrDefaultAsync(i => i.Code == ServiceItemCode, ct) ?? throw new DomainException("The contract service catalog item is missing.");
+        var current = await this.Settings.Get<GeneralSettings>(ct);
+        return (service.Id, current.DefaultVatPercent);
     }
 
     public async Task<IReadOnlyList<Guid>> Handle(IssueBills r, CancellationToken ct)
@@ -197,33 +200,39 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
         var (serviceItemId, _) = await this.LoadBillingTotals(ct);
         // Bills are rebuilt from the live listing, so a requested key that is no longer open, or
         // is unknown, is silently skipped.
-        var open = (await this.Handle(new ListBillables(), ct)).Where(b => b.State == BillState.Open && r.Keys.Contains(b.Key)).ToList();
+        var open = (await this.Handle(new ListBillables(r.Until), ct)).Where(b => b.State == BillState.Ready && r.Keys.Contains(b.Key)).ToList();
         var ids = new List<Guid>();
         foreach (var bill in open)
         {
+            // Keys come from ListBillables: "milestone:{milestone}", "retainer:{contract}:{yyyymm}" or "ts:{contract}".
             var keys = bill.Key.Split(':');
-            var contractId = Guid.Parse(keys[0]);
-            var contract = await this.Db.Contracts.FirstAsync(c => c.Id == contractId, ct);
+            var refId = Guid.Parse(keys[1]);
+            var milestone = keys[0] == "milestone" ? await this.Db.ContractMilestones.FirstAsync(m => m.Id == refId, ct) : null;
+            var contractId = milestone?.ContractId ?? refId;
+            var contract = await this.Db.ServiceContracts.FirstAsync(c => c.Id == contractId, ct);
+            // The entries are marked by querying again rather than reusing the listed rows.
+            // They are selected with the same filter: approved, not yet billed for this
+            // contract, and dated up to the listing's day.
+            var entries = keys[0] == "ts"
+                ? await this.Db.TimeEntries
+                    .Where(t => t.ContractId == contractId && t.State == TimeEntryState.Approved && t.InvoiceId == null && t.Date <= r.Until)
+                    .ToListAsync(ct)
+                : new List<TimeEntry>();
             // The invoice is raised first so that its id can be written onto the milestone or the
             // time entries.
-            var invoiceId = await this.Dispatcher.SendAsync(new IssueContractInvoice(contract.PartyId, serviceItemId, bill.Title, bill.Hours, bill.Amount, bill.VatPercent), ct);
-            if (keys.Length > 1)
+            var invoiceId = await this.Dispatcher.Run(new IssueContractInvoice(contract.PartyId, serviceItemId, bill.Contract + " — " + bill.Basis, entries.Sum(t => t.Hours), bill.Amount, bill.VatPercent), ct);
+            if (milestone is not null)
             {
-                var milestoneId = Guid.Parse(keys[1]);
-                var milestone = await this.Db.Milestones.FirstAsync(m => m.ContractId == contractId && m.Id == milestoneId, ct);
                 milestone.InvoiceId = invoiceId;
                 milestone.State = MilestoneState.Invoiced;
             }
-            else
+            else if (keys[0] == "retainer")
             {
-                // The entries are marked by querying again rather than reusing the listed rows.
-                // They are selected with the same filter: approved and not yet billed for this
-                // contract.
-                var entries = await this.Db.TimeEntries
-                    .Where(t => t.ContractId == contractId && t.State == TimeEntryState.Approved && t.BilledInvoiceId == null)
-                    .ToListAsync(ct);
-                foreach (var entry in entries) entry.BilledInvoiceId = invoiceId;
+                // The retainer's month is recorded so the listing shows it as billed.
+                var period = int.Parse(keys[2], System.Globalization.CultureInfo.InvariantCulture);
+                this.Db.ContractBillings.Add(new ContractBilling { ContractId = contractId, Year = period / 100, Month = period % 100, InvoiceId = invoiceId });
             }
+            foreach (var entry in entries) entry.InvoiceId = invoiceId;
             ids.Add(invoiceId);
         }
         // All milestone and time-entry marks are written in one save after every invoice has been

@@ -52,8 +52,8 @@ public sealed class GoldHandlers(AppDbContext db, IClock clock, SettingsStore se
         var material   = (long)Math.Round(r.Grams * ratePerGram, MidpointRounding.AwayFromZero);
         var feeRial = r.FeeMode switch
         {
-            GoldMakingFeeMode.RialPerGram => (long)Math.Round(r.Grams * r.Fee, MidpointRounding.AwayFromZero),
-            GoldMakingFeeMode.TotalRial   => (long)Math.Round(r.Fee,            MidpointRounding.AwayFromZero),
+            GoldMakingFeeMode.PerGram => (long)Math.Round(r.Grams * r.Fee, MidpointRounding.AwayFromZero),
+            GoldMakingFeeMode.Fixed   => (long)Math.Round(r.Fee,            MidpointRounding.AwayFromZero),
             _                              => Money.Percent(material, r.Fee),
         };
         var baseAmount = material + feeRial;            // capital base: material + making

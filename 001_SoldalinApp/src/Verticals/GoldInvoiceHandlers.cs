@@ -33,10 +33,10 @@ public sealed class GoldInvoiceHandlers(AppDbContext db, IDispatcherInner inner,
         foreach (var p in r.Pieces)
             lines.AddRange(await inner.Run(new GoldInvoiceLines(p.ItemId,
                 new QuoteGold(
-                    StringTable.GetString361(), p.Grams, p.FeePercent, p.ProfitPercent, null, GoldMakingFeeMode.Percent,
+                    StringTable.GetString361(), p.Grams, p.FeePercent, p.ProfitPercent, null, GoldMakingFeeMode.PercentOfGold,
                     GoldMath.Rate(r.Rate18, p.Karat))), ct));
 
-        var id = await inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sales, clock.Today, r.PartyId, null, lines,
+        var id = await inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, clock.Today, r.PartyId, null, lines,
             PaymentTerm.Cash, null, null, 0, 0, null, 0m, 0, null, StringTable.afhz() + PersianText.Number(r.Rate18))), ct);
         // With no used gold, the national ID is never checked.
         if (r.Used.Count == 0) return id;
@@ -58,7 +58,7 @@ public sealed class GoldInvoiceHandlers(AppDbContext db, IDispatcherInner inner,
         var used = r.Used.Select(x => (x, m: GoldMath.Used(x.Karat, x.Grams, GoldMath.Cut(x.Karat, g), r.Rate18))).ToList();
         var text = StringTable.afib() + invoice.Number + StringTable.afic()
             + string.Join(StringTable.aeyf(), used.Select(x => x.x.Description + StringTable.acdc() + PersianText.Number(x.x.Karat) + StringTable.afhu() + PersianText.Number(x.x.Grams, 3) + StringTable.afhv()));
-        var receipt = await inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.GoldScrapPurchase, clock.Today, r.PartyId, null,
+        var receipt = await inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase, clock.Today, r.PartyId, null,
             [new InvoiceLineDto(scrap, used.Sum(x => x.m.Pure), r.Rate18, 0, 0m, 0m, StringTable.afid(), StringTable.GetString361(), StringTable.GetString361(), null)],
             PaymentTerm.Cash, null, null, 0, 0, null, 0m, 0, null, text, id)), ct);
         // The receipt is posted at once, while the sale is left as saved.

@@ -51,7 +51,7 @@ public sealed class GoldLedgerHandlers(
 
         // rate-difference entries carry money only, no gold
         var entries = await db.GoldLedger.AsNoTracking()
-            .Where(e => e.PartyId == r.PartyId && e.Kind != GoldEntryKind.RateDifference)
+            .Where(e => e.PartyId == r.PartyId && e.Kind != GoldEntryKind.PriceDifference)
             .OrderBy(e => e.Date).ThenBy(e => e.CreatedAt)
             .ToListAsync(ct);
 
@@ -79,7 +79,7 @@ public sealed class GoldLedgerHandlers(
         var sale = await db.Invoices.FirstOrDefaultAsync(x => x.Id == r.SaleId, ct)
                    ?? throw new NotFoundException("طرف پیدا نشد.");
         // Only issued sales can be settled in gold; other invoice kinds and statuses are refused.
-        if (sale.Kind != InvoiceKind.Sale || sale.Status != InvoiceStatus.Issued)
+        if (sale.Kind != InvoiceKind.Sale || sale.Status != InvoiceStatus.Posted)
             throw new DomainException("این فرمان مال فروش نیست.", StringTable.GetString485());
         if (r.Grams <= 0) throw new DomainException("وزن باید مثبت باشد.", StringTable.GetString485());
 
@@ -100,7 +100,7 @@ public sealed class GoldLedgerHandlers(
         var note = $"تسویه فاکتور {sale.Number} به وزن {PersianText.Number(grams, 3)} گرم";
 
         var goldAccount = await EnsureGoldAccount(ct);
-        var voucher = await vouchers.Write(clock.Today, VoucherSource.GoldSettlement, sale.Id, note, [
+        var voucher = await vouchers.Write(clock.Today, VoucherSource.SalesInvoice, sale.Id, note, [
             new(goldAccount, amount, 0, sale.PartyId, null, null, note),
             new(await vouchers.PartyControl(sale.PartyId, false, ct), 0, amount, sale.PartyId, null, null, note)
         ], ct);
@@ -163,7 +163,7 @@ public sealed class GoldLedgerHandlers(
         var party = r.PartyId;
         var entry = new GoldLedgerEntry
         {
-            PartyId = party, Date = clock.Today, Kind = GoldEntryKind.Receive,
+            PartyId = party, Date = clock.Today, Kind = GoldEntryKind.Received,
             Description = note, Credit = pure, Rate18 = rate, Amount = equals
         };
         db.GoldLedger.Add(entry);
@@ -173,14 +173,14 @@ public sealed class GoldLedgerHandlers(
         var warehouse = await SystemParties.DefaultWarehouse(db, ct);
         // Stock takes the same value that is credited to the party, so stock and the gold account
         // move by equal amounts.
-        await stock.Receive(wageFree, warehouse, pure, equals, clock.Today, StockMovementKind.GoldReceipt,
+        await stock.Receive(wageFree, warehouse, pure, equals, clock.Today, StockMovementKind.Purchase,
             entry.Id, null, note, StringTable.GetString361(), null, ct);
 
         var gold = await vouchers.Account(StringTable.aclg(), ct);
 
         // The entry's Id is the source for both this voucher and the stock movement, and the
         // voucher Id is written back to the entry below.
-        var voucher = await vouchers.Write(clock.Today, VoucherSource.GoldReceipt, entry.Id, note, [
+        var voucher = await vouchers.Write(clock.Today, VoucherSource.Stock, entry.Id, note, [
             new(gold, equals, 0, null, null, null, note),
             new(goldAccount, 0, equals, party, null, null, note)
         ], ct);
@@ -220,13 +220,13 @@ public sealed class GoldLedgerHandlers(
                         new(await vouchers.Account(StringTable.aesu(), ct), 0, -difference, null, null, null, memo)
                     ];
 
-                var adjustment = await vouchers.Write(clock.Today, VoucherSource.GoldReceipt, entry.Id, memo, lines, ct);
+                var adjustment = await vouchers.Write(clock.Today, VoucherSource.Stock, entry.Id, memo, lines, ct);
 
                 // This entry carries Amount but no Debit or Credit, so it leaves the gold balance
                 // square. The statement leaves these entries out.
                 db.GoldLedger.Add(new GoldLedgerEntry
                 {
-                    PartyId = r.PartyId, Date = clock.Today, Kind = GoldEntryKind.RateDifference,
+                    PartyId = r.PartyId, Date = clock.Today, Kind = GoldEntryKind.PriceDifference,
                     Description = memo, Amount = difference, Rate18 = rate, VoucherId = adjustment.Id
                 });
                 await db.SaveChangesAsync(ct);
@@ -260,9 +260,9 @@ public sealed class GoldLedgerHandlers(
             Code = await db.Accounts.AnyAsync(a => a.Code == StringTable.aepm(), ct) ? StringTable.afig() : StringTable.aepm(),
             Name = StringTable.aepn(),
             ParentId = parentId,
-            Level = AccountLevel.Detail,
-            Nature = AccountNature.Both,
-            Type = AccountType.BalanceSheet,
+            Level = AccountLevel.Subsidiary,
+            Nature = AccountNature.Either,
+            Type = AccountType.Asset,
             SystemKey = StringTable.aepo(),
             IsSystem = true
         };

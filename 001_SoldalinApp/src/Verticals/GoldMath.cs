@@ -60,7 +60,7 @@ public static class GoldMath
             db.Units.Add(unit);
             unitId = unit.Id;
         }
-        var item = new Item { Code = GoldSeed.ScrapItemCode, Name = GoldSeed.ScrapItemName, Kind = ItemKind.Good, UnitId = unitId };
+        var item = new Item { Code = GoldSeed.ScrapItemCode, Name = GoldSeed.ScrapItemName, Kind = ItemKind.Goods, UnitId = unitId };
         db.Items.Add(item);
         await db.SaveChangesAsync(ct);
         return item.Id;

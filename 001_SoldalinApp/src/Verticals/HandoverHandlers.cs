@@ -17,10 +17,10 @@ public sealed class HandoverHandlers :
 
     static async Task<List<HandoverTeam>> TeamsAsync(AppDbContext db, CancellationToken ct) =>
         (await db.Parties.AsNoTracking()
-            .Where(p => p.IsActive && (p.Roles & (PartyRole.Installer | PartyRole.Sales)) != 0)
+            .Where(p => p.IsActive && (p.Roles & (PartyRole.Technician | PartyRole.Courier)) != 0)
             .OrderBy(p => p.Name)
             .ToListAsync(ct))
-            .Select(p => new HandoverTeam(p.Id, p.Name, (p.Roles & PartyRole.Installer) == 0))
+            .Select(p => new HandoverTeam(p.Id, p.Name, (p.Roles & PartyRole.Technician) == 0))
             .ToList();
 
     /// <summary>The card a job becomes: its party's name and its invoice's number and date. People are named, not
@@ -57,7 +57,7 @@ public sealed class HandoverHandlers :
 
     public async Task<HandoverBoard> Handle(GetHandoverBoard r, CancellationToken ct)
     {
-        var open = await ToCardsAsync(db, db.HandoverJobs.AsNoTracking().Where(j => j.Status == HandoverStatus.Open), ct);
+        var open = await ToCardsAsync(db, db.HandoverJobs.AsNoTracking().Where(j => j.Status == HandoverStatus.Waiting), ct);
         // Done jobs stay on the day's board so finished work remains visible beside what is still
         // out.
         var due = await ToCardsAsync(db, db.HandoverJobs.AsNoTracking()
@@ -116,7 +116,7 @@ public sealed class HandoverHandlers :
             throw new DomainException(DomainErrors.HandoverClosed, "A finished handover can't be moved back");
         // Slot goes back to 0 rather than null; with Date null the job no longer matches any day's
         // board or sweep.
-        j.TeamId = null; j.Date = null; j.Slot = 0; j.Status = HandoverStatus.Open; j.NotifiedAt = null;
+        j.TeamId = null; j.Date = null; j.Slot = 0; j.Status = HandoverStatus.Waiting; j.NotifiedAt = null;
         await db.SaveChangesAsync(ct);
         return default;
     }

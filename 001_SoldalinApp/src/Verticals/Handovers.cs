@@ -36,8 +36,8 @@ public static class Handovers
     public static string Name(HandoverKind kind) => kind switch
     {
         HandoverKind.Delivery => "ارسال",
-        HandoverKind.Installation => "نصب",
-        HandoverKind.Both => "ارسال و نصب",
+        HandoverKind.Install => "نصب",
+        HandoverKind.DeliveryAndInstall => "ارسال و نصب",
         _ => "—",
     };
 
@@ -45,7 +45,7 @@ public static class Handovers
     public static string Verb(HandoverKind kind) => kind switch
     {
         HandoverKind.Delivery => "ارسال",
-        HandoverKind.Installation => "نصب",
+        HandoverKind.Install => "نصب",
         _ => "ارسال و نصب",
     };
 

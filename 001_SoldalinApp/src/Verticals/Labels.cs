@@ -14,11 +14,6 @@ internal static class Labels
 			public static string aawy() => "[Labels.Dispatch.fngwgctknt.aawy]";
 		}
 		public static string hwvkbhqigyk => "[Labels.Dispatch.hwvkbhqigyk]";
-		public static string kcqyszuitox => "[Labels.Dispatch.kcqyszuitox]";
-		public static class rtmwcafpsybf
-		{
-			public static string aawy() => "[Labels.Dispatch.rtmwcafpsybf.aawy]";
-		}
 		public static class sfxjsngofkm
 		{
 			public static string aawy() => "[Labels.Dispatch.sfxjsngofkm.aawy]";

@@ -173,8 +173,8 @@ public sealed partial class PharmacyHandlers :
             Domain.PersianText.Normalize(l.Dose).Trim(), StringTable.GetString361(), l.BatchNumber, null)).ToList();
         var number = await _numbering.Next(Built.Sr1, null, ct);
 
-        var id = await _inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Counter, today,
-            patientId, null, lines, PaymentTerm.DuringTreatment, null, null,
+        var id = await _inner.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, today,
+            patientId, null, lines, PaymentTerm.Credit, null, null,
             0, 0, null, 0, 0, null,
             $"{Built.Mk2P}{number}{(rx.TrackingCode.Trim().Length > 0 ? $"{Built.Mk6}{Domain.PersianText.LatinDigits(rx.TrackingCode).Trim()}" : StringTable.GetString361())}{(rx.Doctor.Trim().Length > 0 ? Built.Mk3 + rx.Doctor.Trim() : StringTable.GetString361())}", null)), ct);
         var invoice = await _inner.Run(new GetInvoice(id), ct);
@@ -239,7 +239,7 @@ public sealed partial class PharmacyHandlers :
             var description = Built.Mk4 + insurer + Built.Mk5 + number;
             // The voucher debits the insurer's control account and credits the patient's for the
             // same amount, moving the insurer share off the patient's balance.
-            var entry = await _vouchers.Write(today, VoucherSource.Prescription, prescription.Id, description, new[]
+            var entry = await _vouchers.Write(today, VoucherSource.Treasury, prescription.Id, description, new[]
             {
                 new VoucherLineInput(await _vouchers.PartyControl(insurerId.Value, true, ct),
                     insurerShare, 0, insurerId, null, null, description),
@@ -250,7 +250,7 @@ public sealed partial class PharmacyHandlers :
             // سهم بیمه به‌عنوان تسویه فاکتور ثبت می‌شود
             var doc = new TreasuryDoc
             {
-                Kind = TreasuryKind.Credit, Date = today, PartyId = patientId,
+                Kind = TreasuryKind.Receipt, Date = today, PartyId = patientId,
                 Total = insurerShare, Description = Built.Mk4 + insurer,
                 VoucherId = entry.Id,
             };

@@ -5,6 +5,25 @@ using Soldalin.Domain;
 namespace Soldalin.App.Verticals;
 
 /// <summary>
+/// A new build order as the form fills it: customer, the item the invoice bills, title, specs,
+/// fabric with its price, the base price, rush, lead days (0 takes the shop's default), workshop,
+/// notes and the prepayment percent.
+/// </summary>
+public sealed record BuildOrderDto(
+    Guid PartyId,
+    Guid ItemId,
+    string Title,
+    IReadOnlyList<SpecLine> Specs,
+    string Fabric,
+    long FabricPrice,
+    long BasePrice,
+    bool Rush,
+    int LeadDays,
+    string Workshop,
+    string Notes,
+    int PrepayPercent);
+
+/// <summary>
 /// ثبت سفارش ساخت به‌همراه پیش‌پرداخت.
 /// </summary>
 [Permission("invoices.write")]

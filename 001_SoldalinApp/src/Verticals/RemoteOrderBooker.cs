@@ -58,7 +58,7 @@ public sealed class RemoteOrderBooker
                     if (items.Count != packedItems.Count)
                         throw new DomainException("RemoteOrderLineUnknownItem", "An accepted order line references an item that does not exist here; the order was not booked.");
                     invoiceId = await _inner.Run(new SaveInvoice(new InvoiceDto(
-                        null, InvoiceKind.RemoteOrder, o.Date, o.PartyId, null,
+                        null, InvoiceKind.SaleOrder, o.Date, o.PartyId, null,
                         packed.Select(l =>
                         {
                             Item it = items[l.Item];
@@ -86,7 +86,7 @@ public sealed class RemoteOrderBooker
                 // date edit) so the save below writes only the Failed status and the notification.
                 _db.ChangeTracker.Clear();
                 RemoteOrder fresh = await _db.RemoteOrders.FirstAsync(x => x.Id == id, ct);
-                fresh.Status = RemoteOrderStatus.Failed;
+                fresh.Status = RemoteOrderStatus.Refused;
                 fresh.Error = e.Message;
                 _db.Notifications.Add(new Notification
                 {

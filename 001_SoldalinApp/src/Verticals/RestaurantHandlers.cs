@@ -178,7 +178,7 @@ public sealed class RestaurantHandlers :
             Discount: r.Discount), ct);
 
         // Once settled, the order can no longer be billed or sent to the kitchen.
-        o.Status = TableOrderStatus.Settled;
+        o.Status = TableOrderStatus.Billed;
         o.InvoiceId = invoice;
         await db.SaveChangesAsync(ct);
         return invoice;
@@ -194,7 +194,7 @@ public sealed class RestaurantHandlers :
         // are left out, settled ones are kept.
         var fav = (await (from l in db.TableOrderLines.AsNoTracking()
                       join o in db.TableOrders.AsNoTracking() on l.OrderId equals o.Id
-                      where o.Date >= since && o.Status != TableOrderStatus.Void
+                      where o.Date >= since && o.Status != TableOrderStatus.Cancelled
                       group l by l.ItemId into g
                       select new { ItemId = g.Key, Count = g.Count() }).ToListAsync(ct))
             .OrderByDescending(x => x.Count)

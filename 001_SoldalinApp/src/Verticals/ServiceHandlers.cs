@@ -204,7 +204,7 @@ public sealed class ServiceHandlers
 
         // بدون این بررسی، هر بار که همین وضعیت دوباره روی همان برگه ثبت می‌شد
         // پیامک دوباره فرستاده می‌شد
-        bool becameReady = r.Status == TicketStatus.ReadyForRepair && t.Status != TicketStatus.ReadyForRepair;
+        bool becameReady = r.Status == TicketStatus.Ready && t.Status != TicketStatus.Ready;
         t.Status = r.Status;
         // The text goes out before SaveChangesAsync, so if saving later fails the customer has
         // already been texted while the status stays unchanged.
@@ -265,8 +265,8 @@ public sealed class ServiceHandlers
             // fees skips it. Payments present means immediate terms, otherwise the sale is on
             // credit.
             invoice = await _inner.Run(new SaveInvoice(new InvoiceDto(
-                null, InvoiceKind.Sell, r.Date, t.PartyId, null, lines,
-                r.Payments is { Count: > 0 } ? PaymentTerm.Immediate : PaymentTerm.Credit,
+                null, InvoiceKind.Sale, r.Date, t.PartyId, null, lines,
+                r.Payments is { Count: > 0 } ? PaymentTerm.Cash : PaymentTerm.Credit,
                 null, null, t.UnderWarranty ? 0 : t.Discount, 0, null,
                 0, 0, null, $"تحویل خدمات {t.Number}", null)), ct);
             // The invoice is saved and then posted through the dispatcher before the ticket is

@@ -1,0 +1,18 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace Soldalin.App.Data;
+
+/// <summary>
+/// Makes each <see cref="AppDbContext"/> over the active company's SQLite database, as
+/// <see cref="CompanyContext.ConnectionString"/> stands when the context is created.
+/// </summary>
+public sealed class CompanyDbFactory(CompanyContext company) : IDbContextFactory<AppDbContext>
+{
+    public AppDbContext CreateDbContext()
+    {
+        var options = new DbContextOptionsBuilder<AppDbContext>()
+            .UseSqlite(company.ConnectionString)
+            .Options;
+        return new AppDbContext(options, company);
+    }
+}
