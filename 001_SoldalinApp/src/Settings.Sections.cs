@@ -18,6 +18,8 @@ public sealed class GeneralSettings
     /// <summary>The prefix of scale barcodes that carry a weight or price.</summary>
     public string ScalePrefix { get; set; } = "";
     public string CartonDiscountTiers { get; set; } = "";
+    /// <summary>The visitors' commission ladder, "threshold:percent" pairs split by ";" (CommissionTiers.Read).</summary>
+    public string CommissionTiers { get; set; } = "";
     public long TillFloat { get; set; }
     public long TillShortageTolerance { get; set; }
     public decimal GoldMeltCut18 { get; set; }

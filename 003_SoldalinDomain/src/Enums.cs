@@ -320,6 +320,7 @@ public enum MilestoneState
     NotStarted,
     InProgress,
     Delivered,
+    Invoiced,   // billed; set only by issuing the milestone's invoice
 }
 
 public enum TicketStatus

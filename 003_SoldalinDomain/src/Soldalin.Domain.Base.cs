@@ -32,6 +32,8 @@ public class Party : Entity
     /// <summary>The party who introduced this one; never the party itself.</summary>
     public Guid? ReferrerId { get; set; }
     public long CreditLimit { get; set; }                   // 0 = no limit
+    public bool IsBlacklisted { get; set; }
+    public string BlacklistReason { get; set; } = "";
     public bool IsSystem { get; set; }
     public bool IsActive { get; set; } = true;
 }
@@ -42,8 +44,13 @@ public class AppUser : Entity
     public string DisplayName { get; set; } = "";
     public string PasswordHash { get; set; } = "";
     public Guid RoleId { get; set; }
+    /// <summary>Administrator whatever the role says.</summary>
+    public bool IsAdministrator { get; set; }
     public bool IsActive { get; set; } = true;
     public bool MustChangePassword { get; set; }
+    /// <summary>The cash account this user's receipts and payments default to.</summary>
+    public Guid? DefaultCashAccountId { get; set; }
+    public DateTime? LastLoginAt { get; set; }
 }
 
 public class Role : Entity

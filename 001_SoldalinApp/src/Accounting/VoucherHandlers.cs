@@ -150,7 +150,7 @@ public sealed class VoucherHandlers(
             .ToDictionaryAsync(c => c.Id, c => c.Name, ct);
         return new VoucherView(v.Id, v.Number, v.Date, v.Status, v.Source, v.Description, v.TotalDebit,
             lines.Select(l => new VoucherLineView(l.Id, l.Row, l.AccountId,
-                names.GetValueOrDefault(l.AccountId, ("—", "—")).Code, names.GetValueOrDefault(l.AccountId, ("—", "—")).Name,
+                names.GetValueOrDefault(l.AccountId, (Code: "—", Name: "—")).Code, names.GetValueOrDefault(l.AccountId, (Code: "—", Name: "—")).Name,
                 l.PartyId, l.PartyId is { } p ? parties.GetValueOrDefault(p, "—") : "—",
                 l.CashAccountId, l.CashAccountId is { } c ? cashNames.GetValueOrDefault(c, "—") : "—",
                 l.CostCenterId, l.CostCenterId is { } cc ? centers.GetValueOrDefault(cc, "—") : "—",
@@ -276,15 +276,13 @@ public sealed class VoucherHandlers(
         if (year.IsClosed) throw new DomainException("این سال مالی پیش تر بسته شده و بازبسته نخواهد شد.", "closed");
 
         // 1. Revenue and expense balances are closed into retained earnings (3010).
-        var retained = await accounts.Id("3010", ct);
+        var retained = await accounts.Id(SystemAccounts.RetainedEarnings, ct);
         // Only profit-and-loss accounts whose debits and credits differ are closed. Accounts
         // already at zero get no line.
-        var resultLines = (await db.VoucherLines.AsNoTracking()
-            .Where(l => l.Account.Nature == AccountNature.ProfitLoss &&
-                        (l.Account.Type == AccountType.Revenue || l.Account.Type == AccountType.Expense ||
-                         l.Account.Type == AccountType.OtherRevenue || l.Account.Type == AccountType.OtherExpense))
-            .GroupBy(l => new { l.AccountId })
-            .Select(g => new { g.Key.AccountId, Debit = g.Sum(x => x.Debit), Credit = g.Sum(x => x.Credit) })
+        var resultLines = (await YearLines(year.Id)
+            .Where(x => x.Type == AccountType.Revenue || x.Type == AccountType.CostOfSales || x.Type == AccountType.Expense)
+            .GroupBy(x => new { x.Line.AccountId })
+            .Select(g => new { g.Key.AccountId, Debit = g.Sum(x => x.Line.Debit), Credit = g.Sum(x => x.Line.Credit) })
             .ToListAsync(ct)).Where(x => x.Debit != x.Credit).ToList();
         if (resultLines.Count > 0)
         {
@@ -305,15 +303,18 @@ public sealed class VoucherHandlers(
             // A net of 300 becomes a 300 debit here, and a net of -300 becomes a 300 credit.
             lines.Add(new VoucherLineInput(retained, net > 0 ? net : 0, net < 0 ? -net : 0));
             await writer.Write(year.EndDate, VoucherSource.Closing, year.Id, "بستن سال مالی در حساب سود و زیان", lines, ct);
+            // Saved now, so the balances below carry the year's result in retained earnings.
+            await db.SaveChangesAsync(ct);
         }
 
         // 2. Balance-sheet balances are carried into the next year's opening entry.
         var next = year.EndDate.AddDays(1);
         // Balances are kept per account, party and cash account, so each party's and cash
         // account's opening balance carries over separately. Groups that net to zero are dropped.
-        var bs = (await db.VoucherLines.AsNoTracking().Where(l => l.Account.Nature == AccountNature.BalanceSheet)
-            .GroupBy(l => new { l.AccountId, l.PartyId, l.CashAccountId })
-            .Select(g => new { g.Key.AccountId, g.Key.PartyId, g.Key.CashAccountId, Net = g.Sum(l => l.Debit - l.Credit) })
+        var bs = (await YearLines(year.Id)
+            .Where(x => x.Type == AccountType.Asset || x.Type == AccountType.Liability || x.Type == AccountType.Equity)
+            .GroupBy(x => new { x.Line.AccountId, x.Line.PartyId, x.Line.CashAccountId })
+            .Select(g => new { g.Key.AccountId, g.Key.PartyId, g.Key.CashAccountId, Net = g.Sum(x => x.Line.Debit - x.Line.Credit) })
             .Where(x => x.Net != 0).ToListAsync(ct))
             .Select(x => new VoucherLineInput(x.AccountId, x.Net > 0 ? x.Net : 0, x.Net < 0 ? -x.Net : 0, x.PartyId, x.CashAccountId,
                 null, "مانده انتقالی از سال قبل"))
@@ -330,6 +331,20 @@ public sealed class VoucherHandlers(
         year.IsClosed = true;
         await db.SaveChangesAsync(ct);
         return Guid.Empty;
+    }
+
+    /// <summary>The lines of the year's own vouchers with their account's type; the year's opening
+    /// entry already carries what came before it.</summary>
+    private IQueryable<YearLine> YearLines(Guid yearId) =>
+        db.VoucherLines.AsNoTracking()
+            .Join(db.Vouchers.AsNoTracking(), l => l.VoucherId, v => v.Id, (l, v) => new { l, v.FiscalYearId })
+            .Where(x => x.FiscalYearId == yearId)
+            .Join(db.Accounts.AsNoTracking(), x => x.l.AccountId, a => a.Id, (x, a) => new YearLine { Line = x.l, Type = a.Type });
+
+    private sealed class YearLine
+    {
+        public VoucherLine Line { get; init; } = null!;
+        public AccountType Type { get; init; }
     }
 
     /// <summary>
@@ -380,7 +395,7 @@ public sealed class VoucherHandlers(
         // and credits of 700 produce a 300 credit to 9100.
         if (debit != credit)
         {
-            var account = await accounts.Id("9100", ct);
+            var account = await accounts.Id(SystemAccounts.OpeningBalance, ct);
             lines.Add(new VoucherLineInput(account, credit > debit ? credit - debit : 0, debit > credit ? debit - credit : 0,
                 null, null, null, "تفاوت تراز افتتاحیه"));
         }

@@ -206,7 +206,7 @@ public sealed partial class AdministrationHandlers
     /// Every kind other than Sales is subtracted. For example, a Sales total of 1000 adds 1000, and
     /// any other kind with 1000 adds -1000.
     /// </summary>
-    internal static long SignedTotal(InvoiceKind kind, long total) => kind != InvoiceKind.Sales ? -total : total;
+    internal static long SignedTotal(InvoiceKind kind, long total) => kind != InvoiceKind.Sale ? -total : total;
 
     // ---------- کارتابل ----------
     public async Task<DashboardView> Handle(GetDashboard r, CancellationToken ct)

@@ -67,7 +67,7 @@ public sealed class BackupHandlers(BackupService backups, AppDbContext db, Setti
     {
         // Only delete files with the backup extension, not arbitrary paths.
         if (!r.Path.EndsWith(".tzb", StringComparison.OrdinalIgnoreCase))
-            throw new DomainException("فقط فایل‌های پشتیبان با پسوند .tzb حذف می‌شوند.", Code: "invalid_backup");
+            throw new DomainException("فقط فایل‌های پشتیبان با پسوند .tzb حذف می‌شوند.", code: "invalid_backup");
 
         // File.Delete does not throw when the file is absent, so deleting a missing backup still
         // returns Done.

@@ -14,7 +14,7 @@ public sealed partial class DemoCompany
     private async Task ClosePeriodAsync()
     {
         var loginScope = new LoginScope { Company = this };
-        loginScope.Session = await dispatcher.Execute<SessionInfo>(new Login(StringTable.GetString3023(), StringTable.GetString3012()), null, cancellation);
+        loginScope.Session = await dispatcher.Execute<Soldalin.App.SessionInfo>(new Login(StringTable.GetString3023(), StringTable.GetString3012()), null, cancellation);
         await loginScope.CloseShiftAsync(companyId, ScaleByTen(50000), StringTable.GetString4650());
         await loginScope.CloseShiftAsync(branchId, 0, StringTable.GetString361());
         // Month end is closed twice in a row for the same period end.

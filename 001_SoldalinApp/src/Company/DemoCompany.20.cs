@@ -46,8 +46,8 @@ public sealed partial class DemoCompany
         }
         // The counter only moves forward, so a stored value above the highest serial assigned here
         // is kept.
-        var counter = await db.DocumentCounters.FindAsync([TaxId.CounterKey], cancellation);
-        if (counter is null) db.DocumentCounters.Add(new DocumentCounter { Key = TaxId.CounterKey, LastValue = serial });
+        var counter = await db.DocumentCounters.FindAsync([Soldalin.Moadian.TaxId.CounterKey], cancellation);
+        if (counter is null) db.DocumentCounters.Add(new DocumentCounter { Key = Soldalin.Moadian.TaxId.CounterKey, LastValue = serial });
         else counter.LastValue = Math.Max(counter.LastValue, serial);
         await db.SaveChangesAsync(cancellation);
     }

@@ -16,11 +16,11 @@ public sealed partial class DemoCompany
     /// Sets the cancellation token, session and fiscal period that the seeding steps read, so all
     /// of them must be assigned before the first step runs.
     /// </summary>
-    public async Task PopulateAsync(CancellationToken ct, SessionInfo session)
+    public async Task PopulateAsync(CancellationToken ct, Soldalin.App.SessionInfo session)
     {
         cancellation = ct;
         // Without a session the demo logs in with the stored demo credentials.
-        if (session is null) session = await dispatcher.Execute<SessionInfo>(new Login(StringTable.UserName(), StringTable.Password()), null, ct);
+        if (session is null) session = await dispatcher.Execute<Soldalin.App.SessionInfo>(new Login(StringTable.UserName(), StringTable.Password()), null, ct);
         this.session = session;
         periodEnd = clock.Today;
         int year = Jalali.Parts(periodEnd).Item1;

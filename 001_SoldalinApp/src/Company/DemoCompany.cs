@@ -37,7 +37,7 @@ public sealed partial class DemoCompany
     public const string Username = "admin", Password = "demo1234";
 
     private readonly List<string> staffNames = [];
-    private SessionInfo? session;
+    private Soldalin.App.SessionInfo? session;
     private CancellationToken cancellation;
     /// <summary>
     /// Fixed seed so every run draws the same random sequence and the seeded demo data comes out

@@ -28,7 +28,7 @@ public static partial class ErrorLog
             var bodyEnd = i + 1 < headers.Count ? headers[i + 1].Index : text.Length;
             var bodyStart = m.Index + m.Length;
             // RoundtripKind keeps any Z or offset, and the time is then normalised to UTC.
-            result.Add(new ReportedError(DateTime.Parse(m.Groups["at"].Value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind).ToUniversalTime(), m.Groups["kind"].Value, text[bodyStart..bodyEnd].Trim()));
+            result.Add(new ReportedError(DateTime.Parse(m.Groups["at"].Value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind).ToUniversalTime(), m.Groups["version"].Value, text[bodyStart..bodyEnd].Trim()));
         }
         return result;
     }

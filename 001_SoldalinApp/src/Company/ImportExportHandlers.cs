@@ -138,7 +138,7 @@ public sealed partial class ImportExportHandlers
 
             case FieldKind.Date:
                 var date = default(DateOnly);
-                if (!Jalali.TryParse(raw, ref date))
+                if (!Jalali.TryParse(raw, out date))
                 {
                     throw new DomainException(Texts.BadDate(field.Label), Texts.CheckFieldsCaption);
                 }
@@ -191,8 +191,8 @@ public sealed partial class ImportExportHandlers
             .FirstOrDefault(o => SameText(o.Label, name))?.Id;
 
         // An item name that isn't in the stock list yet becomes one.
-        found ??= field.Lookup is EntityKeys.ItemBase or EntityKeys.Item
-            ? (await _entities.Handle(new SaveEntity(field.Lookup, null, new() { [nameof(ItemBase.ItemName)] = name }), ct)).ToString()
+        found ??= EntityCatalog.Get(field.Lookup).Type == typeof(Item)
+            ? (await _entities.Handle(new SaveEntity(field.Lookup, null, new() { [nameof(Item.Name)] = name }), ct)).ToString()
             : null;
 
         // A successful resolution is cached under the normalized name, so later rows naming the
@@ -242,7 +242,7 @@ public sealed partial class ImportExportHandlers
 
                 // Only a row with a Code, for an entity type that has a Code property, can update
                 // an existing record; any other row is inserted.
-                var existing = await FindExisting(info, form.GetValueOrDefault(nameof(Partners.Code)), ct);
+                var existing = await FindExisting(info, form.GetValueOrDefault(nameof(Party.Code)), ct);
                 await _entities.Handle(new SaveEntity(r.EntityKey, existing, form), ct);
 
                 if (existing is null)
@@ -272,7 +272,7 @@ public sealed partial class ImportExportHandlers
     /// <summary>Sharing the same code makes the row an update, not a second record.</summary>
     private async Task<Guid?> FindExisting(EntityDef info, string? code, CancellationToken ct)
     {
-        if (string.IsNullOrWhiteSpace(code) || info.Type.GetProperty(nameof(ItemBase.Code)) is null)
+        if (string.IsNullOrWhiteSpace(code) || info.Type.GetProperty(nameof(Item.Code)) is null)
         {
             return null;
         }

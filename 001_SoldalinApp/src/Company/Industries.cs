@@ -9,6 +9,12 @@ namespace Soldalin.App.Company;
 /// </summary>
 public static class Industries
 {
+    /// <summary>The key of the pharmacy profile, whose new companies block expired batches by default.</summary>
+    public const string Pharmacy = "pharmacy";
+
+    /// <summary>The key of the mobile-phone shop profile, whose serial entry expects IMEIs.</summary>
+    public const string Phones = "phones";
+
     /// <summary>
     /// The order of this list matters: the first entry is the fallback for Find, so it should stay
     /// the general-purpose profile. Keys should be unique, because Find stops at the first match

@@ -14,14 +14,14 @@ public sealed record ApplyLicenseFile(string Text) : IQuery<LicenseStatusView>
         // Blank or whitespace-only text is rejected before the store is resolved, so an empty file
         // never reaches signature checking.
         if (string.IsNullOrWhiteSpace(Text))
-            throw new DomainRuleException("فایل دارندگی خالی است.");
+            throw new Soldalin.Domain.DomainException("فایل دارندگی خالی است.");
 
         var license = services.GetRequiredService<ILicenseStore>();
         // The text is trimmed first, so stray whitespace or line breaks around the pasted license
         // do not change what gets checked.
         bool applied = await license.TryApplySignedLicenseAsync(default, Text.Trim(), ct);
         if (!applied)
-            throw new DomainRuleException("فایل دارندگی نامعتبر یا مربوط به این نصب نیست.");
+            throw new Soldalin.Domain.DomainException("فایل دارندگی نامعتبر یا مربوط به این نصب نیست.");
 
         // Returns the status read back after applying, rather than a value built here.
         return await license.GetStatusAsync(default, ct);

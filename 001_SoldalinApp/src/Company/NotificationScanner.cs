@@ -42,7 +42,7 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
         var added = 0;
 
         // اقساط سررسید گذشته
-        if (_license.HasModule(AppCatalog.M_Sales))
+        if (_license.HasModule(Soldalin.Domain.Contracts.Modules.Installments))
         {
             // Only overdue installments due within the last OverdueReach days (60) are reported.
             // Older ones never raise an alert.
@@ -63,7 +63,7 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
         }
 
         // چک‌های نزدیک به سررسید
-        if (_license.HasModule(AppCatalog.M_Treasury))
+        if (_license.HasModule(Soldalin.Domain.Contracts.Modules.Cheques))
         {
             // The window is inclusive on both ends: a cheque due today gives days = 0, and one due
             // in five days gives days = 5.
@@ -133,7 +133,7 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
         }
 
         // صورت‌حساب‌های ناموفق یا بازارسالی‌شده
-        if (_license.HasModule(AppCatalog.M_Tax))
+        if (_license.HasModule(Soldalin.Domain.Contracts.Modules.TaxSystem))
         {
             var issues = await _db.TaxDocuments.AsNoTracking()
                 .Join(_db.Invoices.AsNoTracking(), t => t.InvoiceId, i => i.Id, (t, i) => new { t, i })

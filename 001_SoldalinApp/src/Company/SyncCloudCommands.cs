@@ -14,7 +14,7 @@ public sealed record UploadCloudBackup(string Path, string Label = "دستی") :
     public async ValueTask<Done> Handle(IServiceProvider s, CancellationToken ct)
     {
         await s.GetRequiredService<ICloudBackupStore>().UploadAsync(Path, Label, ct);
-        return Done.Value;
+        return default(Done);
     }
 }
 

@@ -114,6 +114,39 @@ public sealed class SyncEngine
         await local.Set(Keys.SyncHistory, JsonSerializer.Serialize(rows), CancellationToken.None);
     }
 
+    /// <summary>
+    /// One sync run against the cloud this device activated with: the outbox goes up, the cloud's
+    /// changes come down, then the orders that came with them are booked (visitor orders, and
+    /// online-store orders with their payments) and the store catalogue is refreshed. Every run is
+    /// recorded in the history; a failed one keeps its message as the last error and rethrows.
+    /// </summary>
+    public async Task<SyncRunResult> Run(CancellationToken ct, bool manual)
+    {
+        var url = await local.Get(LocalSettingsStore.CloudUrl, ct);
+        var token = await local.Get(LocalSettingsStore.DeviceToken, ct);
+        if (string.IsNullOrWhiteSpace(url) || string.IsNullOrWhiteSpace(token))
+            throw new DomainException("این دستگاه هنوز روی سرور ابری فعال نشده است.", CloudErrors.Validation);
+        int pushed = 0, pulled = 0;
+        try
+        {
+            pushed = await Push(url, token, ct);
+            pulled = await Pull(url, token, ct);
+            await visitors.Book(ct);
+            var booked = await store.Book(ct);
+            await catalog.Refresh(ct);
+            await local.Set(LocalSettingsStore.SyncAt, clock.UtcNow.ToString("O"), ct);
+            await local.Set(LocalSettingsStore.LastFlagged, "", ct);
+            await Record(new SyncRunRow(clock.UtcNow, manual, true, pushed, pulled, null));
+            return new SyncRunResult(pushed, pulled, booked);
+        }
+        catch (Exception ex) when (ex is not OperationCanceledException)
+        {
+            await local.Set(LocalSettingsStore.LastFlagged, ex.Message, CancellationToken.None);
+            await Record(new SyncRunRow(clock.UtcNow, manual, false, pushed, pulled, ex.Message));
+            throw;
+        }
+    }
+
     /// <summary>Pushes every journalled change in order; stops at the first failure so ordering holds.</summary>
     private async Task<int> Push(string tenant, string deviceId, CancellationToken ct)
     {
@@ -253,5 +286,12 @@ public sealed class SyncEngine
         // Query filters are ignored so a soft-deleted row is found and updated rather than
         // inserted again under an existing Id.
         return await db.Set<T>().IgnoreQueryFilters().FirstOrDefaultAsync(e => e.Id == entityId, ct);
+    }
+
+    /// <summary>The device-local keys only the engine keeps.</summary>
+    private static class Keys
+    {
+        /// <summary>The recent runs, as JSON, newest first.</summary>
+        public const string SyncHistory = "sync.history";
     }
 }

@@ -105,8 +105,8 @@ public sealed class SyncHandlers(
     {
         // Session throws when this device was never activated, before any request is made.
         var (url, token) = await Session(ct);
-        var response = await cloud.RefreshLicense(url,
-            new RefreshRequest(license.SerialNumber, token), ct);
+        var response = await cloud.Refresh(url, token,
+            new RefreshRequest(device.Fingerprint, Version, device.PreviousFingerprint), ct);
         await local.Set(LocalSettingsStore.License, LicenseCodec.Serialize(response.License), ct);
         await license.TrustServerTime(response.License, local, ct);
         await license.Reload(local, ct);
@@ -197,7 +197,7 @@ public sealed class SyncHandlers(
         var lastDown = long.TryParse(lastUp, out var up) ? up : 0L;
         var cloudUrl = await local.Get(LocalSettingsStore.CloudUrl, ct);
         return new SyncStatusView(
-            phase == LocalSettingsStore.SyncEnabled, license.HasModule(LicenseModules.Sync),
+            phase == LocalSettingsStore.SyncEnabled, license.HasModule(Modules.Sync),
             DateTime.TryParse(lastEpoch, null, System.Globalization.DateTimeStyles.RoundtripKind,
                 out var utc) ? utc : null,
             queued, flag, resultCode, lastDown, cloudUrl ?? "");
@@ -285,5 +285,21 @@ public sealed class SyncHandlers(
         var path = Path.Combine(r.TargetFolder, $"soldalin-cloud-{r.Id:N}.openaccount");
         await File.WriteAllBytesAsync(path, bytes, ct);
         return path;
+    }
+
+    /// <summary>The refusals these requests raise.</summary>
+    private static class T
+    {
+        public const string cloud_needed = "نشانی سرور ابری را وارد کنید.";
+        public const string sync_device_missing = "این دستگاه هنوز روی سرور ابری فعال نشده است.";
+        public const string failure_license_file = "فایل مجوز خوانا نیست.";
+        public const string failure_cloud_link = "پیوند تمدید به نشانی سرور ابری این نصب نیست.";
+        public const string failure_backup_file = "فقط پشتیبانِ رمزدار به ابر فرستاده می‌شود.";
+    }
+
+    /// <summary>The code these refusals carry: the cloud's own code for a request it cannot take.</summary>
+    private static class LawRef
+    {
+        public const string AtwRefractoryOrg = CloudErrors.Validation;
     }
 }

@@ -128,7 +128,7 @@ public sealed class TaxSystemHandlers(
         // formatted number such as "TX-000123" gives 123.
         if (doc.Serial == 0)
         {
-            var next = await numbering.Next(DocType.TaxInvoice, ct: ct);
+            var next = await numbering.Next(TaxId.CounterKey, ct: ct);
             doc.Serial = long.Parse(new string(next.Where(char.IsAsciiDigit).ToArray()));
         }
         _ = clock.Today;

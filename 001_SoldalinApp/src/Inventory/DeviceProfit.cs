@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Soldalin.App.Data;
 
 namespace Soldalin.App.Inventory;
@@ -71,5 +72,60 @@ public sealed class DeviceProfitHandlers(AppDbContext db)
                     s.Customer, s.Number, s.InvoiceId, isUsed);
             }).OrderByDescending(x => x.Date).ThenBy(x => x.Item, StringComparer.CurrentCulture)
             .ToList();
+    }
+}
+
+/// <summary>Rows the device views hand to the margin query.</summary>
+public static class DevicesHandlers
+{
+    /// <summary>One sold device line as the [DeviceTrans] view lists it; NetaValue is the line's
+    /// total with VAT and toll in it.</summary>
+    public sealed class EDeviceActivity
+    {
+        public string DeviceSerial { get; set; } = "";
+        public Guid ItemId { get; set; }
+        public string Item { get; set; } = "";
+        public decimal Quantity { get; set; }
+        public string Unit { get; set; } = "";
+        public long NetaValue { get; set; }
+        public long VatValue { get; set; }
+        public long TollValue { get; set; }
+        public long Cost { get; set; }
+        public DateOnly Date { get; set; }
+        public string Customer { get; set; } = "";
+        public string Number { get; set; } = "";
+        public Guid InvoiceId { get; set; }
+        public string? Modal { get; set; }
+        public Guid? ProductId { get; set; }
+    }
+}
+
+public static class FaceValueHandlers
+{
+    /// <summary>One traded-in device line as the [TradeInTrans] view lists it.</summary>
+    public sealed class ETradeInTrans
+    {
+        public string Serial { get; set; } = "";
+        public Guid ItemId { get; set; }
+        public string Item { get; set; } = "";
+        public DateOnly InvoiceDate { get; set; }
+        public decimal Quantity { get; set; }
+        public long Total { get; set; }
+        public long Vat { get; set; }
+        public long Toll { get; set; }
+        public long Cost { get; set; }
+        public string Notes { get; set; } = "";
+
+        /// <summary>The day the device came in.</summary>
+        public DateOnly Date => InvoiceDate;
+    }
+}
+
+public static class Device
+{
+    public static class DeviceStatus
+    {
+        /// <summary>How a trade-in invoice's notes begin (see TradeInHandlers).</summary>
+        public const string Used = "فروش دست‌دوم";
     }
 }

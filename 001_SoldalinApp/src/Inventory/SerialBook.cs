@@ -77,7 +77,7 @@ public sealed class SerialBook(AppDbContext db, SettingsStore settings) :
             serialDates.TryGetValue(s.Serial, out var last) ? last : null,
             s.Twin)).ToList();
 
-        var searchText = r.Search.Trim();
+        var searchText = (r.Search ?? "").Trim();
         if (searchText.Length > 0)
             all = all
                 .Where(s => s.Serial.Contains(searchText.ToUpperInvariant())
@@ -106,12 +106,13 @@ public sealed class SerialBook(AppDbContext db, SettingsStore settings) :
             .OrderByDescending(x => x.Count).ToList();
 
         // Rows with no ticket date have a null date, so descending order puts them last.
-        var pageRows = all.Where(s => MatchesState(s) && MatchesWarehouse(s))
+        var matching = all.Where(s => MatchesState(s) && MatchesWarehouse(s))
             .OrderByDescending(s => s.LastDate).ThenBy(s => s.ItemName)
             .ToList();
+        var pageRows = matching.Skip((Math.Max(r.Page, 1) - 1) * r.PageSize).Take(r.PageSize).ToList();
 
         // The total counts rows after the text search but before the status and warehouse filters.
-        return new SerialList(pageRows, byState, byWh, all.Count);
+        return new SerialList(pageRows, byState, byWh, all.Count, matching.Count, all.Count(MatchesState));
     }
 
     // ── داستان یک سریال —

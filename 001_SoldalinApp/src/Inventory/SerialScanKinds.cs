@@ -5,6 +5,8 @@ public enum SerialScanMode
 {
     Opening,
     Transfer,
+    /// <summary>A count: scans are matched against what the warehouse holds.</summary>
+    Count,
 }
 
 /// <summary>What a scanned serial turned out to be.</summary>

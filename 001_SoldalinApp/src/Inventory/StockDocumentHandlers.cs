@@ -47,7 +47,7 @@ public sealed class StockDocumentHandlers
         // A serial repeated across lines of one document is rejected before anything is written.
         SerialLedger.NoRepeats(scanned.SelectMany(s => s));
 
-        var t = new StockTransfer { Number = await numbering.Next(Countable.ToStockTransfer, null, ct), Date = r.Date,
+        var t = new StockTransfer { Number = await numbering.Next(Schema.StringTable.StockTransferSeries(), null, ct), Date = r.Date,
             FromWarehouseId = r.FromWarehouseId, ToWarehouseId = r.ToWarehouseId, Description = PersianText.Normalize(r.Description) };
         db.StockTransfers.Add(t);
 
@@ -97,7 +97,7 @@ public sealed class StockDocumentHandlers
             value += cost;
             await stock.Receive(l.ItemId, l.WarehouseId, l.Quantity, cost, r.Date, StockMovementKind.Opening, key, null, "موجودی اول دوره", ct: ct);
             foreach (string s in scanned[i])
-                await serials.In(l.ItemId, s, l.WarehouseId, r.Date, StockMovementKind.Opening, key, ct: ct);
+                await serials.In(l.ItemId, s, l.WarehouseId, r.Date, StockMovementKind.Opening, key, null, ct);
         }
 
         Guid inventory = await vouchers.Account(SystemAccounts.Inventory, ct);
@@ -121,7 +121,7 @@ public sealed class StockDocumentHandlers
         List<List<string>> scanned = r.Lines.Select(l => Tagged(items[l.ItemId], l.Serials, l.CountedQuantity)).ToList();
         SerialLedger.NoRepeats(scanned.SelectMany(s => s));
 
-        var count = new StockCount { Number = await numbering.Next(Countable.StockCount, null, ct), Date = r.Date,
+        var count = new StockCount { Number = await numbering.Next(Schema.StringTable.StockCountSeries(), null, ct), Date = r.Date,
             WarehouseId = r.WarehouseId, Description = PersianText.Normalize(r.Description) };
         db.StockCounts.Add(count);
 

@@ -40,7 +40,7 @@ public sealed class TradeInHandlers :
         if (r.Amount <= 0) throw new DomainException("مبلغ خرید دست‌دوم‌فروش نامعتبر.", "مادهٔ ۸۶");
 
         // کالای دست‌دوم: سریال معلوم که باید معتبر باشد
-        var chk = await _inner.Run(new CheckSerial(r.ItemId, r.Serial), ct);
+        var chk = await _inner.Run(new CheckSerial(r.ItemId, r.Serial, sale.WarehouseId, false), ct);
         if (!chk.Ok) throw new DomainException(chk.Message, "مادهٔ ۸۶");
 
         // دست‌دوم‌فروش: طرف همان فاکتور — کد ملی خالی پر می‌شود، وگرنه باید بخواند

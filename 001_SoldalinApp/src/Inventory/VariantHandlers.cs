@@ -70,7 +70,7 @@ public sealed class VariantHandlers(AppDbContext db, IDispatcherInner inner) :
         }
 
         return new VariantMatrix(model.Id, model.Name, model.SalePrice,
-            axes.ElementAtOrDefault(0).Name ?? "", axes.ElementAtOrDefault(1).Name ?? "",
+            axes.ElementAtOrDefault(0).Axis ?? "", axes.ElementAtOrDefault(1).Axis ?? "",
             BuildAxisValues(0, rows.Select(a => a.Variant1!)), BuildAxisValues(1, rows.Select(a => a.Variant2!)),
             rows.Select(a => new VariantCell(a.Id, a.Variant1, a.Variant2, a.Name, a.Barcode, a.SalePrice,
                 stockByItem.GetValueOrDefault(a.Id))).ToList());
@@ -110,9 +110,9 @@ public sealed class VariantHandlers(AppDbContext db, IDispatcherInner inner) :
         var wanted = values2[0].Name.Length == 0 ? (string[])[axis1] : ([axis1, axis2]);
 
         // First time, the model records the axis names; on a re-run, the names must agree.
-        if (axes.Count > 0 && !axes.Select(a => a.Name).SequenceEqual(wanted))
+        if (axes.Count > 0 && !axes.Select(a => a.Axis).SequenceEqual(wanted))
             throw new DomainException(
-                $"Model already has variant axes {string.Join(" / ", axes.Select(a => a.Name))}" +
+                $"Model already has variant axes {string.Join(" / ", axes.Select(a => a.Axis))}" +
                 "; existing members would no longer match their names", "ModelNeedsVariants");
 
         var skip = (r.Skip ?? []).ToHashSet();

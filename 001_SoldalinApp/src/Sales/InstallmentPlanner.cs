@@ -1,8 +1,11 @@
 using Microsoft.EntityFrameworkCore;
+using Schema;
 using Soldalin.Domain;
+using Soldalin.Domain.Contracts;
 using Soldalin.Domain.Rules;
 using Soldalin.App.Data;
 using Soldalin.App.Accounting;
+using Soldalin.App.Inventory;
 using Soldalin.App.Treasury;
 
 namespace Soldalin.App.Sales;
@@ -47,7 +50,7 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
 
         var plan = new InstallmentPlan
         {
-            Number = await numbering.Next(NumberingEntities.InstallmentPlan, ct: ct),
+            Number = await numbering.Next(StringTable.InstallmentPlanSeries(), ct: ct),
             InvoiceId = invoice.Id, PartyId = invoice.PartyId,
             InvoiceTotal = invoice.Total, DownPayment = dto.DownPayment,
             MarkupMode = dto.MarkupMode, MarkupRate = dto.MarkupRate, MarkupAmount = schedule.Markup,
@@ -66,7 +69,7 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
             // چک ضامن سند حسابداری نمی‌سازد
             if (c.Cheque is { } guarantee)
             {
-                if (!license.HasModule(ProOnly.IssuedCheques))
+                if (!license.HasModule(Modules.Cheques))
                     throw new LicenseException("چک ضامن حق واگذاری به برنامه‌های حرفه‌ای را می‌دهد");
                 var cheque = new Cheque
                 {
@@ -94,10 +97,10 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
         // credited with the financed part, and the markup is deferred.
         var voucher = await vouchers.Write(invoice.Date, VoucherSource.Installment, plan.Id, reference,
         [
-            new VoucherLineInput(await vouchers.Account(AccountRef.Receivable, ct), schedule.PayableTotal, 0, invoice.PartyId, Description: reference),
+            new VoucherLineInput(await vouchers.Account(SystemAccounts.InstallmentReceivable, ct), schedule.PayableTotal, 0, invoice.PartyId, Description: reference),
             new VoucherLineInput(await vouchers.PartyControl(invoice.PartyId, false, ct), 0, schedule.Financed, invoice.PartyId, Description: reference),
             // سود آینده، بی‌طرف‌حساب
-            new VoucherLineInput(await vouchers.Account(AccountRef.FuturePeriodIncome, ct), 0, schedule.Markup, Description: reference),
+            new VoucherLineInput(await vouchers.Account(SystemAccounts.DeferredInstallmentIncome, ct), 0, schedule.Markup, Description: reference),
         ], ct);
         plan.VoucherId = voucher.Id;
 
@@ -160,12 +163,12 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
         async Task<IReadOnlyList<VoucherLineInput>> Split(long amount)
         {
             var parts = new List<VoucherLineInput>();
-            parts.Add(new VoucherLineInput(await vouchers.Account(AccountRef.Receivable, ct), 0, payment.Amount, plan.PartyId,
+            parts.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.InstallmentReceivable, ct), 0, payment.Amount, plan.PartyId,
                 Description: reference));
-            parts.Add(new VoucherLineInput(await vouchers.Account(AccountRef.LatePenaltyIncome, ct), 0, payment.Penalty,
+            parts.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.PenaltyIncome, ct), 0, payment.Penalty,
                 Description: "جریمهٔ دیرکرد " + reference));
-            parts.Add(new VoucherLineInput(await vouchers.Account(AccountRef.FuturePeriodIncome, ct), markupDelta, 0, Description: reference));
-            parts.Add(new VoucherLineInput(await vouchers.Account(AccountRef.InstallmentIncome, ct), 0, markupDelta, Description: reference));
+            parts.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.DeferredInstallmentIncome, ct), markupDelta, 0, Description: reference));
+            parts.Add(new VoucherLineInput(await vouchers.Account(SystemAccounts.InstallmentIncome, ct), 0, markupDelta, Description: reference));
             return parts;
         }
         return await treasury.Create(new TreasuryDocDto(TreasuryKind.Receipt, payment.Date, plan.PartyId, null, null, reference, lines), Split, ct);
@@ -351,7 +354,7 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
                     .Select(s => s.Serial).FirstOrDefaultAsync(ct) ?? serial;
                 db.Warranties.Add(new Warranty
                 {
-                    Number = await numbering.Next(NumberingEntities.Warranty, ct: ct),
+                    Number = await numbering.Next(StringTable.WarrantySeries(), ct: ct),
                     PartyId = invoice.PartyId, ItemId = item.Id, DeviceName = item.Name,
                     Serial = raw, InvoiceLineId = l.Id, StartDate = invoice.Date,
                     EndDate = Jalali.AddMonths(invoice.Date, item.WarrantyMonths),

@@ -32,7 +32,7 @@ public sealed class RiskService
 
         // تقسیط: هر برنامهٔ فعال (non-completed) به همراه اقساط و پرداخت‌هایش.
         var plans = await _db.InstallmentPlans.AsNoTracking()
-            .Where(p => p.PartyId == partyId && p.Status != Soldalin.Domain.PlanStatus.Completed)
+            .Where(p => p.PartyId == partyId && p.Status != Soldalin.Domain.PlanStatus.Settled)
             .Select(p => p.Id)
             .ToListAsync(ct);
         var ins = await _db.Installments.AsNoTracking()
@@ -60,7 +60,7 @@ public sealed class RiskService
             // Only installments still in the Remaining state add to the outstanding total, so a
             // fully paid or otherwise settled installment contributes nothing even when its plan
             // is open.
-            remaining += positions.Items.Where(p => p.State == Soldalin.Domain.Rules.InstallmentState.Remaining)
+            remaining += positions.Items.Where(p => p.State != Soldalin.Domain.Rules.InstallmentState.Paid)
                                         .Sum(p => p.Remaining);
         }
 
@@ -68,7 +68,7 @@ public sealed class RiskService
         // figure here.
         var score = CreditScore.Compute(ins.Count, lateCount, overdueCount);
         var postdatedCount = await _db.Cheques.AsNoTracking()
-            .CountAsync(c => c.PartyId == partyId && c.Status == Soldalin.Domain.ChequeStatus.Postdated, ct);
+            .CountAsync(c => c.PartyId == partyId && c.Status == Soldalin.Domain.ChequeStatus.InHand, ct);
 
         // A credit limit of zero or less means no limit, so OverLimit stays false whatever the
         // balance. Example: a limit of 5,000,000 with a balance of 6,200,000 is over the limit.

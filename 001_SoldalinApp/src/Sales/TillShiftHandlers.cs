@@ -34,8 +34,8 @@ public sealed class TillShiftHandlers(AppDbContext db, SettingsStore settings, C
         var start = since is { } last && last > today ? last : today;
 
         var invoices = await db.Invoices.AsNoTracking()
-            .Where(i => i.RegisterId == r.RegisterId && i.Status == InvoiceStatus.Issued
-                        && (i.Kind == InvoiceKind.Sale || i.Kind == InvoiceKind.Return)
+            .Where(i => i.RegisterId == r.RegisterId && i.Status == InvoiceStatus.Posted
+                        && (i.Kind == InvoiceKind.Sale || i.Kind == InvoiceKind.SaleReturn)
                         && i.CreatedAt > start)
             .Select(i => new { i.Id, i.Kind })
             .ToListAsync(ct);
@@ -53,11 +53,11 @@ public sealed class TillShiftHandlers(AppDbContext db, SettingsStore settings, C
 
         // Cash taken in minus cash paid back, so returns refunded in cash reduce what should be in
         // the drawer.
-        var cashIn = Flow(PaymentMethod.Cash, TreasuryKind.Receipt) - Flow(PaymentMethod.Cash, TreasuryKind.Issue);
-        var cardIn = Flow(PaymentMethod.Card, TreasuryKind.Receipt) - Flow(PaymentMethod.Card, TreasuryKind.Issue);
+        var cashIn = Flow(PaymentMethod.Cash, TreasuryKind.Receipt) - Flow(PaymentMethod.Cash, TreasuryKind.Payment);
+        var cardIn = Flow(PaymentMethod.CardPos, TreasuryKind.Receipt) - Flow(PaymentMethod.CardPos, TreasuryKind.Payment);
 
         return new ShiftSummary(register.Id, register.Name, user.Session?.DisplayName ?? user.Username, start,
-            invoices.Count(x => x.Kind == InvoiceKind.Sale), invoices.Count(x => x.Kind == InvoiceKind.Return),
+            invoices.Count(x => x.Kind == InvoiceKind.Sale), invoices.Count(x => x.Kind == InvoiceKind.SaleReturn),
             cfg.TillFloat, cashIn, cardIn, cfg.TillFloat + cashIn, cfg.TillShortageTolerance);
     }
 
@@ -119,7 +119,7 @@ public sealed class TillShiftHandlers(AppDbContext db, SettingsStore settings, C
                 + StringTable.LabelSeparator() + TillNotes.Till(register.Name);
 
             // A shortage is the till paying out (Cr assets); an overage is the reverse.
-            var voucher = await vouchers.Write(clock.Today, VoucherSource.TillShift, shift.Id, description,
+            var voucher = await vouchers.Write(clock.Today, VoucherSource.Treasury, shift.Id, description,
                 difference < 0
                     ? [
                         new VoucherLineInput(await vouchers.Account(StringTable.ShortageAccountKey(), ct), -difference, 0, null, null, null, description),

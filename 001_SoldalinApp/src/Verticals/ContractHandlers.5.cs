@@ -45,7 +45,7 @@ public sealed partial class ContractHandlers
 
         List<Guid> contractIds = contracts.Select(c => c.Id).ToList();
         List<ContractMilestone> due = await Db.ContractMilestones.AsNoTracking()
-            .Where(m => contractIds.Contains(m.ContractId) && m.State == MilestoneState.Done
+            .Where(m => contractIds.Contains(m.ContractId) && m.State == MilestoneState.Delivered
                         && m.DueDate <= query.Until).ToListAsync(ct);
         foreach (ContractMilestone m in due)
         {

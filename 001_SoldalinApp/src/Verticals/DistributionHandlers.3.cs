@@ -78,7 +78,7 @@ public sealed partial class DistributionHandlers
 
     public async Task<Done> Handle(ApproveOrderCredit c, CancellationToken ct = default) {
         Invoice inv = await database.Invoices.FirstOrDefaultAsync(
-                          f => f.Id == c.OrderId && f.Kind == 6, ct)
+                          f => f.Id == c.OrderId && f.Kind == InvoiceKind.SaleOrder, ct)
                       ?? throw new NotFoundException("سفارش یافت نشد");
         // Only an order still in dispatch state 0 can be approved; it moves to state 5.
         if (inv.DispatchState != 0)

@@ -18,7 +18,7 @@ public sealed partial class DistributionHandlers :
         // Both Priced and Dispatched count as sent out; any other state, including an already
         // Delivered order, is rejected before any invoice is created.
         if (order.DispatchState is not ((int)DispatchState.Priced or (int)DispatchState.Dispatched))
-            throw new DomainException(["dispatch.not-dispatched"], "Only a dispatched order can be delivered.");
+            throw new DomainException("Only a dispatched order can be delivered.", "dispatch.not-dispatched");
 
         var invoiceId = await dispatcher.Run<Guid>(new Sales.ConvertInvoice(order.Id, InvoiceKind.Invoice), ct);
         await dispatcher.Run<Done>(new Sales.PostInvoice(invoiceId, null, null, null), ct);

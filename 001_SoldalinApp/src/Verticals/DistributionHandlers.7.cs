@@ -32,8 +32,8 @@ public sealed partial class DistributionHandlers :
     private async Task<List<DispatchRow>> BuildDispatchRows(IReadOnlyCollection<Guid>? onlyIds, CancellationToken ct)
     {
         var orders = await database.Invoices.AsNoTracking()
-            .Where(x => x.Kind == DocKind.SalesOrder &&
-                        x.Status != DocStatus.Canceled &&
+            .Where(x => x.Kind == InvoiceKind.SaleOrder &&
+                        x.Status != InvoiceStatus.Cancelled &&
                         (onlyIds == null || onlyIds.Contains(x.Id)))
             .OrderByDescending(x => x.Date).ThenByDescending(x => x.Number)
             .Take(300).ToListAsync(ct);
@@ -67,8 +67,8 @@ public sealed partial class DistributionHandlers :
                 state = DispatchState.CreditHold;
             else if (state == DispatchState.CreditHold)
                 state = DispatchState.Ready;
-            // If no active route has a UserId equal to the customer id, the row shows "—".
-            var route = routes.FirstOrDefault(r => r.UserId == o.PartyId)?.Name ?? "—";
+            // If no active route has the customer among its stops, the row shows "—".
+            var route = routes.FirstOrDefault(r => VisitRouteStopIds(r).Contains(o.PartyId))?.Name ?? "—";
             rows.Add(new DispatchRow(o.Id, o.Number,
                 parties.GetValueOrDefault(o.PartyId, "—"), route,
                 o.BrokerId is { } b ? parties.GetValueOrDefault(b, "—") : "—",

@@ -4,6 +4,7 @@ using Soldalin.App.Data;
 using Soldalin.App.Accounting;
 using Soldalin.App.Sales;
 using Soldalin.Domain;
+using Soldalin.Domain.Rules;
 
 namespace Soldalin.App.Verticals;
 
@@ -39,12 +40,12 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
 
     public async Task<IReadOnlyList<RouteRow>> Handle(ListRoutes r, CancellationToken ct)
     {
-        DateOnly today = clock.Today();
+        DateOnly today = clock.Today;
         List<VisitRoute> routes = await database.VisitRoutes.OrderBy(x => x.Name).ToListAsync(ct);
         Dictionary<Guid, string> parties = (await database.Parties.ToListAsync(ct)).ToDictionary(x => x.Id, x => x.Name);
         // Only visits that produced an order today count toward the visited total of a route.
         List<(Guid visitor, Guid party)> visitedToday = await database.VisitRecords
-            .Where(x => x.OrderInvoiceId.HasValue && x.VisitDate == today)
+            .Where(x => x.OrderInvoiceId.HasValue && x.Date == today)
             .Select(x => new ValueTuple<Guid, Guid>(x.VisitorId, x.PartyId)).ToListAsync(ct);
 
         return routes.Select(route => {
@@ -56,19 +57,22 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
 
     public async Task<RouteView> Handle(GetRoute r, CancellationToken ct)
     {
-        VisitRoute route = await database.VisitRoutes.FirstAsync(x => x.Id == r.RouteId, ct);
+        VisitRoute route = await database.VisitRoutes.FirstAsync(x => x.Id == r.Id, ct);
         List<Guid> stopIds = VisitRouteStopIds(route);
         Dictionary<Guid, Party> parties = (await database.Parties.Where(x => stopIds.Contains(x.Id)).ToListAsync(ct))
             .ToDictionary(x => x.Id);
-        DateOnly today = clock.Today();
+        DateOnly today = clock.Today;
         List<VisitRecord> todays = await database.VisitRecords
-            .Where(x => x.VisitorId == route.VisitorId && x.VisitDate == today).ToListAsync(ct);
+            .Where(x => x.VisitorId == route.VisitorId && x.Date == today).ToListAsync(ct);
         List<Guid> orderIds = todays.Where(x => x.OrderInvoiceId.HasValue)
             .Select(x => x.OrderInvoiceId!.Value).ToList();
         Dictionary<Guid, long> invoiced = (await database.Invoices.Where(x => orderIds.Contains(x.Id)).ToListAsync(ct))
             .ToDictionary(x => x.Id, x => x.Total);
 
-        return new RouteView(route.Id, route.Name, route.VisitorId, route.Days, stopIds.Select(s => {
+        string visitor = await database.Parties.Where(x => x.Id == route.VisitorId).Select(x => x.Name).FirstOrDefaultAsync(ct)
+                         ?? StringTable.GetString361();
+
+        return new RouteView(route.Id, route.Name, route.VisitorId, visitor, route.Days, stopIds.Select(s => {
             // Every stop id must still match a party, otherwise the indexer throws.
             Party party = parties[s];
             VisitRecord? last = todays.Where(x => x.PartyId == s)
@@ -85,7 +89,7 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
 
     public async Task<Guid> Handle(SaveRoute r, CancellationToken ct)
     {
-        VisitRoute route = r.RouteId is { } id ? await database.VisitRoutes.FirstAsync(x => x.Id == id, ct)
+        VisitRoute route = r.Id is { } id ? await database.VisitRoutes.FirstAsync(x => x.Id == id, ct)
             : database.VisitRoutes.Add(new VisitRoute()).Entity;
         route.Name = r.Name; route.VisitorId = r.VisitorId; route.Days = r.Days;
         // Stops are stored as a comma-separated id list, and their order is the route order.
@@ -102,59 +106,34 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
 
     // ---- dispatch ----
 
-    private async Task<List<DispatchRow>> LoadDispatchRows(IReadOnlyCollection<Guid> only, CancellationToken ct)
-    {
-        List<Invoice> orders = await database.Invoices
-            .Where(x => x.Kind == InvoiceKind.Order && !x.Voided &&
-                        (only.Count == 0 || only.Contains(x.Id)))
-            .ToListAsync(ct);
-        List<Guid> orderIds = orders.Select(x => x.Id).ToList();
-        List<InvoiceLine> lines = await database.Lines.Where(x => orderIds.Contains(x.InvoiceId)).ToListAsync(ct);
-        HashSet<Guid> goodIds = lines.Select(x => x.GoodId).Where(x => x is not null)
-            .Select(x => x!.Value).ToHashSet();
-        Dictionary<Guid, Good> goods = (await database.Goods.Where(x => goodIds.Contains(x.Id)).ToListAsync(ct))
-            .ToDictionary(x => x.Id);
-        List<(Guid good, string location, decimal qty)> stock = await database.Stock
-            .Where(x => goodIds.Contains(x.GoodId))
-            .Select(x => new ValueTuple<Guid, string, decimal>(x.GoodId, x.Location, x.Quantity)).ToListAsync(ct);
-        Dictionary<Guid, Party> parties = (await database.Parties
-            .Where(x => orders.Select(o => o.PartyId).Contains(x.Id)).ToListAsync(ct)).ToDictionary(x => x.Id);
-        List<VisitRoute> routes = await database.VisitRoutes.ToListAsync(ct);
-
-        var rows = orders.Select(o => {
-            List<InvoiceLine> mine = lines.Where(x => x.InvoiceId == o.Id).ToList();
-            // A line counts as missing when it has no good or when no warehouse stock row exists
-            // for that good. The stock quantity is not compared.
-            int missing = mine.Count(l => l.GoodId is null
-                                          || stock.Any(x => x.good == l.GoodId && x.location == LocationIds.Warehouse) == false);
-            Party p = parties[o.PartyId];
-            return new DispatchRow(o.Id, o.Number, p.Name, p.Address,
-                routes.FirstOrDefault(x => VisitRouteStopIds(x).Contains(p.Id))?.Name ?? StringTable.GetString361(), o.CreatedAt,
-                mine.Sum(l => CeilingQuotient(l.Quantity, l.GoodId is { } goodId && goods.TryGetValue(goodId, out Good? g) ? g.SecondUnitFactor : 1m)),
-                o.State, o.State is DispatchState.Exception or DispatchState.Blocked, missing);
-        });
-        // Queued orders are listed first, and each group is ordered by creation date.
-        return rows.OrderBy(x => x.State == DispatchState.Queued ? 0 : 1).ThenBy(x => x.Date).ToList();
-    }
-
     public async Task<IReadOnlyList<DispatchRow>> Handle(ListDispatchOrders r, CancellationToken ct)
-        => await LoadDispatchRows([], ct);
+        => await BuildDispatchRows(null, ct);
 
     public async Task<LoadSheetView> Handle(LoadOrders r, CancellationToken ct)
     {
-        IReadOnlyCollection<DispatchRow> rows = await LoadDispatchRows(r.OrderIds, ct);
-        // Loading is refused if any selected order has a line with no warehouse stock.
-        if (rows.Any(x => x.MissingStock > 0))
-        { throw new AppRuleException(string.Format(Labels.Dispatch.sfxjsngofkm.aawy(), StringTable.GetString361())); }
-        var lines = await database.Lines.Where(x => r.OrderIds.Contains(x.InvoiceId))
-            .Join(database.Goods, x => x.GoodId, g => (Guid?)g.Id, (x, g) => new { g.Name, g.SecondUnitFactor, x.Quantity })
+        IReadOnlyCollection<DispatchRow> rows = await BuildDispatchRows(r.OrderIds, ct);
+        var lines = await database.InvoiceLines.Where(x => r.OrderIds.Contains(x.InvoiceId))
+            .Join(database.Items, x => x.ItemId, g => g.Id, (x, g) => new { g.Id, g.Name, g.SecondUnitFactor, x.Quantity })
             .ToListAsync(ct);
-        // The load sheet groups lines by good name and carton factor. Lines without a good are
-        // dropped by the join.
-        return new LoadSheetView(lines.GroupBy(x => (x.Name, x.SecondUnitFactor))
+        List<Guid> goodIds = lines.Select(x => x.Id).Distinct().ToList();
+        List<Guid> stocked = await database.StockBalances.Where(x => goodIds.Contains(x.ItemId))
+            .Select(x => x.ItemId).Distinct().ToListAsync(ct);
+        // Loading is refused if any selected order has a line with no warehouse stock. The stock
+        // quantity is not compared.
+        if (lines.Any(x => !stocked.Contains(x.Id)))
+        { throw new DomainException(string.Format(Labels.Dispatch.sfxjsngofkm.aawy(), StringTable.GetString361())); }
+        var sheet = new LoadSheet
+        {
+            Number = await numbering.Next("LOAD", null, ct), Date = clock.Today,
+            Vehicle = PersianText.Normalize(r.Vehicle).Trim(), Capacity = r.Capacity, Orders = string.Join(',', r.OrderIds),
+        };
+        database.LoadSheets.Add(sheet);
+        await database.SaveChangesAsync(ct);
+        // The load sheet groups lines by good name and carton factor.
+        return new LoadSheetView(sheet.Number, sheet.Date, sheet.Vehicle, sheet.Capacity, rows.Sum(x => x.Cartons), rows.ToList(),
+            lines.GroupBy(x => (x.Name, x.SecondUnitFactor))
             .Select(g => new LoadLine(g.Key.Item1, g.Sum(x => x.Quantity),
-                CeilingQuotient(g.Sum(x => x.Quantity), g.Key.Item2))).ToList(),
-            rows.Sum(x => x.Cartons));
+                CeilingQuotient(g.Sum(x => x.Quantity), g.Key.Item2))).ToList());
     }
 
     public async Task<Done> Handle(DispatchOrders r, CancellationToken ct)
@@ -164,29 +143,13 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
             Invoice order = await database.Invoices.FirstAsync(x => x.Id == id, ct);
             // Only queued orders may be dispatched, so blocked or exception orders must pass
             // credit approval first.
-            if (order.State != DispatchState.Queued) { throw new AppRuleException(Labels.Dispatch.hwvkbhqigyk); }
-            List<InvoiceLine> lines = await database.Lines.Where(x => x.InvoiceId == id).ToListAsync(ct);
-            foreach (InvoiceLine l in lines.Where(x => x.GoodId is not null))
-            {
-                // The postings for lines without a good are rebuilt inside the loop, so each
-                // voucher for a good line repeats them. Each voucher credits inventory and the
-                // warehouse and balances against InventoryDiff with the same 5000-per-unit amount.
-                List<(Xat p, long q)> postings = lines.Where(x => x.GoodId is null).Select(x =>
-                    (new Xat(x.SalesPoints ?? LocationIds.Warehouse, x.GrantPoints), (long)-x.Quantity)).ToList();
-                postings.Insert(0, (new Xat(LocationIds.Warehouse, l.GrantPoints), (long)-l.Quantity));
-                postings.Insert(0, (new Xat(Accounts.Inventory), (long)(-l.Quantity * 5000)));
-                CommandResult<Guid> v = await vouchers.Write(new VoucherRequest(clock.Today(), null,
-                    order.CurrencyCode, VoucherKind.Automatic, VoucherNature.Adjustment,
-                    Labels.Dispatch.fngwgctknt.aawy(), [.. postings, (new Xat(Accounts.InventoryDiff), (long)(l.Quantity * 5000))],
-                    DocumentRef: 200), ct);
-                // A failed voucher throws before the state changes and before saving. Orders
-                // earlier in the list have already been saved as Transit.
-                if (!v.Ok) { throw new AppRuleException(v.Error!); }
-            }
-            order.State = DispatchState.Transit;
+            if (order.DispatchState != (int)DispatchState.Queued) { throw new DomainException(Labels.Dispatch.hwvkbhqigyk); }
+            // Stock and cost are booked when the delivered order is posted as an invoice
+            // (DeliverOrder), which takes an order only once it is Dispatched.
+            order.DispatchState = (int)DispatchState.Dispatched;
             await database.SaveChangesAsync(ct);
         }
-        return Done.V;
+        return new Done();
     }
 
     // ---- commissions ----
@@ -195,21 +158,21 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
     {
         // Both sales-rep parties and enabled users are included as possible visitors. Any id found
         // in both lists produces two identical rows.
-        List<Guid> visitorIds = (await database.Parties.Where(x => x.PartyKinds.Contains(PartyKind.SalesRep))
-            .ToListAsync(ct)).Select(x => x.Id).Concat(database.Users.Where(x => !x.Disabled).Select(x => x.Id)).ToList();
-        List<Guid> invoiceIds = (await database.Invoices.Where(x => x.Date >= r.FromDate && x.Date <= r.ToDate).ToListAsync(ct)).Select(x => x.Id).ToList();
+        List<Guid> visitorIds = (await database.Parties.Where(x => (x.Roles & PartyRole.Broker) != 0)
+            .ToListAsync(ct)).Select(x => x.Id).Concat(database.Users.Where(x => x.IsActive).Select(x => x.Id)).ToList();
+        List<Guid> invoiceIds = (await database.Invoices.Where(x => x.Date >= r.From && x.Date <= r.To).ToListAsync(ct)).Select(x => x.Id).ToList();
         var invoices = await database.Invoices
-            .Where(x => visitorIds.Contains(x.VisitorId!.Value) && invoiceIds.Contains(x.Id) &&
-                        x.Kind != InvoiceKind.Order && !x.Voided)
-            .Select(x => new { x.Id, Visitor = x.VisitorId!.Value, x.Kind, x.Total })
+            .Where(x => visitorIds.Contains(x.BrokerId!.Value) && invoiceIds.Contains(x.Id) &&
+                        x.Kind != InvoiceKind.SaleOrder && x.Status != InvoiceStatus.Cancelled)
+            .Select(x => new { x.Id, Visitor = x.BrokerId!.Value, x.Kind, x.Total })
             .ToListAsync(ct);
         List<Guid> saleIds = invoices.Where(x => x.Kind == InvoiceKind.Sale).Select(x => x.Id).ToList();
-        Dictionary<Guid, long> collections = (await database.Collections
+        Dictionary<Guid, long> collections = (await database.InvoiceSettlements
                 .Where(x => saleIds.Contains(x.InvoiceId))
                 .Select(x => new { x.InvoiceId, x.Amount }).ToListAsync(ct))
             .GroupBy(x => x.InvoiceId).ToDictionary(g => g.Key, g => g.Sum(x => x.Amount));
-        List<(long, decimal)> tiers = (await database.CommissionTiers.ToListAsync(ct))
-            .Select(x => (x.FromProfit, x.RatePermille)).ToList();
+        List<(long, decimal)> tiers = CommissionTiers.Read((await settings.Get<GeneralSettings>(ct)).CommissionTiers)
+            .Select(x => (x.Toman, x.Percent)).ToList();
         Dictionary<Guid, string> parties = (await database.Parties.ToListAsync(ct)).ToDictionary(x => x.Id, x => x.Name);
         List<VisitRoute> routes = await database.VisitRoutes.ToListAsync(ct);
 
@@ -245,15 +208,16 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
     {
         // Commissions are recomputed from the same date range and basis at posting time, so the
         // posted amounts match what the listing shows for unchanged data.
-        IReadOnlyList<CommissionRow> list = await Handle(new ListCommissions(r.FromDate, r.ToDate, r.OnCollected), ct);
-        List<PaymentStep.Line> pays = list.Select(x => new PaymentStep.Line(
-            Kind: PartyKind.SalesRep, PartyId: x.Visitor, Account: Accounts.SalariesAndCommission,
-            Basis: x.Basis, Method: PayMethod.Transfer, Amount: x.Commission,
-            Description: Labels.Dispatch.vewshttb.aawy())).ToList();
-        PostPayments payments = new(pays, clock.Today(), x => {
-            x.VoucherNature = VoucherNature.Calculation;
-            x.Tag = Labels.Dispatch.tsdgifzoaaq.aawy();
-        });
-        return await dispatcher.Dispatch(payments, ct);
+        IReadOnlyList<CommissionRow> list = await Handle(new ListCommissions(r.From, r.To, r.OnCollected), ct);
+        // One voucher: the commission expense is debited with the total and each visitor's own
+        // account is credited with that visitor's commission.
+        List<VoucherLineInput> lines = [new(await vouchers.Account(SystemAccounts.CommissionExpense, ct), list.Sum(x => x.Commission), 0,
+            Description: Labels.Dispatch.vewshttb.aawy())];
+        foreach (CommissionRow x in list)
+            lines.Add(new VoucherLineInput(await vouchers.PartyControl(x.VisitorId, false, ct), 0, x.Commission, x.VisitorId,
+                Description: Labels.Dispatch.vewshttb.aawy()));
+        Voucher v = await vouchers.Write(clock.Today, VoucherSource.Commission, null, Labels.Dispatch.tsdgifzoaaq.aawy(), lines, ct);
+        await database.SaveChangesAsync(ct);
+        return v.Id;
     }
 }

@@ -68,13 +68,13 @@ public sealed class GoldHandlers(AppDbContext db, IClock clock, SettingsStore se
     public async Task<IReadOnlyList<InvoiceLineDto>> Handle(GoldInvoiceLines r, CancellationToken ct)
     {
         // Both lines come from the same quote, so their amounts match what QuoteGold reports.
-        var quote = await new QuoteGold(r.RateKey, r.Grams, r.Fee, r.ProfitPercent, r.TaxPercent, r.FeeMode, r.RatePerGram)
-            .Execute(this, ct);
+        var quote = await Handle(r.Quote, ct);
         var item = await EnsureItemId(ct);
         return
         [
-            new InvoiceLineDto(null, r.WarehouseId, $"طلا ({r.Grams} گرم به نرخ {quote.RatePerGram})", r.Grams, quote.MaterialAmount),
-            new InvoiceLineDto(item, r.WarehouseId, $"اجرت ساخت ({r.Fee})", 1, quote.FeeAmount),
+            // The metal carries no VAT; the making fee and the profit carry the quote's tax percent.
+            new InvoiceLineDto(r.ItemId, r.Quote.Grams, quote.RatePerGram, 0, 0m, null, $"طلا ({r.Quote.Grams} گرم به نرخ {quote.RatePerGram})"),
+            new InvoiceLineDto(item, 1, quote.MakingFee + quote.Profit, 0, quote.TaxPercent, null, $"اجرت ساخت ({r.Quote.Fee})"),
         ];
     }
 

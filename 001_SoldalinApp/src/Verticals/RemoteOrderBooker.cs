@@ -63,7 +63,7 @@ public sealed class RemoteOrderBooker
                         {
                             Item it = items[l.Item];
                             decimal q = CartonPricing.Quantity(l.Qty, it.SecondUnitFactor);
-                            decimal disc = CartonPricing.Discount(q, it.SalePrice,
+                            long disc = CartonPricing.Discount(q, it.SalePrice,
                                 CartonPricing.Percent(l.Qty, tiers));
                             return new InvoiceLineDto(it.Id, q, it.SalePrice, disc);
                         }).ToList(),

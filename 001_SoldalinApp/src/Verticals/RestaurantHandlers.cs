@@ -110,7 +110,7 @@ public sealed class RestaurantHandlers :
         {
             o = new TableOrder
             {
-                Number = await numbering.Next(DocumentKind.TableOrder, null, ct),
+                Number = await numbering.Next(Schema.StringTable.TableOrderSeries(), null, ct),
                 TableId = r.TableId,
                 Date = clock.Today,
             };
@@ -175,7 +175,7 @@ public sealed class RestaurantHandlers :
         var invoice = await inner.Run<Guid>(new QuickSale(
             lines.Select(x => new InvoiceLineDto(x.ItemId, x.Quantity, x.UnitPrice, 0, null, null, x.Notes)).ToList(),
             r.Payments,
-            Discount: r.Discount), ct);
+            HeaderDiscount: r.Discount), ct);
 
         // Once settled, the order can no longer be billed or sent to the kitchen.
         o.Status = TableOrderStatus.Billed;

@@ -139,7 +139,7 @@ public sealed class ServiceHandlers
         else
         {
             // Only new tickets draw a number; editing never renumbers.
-            t = new ServiceTicket { Number = await _numbering.Next(Numbering.ServiceTicket, null, ct) };
+            t = new ServiceTicket { Number = await _numbering.Next(Schema.StringTable.ServiceTicketSeries(), null, ct) };
             _db.ServiceTickets.Add(t);
         }
 

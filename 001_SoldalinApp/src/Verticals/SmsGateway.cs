@@ -1,6 +1,7 @@
 using System.Text.Json.Serialization;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
+using Mime = System.Net.Mime.MediaTypeNames.Application;
 using Soldalin.App.Company;
 
 namespace Soldalin.App.Verticals;
@@ -82,7 +83,7 @@ public sealed class SmsGateway
     }
 
     /// <summary>متن آماده: هر نشانگرِ {کلید} با مقدارش جایگزین می‌شود.</summary>
-    public static string Render(string template, IReadOnlyDictionary<string, string> values)
+    public static string Render(string template, Dictionary<string, string> values)
         => values.Aggregate(template,
             (current, kv) => current.Replace("{" + kv.Key + "}", kv.Value));
 }
@@ -154,7 +155,7 @@ public sealed class SmsQuota
         {
             Level = Soldalin.Domain.NotificationLevel.Warning,
             Title = Texts.HW,
-            RefType = Soldalin.Domain.Sms.Vertical,
+            RefType = Sms.Vertical,
             Message = Texts.HWMessageA
                 + Soldalin.Domain.PersianText.Number(license.SmsPerMonth ?? 0)
                 + Texts.HWMessageB,

@@ -19,7 +19,7 @@ public sealed record ContractView(
     /// Only Accepted milestones count. With 300 accepted and 200 not, this is 300 while Value is
     /// 500, so it never exceeds Value unless some amounts are negative.
     /// </summary>
-    public long Delivered => Milestones.Where(a => a.State == MilestoneState.Accepted).Sum(a => a.Amount);
+    public long Delivered => Milestones.Where(a => a.State == MilestoneState.Delivered).Sum(a => a.Amount);
 }
 
 /// <summary>One row of the timesheet grid — a project code and the hours logged against it, one cell per day.</summary>

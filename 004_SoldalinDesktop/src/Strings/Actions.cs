@@ -1,0 +1,10 @@
+// Generated from the desktop's call sites: this holder is called and no file declared it.
+// Its text is not in this repository, so every member gives a marker that names it.
+namespace Soldalin.Desktop;
+
+internal static class Actions
+{
+    public static string CreateRecord => "[Actions.CreateRecord]";
+    public static string DeleteRecord => "[Actions.DeleteRecord]";
+    public static string OpenRecord => "[Actions.OpenRecord]";
+}

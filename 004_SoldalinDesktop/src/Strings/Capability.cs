@@ -1,0 +1,10 @@
+// Generated from the desktop's call sites: this holder is called and no file declared it.
+// Its text is not in this repository, so every member gives a marker that names it.
+namespace Soldalin.Desktop;
+
+internal static class Capability
+{
+    public static string SalesCloseStages => "[Capability.SalesCloseStages]";
+    public static string SalesDocumentCreate => "[Capability.SalesDocumentCreate]";
+    public static string StoreManage => "[Capability.StoreManage]";
+}

@@ -1,0 +1,70 @@
+// Generated from the desktop's call sites: this holder is called and no file declared it.
+// Its text is not in this repository, so every member gives a marker that names it.
+namespace Soldalin.Desktop;
+
+internal static class L
+{
+    public static string a => "[L.a]";
+    public static string BuildBoard => "[L.BuildBoard]";
+    public static string BuildBoardHint => "[L.BuildBoardHint]";
+    public static string BuildBoardHint2 => "[L.BuildBoardHint2]";
+    public static string BuildBoardSummary => "[L.BuildBoardSummary]";
+    public static string BuildBoardTitle => "[L.BuildBoardTitle]";
+    public static string BuildCardDone => "[L.BuildCardDone]";
+    public static string BuildCardDue => "[L.BuildCardDue]";
+    public static string BuildCardDueToday => "[L.BuildCardDueToday]";
+    public static string BuildCardOverdue => "[L.BuildCardOverdue]";
+    public static string BuildCardPrepay => "[L.BuildCardPrepay]";
+    public static string BuildCardRush => "[L.BuildCardRush]";
+    public static string BuildDeliver => "[L.BuildDeliver]";
+    public static string BuildMove => "[L.BuildMove]";
+    public static string BuildNew => "[L.BuildNew]";
+    public static string BuildPrintContract => "[L.BuildPrintContract]";
+    public static string Ghost => "[L.Ghost]";
+    public static string justfalsenative => "[L.justfalsenative]";
+    public static string justtrue => "[L.justtrue]";
+    public static string mh => "[L.mh]";
+    public static string Mid => "[L.Mid]";
+    public static string mq => "[L.mq]";
+    public static string mr => "[L.mr]";
+    public static string ms => "[L.ms]";
+    public static string msi => "[L.msi]";
+    public static string msIm => "[L.msIm]";
+    public static string msNx => "[L.msNx]";
+    public static string msOy => "[L.msOy]";
+    public static string msOz => "[L.msOz]";
+    public static string msPA => "[L.msPA]";
+    public static string msPB => "[L.msPB]";
+    public static string msQC => "[L.msQC]";
+    public static string msQD => "[L.msQD]";
+    public static string msQE => "[L.msQE]";
+    public static string msRf => "[L.msRf]";
+    public static string msRg => "[L.msRg]";
+    public static string msRh => "[L.msRh]";
+    public static string msRi => "[L.msRi]";
+    public static string msRj => "[L.msRj]";
+    public static string msSR => "[L.msSR]";
+    public static string msSS => "[L.msSS]";
+    public static string msu => "[L.msu]";
+    public static string msUa => "[L.msUa]";
+    public static string msUb => "[L.msUb]";
+    public static string msUc => "[L.msUc]";
+    public static string msXK => "[L.msXK]";
+    public static string msZK => "[L.msZK]";
+    public static string mt => "[L.mt]";
+    public static string nm => "[L.nm]";
+    public static string no => "[L.no]";
+    public static string np => "[L.np]";
+    public static string oB => "[L.oB]";
+    public static string oC => "[L.oC]";
+    public static string oD => "[L.oD]";
+    public static string oR => "[L.oR]";
+    public static string OrderPrefix => "[L.OrderPrefix]";
+    public static string OverdueSummary => "[L.OverdueSummary]";
+    public static string pU => "[L.pU]";
+    public static string qF => "[L.qF]";
+    public static string qG => "[L.qG]";
+    public static string T(string key) => "[L.T]";
+    public static string v => "[L.v]";
+    public static string vB => "[L.vB]";
+}

@@ -1,0 +1,9 @@
+// Generated from the desktop's call sites: this holder is called and no file declared it.
+// Its text is not in this repository, so every member gives a marker that names it.
+namespace Soldalin.Desktop;
+
+internal static class Names
+{
+    public static string Item => "[Names.Item]";
+    public static string Prescriber => "[Names.Prescriber]";
+}

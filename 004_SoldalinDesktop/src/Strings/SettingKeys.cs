@@ -1,0 +1,10 @@
+// Generated from the desktop's call sites: this holder is called and no file declared it.
+// Its text is not in this repository, so every member gives a marker that names it.
+namespace Soldalin.Desktop;
+
+internal static class SettingKeys
+{
+    public static string CloudAddress => "[SettingKeys.CloudAddress]";
+    public static string LanEnabled => "[SettingKeys.LanEnabled]";
+    public static string LanPort => "[SettingKeys.LanPort]";
+}

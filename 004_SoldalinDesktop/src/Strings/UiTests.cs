@@ -1,0 +1,10 @@
+// Generated from the desktop's call sites: this holder is called and no file declared it.
+// Its text is not in this repository, so every member gives a marker that names it.
+namespace Soldalin.Desktop;
+
+internal static class UiTests
+{
+    public static string StaffBatch => "[UiTests.StaffBatch]";
+    public static string StaffBatchError => "[UiTests.StaffBatchError]";
+    public static string StaffNewBatchInput => "[UiTests.StaffNewBatchInput]";
+}
