@@ -8,15 +8,15 @@ public static class PersianText
     private const string PersianDigits = "۰۱۲۳۴۵۶۷۸۹";
     private const string ArabicDigits = "٠١٢٣٤٥٦٧٨٩";
 
-    // Restaurant texts: the two special tables (modes 1 and 2) and the table-order messages.
-    public const string ConferenceHall = "بیرون\u200Cبر";
-    public const string Workbench = "ارسالی";
-    public const string KitchenGeneral = "آشپزخانه";
-    public const string TableOrderNotFound = "سفارش میز یافت نشد.";
-    public const string TableOrderNotOpen = "سفارش میز باز نیست.";
-    public const string TableOrderAlreadySettled = "این سفارش قبلاً تسویه شده است.";
-    public const string TableOrderEmpty = "سفارش میز هیچ ردیفی ندارد.";
-    public const string TableOrderSentAlready = "همهٔ ردیف‌های این سفارش قبلاً به آشپزخانه فرستاده شده است.";
+    // Restaurant texts no file holds: each gives a marker that names it (shared/strings.md).
+    public const string ConferenceHall = "[PersianText.ConferenceHall]";
+    public const string Workbench = "[PersianText.Workbench]";
+    public const string KitchenGeneral = "[PersianText.KitchenGeneral]";
+    public const string TableOrderNotFound = "[PersianText.TableOrderNotFound]";
+    public const string TableOrderNotOpen = "[PersianText.TableOrderNotOpen]";
+    public const string TableOrderAlreadySettled = "[PersianText.TableOrderAlreadySettled]";
+    public const string TableOrderEmpty = "[PersianText.TableOrderEmpty]";
+    public const string TableOrderSentAlready = "[PersianText.TableOrderSentAlready]";
 
     /// <summary>Latin digits become Persian ones; the rest of the text is kept.</summary>
     public static string Digits(string? text)

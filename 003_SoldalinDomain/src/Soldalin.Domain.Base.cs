@@ -17,8 +17,8 @@ public class Account : Entity
 
 public class Party : Entity
 {
-    /// <summary>Name of the walk-in cash customer every new book is seeded with.</summary>
-    public const string CashDesk = "مشتری نقدی";
+    /// <summary>Name of the walk-in cash customer every new book is seeded with; its text is not in this repository, so it is a marker.</summary>
+    public const string CashDesk = "[Party.CashDesk]";
 
     public string Code { get; set; } = "";
     public string Name { get; set; } = "";

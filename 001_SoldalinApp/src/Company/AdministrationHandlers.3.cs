@@ -91,7 +91,7 @@ public sealed partial class AdministrationHandlers
         user.RoleId = command.RoleId;
         user.IsActive = command.IsActive;
         user.DefaultCashAccountId = command.DefaultCashAccountId;
-        await EnforceScopeAsync(user, ct);
+        await EnsureNotLastAdmin(user, ct);
         await database.SaveChangesAsync(ct);
 
         // هر تغییرِ مجوز باید همین‌جا اثر کند.

@@ -13,12 +13,12 @@ public sealed partial class AdministrationHandlers
         var oldUser = await database.Users.FirstOrDefaultAsync(u => u.Id == currentUser.Id, ct)
             ?? throw new NotFoundException();
         if (!PasswordHasher.Verify(cmd.Current, oldUser.PasswordHash))
-            throw new DomainException("رمز فعلی درست نیست.", ErrorCodes.Validation);
+            throw new DomainException("رمز فعلی درست نیست.", Schema.StringTable.GetString485());
         if (cmd.Next.Length < 6)
             throw new DomainException("رمز باید حداقل "
-                + PersianText.Number(6) + " نویسه باشد.", ErrorCodes.Validation);
+                + PersianText.Number(6) + " نویسه باشد.", Schema.StringTable.GetString485());
         if (cmd.Next == cmd.Current)
-            throw new DomainException("رمز جدید همان رمز فعلی است.", ErrorCodes.Validation);
+            throw new DomainException("رمز جدید همان رمز فعلی است.", Schema.StringTable.GetString485());
         oldUser.PasswordHash = PasswordHasher.Hash(cmd.Next);
         oldUser.MustChangePassword = false;
         await database.SaveChangesAsync(ct);

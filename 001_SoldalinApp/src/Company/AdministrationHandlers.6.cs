@@ -8,7 +8,7 @@ public sealed partial class AdministrationHandlers : IHandler<ListNotifications,
 {
     // ── Notifications ────────────────────────────────────────────────────
 
-    public async Task<IReadOnlyList<NotificationRow>> HandleAsync(ListNotifications input, CancellationToken cancellationToken)
+    public async Task<IReadOnlyList<NotificationRow>> Handle(ListNotifications input, CancellationToken cancellationToken)
     {
         // Read-only listing, so rows are not tracked; newest first, capped at input.Take after the
         // unread filter.
@@ -19,7 +19,7 @@ public sealed partial class AdministrationHandlers : IHandler<ListNotifications,
             .ToListAsync(cancellationToken);
     }
 
-    public async Task<Done> HandleAsync(MarkNotificationsRead input, CancellationToken cancellationToken)
+    public async Task<Done> Handle(MarkNotificationsRead input, CancellationToken cancellationToken)
     {
         // Already-read rows are skipped, so marking twice changes nothing and saves no rows.
         IQueryable<Notification> query = database.Notifications.Where(x => !x.IsRead);

@@ -60,21 +60,21 @@ public sealed partial class AdministrationHandlers
         if (!user.IsAdministrator && !roleIds.Contains(user.RoleId)) return;
         if (!await database.Users.AnyAsync(
                 a => a.Id != user.Id && a.IsActive && (a.IsAdministrator || roleIds.Contains(a.RoleId)), ct))
-            throw new DomainException(DomainError.StrategyConflict, StringTable.pqt());
+            throw new DomainException(StringTable.pqt(), StringTable.GetString485());
     }
 
     public async Task<Done> Handle(DeleteUser r, CancellationToken ct)
     {
         // Users cannot remove themselves.
-        if (r.Id == currentUser.Id()) throw new DomainException(DomainError.StrategyConflict, StringTable.awd());
+        if (r.Id == currentUser.Id) throw new DomainException(StringTable.awd(), StringTable.GetString485());
         var u = await database.Users.SingleOrDefaultAsync(a => a.Id == r.Id, ct) ?? throw new NotFoundException(StringTable.ahw());
         await EnsureAnotherAdmin(u, ct);
         // Deletion only deactivates the user, so rows that reference the user stay valid. Sessions
         // are dropped only after the save succeeds.
         u.IsActive = false;
         await database.SaveChangesAsync(ct);
-        sessionRegistry.RemoveUser(r.Id);
-        return Done.Value;
+        sessionRegistry.EndFor(r.Id);
+        return default(Done);
     }
 
     public async Task<IReadOnlyList<RoleRow>> Handle(ListRoles r, CancellationToken ct)
@@ -86,24 +86,24 @@ public sealed partial class AdministrationHandlers
     {
         var known = Perm.Catalog.Select(p => p.Item2).ToHashSet();
         if (r.Permissions.Any(p => !known.Contains(p)))
-            throw new DomainException(DomainError.BadRequest, StringTable.aur());
+            throw new DomainException(StringTable.aur(), StringTable.GetString485());
         if (r.Id is { } id && id != default)
         {
             var role = await database.Roles.SingleOrDefaultAsync(a => a.Id == id, ct) ?? throw new NotFoundException(StringTable.ahw());
-            if (role.IsSystem) throw new DomainException(DomainError.StrategyConflict, StringTable.aud());
+            if (role.IsSystem) throw new DomainException(StringTable.aud(), StringTable.GetString485());
             // A role holding at least all permissions but one counts as full. Lowering such a role
             // below that requires another full-role user to remain.
             if (Wire.PermSet(role.Permissions).Count >= Perm.Catalog.Count - 1
                 && Wire.PermSet(r.Permissions).Count < Perm.Catalog.Count - 1)
                 await AssertAnotherAdmin(ct);
-            role.Name = r.Name; role.IsAdministrator = r.IsAdministrator; role.Permissions = Wire.List(r.Permissions);
+            role.Name = r.Name; role.Permissions = Wire.List(r.Permissions);
         }
         else
         {
-            database.Roles.Add(new Role { Name = r.Name, IsAdministrator = r.IsAdministrator, Permissions = Wire.List(r.Permissions) });
+            database.Roles.Add(new Role { Name = r.Name, Permissions = Wire.List(r.Permissions) });
         }
         try { await database.SaveChangesAsync(ct); }
-        catch (DbUpdateException) { throw new DomainException(DomainError.DuplicateName, StringTable.aav()); }
+        catch (DbUpdateException) { throw new DomainException(StringTable.aav(), StringTable.GetString485()); }
         // A new role's Id is only known after it is added, so it is found among tracked roles by
         // name. Names are unique, since a save conflict is reported as a duplicate name.
         return database.ChangeTracker.Entries<Role>().Select(a => a.Entity).First(a => a.Name == r.Name).Id;
@@ -112,13 +112,13 @@ public sealed partial class AdministrationHandlers
     public async Task<Done> Handle(DeleteRole r, CancellationToken ct)
     {
         var role = await database.Roles.FindAsync([r.Id], ct) ?? throw new NotFoundException(StringTable.ahw());
-        if (role.IsSystem) throw new DomainException(DomainError.StrategyConflict, StringTable.avn());
+        if (role.IsSystem) throw new DomainException(StringTable.avn(), StringTable.GetString485());
         // Only active users block deletion. Inactive users may still reference the role.
         if (await database.Users.AnyAsync(a => a.RoleId == r.Id && a.IsActive, ct))
-            throw new DomainException(DomainError.StrategyConflict, StringTable.bjk());
+            throw new DomainException(StringTable.bjk(), StringTable.GetString485());
         database.Roles.Remove(role);
         await database.SaveChangesAsync(ct);
-        return Done.Value;
+        return default(Done);
     }
 
     private async Task AssertAnotherAdmin(CancellationToken ct)
@@ -129,7 +129,7 @@ public sealed partial class AdministrationHandlers
         // Counts active users on full roles before the change. At least two are needed so that one
         // is still left once this role is reduced.
         if (admins.Count(Is) >= 2) return;
-        throw new DomainException(DomainError.StrategyConflict, StringTable.uhb());
+        throw new DomainException(StringTable.uhb(), StringTable.GetString485());
     }
 
     public Task<IReadOnlyList<PermissionInfo>> Handle(GetPermissionCatalog r, CancellationToken ct)
@@ -192,15 +192,10 @@ public sealed partial class AdministrationHandlers
             property.SetValue(values, ValueConverter.ParseValue(text, property.PropertyType));
         }
         await (Task)SetValueMethod.MakeGenericMethod(type).Invoke(settingsStore, [values, ct])!;
-        return Done.Value;
+        return default(Done);
     }
 
-    // ---------- اعلان‌ها ----------
-    public Task<IReadOnlyList<NotificationRow>> Handle(ListNotifications r, CancellationToken ct)
-        => Observation.AlertHub.List(currentUser.Id(), r.Scope, ct);
-
-    public Task<Done> Handle(MarkNotificationsRead r, CancellationToken ct)
-        => Observation.AlertHub.MarkRead(currentUser.Id(), r.All, r.Ids, ct);
+    // ---------- اعلان‌ها ---------- (AdministrationHandlers.6.cs)
 
     /// <summary>
     /// Every kind other than Sales is subtracted. For example, a Sales total of 1000 adds 1000, and
@@ -211,21 +206,25 @@ public sealed partial class AdministrationHandlers
     // ---------- کارتابل ----------
     public async Task<DashboardView> Handle(GetDashboard r, CancellationToken ct)
     {
-        var today = clock.Date;
+        var today = clock.Today;
         // month is the first day of the current month. previousStart is the first day of the
         // previous month, and previousEnd is the day before month. One query fetches both months
         // up to today.
         var month = new DateOnly(today.Year, today.Month, 1);
         var previousStart = month.AddMonths(-1);
         var previousEnd = month.AddDays(-1);
-        var totals = await database.Documents.AsNoTracking()
-            .Where(a => a.Date >= previousStart && a.Date <= today)
+        // Only posted sales and sale returns count, so a return lowers the day it is posted on.
+        var totals = await database.Invoices.AsNoTracking()
+            .Where(a => a.Date >= previousStart && a.Date <= today && a.Status == InvoiceStatus.Posted
+                && (a.Kind == InvoiceKind.Sale || a.Kind == InvoiceKind.SaleReturn))
             .Select(a => new { a.Date, a.Kind, a.Total }).ToListAsync(ct);
         var todaySales = totals.Where(a => a.Date == today).Sum(a => SignedTotal(a.Kind, a.Total));
         var monthSales = totals.Where(a => a.Date >= month).Sum(a => SignedTotal(a.Kind, a.Total));
-        var previousMonthSales = totals.Where(a => a.Date >= previousStart && a.Date <= previousEnd)
-            .Sum(a => SignedTotal(a.Kind, a.Total));
-        var open = await installmentPlanner.OpenInstallments(null, ct);
+        // The trend is the last seven days, oldest first, all inside the range fetched above.
+        var trend = Enumerable.Range(0, 7).Select(i => today.AddDays(i - 6))
+            .Select(d => new ChartPoint(Jalali.Format(d), totals.Where(a => a.Date == d).Sum(a => SignedTotal(a.Kind, a.Total))))
+            .ToList();
+        var open = await installmentPlanner.AllDueRows(ct);
         var overdue = open.Where(i => i.State == Soldalin.Domain.Rules.InstallmentState.Overdue).ToList();
         var onHand = (await database.StockBalances.AsNoTracking().ToListAsync(ct))
             .GroupBy(a => a.ItemId).ToDictionary(g => g.Key, g => g.Sum(b => b.Quantity));
@@ -234,22 +233,39 @@ public sealed partial class AdministrationHandlers
         // Items with no stock balance rows count as zero on hand, so they are listed when their
         // minimum is above zero.
         var lowIds = thresholds.Where(a => onHand.GetValueOrDefault(a.Id) < a.MinStock).Select(a => a.Id).ToList();
-        var lowStock = (await database.Items.AsNoTracking().Where(a => lowIds.Contains(a.Id)).ToListAsync(ct))
-            .Select(i => new LowStockRow(i.Id, i.Code, i.Name, i.MinStock, onHand.GetValueOrDefault(i.Id), ""))
-            .OrderBy(x => x.OnHand - x.MinStock).Take(8).ToList();
-        var recent = (await database.Documents.AsNoTracking().OrderByDescending(d => d.CreatedAt).Take(8)
-                .Select(d => new { d.Id, d.Kind, d.Number, Name = d.ContactName, d.Date, d.Total, d.Status, Term = d.Payment })
+        // A party's balance is debit minus credit over its voucher lines, as GetPartyBalance reads
+        // it: what parties owe adds up the positive balances, what is owed to them the negative.
+        var parties = (await database.VoucherLines.AsNoTracking().Where(l => l.PartyId != null)
+                .Select(l => new { l.PartyId, l.Debit, l.Credit }).ToListAsync(ct))
+            .GroupBy(l => l.PartyId).Select(g => g.Sum(l => l.Debit - l.Credit)).ToList();
+        // Cash and bank balances are the lines posted to a cash account, as GetCashBalances reads them.
+        var cash = (await database.VoucherLines.AsNoTracking().Where(l => l.CashAccountId != null)
+            .Select(l => new { l.Debit, l.Credit }).ToListAsync(ct)).Sum(l => l.Debit - l.Credit);
+        // Received cheques still to be collected that fall due within the coming seven days.
+        var cheques = await database.Cheques.AsNoTracking()
+            .Where(c => !c.IsGuarantee && c.Direction == ChequeDirection.Received
+                && (c.Status == ChequeStatus.InHand || c.Status == ChequeStatus.Deposited)
+                && c.DueDate >= today && c.DueDate <= today.AddDays(7))
+            .Select(c => c.Amount).ToListAsync(ct);
+        var unread = await database.Notifications.AsNoTracking().CountAsync(n => !n.IsRead, ct);
+        var recent = (await database.Invoices.AsNoTracking().OrderByDescending(d => d.CreatedAt).Take(8)
+                .Select(d => new { d.Id, d.Kind, d.Number, Name = database.Parties.Where(p => p.Id == d.PartyId).Select(p => p.Name).FirstOrDefault() ?? "", d.Date, d.Total, d.Status, d.Term })
                 .ToListAsync(ct))
             .Select(d => new RecentDoc(d.Id, InvoiceKinds.Title(d.Kind) + StringTable.acdc() + d.Number, d.Name, d.Date, d.Total, d.Status, d.Term))
             .ToList();
         return new DashboardView(
             todaySales,
             monthSales,
-            previousMonthSales,
-            overdue.Count,
+            parties.Where(b => b > 0).Sum(),
+            -parties.Where(b => b < 0).Sum(),
+            cash,
             overdue.Sum(i => i.Remaining),
-            lowStock,
-            recent,
-            overdue.Take(8).ToList());
+            overdue.Count,
+            cheques.Sum(),
+            cheques.Count,
+            lowIds.Count,
+            unread,
+            trend,
+            recent);
     }
 }

@@ -20,7 +20,7 @@ public sealed class SerialQueryHandlers(AppDbContext db, SettingsStore settings)
         var profile = await settings.Get<CompanyProfile>(ct);
         // The 15-digit rule applies only to the Nonoccupational industry and only to all-digit
         // serials. Serials with letters skip both the length check and the Luhn check.
-        if (digitsOnly && profile.Industry == "retail" && serial.Length != 15)
+        if (digitsOnly && profile.Industry == Company.Industries.Phones && serial.Length != 15)
             return new SerialCheck(false, serial,
                 $"IMEI باید ۱۵ رقم باشد ({PersianText.Number(serial.Length)} رقم وارد شده).", null, null);
 

@@ -15,7 +15,7 @@ public sealed class SerialScanHandler(AppDbContext db, SettingsStore settings)
         var profile = await settings.Get<CompanyProfile>(ct);
         // In the Auto industry an all-digit serial must be exactly 15 digits; serials with any
         // non-digit skip this rule.
-        if (digits && profile.Industry == "equipment" && serial.Length != 15)
+        if (digits && profile.Industry == Company.Industries.Phones && serial.Length != 15)
             return Rejected($"برای صنعت خودرو سریال فقط می‌تواند شماره موتور ۱۵ رقمی باشد ({PersianText.Number(serial.Length)})");
         // Any 15-digit serial is checked as an IMEI, whatever the industry, so an engine number
         // that fails the IMEI checks is also rejected here.

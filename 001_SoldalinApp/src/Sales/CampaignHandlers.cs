@@ -68,15 +68,17 @@ public sealed class CampaignHandlers(AppDbContext db, IClock clock, SettingsStor
         var itemIds = campaign.ItemIds.Split(',', StringSplitOptions.RemoveEmptyEntries)
             .Select(Guid.Parse).ToList();
         var items = await db.Items.AsNoTracking().Where(i => itemIds.Contains(i.Id)).ToListAsync(ct);
-        var variants = await db.ItemVariants.AsNoTracking()
+        var variants = await db.Items.AsNoTracking()
             .Where(x => x.ParentId != null && itemIds.Contains(x.ParentId.Value))
             .Select(x => new { x.ParentId, x.Variant1, x.Variant2 }).ToListAsync(ct);
-        // Lines with no ItemId are skipped. Other lines match either directly or through their
-        // parent item, so variant sales count towards the campaign item.
-        var sales = await db.SaleLines.AsNoTracking()
-            .Where(l => l.ItemId != null && (itemIds.Contains(l.ItemId.Value) ||
-                                             (l.ParentId != null && itemIds.Contains(l.ParentId.Value))))
-            .Select(l => new { ItemId = l.ItemId!.Value, l.ParentId, l.ItemName, l.SalePrice, l.Quantity })
+        // Lines of posted sales match either directly or through their parent item, so variant
+        // sales count towards the campaign item.
+        var sales = await db.InvoiceLines.AsNoTracking()
+            .Join(db.Invoices.AsNoTracking().Where(v => v.Kind == InvoiceKind.Sale && v.Status == InvoiceStatus.Posted),
+                l => l.InvoiceId, v => v.Id, (l, v) => l)
+            .Join(db.Items.AsNoTracking(), l => l.ItemId, i => i.Id, (l, i) => new { l, i.ParentId, i.Name })
+            .Where(x => itemIds.Contains(x.l.ItemId) || (x.ParentId != null && itemIds.Contains(x.ParentId.Value)))
+            .Select(x => new { x.l.ItemId, x.ParentId, ItemName = x.Name, SalePrice = x.l.UnitPrice, x.l.Quantity })
             .ToListAsync(ct);
 
         string ScopeLabel(Item item)
@@ -122,9 +124,14 @@ public sealed class CampaignHandlers(AppDbContext db, IClock clock, SettingsStor
                 1m, item.SalePrice, 0).Item1;
             return new(item.Id, item.Name, ScopeLabel(item), item.SalePrice, offer, sold);
         }
-        return new CampaignView(r.Id, campaign.Name, campaign.Percent, campaign.Scope, campaign.IsActive,
-            campaign.MinTotal, campaign.SecondItem, campaign.CategoryId,
-            await Scope(campaign, ct),
+        var categoryName = campaign.CategoryId is { } categoryId
+            ? await db.ItemCategories.AsNoTracking().Where(x => x.Id == categoryId).Select(x => x.Name).FirstOrDefaultAsync(ct) ?? ""
+            : "";
+        return new CampaignView(
+            new CampaignDto(campaign.Id, campaign.Name, campaign.From, campaign.To, campaign.Percent, campaign.Scope,
+                campaign.CategoryId, itemIds, campaign.MinTotal, campaign.SecondItem, campaign.IsActive),
+            CampaignMath.State(campaign, clock.Today), await Scope(campaign, ct),
+            CampaignMath.Condition(campaign.MinTotal, campaign.SecondItem, money), categoryName,
             [.. items.OrderBy(x => x.Name).Select(Row)]);
     }
 

@@ -57,12 +57,14 @@ public sealed class InstallmentHandlers(AppDbContext db, InstallmentPlanner plan
         var collaterals = await risk.Collaterals(r.Id, ct);
 
         var penalties = rows.Sum(x => x.Penalty);
+        // The party's credit standing as the risk check scores it.
+        var standing = await risk.Assess(plan.PartyId, ct);
         return new PlanView(
-            plan.Id, plan.Number, plan.InvoiceId, number, plan.PartyId, party.Name, plan.Status, plan.Method,
-            plan.Count, plan.IntervalMonths, plan.FirstDueDate, plan.CreatedAt, plan.Note, plan.CancelledAt,
-            plan.AdvanceTotal, plan.SchedulePayableTotal, plan.PayableTotal, plan.Down, plan.Financed, plan.MarkupRate, plan.Markup,
-            position.TotalPaid, position.Remaining, penalties, position.Total, position.OverdueCount,
-            position.NextDue, rows, payments.Select(p => new PaymentView(
+            plan.Id, plan.Number, plan.InvoiceId, number ?? "", plan.PartyId, party.Name, party.Mobile,
+            plan.Status, plan.InvoiceTotal, plan.DownPayment, plan.MarkupMode, plan.MarkupRate, plan.MarkupAmount,
+            plan.PayableTotal, plan.Count, plan.FirstDueDate, plan.IntervalMonths, plan.Notes,
+            position.TotalPaid, position.Remaining, position.Overpaid, standing.CreditScore, standing.CreditBand,
+            rows, payments.Select(p => new PaymentView(
                 p.Id, p.Date, p.Amount, p.Penalty, p.Method, p.ExternalReference, p.IsOnline, p.IsReversed)).ToList(),
             collaterals);
     }

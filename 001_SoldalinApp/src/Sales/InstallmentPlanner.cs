@@ -311,6 +311,15 @@ public sealed class InstallmentPlanner(AppDbContext db, VoucherWriter vouchers, 
         db.Notifications.Add(new Notification { Level = level, Title = title, Message = message, RefType = nameof(InstallmentPlan), RefId = refId });
     }
 
+    // وصول‌های یک روز: هر پرداخت برگشت‌نخورده یک ردیف، به ترتیب ثبت
+    public async Task<IReadOnlyList<CollectedRow>> Collected(DateOnly date, CancellationToken ct)
+        => await db.InstallmentPayments.AsNoTracking().Where(p => p.Date == date && !p.IsReversed)
+            .Join(db.InstallmentPlans.AsNoTracking(), p => p.PlanId, plan => plan.Id, (p, plan) => new { p, plan })
+            .Join(db.Parties.AsNoTracking(), x => x.plan.PartyId, c => c.Id, (x, c) => new { x.p, x.plan, c.Name })
+            .OrderBy(x => x.p.CreatedAt)
+            .Select(x => new CollectedRow(x.plan.Id, x.plan.Number, x.Name, x.p.Amount, x.p.IsOnline))
+            .ToListAsync(ct);
+
     // آوردن ردیف سررسیدهای پرداخت‌نشدهٔ برنامه‌های فعال
     public async Task<List<DueRow>> AllDueRows(CancellationToken ct)
     {

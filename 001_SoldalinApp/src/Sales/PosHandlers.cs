@@ -35,7 +35,7 @@ public sealed class PosHandlers
         var topIds = await _db.InvoiceLines.AsNoTracking()
             .Join(_db.Invoices.AsNoTracking(),
                 l => l.InvoiceId, i => i.Id, (l, i) => new { l, i })
-            .Where(x => x.i.Kind == DocumentKind.Invoice && x.i.Status == DocStatus.Issued
+            .Where(x => x.i.Kind == InvoiceKind.Sale && x.i.Status == InvoiceStatus.Posted
                 && x.i.Date >= since)
             .Select(x => x.l.ItemId)
             .ToListAsync(ct);
@@ -129,7 +129,7 @@ public sealed class PosHandlers
     {
         var today = _clock.Today;
         var q = _db.Invoices.AsNoTracking()
-            .Where(i => i.Kind == DocumentKind.Invoice && i.Status == DocStatus.Issued
+            .Where(i => i.Kind == InvoiceKind.Sale && i.Status == InvoiceStatus.Posted
                 && i.Date == today);
         if (request.RegisterId is { } reg)
             q = q.Where(i => i.RegisterId == reg);

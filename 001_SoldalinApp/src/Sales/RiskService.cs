@@ -60,7 +60,7 @@ public sealed class RiskService
             // Only installments still in the Remaining state add to the outstanding total, so a
             // fully paid or otherwise settled installment contributes nothing even when its plan
             // is open.
-            remaining += positions.Items.Where(p => p.State != Soldalin.Domain.Rules.InstallmentState.Paid)
+            remaining += positions.Items.Where(p => p.State == Soldalin.Domain.Rules.InstallmentState.Overdue)
                                         .Sum(p => p.Remaining);
         }
 
@@ -68,7 +68,7 @@ public sealed class RiskService
         // figure here.
         var score = CreditScore.Compute(ins.Count, lateCount, overdueCount);
         var postdatedCount = await _db.Cheques.AsNoTracking()
-            .CountAsync(c => c.PartyId == partyId && c.Status == Soldalin.Domain.ChequeStatus.InHand, ct);
+            .CountAsync(c => c.PartyId == partyId && c.Status == Soldalin.Domain.ChequeStatus.Bounced, ct);
 
         // A credit limit of zero or less means no limit, so OverLimit stays false whatever the
         // balance. Example: a limit of 5,000,000 with a balance of 6,200,000 is over the limit.
@@ -78,5 +78,21 @@ public sealed class RiskService
             party.CreditLimit > 0 && balance > party.CreditLimit,
             score, CreditScore.BandName(CreditScore.Band(score)),
             overdueCount, remaining, postdatedCount);
+    }
+
+    /// <summary>What a plan holds as collateral: each with its cheque's number or its guarantor's
+    /// name, when it has one.</summary>
+    public async Task<IReadOnlyList<CollateralView>> Collaterals(Guid planId, CancellationToken ct = default)
+    {
+        var rows = await _db.Collaterals.AsNoTracking().Where(c => c.PlanId == planId).OrderBy(c => c.CreatedAt).ToListAsync(ct);
+        var chequeIds = rows.Where(c => c.ChequeId != null).Select(c => c.ChequeId!.Value).ToList();
+        var cheques = await _db.Cheques.AsNoTracking().Where(c => chequeIds.Contains(c.Id))
+            .ToDictionaryAsync(c => c.Id, c => c.Number, ct);
+        var partyIds = rows.Where(c => c.GuarantorPartyId != null).Select(c => c.GuarantorPartyId!.Value).ToList();
+        var guarantors = await _db.Parties.AsNoTracking().Where(p => partyIds.Contains(p.Id))
+            .ToDictionaryAsync(p => p.Id, p => p.Name, ct);
+        return rows.Select(c => new CollateralView(c.Kind, c.Amount, c.Description,
+            c.ChequeId is { } cheque ? cheques.GetValueOrDefault(cheque) : null,
+            c.GuarantorPartyId is { } guarantor ? guarantors.GetValueOrDefault(guarantor) : null)).ToList();
     }
 }

@@ -1,3 +1,5 @@
+using Soldalin.Domain;
+
 namespace Soldalin.App.Sales;
 
 /// <summary>The till's note buttons: label and rial value, largest first.</summary>
@@ -13,7 +15,7 @@ public static class TillNotes
     /// The order is largest first, as the summary says. The 20,000,000 and 5,000,000 labels also
     /// carry a second, smaller figure.
     /// </summary>
-    public static readonly (string Label, long Rial)[] All =
+    public static readonly (string Label, long Value)[] All =
     [
         (Tr.Ayn() + Ns.Dll(20_000_000) + " " + Ns.Dll(2_000_000), 20_000_000L),
         (Tr.Ayn() + Ns.Dll(5_000_000)  + " " + Ns.Dll(500_000),    5_000_000L),
@@ -42,3 +44,20 @@ public sealed record ShiftView(
     int Receipts, int Returns,
     long Float, long CashSales, long CardSales, long Expected, long Counted, long Difference,
     IReadOnlyList<NoteCount> Counts, string? ApprovedBy, string? Notes);
+
+/// <summary>The till's own wording.</summary>
+internal static class Tr
+{
+    /// <summary>What a till's name is shown after.</summary>
+    public const string Pfx = "صندوق ";
+
+    /// <summary>What a note's label begins with.</summary>
+    public static string Ayn() => "اسکناس ";
+}
+
+/// <summary>How the till writes an amount.</summary>
+internal static class Ns
+{
+    /// <summary>The rial amount in Persian digits with thousands separators.</summary>
+    public static string Dll(long rial) => PersianText.Number(rial);
+}

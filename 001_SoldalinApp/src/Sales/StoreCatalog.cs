@@ -151,7 +151,7 @@ public sealed class StoreCatalog(AppDbContext db, SettingsStore settings, IClock
     /// Barcode is used only when chosen in settings; any other value uses the item code.
     /// </summary>
     public static string Sku(Item item, string field) =>
-        Canon(field == FendezaSettings.SkuBarcode ? item.Barcode : item.Code);
+        Canon(field == Schema.StringTable.GetString1208() ? item.Barcode : item.Code);
 
     /// <summary>
     /// The key the app matches on: Persian digits folded to Latin, trimmed and

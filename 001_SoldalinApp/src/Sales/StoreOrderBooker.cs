@@ -166,8 +166,8 @@ public sealed class StoreOrderBooker(AppDbContext db, IDispatcherInner inner,
                 $" -- {row.Note}");
             var invoiceId = await inner.Run<Guid>(new SaveInvoice(new(
                 null, InvoiceKind.Sale, row.Date, row.PartyId, ws.WarehouseId, lines,
-                PaymentTerm: row.Paid ? PaymentTerm.Cash : PaymentTerm.Credit,
-                Addition: Math.Max(0, row.Shipping), Deduction: Math.Max(0, -row.Shipping), Note: note)), ct);
+                Term: row.Paid ? PaymentTerm.Cash : PaymentTerm.Credit,
+                Shipping: Math.Max(0, row.Shipping), HeaderDiscount: Math.Max(0, -row.Shipping), Notes: note)), ct);
             // The total is read back after saving so the payment matches the invoice, including
             // shipping.
             var total = await db.Invoices.Where(i => i.Id == invoiceId).Select(i => i.Total).FirstAsync(ct);

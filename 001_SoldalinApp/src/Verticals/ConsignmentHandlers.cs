@@ -297,7 +297,8 @@ public sealed partial class ConsignmentHandlers(AppDbContext db, Numbering numbe
     {
         // Only lines with something still open are loaded.
         var live = await db.ConsignmentLines.AsNoTracking().Where(l => l.Quantity - l.Invoiced - l.Returned > decimal.Zero)
-            .Select(l => new { PartyId = l.Consignment.PartyId, Name = l.Consignment.Party.Name, Date = l.Consignment.Date, Quantity = l.Quantity, Invoiced = l.Invoiced, Returned = l.Returned, UnitPrice = l.UnitPrice })
+            .Join(db.Consignments.AsNoTracking(), l => l.ConsignmentId, c => c.Id, (l, c) => new { l, c })
+            .Join(db.Parties.AsNoTracking(), x => x.c.PartyId, p => p.Id, (x, p) => new { PartyId = x.c.PartyId, Name = p.Name, Date = x.c.Date, Quantity = x.l.Quantity, Invoiced = x.l.Invoiced, Returned = x.l.Returned, UnitPrice = x.l.UnitPrice })
             .ToListAsync(ct);
 
         // Each line's value is rounded away from zero before summing. For example, 2.5 × 3 = 7.5

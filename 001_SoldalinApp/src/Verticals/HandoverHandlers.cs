@@ -47,11 +47,10 @@ public sealed class HandoverHandlers :
 
         return rows
             .Select(r => new HandoverCard(
-                r.j.Id, r.j.PartyId, r.Name,
+                r.j.Id, r.j.ItemName, r.j.Quantity, r.j.Kind, r.Name, r.j.Mobile, r.j.Address, r.Number, r.Date,
                 r.j.TeamId, r.j.TeamId is null ? null : teams.GetValueOrDefault(r.j.TeamId.Value),
-                r.j.InvoiceId, r.Number, r.Date, r.j.InvoiceLineId,
-                r.j.InvoiceLineId is not null, r.j.InvoiceLineId is not null && coveredByLine.ContainsKey(r.j.InvoiceLineId.Value),
-                r.j.ItemName, r.j.Kind, r.j.Date, r.j.Slot, r.j.Status, r.j.Notes))
+                r.j.Date, r.j.Slot, r.j.Status, r.j.NotifiedAt is not null, r.j.Serials, r.j.Notes,
+                r.j.InvoiceLineId is { } line && coveredByLine.ContainsKey(line) ? coveredByLine[line] : null))
             .ToList();
     }
 

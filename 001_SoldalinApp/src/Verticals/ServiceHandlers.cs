@@ -59,11 +59,13 @@ public sealed class ServiceHandlers
     {
         var q = _db.ServiceTickets.AsNoTracking().AsQueryable();
 
-        // An explicit status overrides OnlyOpen.
+        // An explicit status overrides AnyOf.
         if (r.Status is { } st)
             q = q.Where(x => x.Status == st);
-        else if (r.OnlyOpen)
-            q = q.Where(x => x.Status != TicketStatus.Delivered && x.Status != TicketStatus.Cancelled);
+        else if (r.AnyOf is { Count: > 0 } anyOf)
+            q = q.Where(x => anyOf.Contains(x.Status));
+        // The search matches the ticket's number, device or serial, or the customer's name or mobile.
+        var search = PersianText.Normalize(r.Search).Trim();
 
         var ranked = q
             .Join(_db.Parties.AsNoTracking(), t => t.PartyId, p => p.Id, (t, p) => new { t, Name = p.Name, Mobile = p.Mobile })
@@ -72,13 +74,15 @@ public sealed class ServiceHandlers
                 x.t, x.Name, x.Mobile,
                 Tech = techs.Select(p => p.Name).FirstOrDefault()
             })
+            .Where(x => search.Length == 0 || x.t.Number.Contains(search) || x.t.DeviceName.Contains(search)
+                        || x.t.Serial.Contains(search) || x.Name.Contains(search) || x.Mobile.Contains(search))
             .OrderByDescending(x => x.t.ReceivedOn)
             .ThenByDescending(x => x.t.Number);
 
         // The total counts all matching rows before paging, for the pager.
         var total = await ranked.CountAsync(ct);
         var rows = await ranked
-            .Skip(r.Offset).Take(r.Take)
+            .Skip((Math.Max(r.Page, 1) - 1) * r.PageSize).Take(r.PageSize)
             .Select(x => new TicketRow(
                 x.t.Id, x.t.Number, x.t.ReceivedOn, x.Name, x.Mobile,
                 x.t.DeviceName, x.t.Serial, x.t.Status, x.Tech, x.t.PromisedOn, x.t.UnderWarranty))
@@ -232,7 +236,7 @@ public sealed class ServiceHandlers
             }
         }
         await _db.SaveChangesAsync(ct);
-        return Done.Value;
+        return new Done();
     }
 
     public async Task<Guid?> Handle(DeliverTicket r, CancellationToken ct)
