@@ -44,7 +44,7 @@ public sealed class VoucherHandlers(
         {
             voucher = await db.Vouchers.FirstOrDefaultAsync(x => x.Id == id, ct) ?? throw new NotFoundException("سند یافت نشد.");
             if (voucher.Source != VoucherSource.Manual) throw new DomainException("فقط سند های دستی قابل ویرایش هستند.", "source");
-            if (voucher.Status == VoucherStatus.Permanent) throw new DomainException("سند ابطال شده قابل ویرایش نیست.", "status");
+            if (await db.Vouchers.AnyAsync(x => x.Source == VoucherSource.Reversal && x.SourceId == id, ct)) throw new DomainException("سند ابطال شده قابل ویرایش نیست.", "status");
             // Both the voucher's current date and its new date must fall in open fiscal years.
             // This stops a voucher from being moved into or out of a locked period.
             await fiscal.EnsureOpen(voucher.Date, ct);

@@ -95,14 +95,7 @@ public sealed partial class EntityHandlers
                 continue;
             }
             PropertyInfo property = typeof(T).GetProperty(field.Name)!;
-            try
-            {
-                property.SetValue(entity, ValueConverter.ParseValue(text, property.PropertyType));
-            }
-            catch (FormatException)
-            {
-                throw new DomainException($"مقدار «{field.Label}» نامعتبر است.");
-            }
+            property.SetValue(entity, ValueConverter.ParseValue(text, property.PropertyType));
         }
         if (custom is not null)
         {

@@ -145,7 +145,7 @@ public sealed class EntityRules(AppDbContext db, ILicenseGate license)
         else
         {
             // Accounts without a parent are always top level.
-            a.Level = AccountLevel.General;
+            a.Level = AccountLevel.Group;
         }
 
         // Codes are unique across the whole tree, not just among siblings. The account's own row

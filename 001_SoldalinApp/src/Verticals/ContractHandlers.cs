@@ -113,7 +113,7 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
         var m = await this.Db.ContractMilestones.FirstOrDefaultAsync(x => x.Id == r.MilestoneId, ct) ?? throw new NotFoundException("Milestone not found: " + r.MilestoneId);
         // Any state except Invoiced may be set here, including moving back from Done to Open.
         // Invoiced is reached only by issuing a bill.
-        if (m.State == MilestoneState.Invoiced) throw new DomainException("A billed milestone's state can no longer be changed.");
+        if (m.State == MilestoneState.Invoiced || r.State == MilestoneState.Invoiced) throw new DomainException("A billed milestone's state can no longer be changed.");
         m.State = r.State;
         await this.Db.SaveChangesAsync(ct);
         return new Done();
