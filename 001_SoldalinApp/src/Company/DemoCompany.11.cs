@@ -16,10 +16,10 @@ public sealed partial class DemoCompany
     private async Task GenerateStockCountAsync(DateOnly date)
     {
         // ── A credit sale of one unit, settled by a cheque due a month later. ──
-        var item = products.First(p => !p.IsSerial);
+        var item = products.First(p => !p.Serial);
         // Stock is taken down by the sold unit before the invoice is saved, keeping the seed's own
         // stock figures in step with what posting the sale removes.
-        AdjustStock(item, storeId, -1m);
+        AddBalance(item, storeId, -1m);
         var invoiceId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, date, rootAccountId, storeId,
             [new InvoiceLineDto(item.Id, 1m, item.Price, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],
             PaymentTerm.Credit, date.AddDays(15), null, 0, 0, null, 0m, 0, null, StringTable.GetString361(), null)));
@@ -82,13 +82,13 @@ public sealed partial class DemoCompany
     public async Task SeedFollowingYear()
     {
         Guid? categoryId = null;
-        var groupId = await CreateGroupAsync(StringTable.PriceGroupName());
+        var groupId = await EnsureAsync(StringTable.PriceGroupName());
         var rows = await ExecuteRequest(new ListPriceRows(categoryId, groupId, null));
 
         // ── Price changing: an 8% raise across the group, then 5% in the currency list. ──
-        await ExecuteRequest(new ChangePrices(null, true, 8m, 1_000_000, rows.Select(r => r.Product).ToList(), null, null));
+        await ExecuteRequest(new ChangePrices(null, true, 8m, 1_000_000, rows.Select(r => r.ItemId).ToList(), null, null));
         // The second change runs over the same product rows after the first, applying the 5% to
         // the currency price list rather than the base list.
-        await ExecuteRequest(new ChangePrices(currencyId, true, 5m, 1_000_000, rows.Select(r => r.Product).ToList(), null, null));
+        await ExecuteRequest(new ChangePrices(currencyId, true, 5m, 1_000_000, rows.Select(r => r.ItemId).ToList(), null, null));
     }
 }

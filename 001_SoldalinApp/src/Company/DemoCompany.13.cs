@@ -26,8 +26,8 @@ public sealed partial class DemoCompany
 
 		// Only stocked goods, ordered so the picks stay the same between runs.
 		List<StockItem> candidates = products
-			.Where(item => item.asz == ProductKind.Goods && item.ars)
-			.OrderBy(item => item.aqr)
+			.Where(item => !item.Service && item.Sellable)
+			.OrderBy(item => item.Name, StringComparer.Ordinal)
 			.ToList();
 		// Takes the second and the middle candidate, so at least two stocked goods are needed;
 		// with fewer, the index throws. With exactly two, both picks are the same item.

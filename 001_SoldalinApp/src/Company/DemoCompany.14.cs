@@ -54,7 +54,7 @@ public sealed partial class DemoCompany
         // storeId.
         foreach (var item in products.Where(DelegateCache.Instance.TestOpeningAvailable))
         {
-            TrackOpeningQuantity(item, storeId, item.Opening);
+            AddBalance(item, storeId, item.Opening);
         }
 
         // The return item's opening stock is split 4 to storeId and 6 to taxId, 10 units in all,

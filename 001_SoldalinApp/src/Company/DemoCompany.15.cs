@@ -173,7 +173,7 @@ public sealed partial class DemoCompany
 
             // Picks the first tracked cheque already due on AsOfDate. The list is in insertion
             // order, so this is not necessarily the earliest due date.
-            var Cheque = customers.FirstOrDefault(record => record.DueDate <= AsOfDate);
+            var Cheque = customers.FirstOrDefault(record => record.Due <= AsOfDate);
             // A matching cheque is sent back only when HasMore is false and a one-in-three random
             // draw succeeds. Otherwise control falls through to a normal payment.
             if (!HasMore && Cheque is not null && random.Next(3) == 0)

@@ -63,7 +63,7 @@ public sealed partial class DemoCompany
       // product must exist in products or First throws.
       if (posted)
         foreach (var l in lines)
-          AdjustStock(products.First(p => p.Id == l.ItemId!.Value), storeId, -l.Quantity);
+          AddBalance(products.First(p => p.Id == l.ItemId), storeId, -l.Quantity);
 
       var createdId = await ExecuteRequest(new Soldalin.App.Sales.SaveInvoice(new(null, Soldalin.Domain.InvoiceKind.Proforma, invoiceDate, partyId, storeId, lines, Soldalin.Domain.PaymentTerm.Cash, null, currencyId, 0, 0, null, 0, 0, null, GetString4631(), null)));
       if (!posted) return;

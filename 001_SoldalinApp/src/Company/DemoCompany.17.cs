@@ -122,12 +122,12 @@ public sealed partial class DemoCompany
                 [new PaymentLineDto(PaymentMethod.Cash, total, companyId, StringTable.GetString361(), null, null, null)],
                 null, null));
             seedOffset -= total;
-            AdjustStock(context.TargetItem, storeId, decimal.One);
+            AddBalance(context.TargetItem, storeId, decimal.One);
         }
 
         // First throws if no product passes the stock test.
         var restock = products.Where(context.TestStockableAbove4).OrderByDescending(context.GetStockQuantity).First();
-        AdjustStock(restock, storeId, -2m);
+        AddBalance(restock, storeId, -2m);
         var purchaseId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase, date, productIds[0], storeId,
             [new InvoiceLineDto(restock.Id, 2m, restock.Cost, 0, null, null,
                 StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],

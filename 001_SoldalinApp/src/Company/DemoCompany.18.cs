@@ -16,7 +16,7 @@ public sealed partial class DemoCompany
     /// </summary>
     public async Task ManualAsync(DateOnly Date)
     {
-        Guid customerId = this.RandomKind();
+        Guid customerId = this.PickCustomerId();
 
         // Only the two main parties count as big buyers. They need at least ten units on hand, get
         // six percent off big items and pay by card or instalments.
@@ -25,7 +25,7 @@ public sealed partial class DemoCompany
         // one time in six.
         Guid TargetId = this.usedIds.Count > 0 && this.random.Next(6) == 0 ? this.productGroupId : this.storeId;
 
-        List<StockItem> candidates = this.products.Where(r => r.Qty >= (big ? 10 : 1)).ToList();
+        List<StockItem> candidates = this.products.Where(r => this.GetBalance(r, TargetId) >= (big ? 10 : 1)).ToList();
         List<InvoiceLineDto> InvoiceLines = [];
         bool hasBig = false;
 
@@ -35,8 +35,8 @@ public sealed partial class DemoCompany
             // Big and serial items always sell one unit. Other items sell one to three units,
             // capped by what TargetId holds, so the stock adjustment below can't take more than is
             // available.
-            int qty = row.Big || row.Serial ? 1 : (int)Math.Min(this.random.Next(1, 4), this.AvailableQty(row, TargetId));
-            this.AdjustQuantity(row, TargetId, -qty);
+            int qty = row.Big || row.Serial ? 1 : (int)Math.Min(this.random.Next(1, 4), this.GetBalance(row, TargetId));
+            this.AddBalance(row, TargetId, -qty);
             // The discount is applied to about one line in five: two to five percent of the line
             // value, floored to a multiple of ScaleByTen(1000). Small values floor to zero, so
             // some drawn discounts end up zero.
@@ -124,7 +124,7 @@ public sealed partial class DemoCompany
         {
             // An item with no batch available on Date adds no line, so an invoice can end up with
             // fewer lines than were drawn.
-            StockBatch? sup = this.AvailableBatches(row, Date).FirstOrDefault();
+            StockBatch? sup = this.LiveBatches(row, Date).FirstOrDefault();
 
             if (sup is null)
                 continue;
@@ -144,7 +144,7 @@ public sealed partial class DemoCompany
         {
             // Each line total is floored to a multiple of 1000 before summing. This sum is both
             // the settlement amount and the seedOffset increase.
-            long lineSum = lines.Sum(l => (long)(l.Price * l.Quantity) / 1000 * 1000);
+            long lineSum = lines.Sum(l => (long)(l.UnitPrice * l.Quantity) / 1000 * 1000);
 
             await this.ExecuteRequest(new global::Soldalin.App.Sales.QuickSale(lines, [new PaymentLineDto(PaymentMethod.Cash, lineSum, this.companyId, StringTable.GetString361(), null, null, null)], null, 0, this.companyId));
             this.seedOffset += lineSum;

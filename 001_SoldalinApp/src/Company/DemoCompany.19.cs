@@ -122,7 +122,7 @@ public sealed partial class DemoCompany
             // quarter of the usual quantity. Example: with a usual quantity of 100, 25 left skips
             // the item and 24 restocks it. This is integer division, so a quantity under 4 gives a
             // threshold of 0 and never restocks.
-            if (UsableBatches(item, billDate).Sum(b => b.Left) >= quantity / 4)
+            if (LiveBatches(item, billDate).Sum(b => b.Left) >= quantity / 4)
             {
                 continue;
             }

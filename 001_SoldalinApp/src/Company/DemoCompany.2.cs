@@ -32,14 +32,14 @@ public sealed partial class DemoCompany
     };
 
     private OpeningStockLine BuildOpeningStockLine(StockItem item) =>
-        new(item.Id, storeId, item.Opening, item.Cost, PeekSerials(item, item.Opening, storeId));
+        new(item.Id, storeId, item.Opening, item.Cost, IssueSerials(item, item.Opening, storeId));
 
     /// <summary>
     /// Divides by the same restock targets used in BuildSaleLine (8 for big items, 18 for others),
     /// so 1.0 means stock is at its target.
     /// </summary>
     private decimal ComputeStockRatio(StockItem item) =>
-        StockOnHand(item, storeId) / (item.Big ? 8m : 18m);
+        GetBalance(item, storeId) / (item.Big ? 8m : 18m);
 
     private int RandomQuantity(StockItem item) => random.Next();
 
@@ -48,11 +48,11 @@ public sealed partial class DemoCompany
         // Orders at least 3 of a big item or 6 of a small one, or enough to lift stock back to 8
         // or 18, whichever is larger. Then 0 to 2 extra are added. For a small item with 4 on
         // hand: max(6, 18 - 4) = 14, plus 0 to 2.
-        int quantity = Math.Max(item.Big ? 3 : 6, (item.Big ? 8 : 18) - (int)StockOnHand(item, storeId)) + random.Next(0, 3);
+        int quantity = Math.Max(item.Big ? 3 : 6, (item.Big ? 8 : 18) - (int)GetBalance(item, storeId)) + random.Next(0, 3);
         // Stock is added before serials are peeked, so PeekSerials can draw from the newly
         // received units.
-        AddStock(item, storeId, quantity);
-        string serials = PeekSerials(item, quantity, storeId);
+        AddBalance(item, storeId, quantity);
+        string serials = IssueSerials(item, quantity, storeId);
         return new InvoiceLineDto(item.Id, quantity, item.Cost, 0L, null, null,
             StringTable.GetString361(), serials, StringTable.GetString361(), null);
     }
@@ -62,10 +62,10 @@ public sealed partial class DemoCompany
     private int RandomCount(Guid id) => random.Next();
 
     private bool IsSimpleSellable(StockItem item) =>
-        item.Sellable && !item.Serial && StockOnHand(item, storeId) >= 2m;
+        item.Sellable && !item.Serial && GetBalance(item, storeId) >= 2m;
 
     private bool IsBigSellable(StockItem item) =>
-        item.Big && item.Sellable && !item.Serial && StockOnHand(item, storeId) >= 2m;
+        item.Big && item.Sellable && !item.Serial && GetBalance(item, storeId) >= 2m;
 
     private int RandomWeight(StockItem item) => random.Next();
 
@@ -78,7 +78,7 @@ public sealed partial class DemoCompany
             StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null);
 
     private bool HasBigStockToReturn(StockItem item) =>
-        item.Big && item.Sellable && StockOnHand(item, storeId) >= 1m && AvailableSerialCount(item, storeId) > 0;
+        item.Big && item.Sellable && GetBalance(item, storeId) >= 1m && AvailableSerialCount(item, storeId) > 0;
 
     private int RandomDays(StockItem item) => random.Next();
 
@@ -89,7 +89,7 @@ public sealed partial class DemoCompany
         products.First(p => p.Name == line.Item1).Id;
 
     private bool IsSmallSellable(StockItem item) =>
-        item.Sellable && !item.Big && !item.Serial && StockOnHand(item, storeId) >= 3m;
+        item.Sellable && !item.Big && !item.Serial && GetBalance(item, storeId) >= 3m;
 
     private bool HasSerialStock(StockItem item) =>
         item.SerialPrefix == StringTable.GetString3015() && AvailableSerialCount(item, storeId) > 0;

@@ -24,7 +24,7 @@ public sealed partial class DemoCompany
             int qtyD = 1 + n % 2;
             // Stock is reduced locally before the sale is sent, so later availability checks such
             // as Now see the reduced figure.
-            Adj(d, storeId, -qtyD);
+            AddBalance(d, storeId, -qtyD);
             bool cheque = n % 3 == 1;
             // Each payment equals price times quantity plus 10 percent, matching the tax rate of
             // 10 on the line. The order divide-then-multiply keeps the value integral but drops
@@ -32,7 +32,7 @@ public sealed partial class DemoCompany
             await ExecuteRequest(new QuickSale([new InvoiceLineDto(d.Id, qtyD, d.Price, 0, 10, 0, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], [new PaymentLineDto(cheque ? PaymentMethod.Cheque : PaymentMethod.Cash, d.Price * qtyD / 100 * 110, cheque ? accountId : companyId, cheque ? ToInvariantText(400100 + n) : StringTable.GetString361(), null)], null, 0, companyId));
         }
         var seat = global::System.Linq.Enumerable.First(products, HasSerialStock);
-        Adj(seat, storeId, -1);
+        AddBalance(seat, storeId, -1);
         // The serial numbers are peeked from the store's stock after the local adjustment, and one
         // serial is required to match the quantity of 1.
         await ExecuteRequest(new QuickSale([new InvoiceLineDto(seat.Id, 1, seat.Price, 0, 10, 0, StringTable.GetString361(), PeekSerials(seat, 1, storeId), StringTable.GetString361(), null)], [new PaymentLineDto(PaymentMethod.Cheque, seat.Price / 100 * 110, accountId, StringTable.GetString4659(), null)], null, 0, companyId));
@@ -43,12 +43,12 @@ public sealed partial class DemoCompany
             // Caps the credit sale at the stock left in the store and at the summed balance across
             // all balance rows less 7, so the sale cannot overdraw the store. With 20 on hand in
             // total, at most 13 are taken.
-            int take = (int)global::System.Math.Min(Now(auto, storeId), global::System.Linq.Enumerable.Sum(onHand) - 10 + 3);
+            int take = (int)global::System.Math.Min(GetBalance(auto, storeId), global::System.Linq.Enumerable.Sum(onHand) - 10 + 3);
             if (take > 0)
             {
                 // Only reached when take is positive. A zero or negative take skips the invoice
                 // and its posting.
-                Adj(auto, storeId, -take);
+                AddBalance(auto, storeId, -take);
                 var invoiceId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, periodEnd, secondaryPartyId, storeId, [new InvoiceLineDto(auto.Id, take, auto.Price, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, periodEnd.AddDays(30), null, 0, 0, null, 0, 0, null, StringTable.GetString4660(), null)));
                 await ExecuteRequest(new PostInvoice(invoiceId, null, null, null));
             }

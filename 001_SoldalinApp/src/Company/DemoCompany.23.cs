@@ -26,7 +26,7 @@ public sealed partial class DemoCompany
             as IReadOnlyList<Guid>)));
 
         // Needs at least three non-bottle, non-sachet products; First throws otherwise.
-        var carton = products.Where(x=>x.TypeId!=CartonType.Bottle&&x.TypeId!=CartonType.Sachet).OrderBy(x=>x.Code).Skip(2).First();
+        var carton = products.Where(x=>x.Sellable&&!x.Serial).OrderBy(x=>x.Name, StringComparer.Ordinal).Skip(2).First();
 
         {
             // The context is disposed at the end of this block, so both orders are saved before

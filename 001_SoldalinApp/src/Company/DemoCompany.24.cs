@@ -33,7 +33,7 @@ public sealed partial class DemoCompany
             var (_, month, dayOfMonth) = Jalali.Parts(currentDate);
 
             await GenerateOrdersAsync(currentDate);
-            await GenerateQuotesAsync(currentDate);
+            await SettleDueChequesAsync(currentDate);
 
             // Orders and quotes are produced every day, Fridays included; everything after this
             // point is skipped on Fridays.
@@ -118,12 +118,12 @@ public sealed partial class DemoCompany
             }
             for (int index = 0; index < variant; index++)
             {
-                await GenerateTransfersAsync(currentDate);
+                await ManualAsync(currentDate);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4676(), dayIndex, 2) || dayIndex % 6 == 1)
             {
-                await GenerateExpensesAsync(currentDate);
+                await DepositCashSurplusAsync(currentDate);
             }
 
             // Math.Max keeps the returns day at 3 or later when the period is 48 days or shorter.
@@ -158,12 +158,12 @@ public sealed partial class DemoCompany
 
             if (dayIndex % 19 == 7)
             {
-                await GenerateLoansAsync(currentDate, false);
+                await PaySupplierAsync(currentDate, false);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4680(), dayIndex, dayCount - 8))
             {
-                await GenerateLoansAsync(currentDate, true);
+                await PaySupplierAsync(currentDate, true);
             }
 
             if (dayIndex % 7 == 5)
@@ -226,17 +226,17 @@ public sealed partial class DemoCompany
             // passes true.
             if (TryAddUsedCode(Schema.StringTable.GetString4688(), dayIndex, dayCount - 10))
             {
-                await GenerateTaxAsync(currentDate, false);
+                await GenerateProformaSaleAsync(currentDate, false);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4689(), dayIndex, dayCount - 5))
             {
-                await GenerateTaxAsync(currentDate, true);
+                await GenerateProformaSaleAsync(currentDate, true);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4690(), dayIndex, dayCount - 2))
             {
-                await GenerateTaxAsync(currentDate, false);
+                await GenerateProformaSaleAsync(currentDate, false);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4691(), dayIndex, dayCount - 7))

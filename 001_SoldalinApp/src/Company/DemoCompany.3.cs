@@ -75,7 +75,7 @@ public sealed partial class DemoCompany
         var (year, month, _) = Jalali.Parts(periodEnd);
         await ExecuteRequest<Guid>(new CreatePayrollRun(year, month, null));
 
-        await CompleteSeedStageAsync();
-        await FinalizeSeedAsync();
+        await SeedHandoversAsync();
+        await Populate();
     }
 }

@@ -14,15 +14,12 @@ public sealed partial class DemoCompany
     /// </summary>
     public async Task SimulateContinuously()
     {
-        Guid partyId = await CreatePartyAsync("فروشگاه تست", PartyRole.Customer, new () {
-            [AccountType.Customer.Code()] = AccountType.Customer.Name(),
-            [AccountType.Supplier.Code()] = AccountType.Supplier.Name(),
-            [AccountType.Consignment.Code()] = AccountType.Consignment.Name(),
-        });
+        // The consignee both buys from and returns goods to the company, so it carries both roles.
+        Guid partyId = await CreatePartyAsync("فروشگاه تست", PartyRole.Customer | PartyRole.Supplier, null);
 
         var ctx = await databaseFactory.CreateDbContextAsync(cancellation);
-        await using var _ = ctx;
-        var sellableIds = products.Where(p => p.IsSellable && !p.IsSerial).Select(p => p.Id).ToList();
+        await using var owned = ctx;
+        var sellableIds = products.Where(p => p.Sellable && !p.Serial).Select(p => p.Id).ToList();
         // Only items holding at least 5 units in the store warehouse qualify, so the 3 and 4 unit
         // lines below fit within stock.
         var stockedIds = await ctx.StockBalances.AsNoTracking().Where(sb => sb.WarehouseId == storeId && sellableIds.Contains(sb.ItemId) && sb.Quantity >= 5m).Select(sb => sb.ItemId).ToListAsync(cancellation);

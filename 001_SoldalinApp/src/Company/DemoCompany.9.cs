@@ -29,28 +29,25 @@ public sealed partial class DemoCompany
 
         // Steps run one after another, with accounts and parties seeded before the records that
         // use them.
-        await SeedDemoDataAsync();
-        await SeedAccountsAsync();
+        await SeedBaseRecordsAsync();
         await SeedPartiesAsync();
-        await SeedNotesAsync();
-        await SeedWarehousesAsync();
-        await SeedPricesAsync();
-        await SeedStockAsync();
-        await SeedSettingsAsync();
-        await SeedRolesAsync();
-        await SeedReportsAsync();
-        await SeedOrdersAsync();
-        await SeedTasksAsync();
-        await SeedExpensesAsync();
-        await SeedRemittancesAsync();
-        await FinishSeedingAsync();
-        await SeedSubscriptionsAsync();
-        await SeedCreditNotesAsync();
-        await SeedMoadianAsync();
-        await SeedProductionCyclesAsync();
-        await SeedExportsAsync();
-        await SeedSupplementalCompanyDataAsync();
-        await SeedClosingDataAsync();
+        await SeedEmployeesAsync();
+        await Settings();
+        await SeedCatalogAsync();
+        await SaveLineItemsAsync();
+        await SeedOpeningBalancesAsync();
+        await SeedFollowingYear();
+        await SeedReportDataAsync();
+        await SimulateDaysAsync();
+        await SeedBuildOrdersAsync();
+        await PopulateAsync();
+        await SeedDemoDataAsync();
+        await Run();
+        await SimulateContinuously();
+        await RunAsync();
+        await ClosePeriodAsync();
+        await ReconcileAndAdjustAsync();
+        await SeedNotificationsAsync();
     }
 
     private async Task<Guid> FirstIdAsync<T>(Func<IQueryable<T>, IQueryable<Guid>> query) where T : class

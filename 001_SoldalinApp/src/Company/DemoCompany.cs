@@ -87,7 +87,7 @@ public sealed partial class DemoCompany
     private readonly List<PaymentPlan> orders = [];
     private readonly List<ChequeRecord> customers = [];
     private readonly List<(string, DateOnly)> namedDates = [];
-    private readonly List<(Guid, Guid, DateOnly, StockItem)> scheduledItems = [];
+    private readonly List<(Guid PendingInvoice, Guid Kind, DateOnly At, StockItem Row)> scheduledItems = [];
     private readonly List<(Guid, StockItem, Guid)> assignments = [];
     private readonly List<(StockItem, string, int, int)> lineItems = [];
     private readonly Dictionary<Guid, List<StockBatch>> batchesByItem = [];
