@@ -8,10 +8,13 @@ namespace Soldalin.App.Data;
 /// </summary>
 public sealed class CompanyDbFactory(CompanyContext company) : IDbContextFactory<AppDbContext>
 {
+    /// <summary>The assembly that holds the schema's migrations (Baseline/Soldalin.App.Baseline.csproj).</summary>
+    public const string MigrationsAssembly = "Soldalin.App.Baseline";
+
     public AppDbContext CreateDbContext()
     {
         var options = new DbContextOptionsBuilder<AppDbContext>()
-            .UseSqlite(company.ConnectionString)
+            .UseSqlite(company.ConnectionString, o => o.MigrationsAssembly(MigrationsAssembly))
             .Options;
         return new AppDbContext(options, company);
     }

@@ -1,0 +1,97 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using Soldalin.App;
+using Soldalin.App.Company;
+using Soldalin.App.Data;
+using Soldalin.Domain;
+using Soldalin.Domain.Contracts;
+using SessionInfo = Soldalin.App.SessionInfo;
+
+namespace Soldalin.Tests.App;
+
+/// <summary>
+/// The App side of the program's start, composed as the desktop's Host.Init and Host.OpenCompany
+/// compose it, over a company file in a folder of the test's own. The shipped licence gate stays
+/// registered; a test hands in the project's own OpenLicenseGate (or another gate) to begin behind it.
+/// </summary>
+public sealed class TestHost : IAsyncDisposable
+{
+    public ServiceProvider Services { get; }
+    public string Folder { get; } = Directory.CreateTempSubdirectory("soldalin-").FullName;
+    public string CompanyPath => Path.Combine(Folder, "company.db");
+    public LocalDispatcher Dispatcher => Services.GetRequiredService<LocalDispatcher>();
+
+    public TestHost(ILicenseGate? gate = null)
+    {
+        var services = new ServiceCollection();
+        services.AddLogging();
+        services.AddSoldalinCore();
+        services.AddSingleton(new LicenseOptions { PublicKeyPem = ProductKey.Pem(), RequireShippedKey = true });
+        services.AddSingleton<IDeviceIdentity, TestDevice>();
+        services.AddSingleton<LicenseManager>();
+        services.AddSingleton<ILicenseGate>(s => s.GetRequiredService<LicenseManager>());
+        if (gate is not null) services.AddSingleton(gate);
+        Services = services.BuildServiceProvider();
+    }
+
+    /// <summary>Host.OpenCompany: open (create and migrate) the company file, then reload the licence.</summary>
+    public async Task OpenCompany()
+    {
+        var ctx = Services.GetRequiredService<CompanyContext>();
+        ServiceRegistration.Open(ctx, CompanyPath);
+        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+        await using var scope = Services.CreateAsyncScope();
+        var db = scope.ServiceProvider.GetRequiredService<AppDbContext>();
+        var backup = Services.GetRequiredService<BackupService>();
+        await DatabaseBootstrap.Migrate(db, ctx,
+            () => backup.Create(Path.Combine(backup.DefaultFolder, "startup-snapshots"), null, "startup"));
+        await db.Database.ExecuteSqlRawAsync(@"DELETE FROM dt_key_fk_connections; DELETE FROM dt_mapping_keys;");
+        var local = scope.ServiceProvider.GetRequiredService<LocalSettingsStore>();
+        var license = Services.GetRequiredService<LicenseManager>();
+        await license.Reload(local);
+        ctx.DevicePrefix = license.IsPrimaryDevice ? BearerAuth.DeviceRoot : license.DevicePrefix;
+    }
+
+    /// <summary>Runs something against the open company's database in a scope of its own.</summary>
+    public async Task<T> Db<T>(Func<AppDbContext, Task<T>> work)
+    {
+        await using var scope = Services.CreateAsyncScope();
+        return await work(scope.ServiceProvider.GetRequiredService<AppDbContext>());
+    }
+
+    /// <summary>
+    /// The test's own administrator: a role holding every permission and a user in it, written
+    /// straight to the database (CompanySeeder stops at the chart's hidden parent codes).
+    /// </summary>
+    public Task<AppUser> AddUser(string username, string password, bool admin = true, params string[] permissions) => Db(async db =>
+    {
+        var role = new Role { Name = "role-" + username, IsAdministrator = admin, Permissions = string.Join(',', permissions) };
+        var user = new AppUser
+        {
+            Username = username, DisplayName = username, RoleId = role.Id, IsActive = true,
+            IsAdministrator = admin, PasswordHash = PasswordHasher.Hash(password),
+        };
+        db.Roles.Add(role);
+        db.Users.Add(user);
+        await db.SaveChangesAsync();
+        return user;
+    });
+
+    public Task<SessionInfo> Login(string username, string password) =>
+        Dispatcher.Execute(new Login(username, password));
+
+    public async ValueTask DisposeAsync()
+    {
+        await Services.DisposeAsync();
+        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+        try { Directory.Delete(Folder, true); } catch (IOException) { }
+    }
+}
+
+/// <summary>The device identity a test machine gives (the desktop's is WindowsDevice).</summary>
+public sealed class TestDevice : IDeviceIdentity
+{
+    public string Fingerprint => "TEST-DEVICE";
+    public string Name => "test";
+    public DateTime FirstRunUtc(DateTime now) => now;
+}
