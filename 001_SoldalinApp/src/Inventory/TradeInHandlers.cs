@@ -45,8 +45,8 @@ public sealed class TradeInHandlers :
 
         // دست‌دوم‌فروش: طرف همان فاکتور — کد ملی خالی پر می‌شود، وگرنه باید بخواند
         var party = await _db.Parties.FirstAsync(p => p.Id == sale.PartyId, ct);
-        // An empty party ID is filled and saved right away, so it stays filled even if a later
-        // step throws.
+        // An empty party ID is filled and saved right away; the command's transaction undoes it
+        // if a later step throws.
         if (party.NationalId.Length == 0)
         {
             party.NationalId = nid;

@@ -77,6 +77,23 @@ public sealed class TestHost : IAsyncDisposable
         return user;
     });
 
+    /// <summary>A fiscal year of the test's own, and leaf accounts to post to.</summary>
+    public Task<FiscalYear> AddYear(DateOnly start, DateOnly end) => Db(async db =>
+    {
+        var year = new FiscalYear { Title = start.Year.ToString(), StartDate = start, EndDate = end };
+        db.FiscalYears.Add(year);
+        await db.SaveChangesAsync();
+        return year;
+    });
+
+    public Task<Account> AddAccount(string code, AccountType type, string? systemKey = null) => Db(async db =>
+    {
+        var account = new Account { Code = code, Name = code, Type = type, Level = AccountLevel.Subsidiary, SystemKey = systemKey };
+        db.Accounts.Add(account);
+        await db.SaveChangesAsync();
+        return account;
+    });
+
     public Task<SessionInfo> Login(string username, string password) =>
         Dispatcher.Execute(new Login(username, password));
 
@@ -86,6 +103,17 @@ public sealed class TestHost : IAsyncDisposable
         Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
         try { Directory.Delete(Folder, true); } catch (IOException) { }
     }
+}
+
+/// <summary>A licence gate with the read-only state and modules a test sets.</summary>
+public sealed class TestGate(bool readOnly, params string[] modules) : ILicenseGate
+{
+    public bool IsReadOnly => readOnly;
+    public string? ReadOnlyReason => readOnly ? "read-only" : null;
+    public bool HasModule(string key) => modules.Contains(key);
+    public int MaxUsers => 10;
+    public int? MaxWarehouses => null;
+    public int? SmsPerMonth => null;
 }
 
 /// <summary>The device identity a test machine gives (the desktop's is WindowsDevice).</summary>
