@@ -12,6 +12,9 @@ namespace Soldalin.App.Company;
 /// </summary>
 public static class CloudAddress
 {
+    /// <summary>The update feed's path on the cloud; its text is not in this repository, so it is a marker.</summary>
+    public const string UpdatesPath = "[CloudAddress.UpdatesPath]";
+
     public static bool IsSafe(string? text)
     {
         // Null or blank text fails to parse and is refused. Loopback covers localhost and the

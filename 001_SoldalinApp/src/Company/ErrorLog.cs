@@ -7,6 +7,12 @@ using Soldalin.Domain.Contracts;
 /// <summary>Error log ↔ incidents. Each entry starts with a header line `{UTC} v{version} ` followed by its body.</summary>
 public static partial class ErrorLog
 {
+    /// <summary>The log the desktop's fault hook writes in its data folder.</summary>
+    public const string File = "fault.log";
+
+    /// <summary>The crash log a sidecar process leaves; its name is not in this repository, so it is a marker.</summary>
+    public const string SidecarCrashFile = "[ErrorLog.SidecarCrashFile]";
+
     /// <summary>
     /// The version part is optional, and Multiline lets ^ match at the start of every line, so a
     /// header can begin any line.

@@ -30,6 +30,7 @@ public sealed class TestHost : IAsyncDisposable
         services.AddSingleton<IDeviceIdentity, TestDevice>();
         services.AddSingleton<LicenseManager>();
         services.AddSingleton<ILicenseGate>(s => s.GetRequiredService<LicenseManager>());
+        services.AddSingleton<RpcHost>();
         if (gate is not null) services.AddSingleton(gate);
         Services = services.BuildServiceProvider();
     }
