@@ -71,4 +71,6 @@ public sealed class CompanyProfile
     public string EconomicCode { get; set; } = "";
     public string Address { get; set; } = "";
     public string LogoPath { get; set; } = "";
+    public string Phone { get; set; } = "";
+    public string InvoiceFooter { get; set; } = "";
 }
