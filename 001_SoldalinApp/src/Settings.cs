@@ -50,7 +50,7 @@ public sealed class TaxSystemSettings
 
     public string CertificatePem { get; set; } = "";
     public string BaseUrl { get; set; } =
-        "https://tp.tax.gov.ir/requestsmanager/api/v2/";
+        "https://tp.tax.gov.ir/requestsmanager";
 }
 
 public sealed class OnlinePaymentSettings
