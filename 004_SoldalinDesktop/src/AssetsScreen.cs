@@ -129,7 +129,7 @@ public sealed class AssetsScreen : Screen
     /// <summary>
     /// Degressive assets show their rate; every other method shows one fixed label.
     /// </summary>
-    private static string MethodCell(AssetRow row) => row.Method == DepreciationMethod.Degressive
+    private static string MethodCell(AssetRow row) => row.Method == DepreciationMethod.DecliningBalance
         ? d.api.qft() + Fmt.Pct(row.RatePercent) : d.api.qfu();
 
     public override async Task Reload()
@@ -200,7 +200,7 @@ public sealed class AssetsScreen : Screen
 
         grid.Children.Add(Cell(MethodCell(a), 1));
         // Degressive assets show a placeholder instead of a useful life in years.
-        grid.Children.Add(Cell(a.Method == DepreciationMethod.Degressive ? d.api.mcp() : Fmt.N(a.UsefulLifeYears) + d.api.qgc(), 2));
+        grid.Children.Add(Cell(a.Method == DepreciationMethod.DecliningBalance ? d.api.mcp() : Fmt.N(a.UsefulLifeYears) + d.api.qgc(), 2));
         grid.Children.Add(Cell(Fmt.Money(a.Cost), 3, color: d.api.mbv()));
         // Disposed assets show a placeholder in place of a book value.
         grid.Children.Add(Cell(a.IsDisposed ? d.api.mcp() : Fmt.Money(a.BookValue), 4, true));

@@ -61,7 +61,7 @@ public static class BatchPicker
                 // under 120 days, muted beyond that.
                 string stance = days is not { } r ? Ui.InkSubtle : r < 0 ? Ui.Bad : r < 120 ? Ui.Warn : Ui.Muted;
                 DockPanel head = new();
-                Border? newWins = b == newest ? Ui.Pill("Latest", Soldalin.Domain.Tone.Good) : null;
+                Border? newWins = b == newest ? Ui.Pill("Latest", Tone.Good) : null;
                 if (newWins != null) { DockPanel.SetDock(newWins, Dock.Right); head.Children.Add(newWins); }
                 TextBlock number = new()
                 {
@@ -94,7 +94,7 @@ public static class BatchPicker
                 TextBlock left0 = new() { Text = left, FontWeight = FontWeights.SemiBold, Foreground = Ui.B(stance), Margin = new Thickness(20, 2, 0, 0) };
                 Button row = new()
                 {
-                    Template = Lists.Rounded(), Background = Ui.B(expired ? Ui.SurfaceSunken : on ? Ui.CategorySoft : Ui.Surface),
+                    Template = Lists.Rounded(4), Background = Ui.B(expired ? Ui.SurfaceSunken : on ? Ui.CategorySoft : Ui.Surface),
                     BorderBrush = Ui.B(on ? Ui.Accent : Ui.Border2), BorderThickness = new Thickness(on ? 1.5 : 1),
                     Padding = new Thickness(12, 9, 12, 9), Margin = new Thickness(0, 0, 0, 8), HorizontalContentAlignment = HorizontalAlignment.Stretch,
                     Opacity = expired ? 0.55 : 1, Cursor = expired ? Cursors.No : Cursors.Hand, IsEnabled = !expired,
@@ -121,10 +121,10 @@ public static class BatchPicker
         ItemBatch? result = null;
         StackPanel body = Ui.V(10,
             new TextBlock { Text = Fmt.T(context), FontSize = 12, Foreground = Ui.B(Ui.InkSubtle) },
-            new TextBlock { Text = Fmt.T(itemName + " lies in these batches"), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 20, Foreground = Ui.B(Ui.Ink) },
+            new TextBlock { Text = Fmt.T(itemName + " lies in these batches"), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 20, Foreground = Ui.B(Tone.Ink) },
             list,
             addRow,
-            Ui.Note(choice.LockExpired ? "Expired batches cannot be sent out." : "Expired batches are marked - check the destination accepts them.", Soldalin.Domain.Tone.Muted));
+            Ui.Note(choice.LockExpired ? "Expired batches cannot be sent out." : "Expired batches are marked - check the destination accepts them.", Tone.Muted));
 
         async Task Record()
         {

@@ -93,7 +93,7 @@ public sealed class BillingScreen : Screen
         // not survive a reload.
         _selected.Clear();
 
-        foreach (var row in _rows.Where((r) => r.State is BillState.Unissued))
+        foreach (var row in _rows.Where((r) => r.State is BillState.Ready))
         {
             _selected.Add(row.Key);              // the default pick — everything unissued
         }
@@ -106,7 +106,7 @@ public sealed class BillingScreen : Screen
         {
             // Refuses to issue when nothing is picked; nothing is sent, and the exception goes to
             // the dispatcher handler, which logs it and shows the fault dialog.
-            throw new DomainException(T.PickFirst, nameof(BillState.Unissued));
+            throw new DomainException(T.PickFirst, nameof(BillState.Ready));
         }
         var issued = await S.Send(new IssueBills(_cursor, _selected.ToArray()));
         // Reloads before the dialog, so the issued stages already show their new state and drop
@@ -136,8 +136,8 @@ public sealed class BillingScreen : Screen
         {
             var (word, ink) = row.State switch
             {
-                BillState.Invoiced => (T.StateInvoiced, T.Vermilion),
-                BillState.Issued => (T.StateIssued, T.Ochre),
+                BillState.Done => (T.StateInvoiced, T.Vermilion),
+                BillState.Blocked => (T.StateIssued, T.Ochre),
                 _ => (T.StateReady, T.Fern),
             };
             var start = new StackPanel { VerticalAlignment = VerticalAlignment.Center };
@@ -147,7 +147,7 @@ public sealed class BillingScreen : Screen
             // Only unissued stages get a check box; issued and invoiced rows show the no-pick
             // text, so their keys can only enter the pick by the Reload default, which also adds
             // unissued keys only.
-            CheckBox? check = row.State is BillState.Unissued
+            CheckBox? check = row.State is BillState.Ready
                 ? new CheckBox { IsChecked = _selected.Contains(row.Key), VerticalAlignment = VerticalAlignment.Center,
                                  Uid = T.UidStageCheck }
                     .Also(c => c.Click += (_, _) =>
@@ -167,11 +167,11 @@ public sealed class BillingScreen : Screen
                 : null;
             // Only unissued stages count as overdue, and only when the due date is strictly before
             // today; due today is not overdue.
-            var overdue = row.State == BillState.Unissued && row.Due < S.Today;
+            var overdue = row.State == BillState.Ready && row.Due < S.Today;
             var rowHost = new Border
             {
                 Background = _selected.Contains(row.Key) ? Ui.B(T.Wash)
-                           : row.State is BillState.Invoiced ? Ui.B(T.Stone) : Brushes.Transparent,
+                           : row.State is BillState.Done ? Ui.B(T.Stone) : Brushes.Transparent,
                 BorderBrush = Ui.B(T.Lines),
                 BorderThickness = new(0, 0, 0, 1),
                 Uid = T.UidStageRow,

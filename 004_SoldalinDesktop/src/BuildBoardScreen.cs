@@ -18,8 +18,8 @@ public sealed class BuildBoardScreen : Screen
 
     private static readonly (BuildStage Stage, string Accent)[] Columns =
     {
-        (BuildStage.Cutting, Ui.Muted), (BuildStage.Printing, Ui.Warn),
-        (BuildStage.Finishing, Ui.Warn), (BuildStage.ReadyForDelivery, Ui.Good),
+        (BuildStage.Registered, Ui.Muted), (BuildStage.Workshop, Ui.Warn),
+        (BuildStage.Finishing, Ui.Warn), (BuildStage.Ready, Ui.Good),
         (BuildStage.Delivered, Ui.Line)
     };
 
@@ -41,7 +41,7 @@ public sealed class BuildBoardScreen : Screen
             FontFamily = Ui.Display,
             FontWeight = Ui.DisplayWeight,
             FontSize = 22.0,
-            Foreground = Ui.B(Ui.Ink)
+            Foreground = Ui.Ink(Tone.Normal)
         };
 
         var create = Ui.Primary(L.BuildNew, ProduceNew).Also(b => b.Uid = "build-refresh");
@@ -100,7 +100,7 @@ public sealed class BuildBoardScreen : Screen
         // Overdue counts only orders still before ReadyForDelivery, by enum order. A late order
         // that is ready or delivered is not counted, so this total matches the red cards drawn by
         // CardView.
-        var overdue = _cards.Count(c => c.DaysLeft < 0 && (int)c.Stage < (int)BuildStage.ReadyForDelivery);
+        var overdue = _cards.Count(c => c.DaysLeft < 0 && (int)c.Stage < (int)BuildStage.Ready);
         // Every order that is not yet delivered counts as on the press, including ready orders
         // waiting for handover.
         var onPress = _cards.Count(c => c.Stage != BuildStage.Delivered);
@@ -139,7 +139,7 @@ public sealed class BuildBoardScreen : Screen
     private Border CardView(BuildCard card, string accent)
     {
         // A card is slipping when its due date has passed and it is not yet ready.
-        var slipping = card.DaysLeft < 0 && (int)card.Stage < (int)BuildStage.ReadyForDelivery;
+        var slipping = card.DaysLeft < 0 && (int)card.Stage < (int)BuildStage.Ready;
         // Delivered cards show done whatever their DaysLeft. A late card that is ready is not
         // slipping, so it falls through to due today or a count of days. For example, with
         // DaysLeft -2 and stage ReadyForDelivery, it shows 2 days and the due date, with no
@@ -193,7 +193,7 @@ public sealed class BuildBoardScreen : Screen
         // SalesCloseStages. Printing the contract stays available on every card.
         if (card.Stage < BuildStage.Delivered && S.Can(Capability.SalesCloseStages))
         {
-            var button = card.Stage == BuildStage.ReadyForDelivery
+            var button = card.Stage == BuildStage.Ready
                 ? Ui.Primary(L.BuildDeliver, async () =>
                 {
                     // The board reloads only when the delivery dialog reports success, so a

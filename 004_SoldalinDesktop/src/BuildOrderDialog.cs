@@ -189,7 +189,7 @@ public static class BuildOrderDialog
             // total can be saved with nothing paid up front.
             List<PaymentLineDto> lines = Deposit() <= 0
                 ? []
-                : [new PaymentLineDto(bank ? PaymentMethod.Bank : PaymentMethod.Cash, Deposit(), Guid.Parse(account.Id), api.maq(), null, null, null)];
+                : [new PaymentLineDto(bank ? PaymentMethod.BankTransfer : PaymentMethod.Cash, Deposit(), Guid.Parse(account.Id), api.maq(), null, null, null)];
             // The name and PIN are passed only when a waiver is needed, and otherwise null. Other
             // users send no credentials even if they typed some earlier.
             created = await S.Send(new PlaceBuildOrder(data, lines, works ? works_name.Text : null, works ? works_pin.Password : null));
@@ -437,7 +437,7 @@ public static class BuildOrderDialog
             // No line is sent when the amount is zero, the choice is credit, or the account is
             // missing. Delivery still goes ahead with no payment recorded.
             List<PaymentLineDto> lines = issue != 2 && settle.Rial != 0 && account is not null
-                ? [new PaymentLineDto(issue == 1 ? PaymentMethod.Bank : PaymentMethod.Cash, settle.Rial, Guid.Parse(account.Id), api.maq(), null, null, null)]
+                ? [new PaymentLineDto(issue == 1 ? PaymentMethod.BankTransfer : PaymentMethod.Cash, settle.Rial, Guid.Parse(account.Id), api.maq(), null, null, null)]
                 : [];
             await S.Send(new DeliverBuildOrder(card.Id, lines));
         }

@@ -5,10 +5,7 @@ using System.Windows.Media;
 using Soldalin.App.Inventory;
 using Soldalin.App.Metadata;
 using Soldalin.Domain;
-using Soldalin.Domain.Catalogs;
-using Soldalin.Domain.Inventory;
 using Soldalin.Domain.Rules;
-using Soldalin.Metadata;
 using Btn = System.Windows.Controls.Button;
 using InputText = System.Windows.Controls.TextBox;
 
@@ -224,7 +221,7 @@ public sealed class BulkPriceScreen : Screen
         group.SelectionChanged += async (_, _) => { if (!loading) await Ui.Run(Search); };
         quantumBox.SelectionChanged += (_, _) => Refresh();
         search.Changed += async () => await Ui.Run(Search);
-        codeFilter.KeyDown += async (_, e) => { if (e.Key == Key.Enter) await Ui.Run(Search); };
+        codeFilter.KeyDown += async (_, e) => { if (e.Key == System.Windows.Input.Key.Enter) await Ui.Run(Search); };
 
         SyncValueCell();
     }

@@ -1,5 +1,11 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
 using System.Windows.Shapes;
 using Soldalin.App.Sales;
+using Soldalin.Domain;
+using Soldalin.Domain.Rules;
 using Line = System.Windows.Shapes.Line;
 
 namespace Soldalin.Desktop;
@@ -407,7 +413,7 @@ public sealed class CalendarScreen : Screen
 
         var listing = new Table<DetailRow>().Col(d.api.npl(), x => x.Party, null, false, true, true)
             .Col(d.api.ovs(), x => x.Plan, 80).Col(d.api.nnm(), x => x.State, 120)
-            .Col(d.api.mcd() + S.UnitName + d.api.mce(), x => Fmt.Money(x.Amount), numeric: true);
+            .Col(d.api.mcd() + S.UnitName + d.api.mce(), x => Fmt.Money(x.Amount), number: true);
         // The list grows about 36 per row above a 44 header and stops at 360, after which it
         // scrolls.
         listing.Height = Math.Min(360, 44 + rows.Count * 36);
@@ -444,7 +450,7 @@ public sealed class CalendarScreen : Screen
         {
             var (state, color) = x.State switch
             {
-                InstallmentState.Due => (d.api.otc(), d.api.mcu()),
+                InstallmentState.DueToday => (d.api.otc(), d.api.mcu()),
                 InstallmentState.Overdue => ($"{d.api.otb()}{Fmt.N(x.DaysLate)}{d.api.mrm()}", d.api.mcv()),
                 _ => (d.api.ote(), d.api.mhq()),
             };
@@ -477,10 +483,10 @@ public sealed class CalendarScreen : Screen
 
         var move = e.Key switch
         {
-            Key.Left => 1,
-            Key.Right => -1,
-            Key.Down => 7,
-            Key.Up => -7,
+            System.Windows.Input.Key.Left => 1,
+            System.Windows.Input.Key.Right => -1,
+            System.Windows.Input.Key.Down => 7,
+            System.Windows.Input.Key.Up => -7,
             _ => (int?)null,
         };
 
@@ -492,7 +498,7 @@ public sealed class CalendarScreen : Screen
             await Ui.Run(() => GoAsync(focus.AddDays(days)));
             return;
         }
-        if (e.Key == Key.Enter)
+        if (e.Key == System.Windows.Input.Key.Enter)
         {
             e.Handled = true;
             BuildDetail();

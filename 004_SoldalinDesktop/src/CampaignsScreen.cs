@@ -1,4 +1,7 @@
 namespace Soldalin.Desktop;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using Soldalin.App;
 using t = Soldalin.App.Sales;
 
@@ -19,8 +22,8 @@ public sealed class CampaignsScreen : Screen
     private static (string, Tone) StateLabel(t.CampaignState a) => a switch
     {
         t.CampaignState.Active => (d.api.met(), Tone.Good),
-        t.CampaignState.NotStarted => (d.api.oel(), Tone.Warn),
-        t.CampaignState.Inactive => (d.api.meu(), Tone.Normal),
+        t.CampaignState.Scheduled => (d.api.oel(), Tone.Warn),
+        t.CampaignState.Off => (d.api.meu(), Tone.Normal),
         _ => (d.api.oem(), Tone.Muted),
     };
 
@@ -135,7 +138,7 @@ public sealed class CampaignsScreen : Screen
         {
             // Expired campaigns get a muted label instead of the on/off toggle, so their active
             // flag cannot be changed from here; editing stays available.
-            if (v.State != t.CampaignState.Expired)
+            if (v.State != t.CampaignState.Ended)
             {
                 var on = Lists.Toggle(c.IsActive, d.api.met(), d.api.meu())
                     .Also(b => { b.Uid = d.api.oeq(); b.Margin = new(0, 0, 14, 0); });
@@ -232,7 +235,7 @@ public sealed class CampaignsScreen : Screen
                 it.Variants.Length > 0 ? it.Variants : d.api.mcp(),
                 Fmt.Money(it.Price),
                 Fmt.Money(it.SalePrice),
-                v.State is t.CampaignState.NotStarted ? d.api.mcp() : $"{Fmt.Qty(it.Sold)}{d.api.ofa()}",
+                v.State is t.CampaignState.Scheduled ? d.api.mcp() : $"{Fmt.Qty(it.Sold)}{d.api.ofa()}",
             ], false);
 
         // The explanatory line under the table appears only when there are no item rows; its text
@@ -240,7 +243,7 @@ public sealed class CampaignsScreen : Screen
         FrameworkElement? itemsSection = v.Items.Count == 0
             ? new TextBlock
             {
-                Text = c.Scope == Domain.CampaignScope.Catalog ? d.api.ofc() : d.api.ofb(),
+                Text = c.Scope == Domain.CampaignScope.All ? d.api.ofc() : d.api.ofb(),
                 Foreground = Ui.B(d.api.mbv()), Margin = new(10, 14, 10, 14),
             }
             : null;
@@ -268,7 +271,7 @@ public sealed class CampaignsScreen : Screen
         var from = new JalaliDateBox(c?.From ?? S.Today);
         var to = new JalaliDateBox(c?.To ?? S.Today.AddDays(14));
         var percent = new NumberBox(c?.Percent ?? 20) { Uid = d.api.qoh() };
-        var scope = c?.Scope ?? Domain.CampaignScope.Catalog;
+        var scope = c?.Scope ?? Domain.CampaignScope.All;
         var category = new LookupBox(d.api.nwp());
         if (c?.CategoryId is { } catId)
             category.Set(catId, v!.CategoryName);
@@ -343,7 +346,7 @@ public sealed class CampaignsScreen : Screen
         form.Children.Add(Caption(d.api.oet()));
         form.Children.Add(Lists.Segments(
         [
-            (d.api.qom(), Domain.CampaignScope.Catalog), (d.api.ozn(), Domain.CampaignScope.Category), (d.api.qon(), Domain.CampaignScope.Items),
+            (d.api.qom(), Domain.CampaignScope.All), (d.api.ozn(), Domain.CampaignScope.Category), (d.api.qon(), Domain.CampaignScope.Items),
         ], scope, s => { scope = s; RefreshScope(); return Task.CompletedTask; }));
         form.Children.Add(itemsPanel);
         form.Children.Add(pickList);

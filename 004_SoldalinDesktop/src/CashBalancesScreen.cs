@@ -18,10 +18,10 @@ public sealed class CashBalancesScreen : Screen
             .Col(S.Kind, a => a.Kind switch
             {
                 CashAccountKind.Bank => S.KindBank,
-                CashAccountKind.Vault => S.KindVault,
+                CashAccountKind.PettyCash => S.KindVault,
                 _ => S.KindTill,
             }, width: 90)
-            .Col(S.Balance, a => Fmt.Money(a.Balance), right: true);
+            .Col(S.Balance, a => Fmt.Money(a.Balance), number: true);
 
         Page(Ui.V(8, Ui.H1(Heading), totals), grid);
     }

@@ -1,3 +1,5 @@
+using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using Soldalin.App.Accounting;
@@ -14,8 +16,8 @@ public sealed class ChartScreen : Screen
 
     private static string LevelName(AccountLevel level) => level switch
     {
-        AccountLevel.Control => Msg.M("level_control"),
-        AccountLevel.Subsidiary => Msg.M("level_subsidiary"),
+        AccountLevel.Group => Msg.M("level_control"),
+        AccountLevel.General => Msg.M("level_subsidiary"),
         _ => Msg.M("level_detail"),
     };
 
@@ -58,11 +60,11 @@ public sealed class ChartScreen : Screen
         header.Children.Add(action_bar);
         header.Children.Add(Ui.H1(Heading).Also(t => t.VerticalAlignment = VerticalAlignment.Center));
         var caption = BalanceGrid();
-        Column(caption, Ui.T(Msg.M("label_code"), 12.5, emphasis: true, tone: Tone.Muted)
+        Column(caption, Ui.T(Msg.M("label_code"), 12.5, bold: true, tone: Tone.Muted)
             .Also(t => t.Margin = new(22, 0, 8, 0)), 0);
-        Column(caption, Ui.T($"{Msg.M("debit")}{S.UnitName}{Msg.M("unit_close")}", 12.5, emphasis: true, tone: Tone.Muted)
+        Column(caption, Ui.T($"{Msg.M("debit")}{S.UnitName}{Msg.M("unit_close")}", 12.5, bold: true, tone: Tone.Muted)
             .Also(t => t.Margin = new(8, 0, 8, 0)), 1);
-        Column(caption, Ui.T($"{Msg.M("credit")}{S.UnitName}{Msg.M("unit_close")}", 12.5, emphasis: true, tone: Tone.Muted)
+        Column(caption, Ui.T($"{Msg.M("credit")}{S.UnitName}{Msg.M("unit_close")}", 12.5, bold: true, tone: Tone.Muted)
             .Also(t => t.Margin = new(8, 0, 22, 0)), 2);
         // The header and the caption band docked on top, the scrolling tree filling the rest.
         var card = new DockPanel();
@@ -315,8 +317,8 @@ public sealed class ChartScreen : Screen
         var actions = new WrapPanel();
         // Detail accounts take no sub-accounts. A control account offers a subsidiary and a
         // subsidiary offers a detail account, which keeps the tree at three levels.
-        if (S.Can(Perm.ChartEdit) && node.Level != AccountLevel.Detail)
-            actions.Children.Add(Lists.Action(Msg.M("account_new_under"), node.Level == AccountLevel.Control ? Msg.M("chart_add_subsidiary_after") : Msg.M("chart_add_detail_after"),
+        if (S.Can(Perm.ChartEdit) && node.Level != AccountLevel.Subsidiary)
+            actions.Children.Add(Lists.Action(Msg.M("account_new_under"), node.Level == AccountLevel.Group ? Msg.M("chart_add_subsidiary_after") : Msg.M("chart_add_detail_after"),
                 Msg.M("add"), () => AddUnder(node), compact: true).Also(b => b.Margin = new(0, 0, 8, 8)));
         // System accounts can't be edited from here, whatever the permission.
         if (S.Can(Perm.ChartEdit) && !node.IsSystem)
@@ -352,7 +354,7 @@ public sealed class ChartScreen : Screen
         var reports = await S.Send(new ListReports());
         // First throws when the list holds no report with this key.
         var ledger  = reports.First(r => r.Key == "ledger");
-        S.Shell.Open(new ReportScreen(ledger, new() { [Msg.M("account_new")] = node.Id.ToString() }));
+        S.Shell.Open(new ReportScreen(ledger, new Dictionary<string, string> { [Msg.M("account_new")] = node.Id.ToString() }));
     }
 
 }

@@ -20,17 +20,17 @@ public static partial class ChequeDialog
     /// <summary>Shared by the register, the flow and the options.</summary>
     public static string Short(ChequeStatus s) => s switch
     {
-        ChequeStatus.Holds => i18n.Get("flow_holds"),
-        ChequeStatus.SpentCash => i18n.Get("flow_spent_cash"),
+        ChequeStatus.InHand => i18n.Get("flow_holds"),
+        ChequeStatus.Endorsed => i18n.Get("flow_spent_cash"),
         ChequeStatus.Deposited => i18n.Get("flow_deposited"),
-        ChequeStatus.Cleared or ChequeStatus.Skipped => i18n.Get("flow_cleared"),
+        ChequeStatus.Cleared or ChequeStatus.IssuedCleared => i18n.Get("flow_cleared"),
         ChequeStatus.Bounced => i18n.Get("flow_bounced"),
-        ChequeStatus.Adopted => i18n.Get("flow_adopted"),
-        ChequeStatus.Given => i18n.Get("flow_given"),
-        ChequeStatus.Erased => i18n.Get("flow_erased"),
-        ChequeStatus.Returned => i18n.Get("flow_returned"),
-        ChequeStatus.Released => i18n.Get("flow_released"),
-        ChequeStatus.Invoked => i18n.Get("flow_invoked"),
+        ChequeStatus.ReturnedToDrawer => i18n.Get("flow_adopted"),
+        ChequeStatus.Issued => i18n.Get("flow_given"),
+        ChequeStatus.Voided => i18n.Get("flow_erased"),
+        ChequeStatus.IssuedBounced => i18n.Get("flow_returned"),
+        ChequeStatus.GuaranteeReturned => i18n.Get("flow_released"),
+        ChequeStatus.GuaranteeHeld => i18n.Get("flow_invoked"),
         _ => ChequeRules.Name(s),
     };
 
@@ -39,30 +39,30 @@ public static partial class ChequeDialog
     /// </summary>
     private static string Action(ChequeStatus s) => s switch
     {
-        ChequeStatus.Holds => i18n.Get("cheque_stage_you_have_it"),
-        ChequeStatus.SpentCash => i18n.Get("cheque_stage_spent_cash"),
+        ChequeStatus.InHand => i18n.Get("cheque_stage_you_have_it"),
+        ChequeStatus.Endorsed => i18n.Get("cheque_stage_spent_cash"),
         ChequeStatus.Deposited => i18n.Get("cheque_stage_at_bank"),
         ChequeStatus.Cleared => i18n.Get("cheque_stage_received"),
         ChequeStatus.Bounced => i18n.Get("cheque_stage_bounced_short"),
-        ChequeStatus.Adopted => i18n.Get("cheque_stage_you_accepted"),
-        ChequeStatus.Given => i18n.Get("cheque_stage_paid_out"),
-        ChequeStatus.Skipped => i18n.Get("cheque_stage_past_date"),
-        ChequeStatus.Erased => i18n.Get("cheque_stage_cancelled_short"),
-        ChequeStatus.Returned => i18n.Get("cheque_stage_given_back"),
-        ChequeStatus.Released => i18n.Get("flow_released"),
-        ChequeStatus.Invoked => i18n.Get("cheque_stage_bank_paid"),
+        ChequeStatus.ReturnedToDrawer => i18n.Get("cheque_stage_you_accepted"),
+        ChequeStatus.Issued => i18n.Get("cheque_stage_paid_out"),
+        ChequeStatus.IssuedCleared => i18n.Get("cheque_stage_past_date"),
+        ChequeStatus.Voided => i18n.Get("cheque_stage_cancelled_short"),
+        ChequeStatus.IssuedBounced => i18n.Get("cheque_stage_given_back"),
+        ChequeStatus.GuaranteeReturned => i18n.Get("flow_released"),
+        ChequeStatus.GuaranteeHeld => i18n.Get("cheque_stage_bank_paid"),
         _ => i18n.Get("blank"),
     };
 
     private static string Arrow(ChequeStatus a) => a switch
     {
-        ChequeStatus.Holds => "·",
-        ChequeStatus.SpentCash => i18n.Get("icon_spent_cash"),
-        ChequeStatus.Deposited or ChequeStatus.Erased => "→",
-        ChequeStatus.Cleared or ChequeStatus.Skipped => "✓",
+        ChequeStatus.InHand => "·",
+        ChequeStatus.Endorsed => i18n.Get("icon_spent_cash"),
+        ChequeStatus.Deposited or ChequeStatus.Voided => "→",
+        ChequeStatus.Cleared or ChequeStatus.IssuedCleared => "✓",
         ChequeStatus.Bounced => i18n.Get("icon_bounced"),
-        ChequeStatus.Given => i18n.Get("icon_given"),
-        ChequeStatus.Released or ChequeStatus.Invoked => i18n.Get("icon_guarantee"),
+        ChequeStatus.Issued => i18n.Get("icon_given"),
+        ChequeStatus.GuaranteeReturned or ChequeStatus.GuaranteeHeld => i18n.Get("icon_guarantee"),
         _ => "✕",
     };
 
@@ -77,13 +77,13 @@ public static partial class ChequeDialog
     }
 
     private static readonly ChequeStatus[] ReceivedOrder =
-        [ChequeStatus.SpentCash, ChequeStatus.Deposited, ChequeStatus.Cleared, ChequeStatus.Bounced, ChequeStatus.Adopted, ChequeStatus.Holds];
+        [ChequeStatus.Endorsed, ChequeStatus.Deposited, ChequeStatus.Cleared, ChequeStatus.Bounced, ChequeStatus.ReturnedToDrawer, ChequeStatus.InHand];
 
     private static readonly ChequeStatus[] IssuedOrder =
-        [ChequeStatus.Erased, ChequeStatus.Skipped, ChequeStatus.Returned, ChequeStatus.Given];
+        [ChequeStatus.Voided, ChequeStatus.IssuedCleared, ChequeStatus.IssuedBounced, ChequeStatus.Issued];
 
     private static readonly ChequeStatus[] GuaranteeOrder =
-        [ChequeStatus.Invoked, ChequeStatus.Released];
+        [ChequeStatus.GuaranteeHeld, ChequeStatus.GuaranteeReturned];
 
     private sealed partial class Editor
     {
@@ -141,20 +141,20 @@ public static partial class ChequeDialog
 
         private bool Received => cheque.Direction == ChequeDirection.Received;
 
-        private string Noun => cheque.Instrument == InstrumentType.Note ? i18n.Get("noun_note") : i18n.Get("noun_cheque");
+        private string Noun => cheque.Instrument == InstrumentType.PromissoryNote ? i18n.Get("noun_note") : i18n.Get("noun_cheque");
 
         /// <summary>
         /// Recomputed on each read from the cheque's current status.
         /// </summary>
         private IReadOnlyList<ChequeStatus> Allowed => ChequeRules.NextStates(cheque.Status);
 
-        private bool NeedsBank => chosen.GetValueOrDefault() == ChequeStatus.SpentCash
+        private bool NeedsBank => chosen.GetValueOrDefault() == ChequeStatus.Cleared
             || chosen.GetValueOrDefault() == ChequeStatus.Deposited;
 
         /// <summary>
-        /// Only Bounced asks for a party.
+        /// Only Endorsed (spending the cheque on a party) asks for a party; ChangeChequeStatus requires it.
         /// </summary>
-        private bool NeedsParty => chosen.GetValueOrDefault() == ChequeStatus.Bounced;
+        private bool NeedsParty => chosen.GetValueOrDefault() == ChequeStatus.Endorsed;
 
         private static TextBlock Caption(string text) => new TextBlock
         {
@@ -168,10 +168,10 @@ public static partial class ChequeDialog
         private StackPanel Flow()
         {
             ChequeStatus[] steps = cheque.IsGuarantee
-                ? [ChequeStatus.Released, ChequeStatus.Invoked]
+                ? [ChequeStatus.GuaranteeReturned, ChequeStatus.GuaranteeHeld]
                 : Received
-                    ? [ChequeStatus.Holds, ChequeStatus.SpentCash, ChequeStatus.Deposited]
-                    : [ChequeStatus.Given, ChequeStatus.Erased];
+                    ? [ChequeStatus.InHand, ChequeStatus.Endorsed, ChequeStatus.Deposited]
+                    : [ChequeStatus.Issued, ChequeStatus.Voided];
 
             // A status outside this kind's main stages, such as Bounced on a received cheque, is
             // added as the last tile. This keeps the current status highlighted even off the usual
@@ -310,7 +310,7 @@ public static partial class ChequeDialog
             {
                 // Depositing a cheque that was spent as cash asks which bank was credited rather
                 // than where it was deposited. Both moves use the same bank box.
-                needLabel.Text = chosen == ChequeStatus.Deposited && cheque.Status == ChequeStatus.SpentCash
+                needLabel.Text = chosen == ChequeStatus.Deposited && cheque.Status == ChequeStatus.Endorsed
                     ? i18n.Get("cheque_which_bank_credited")
                     : i18n.Get("cheque_deposited_at");
                 needBox.Content = bank;
@@ -323,8 +323,8 @@ public static partial class ChequeDialog
 
             // Each pick replaces the note with a fresh default, so typed text is lost when the
             // user switches status. Clearing the pick blanks it.
-            note.Text = s is ChequeStatus picked
-                ? Fmt.T($"{Action(picked)}{i18n.Get("cheque_note_of")}{Noun}{i18n.Get("cheque_note_number")}{cheque.Number}")
+            note.Text = s is ChequeStatus next
+                ? Fmt.T($"{Action(next)}{i18n.Get("cheque_note_of")}{Noun}{i18n.Get("cheque_note_number")}{cheque.Number}")
                 : i18n.Get("blank");
             // Pick can run before the save button exists, for a suggested status during setup, so
             // the button may still be null.
@@ -405,7 +405,7 @@ public static partial class ChequeDialog
             // as cash. Leaving SpentCash with no bank picked sends a null bank id, and any other
             // source status makes bank.Need fail the save.
             if (NeedsBank)
-                bankId = bank.Value ?? (cheque.Status == ChequeStatus.SpentCash
+                bankId = bank.Value ?? (cheque.Status == ChequeStatus.Endorsed
                     ? null
                     : bank.Need(i18n.Get("cheque_need_bank")));
             // Only a Bounced move needs a party. Need stops the save when none is chosen.

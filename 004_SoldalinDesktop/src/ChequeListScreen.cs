@@ -24,12 +24,12 @@ public sealed class ChequeListScreen : Screen
     public ChequeListScreen() {
         table
             .Col(d.api.njd(), r => r.Number, 110, false, false, false, true)
-            .Col(d.api.noo(), r => (r.Direction == ChequeDirection.Given ? d.api.mrp() : d.api.ofg())
+            .Col(d.api.noo(), r => (r.Direction == ChequeDirection.Issued ? d.api.mrp() : d.api.ofg())
                 + (r.IsGuarantee ? d.api.qtj() : d.api.maq()), 120)
             .Col(d.api.mli(), r => r.BankName, 110)
             .Col(d.api.npl(), r => r.PartyName, null, false, true, true)
             .Col(d.api.mqw(), r => Fmt.Date(r.DueDate), 100)
-            .Col(d.api.nnm(), r => d.api.maq(), 170, tone: r => (r.StatusName, ToneOf(r)))
+            .Col(d.api.nnm(), r => d.api.maq(), 170, badge: r => (r.StatusName, ToneOf(r)))
             .Col(d.api.mcd() + S.UnitName + d.api.mce(), r => Fmt.Money(r.Amount), null, true);
         // One permission check decides double-click opening, the open shortcut hint and both the
         // open and guarantee actions, so they stay in step.
@@ -54,7 +54,7 @@ public sealed class ChequeListScreen : Screen
         searchBox = option;
         sheet.Filters.Children.Add(search);
         sheet.Filters.Children.Add(Lists.Segments<ChequeDirection?>(
-            [(d.api.nlw(), null), (d.api.mrp(), ChequeDirection.Given), (d.api.ofg(), ChequeDirection.Received)],
+            [(d.api.nlw(), null), (d.api.mrp(), ChequeDirection.Issued), (d.api.ofg(), ChequeDirection.Received)],
             null, SetDirection));
         S.Range(sheet, from, to, ApplyFilter, d.api.osp());
         Content = sheet.Root;
@@ -64,7 +64,7 @@ public sealed class ChequeListScreen : Screen
     {
         ChequeStatus.Cleared => Tone.Good,
         ChequeStatus.Bounced => Tone.Bad,
-        _ => row.DueDate < S.Today && row.Status is ChequeStatus.Pending or ChequeStatus.Deposited
+        _ => row.DueDate < S.Today && row.Status is ChequeStatus.InHand or ChequeStatus.Deposited
             ? Tone.Warn
             : Tone.Normal
     };
@@ -124,7 +124,7 @@ public sealed class ChequeListScreen : Screen
                 new(d.api.mqw(), ColumnKind.Date, false), new(d.api.nnm(), ColumnKind.Text, false),
                 new(d.api.mmr(), ColumnKind.Money, true)
             ],
-            all.Items.Select(r => new ReportRow([r.Number, r.Direction == ChequeDirection.Given ? d.api.mrp() : d.api.ofg(), r.BankName,
+            all.Items.Select(r => new ReportRow([r.Number, r.Direction == ChequeDirection.Issued ? d.api.mrp() : d.api.ofg(), r.BankName,
                 r.PartyName, Fmt.Date(r.DueDate), r.StatusName, Fmt.Money(r.Amount)], null, null, false)).ToList());
     }
 

@@ -75,24 +75,24 @@ public sealed class ChequesScreen : Screen
     /// never drawn. Reload treats index 2 as the history column, so the order matters.
     /// </summary>
     private (string Title, ChequeStatus[] States)[] Columns() => ledger == ChequeDirection.Received
-        ? [(S.App.ChequesDrawer, new[] { ChequeStatus.Received }),       // to deposit
-           (S.App.ChequesDepositedTitle, new[] { ChequeStatus.AtBank }), // the waiting room
-           (S.App.ChequesClearHistory, new[] { ChequeStatus.Bounced, ChequeStatus.Banked, ChequeStatus.Endorsed, ChequeStatus.Returned })]
+        ? [(S.App.ChequesDrawer, new[] { ChequeStatus.InHand }),       // to deposit
+           (S.App.ChequesDepositedTitle, new[] { ChequeStatus.Deposited }), // the waiting room
+           (S.App.ChequesClearHistory, new[] { ChequeStatus.Bounced, ChequeStatus.Cleared, ChequeStatus.Endorsed, ChequeStatus.ReturnedToDrawer })]
         : [(S.App.ChequesOnTheirWay, new[] { ChequeStatus.Issued }),     // handed over
            (S.App.ChequesIssuedBounced, new[] { ChequeStatus.IssuedBounced }),
-           (S.App.ChequesIssuedHistory, new[] { ChequeStatus.Cleared, ChequeStatus.Voided })];
+           (S.App.ChequesIssuedHistory, new[] { ChequeStatus.IssuedCleared, ChequeStatus.Voided })];
 
     /// The moves a card in this state offers, limited to the ones the cheque rules allow.
     private static (string Act, ChequeStatus To, bool Quiet)[] ColumnActions(ChequeStatus status)
     {
         (string Act, ChequeStatus To, bool Quiet)[] actions = status switch
         {
-            ChequeStatus.Received => [(S.App.ChequeDepositAction, ChequeStatus.AtBank, false), (S.App.ChequeEndorseAction, ChequeStatus.Endorsed, false), (S.App.ChequeReturnAction, ChequeStatus.Returned, false)],
-            ChequeStatus.AtBank => [(S.App.ChequeMarkCleared, ChequeStatus.Banked, false), (S.App.ChequeBounceAction, ChequeStatus.Bounced, true), (S.App.ChequeWithdrawAction, ChequeStatus.Received, false)],
-            ChequeStatus.Bounced => [(S.App.ChequeRedepositAction, ChequeStatus.AtBank, false), (S.App.ChequeWithdrawAction, ChequeStatus.Received, false), (S.App.ChequeReturnAction, ChequeStatus.Returned, false)],
-            ChequeStatus.Endorsed => [(S.App.ChequeToRedo, ChequeStatus.Received, false)],
-            ChequeStatus.Issued => [(S.App.ChequeStampAlso, ChequeStatus.Cleared, false), (S.App.ChequeBounceAction, ChequeStatus.IssuedBounced, true), (S.App.ChequeVoidAction, ChequeStatus.Voided, false)],
-            ChequeStatus.IssuedBounced => [(S.App.ChequeStampAlso, ChequeStatus.Cleared, false), (S.App.ChequeReissueAction, ChequeStatus.Issued, false), (S.App.ChequeVoidAction, ChequeStatus.Voided, false)],
+            ChequeStatus.InHand => [(S.App.ChequeDepositAction, ChequeStatus.Deposited, false), (S.App.ChequeEndorseAction, ChequeStatus.Endorsed, false), (S.App.ChequeReturnAction, ChequeStatus.ReturnedToDrawer, false)],
+            ChequeStatus.Deposited => [(S.App.ChequeMarkCleared, ChequeStatus.Cleared, false), (S.App.ChequeBounceAction, ChequeStatus.Bounced, true), (S.App.ChequeWithdrawAction, ChequeStatus.InHand, false)],
+            ChequeStatus.Bounced => [(S.App.ChequeRedepositAction, ChequeStatus.Deposited, false), (S.App.ChequeWithdrawAction, ChequeStatus.InHand, false), (S.App.ChequeReturnAction, ChequeStatus.ReturnedToDrawer, false)],
+            ChequeStatus.Endorsed => [(S.App.ChequeToRedo, ChequeStatus.InHand, false)],
+            ChequeStatus.Issued => [(S.App.ChequeStampAlso, ChequeStatus.IssuedCleared, false), (S.App.ChequeBounceAction, ChequeStatus.IssuedBounced, true), (S.App.ChequeVoidAction, ChequeStatus.Voided, false)],
+            ChequeStatus.IssuedBounced => [(S.App.ChequeStampAlso, ChequeStatus.IssuedCleared, false), (S.App.ChequeReissueAction, ChequeStatus.Issued, false), (S.App.ChequeVoidAction, ChequeStatus.Voided, false)],
             _ => [],
         };
         // The table lists the moves the screen can show, and the rules filter them again, so a
@@ -197,7 +197,7 @@ public sealed class ChequesScreen : Screen
             return S.Theme.Accent["crimson"];
         // Any state other than the three open ones is settled, so the due date no longer decides
         // its colour.
-        if (card.Status is not (ChequeStatus.Received or ChequeStatus.AtBank or ChequeStatus.Issued))
+        if (card.Status is not (ChequeStatus.InHand or ChequeStatus.Deposited or ChequeStatus.Issued))
             return S.Theme.Accent["blue"];
 
         // Whole days from today to the due date, negative once the date has passed. A cheque due
@@ -205,7 +205,7 @@ public sealed class ChequesScreen : Screen
         var diff = card.DueDate.DayNumber - S.Today.DayNumber;
         // A cheque at the bank past its date is only waiting on the bank, so it stays amber and is
         // not turned crimson as overdue.
-        if (diff < 0 && card.Status != ChequeStatus.AtBank)
+        if (diff < 0 && card.Status != ChequeStatus.Deposited)
             return S.Theme.Accent["crimson"];
 
         // Up to seven days ahead, or past due while at the bank, is amber; further off is blue.
@@ -220,14 +220,14 @@ public sealed class ChequesScreen : Screen
         var days = card.DueDate.DayNumber - S.Today.DayNumber;
         return card.Status switch
         {
-            ChequeStatus.Banked => (S.App.ChequeCleared, S.App.ChequePaidInto, S.Theme.Accent["emerald"]),
-            ChequeStatus.Cleared => (S.App.ChequeCleared, S.App.ChequeCashedOn, S.Theme.Accent["emerald"]),
+            ChequeStatus.Cleared => (S.App.ChequeCleared, S.App.ChequePaidInto, S.Theme.Accent["emerald"]),
+            ChequeStatus.IssuedCleared => (S.App.ChequeCleared, S.App.ChequeCashedOn, S.Theme.Accent["emerald"]),
             ChequeStatus.Bounced or ChequeStatus.IssuedBounced => (S.App.ChequeNoFunds, S.App.ChequeRefusedOn + Fmt.Date(card.Since), S.Theme.Accent["crimson"]),
             ChequeStatus.Endorsed => (S.App.ChequeGone, S.App.ChequeGivenOn, S.Theme.Ink["inkMute"]),
-            ChequeStatus.Returned => (S.App.ChequeGone, S.App.ChequeReturnedOn, S.Theme.Ink["inkMute"]),
+            ChequeStatus.ReturnedToDrawer => (S.App.ChequeGone, S.App.ChequeReturnedOn, S.Theme.Ink["inkMute"]),
             ChequeStatus.Voided => (S.App.ChequeVoided, S.App.Void, S.Theme.Ink["inkMute"]),
             // a cheque still at the bank past its date has been waiting that many days
-            ChequeStatus.AtBank when days < 0 => (S.App.ChequeDue, Fmt.N(-days) + S.App.ChequeAtBankFor, S.Theme.Accent["orange"]),
+            ChequeStatus.Deposited when days < 0 => (S.App.ChequeDue, Fmt.N(-days) + S.App.ChequeAtBankFor, S.Theme.Accent["orange"]),
             _ => Due(days),
         };
     }
@@ -258,7 +258,7 @@ public sealed class ChequesScreen : Screen
 
         // Cash has no bank name to show. A cheque without a bank name falls back to a generic
         // cheque label.
-        var bank = card.Instrument == InstrumentType.Cash
+        var bank = card.Instrument == InstrumentType.PromissoryNote
             ? S.App.InstrumentCash
             : (card.BankName.Length > 0 ? card.BankName : S.App.Cheque);
         top.Children.Add(new TextBlock

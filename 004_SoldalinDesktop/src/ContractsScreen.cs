@@ -63,7 +63,7 @@ public sealed class ContractsScreen : Screen
     private static (string, string, string) StateLook(MilestoneState s) => s switch
     {
         MilestoneState.InProgress => (d.api.okc(), d.api.nrp(), d.api.mcu()),
-        MilestoneState.Finished => (d.api.pui(), d.api.mkr(), d.api.mct()),
+        MilestoneState.Delivered => (d.api.pui(), d.api.mkr(), d.api.mct()),
         _ => (d.api.puj(), d.api.nrp(), d.api.mbv())
     };
 
@@ -114,7 +114,7 @@ public sealed class ContractsScreen : Screen
         // The first card shows the monthly fee for Monthly contracts, the hourly rate for time and
         // materials, and the total value otherwise. Delivery percent is skipped when Value is zero
         // to avoid division by zero; for example, 250 delivered of 1000 shows 25.
-        foreach (var (l, t, c) in new[] { (d.api.pum(), v.Kind == ContractKind.Monthly ? $"{Fmt.MoneyUnit(v.MonthlyFee)}{d.api.puo()}" : v.Kind == ContractKind.TimeAndMaterials ? $"{Fmt.MoneyUnit(v.HourlyRate)}{d.api.pun()}" : Fmt.MoneyUnit(v.Value), d.api.mcw()), (d.api.okd(), Fmt.MoneyUnit(v.Delivered), d.api.mct()), (d.api.pup(), Fmt.T($"{Fmt.Qty(totalH)}{d.api.mvc()}{Fmt.Qty(usedH)}"), usedH > totalH ? d.api.mcv() : d.api.mcw()), (d.api.puq(), v.Value == 0 ? d.api.mcp() : Fmt.Pct(Math.Round(v.Delivered * 100m / v.Value, 0)), d.api.mcw()) })
+        foreach (var (l, t, c) in new[] { (d.api.pum(), v.Kind == ContractKind.Monthly ? $"{Fmt.MoneyUnit(v.MonthlyFee)}{d.api.puo()}" : v.Kind == ContractKind.Hourly ? $"{Fmt.MoneyUnit(v.HourlyRate)}{d.api.pun()}" : Fmt.MoneyUnit(v.Value), d.api.mcw()), (d.api.okd(), Fmt.MoneyUnit(v.Delivered), d.api.mct()), (d.api.pup(), Fmt.T($"{Fmt.Qty(totalH)}{d.api.mvc()}{Fmt.Qty(usedH)}"), usedH > totalH ? d.api.mcv() : d.api.mcw()), (d.api.puq(), v.Value == 0 ? d.api.mcp() : Fmt.Pct(Math.Round(v.Delivered * 100m / v.Value, 0)), d.api.mcw()) })
         {
             stats.Children.Add(new Border { Background = Ui.B(d.api.mda()), Padding = new System.Windows.Thickness(12, 8, 12, 8), Margin = new System.Windows.Thickness(0, 0, 10, 0), Child = new StackPanel
             {
@@ -168,7 +168,7 @@ public sealed class ContractsScreen : Screen
             // Each click moves the milestone state one step forward and wraps from Finished back
             // to NotStarted. This relies on the enum values being consecutive integers ending at
             // Finished.
-            var next = m.State == MilestoneState.Finished ? MilestoneState.NotStarted : (MilestoneState)((int)m.State + 1);
+            var next = m.State == MilestoneState.Delivered ? MilestoneState.NotStarted : (MilestoneState)((int)m.State + 1);
             // After a state change the whole screen reloads, so the list progress and detail
             // figures are fetched again and never patched locally.
             stateBtn.Click += async (_, _) => await Ui.Run(async () => { await S.Send(new SetMilestoneState(m.Id, next)); await Reload(); }, null);
@@ -196,7 +196,7 @@ public sealed class ContractsScreen : Screen
         if (existing is not null) who.Set(existing.PartyId, Fmt.T(existing.Client));
         var title = Ui.Input(existing?.Title ?? d.api.maq()).Also(x => x.Uid = d.api.rcq());
         var terms = Ui.Input(existing?.Terms ?? d.api.maq());
-        var kind = existing?.Kind ?? ContractKind.Fixed;
+        var kind = existing?.Kind ?? ContractKind.Project;
         var rate = new AmountBox(existing?.HourlyRate ?? 0);
         var fee = new AmountBox(existing?.MonthlyFee ?? 0);
         var day = new NumberBox((decimal)(existing?.BillingDay ?? 1)) { MinWidth = 0, Width = 70 };
@@ -229,7 +229,7 @@ public sealed class ContractsScreen : Screen
         if (edits.Count == 0) AddMilestone();
         var form = Ui.V(10,
             Ui.Form(2, (d.api.rct(), who), (d.api.rcu(), title), (d.api.rcv(), terms), (d.api.maq(), new Border())),
-            Lists.Segments([(d.api.rcw(), ContractKind.Fixed), (d.api.oug(), ContractKind.Monthly), (d.api.rcx(), ContractKind.TimeAndMaterials)], kind, SetKind),
+            Lists.Segments([(d.api.rcw(), ContractKind.Project), (d.api.oug(), ContractKind.Monthly), (d.api.rcx(), ContractKind.Hourly)], kind, SetKind),
             Ui.Form(3, (d.api.rcy() + S.UnitName + d.api.mce(), rate), (d.api.rcz() + S.UnitName + d.api.mce(), fee), (d.api.rda(), day)),
             new TextBlock { Text = d.api.rdb() + S.UnitName + d.api.mce(), FontSize = 12, Foreground = Ui.B(d.api.mbv()) },
             msWrap,

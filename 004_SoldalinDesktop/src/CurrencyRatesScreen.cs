@@ -17,7 +17,7 @@ using Soldalin.Domain.Rules;
 
 namespace Soldalin.Desktop;
 
-public sealed class CurrencyRatesScreen : Screen
+public sealed partial class CurrencyRatesScreen : Screen
 {
 	private CurrencyBoard? currency_board;
 	private string? currency_selected;

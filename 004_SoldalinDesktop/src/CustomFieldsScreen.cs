@@ -23,8 +23,8 @@ public sealed class CustomFieldsScreen : Screen
     private static readonly (CustomFieldType Type, string Label, string Icon)[] Types =
     [
         (CustomFieldType.Text, L.msNx, Ico.Tag), (CustomFieldType.Number, L.msOy, Ico.Number),
-        (CustomFieldType.Date, L.msu, Ico.Calendar), (CustomFieldType.Dropdown, L.msOz, Ico.List),
-        (CustomFieldType.Checkbox, L.msPA, Ico.Check)
+        (CustomFieldType.Date, L.msu, Ico.Calendar), (CustomFieldType.Choice, L.msOz, Ico.List),
+        (CustomFieldType.YesNo, L.msPA, Ico.Check)
     ];
 
     private string typeKey = "inventory";
@@ -303,7 +303,7 @@ public sealed class CustomFieldsScreen : Screen
         }
 
         // Options section only for dropdown fields.
-        optionsRow.Visibility = fieldType == CustomFieldType.Dropdown ? Visibility.Visible : Visibility.Collapsed;
+        optionsRow.Visibility = fieldType == CustomFieldType.Choice ? Visibility.Visible : Visibility.Collapsed;
     }
 
     private void Preview()
@@ -325,8 +325,8 @@ public sealed class CustomFieldsScreen : Screen
         {
             CustomFieldType.Number => new NumberBox(null),
             CustomFieldType.Date => new JalaliDateBox(null, true),
-            CustomFieldType.Dropdown => Ui.Combo(options.Select(o => (Fmt.T(o), o)), options.FirstOrDefault() ?? L.v),
-            CustomFieldType.Checkbox => new CheckBox { Content = Fmt.T(name), VerticalContentAlignment = VerticalAlignment.Center },
+            CustomFieldType.Choice => Ui.Combo(options.Select(o => (Fmt.T(o), o)), options.FirstOrDefault() ?? L.v),
+            CustomFieldType.YesNo => new CheckBox { Content = Fmt.T(name), VerticalContentAlignment = VerticalAlignment.Center },
             _ => Ui.Input(L.v)
         };
         // The preview only shows how the field will look. It is kept out of focus and hit testing
@@ -382,7 +382,7 @@ public sealed class CustomFieldsScreen : Screen
         [Cf.Key] = row is null ? PersianText.LatinDigits(keyBox.Text).Trim() : Get(row, Cf.Key)!,
         [Cf.Name] = row is null ? nameBox.Text.Trim() : Get(row, Cf.Name)!,
         [Cf.Type] = row is null ? ((int)fieldType).ToString(System.Globalization.CultureInfo.InvariantCulture) : Get(row, Cf.Type)!,
-        [Cf.Options] = row is null ? fieldType == CustomFieldType.Dropdown ? optionsBox.Text.Trim() : L.v : Get(row, Cf.Options)!,
+        [Cf.Options] = row is null ? fieldType == CustomFieldType.Choice ? optionsBox.Text.Trim() : L.v : Get(row, Cf.Options)!,
         [Cf.Required] = row is null ? requiredBox.IsChecked == true ? L.justtrue : L.justfalsenative : Get(row, Cf.Required)!,
         [Cf.Active] = row is null ? activeBox.IsChecked == true ? L.justtrue : L.justfalsenative : Get(row, Cf.Active)!,
         [Cf.Order] = order?.ToString(System.Globalization.CultureInfo.InvariantCulture) ?? (row is null ? null : Get(row, Cf.Order))!
@@ -391,7 +391,7 @@ public sealed class CustomFieldsScreen : Screen
     private async Task Save()
     {
         // This check runs before anything is sent. A dropdown with no options is never saved.
-        if (fieldType == CustomFieldType.Dropdown && optionsBox.Text.Trim().Length == 0)
+        if (fieldType == CustomFieldType.Choice && optionsBox.Text.Trim().Length == 0)
             throw new DomainException(L.msSS, L.a);
         Dictionary<string, string> values = Values(null);
         // An edited field keeps its stored order. A new field goes after the highest order in the

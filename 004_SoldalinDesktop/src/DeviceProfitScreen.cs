@@ -29,8 +29,8 @@ public sealed class DeviceProfitScreen : Screen
              .Col(Sl.DeviceProfit.Col.Serial, a => a.Serial, 170)
              .Col(Sl.DeviceProfit.Col.Cost + S.UnitName + Sl.DeviceProfit.Col.UnitEnd, a => Fmt.Money(a.Cost), 140, true)
              .Col(Sl.DeviceProfit.Col.Price + S.UnitName + Sl.DeviceProfit.Col.UnitEnd, a => Fmt.Money(a.Price), 140, true)
-             .Col(Sl.DeviceProfit.Col.Profit + S.UnitName + Sl.DeviceProfit.Col.UnitEnd, a => (a.Profit < 0 ? S.I.InventoryReportProfitNegative : S.I.ReportFootSum) + Fmt.Money(Math.Abs(a.Profit)), 140, true, tone: TradeTone)
-             .Col(Head.DeviceMargin, a => (a.Margin < 0 ? S.I.InventoryReportProfitNegative : S.I.ReportFootSum) + Fmt.Pct(Math.Abs(a.Margin)), 90, true, tone: TradeTone)
+             .Col(Sl.DeviceProfit.Col.Profit + S.UnitName + Sl.DeviceProfit.Col.UnitEnd, a => (a.Profit < 0 ? S.I.InventoryReportProfitNegative : S.I.ReportFootSum) + Fmt.Money(Math.Abs(a.Profit)), 140, true, ink: TradeTone)
+             .Col(Head.DeviceMargin, a => (a.Margin < 0 ? S.I.InventoryReportProfitNegative : S.I.ReportFootSum) + Fmt.Pct(Math.Abs(a.Margin)), 90, true, ink: TradeTone)
              .Col(Head.PartyColumn, a => a.Customer, 200, false, false, false, true).Col(Head.Date, a => Fmt.Date(a.Date), 100, false, false, false, true);
         table.OnOpen = a => S.Shell.Open(new SerialInquiryScreen(a.Serial));
         sheet = new ListSheet(table, [(Sl.Chosen, Sl.Row), (Shortcuts.ListOpen, Sl.OpenRow)]);
@@ -43,7 +43,7 @@ public sealed class DeviceProfitScreen : Screen
             [new(Head.Item, ColumnKind.Text, false), new(Head.Serial, ColumnKind.Text, false), new(Head.DeviceCost, ColumnKind.Money, true),
              new(Head.DevicePrice, ColumnKind.Money, true), new(Head.Profit, ColumnKind.Money, true),
              new(Head.PartyColumn, ColumnKind.Text, false), new(Head.Date, ColumnKind.Date, false)],
-            [.. rows.Select(a => new ReportRow([a.Item, a.Serial, Sql.Raw(a.Cost), Sql.Raw(a.Price), Sql.Raw(a.Profit), a.Customer, Sql.Raw((DateOnly?)a.Date)]))])));
+            [.. rows.Select(a => new ReportRow([a.Item, a.Serial, ListScreensExtensions.Stamp(a.Cost), ListScreensExtensions.Stamp(a.Price), ListScreensExtensions.Stamp(a.Profit), a.Customer, ListScreensExtensions.Stamp((DateOnly?)a.Date)]))])));
         sheet.FilterEnd.Children.Add(footer);
         Content = sheet.Root;
     }

@@ -19,9 +19,9 @@ public sealed class DispatchScreen : Screen
     /// </summary>
     private static readonly (string Label, DispatchState[] Phase)[] Tabs =
     [
-        (d.api.okb(), [DispatchState.Confirmed]),
-        (d.api.mgk(), [DispatchState.Loading]),
-        (d.api.okc(), [DispatchState.Loaded, DispatchState.Dispatched]),
+        (d.api.okb(), [DispatchState.None]),
+        (d.api.mgk(), [DispatchState.CreditHold]),
+        (d.api.okc(), [DispatchState.Queued, DispatchState.Dispatched]),
         (d.api.okd(), [DispatchState.Delivered])
     ];
 
@@ -154,15 +154,15 @@ public sealed class DispatchScreen : Screen
         // Keep only ticks whose order is still in the queue and still Confirmed, so an order that
         // moved on or vanished after the reload can no longer be loaded or counted against the
         // van.
-        _ticked.RemoveWhere(id => _queue.All(r => r.Id != id || r.State != DispatchState.Confirmed));
+        _ticked.RemoveWhere(id => _queue.All(r => r.Id != id || r.State != DispatchState.None));
         Draw();
     }
 
     private static (string Label, string Color) Wraps(DispatchState s) => s switch
     {
-        DispatchState.Confirmed => (d.api.ojq(), d.api.mhq()),
-        DispatchState.Loading => (d.api.ojr(), d.api.mcu()),
-        DispatchState.Loaded => (d.api.ojs(), d.api.mbv()),
+        DispatchState.None => (d.api.ojq(), d.api.mhq()),
+        DispatchState.CreditHold => (d.api.ojr(), d.api.mcu()),
+        DispatchState.Queued => (d.api.ojs(), d.api.mbv()),
         DispatchState.Dispatched => (d.api.ojt(), d.api.mhq()),
         _ => (d.api.ode(), d.api.mct())
     };
@@ -199,7 +199,7 @@ public sealed class DispatchScreen : Screen
             var (wrap, color) = Wraps(o.State);
             var cells = Row(c => c switch
             {
-                0 => o.State == DispatchState.Confirmed
+                0 => o.State == DispatchState.None
                     ? new CheckBox { IsChecked = _ticked.Contains(o.Id), VerticalAlignment = VerticalAlignment.Center, Uid = d.api.qrb() }
                         .Also(b => b.Click += (_, _) => { if (b.IsChecked == true) _ticked.Add(o.Id); else _ticked.Remove(o.Id); Draw(); })
                     : null,
@@ -254,7 +254,7 @@ public sealed class DispatchScreen : Screen
             {
                 // Only orders still in Loaded are sent; Dispatched orders shown on the same tab
                 // are left out.
-                var ids = _queue.Where(r => r.State == DispatchState.Loaded).Select(r => r.Id).ToList();
+                var ids = _queue.Where(r => r.State == DispatchState.Queued).Select(r => r.Id).ToList();
                 // With nothing left to dispatch, a DomainException is thrown instead of sending an
                 // empty command.
                 if (ids.Count == 0)
@@ -288,12 +288,12 @@ public sealed class DispatchScreen : Screen
     /// </summary>
     private UIElement? RowActions(DispatchRow o) => o.State switch
     {
-        DispatchState.Loading when S.Can(d.api.ocd()) => Ui.Btn(d.api.oka(), async () =>
+        DispatchState.CreditHold when S.Can(d.api.ocd()) => Ui.Btn(d.api.oka(), async () =>
         {
             await S.Send(new ApproveOrderCredit(o.Id));
             await Reload();
         }, d.api.mei()).Also(b => b.Uid = d.api.qqz()),
-        DispatchState.Loaded or DispatchState.Dispatched when S.Can(d.api.mzl()) => Ui.Btn(d.api.ode(), async () =>
+        DispatchState.Queued or DispatchState.Dispatched when S.Can(d.api.mzl()) => Ui.Btn(d.api.ode(), async () =>
         {
             await S.Send(new DeliverOrder(o.Id));
             await Reload();

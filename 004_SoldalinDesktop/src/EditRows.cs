@@ -61,7 +61,7 @@ public sealed class EditRows : UserControl
         // Declared before the handler so the lambda can capture it; it is assigned once BuildRow
         // returns, which is always before any click can fire.
         Grid row = null!;
-        var remove = new Button { Content = Ui.AddRemoveIcon(false), Padding = new Thickness(0), Foreground = Ui.B(Ui.Danger), IsTabStop = false };
+        var remove = new Button { Content = Ui.AddRemoveIcon(false), Padding = new Thickness(0), Foreground = Ui.B(Tone.Danger), IsTabStop = false };
         // The row is removed before the callback runs, so a removed handler already sees the
         // shorter list.
         remove.Click += (_, _) => { rows.Children.Remove(row); removed?.Invoke(); };

@@ -83,7 +83,7 @@ public sealed class EntityScreen : Screen
         {
             bool labelCol = col.Name == info.LabelField;
             bool intrinsic = col.Name.StartsWith(O.IntrinsicKeyPrefix, StringComparison.Ordinal);
-            bool numeric = col.Kind is FieldKind.Int or FieldKind.Dec or FieldKind.Money or FieldKind.Pct;
+            bool numeric = col.Kind is FieldKind.Integer or FieldKind.Decimal or FieldKind.Money or FieldKind.Percent;
             Func<Dictionary<string, string>, (string?, Tone)>? pill = labelCol && HasActive ? InactivePill : null;
             table.Col(col.Label, r => Display(col, r), null, numeric, labelCol, labelCol, col.Name == O.ImagePathField, intrinsic, intrinsic ? null : col.Name, pill, null, null);
             gridCols.Add((col, table.Columns[^1]));
@@ -134,7 +134,7 @@ public sealed class EntityScreen : Screen
 
         // A short choice list (2–4 options) becomes a segmented filter.
         activeFilter = info.Fields.FirstOrDefault(f =>
-            f.InList && f.Kind == FieldKind.Ch && !f.Name.StartsWith(O.IntrinsicKeyPrefix, StringComparison.Ordinal)
+            f.InList && f.Kind == FieldKind.Choice && !f.Name.StartsWith(O.IntrinsicKeyPrefix, StringComparison.Ordinal)
             && f.Options is { Count: >= 2 and <= 4 } && !baked.Contains(f.Name));
         FieldDef? fieldDef = activeFilter;
         if (fieldDef != null)
@@ -146,7 +146,7 @@ public sealed class EntityScreen : Screen
             }));
 
         // A lookup column with a small option set becomes a drop-down filter (one extra option fetched to detect overflow).
-        FieldDef? link = info.Fields.FirstOrDefault(f => f.InList && f.Kind == FieldKind.Lk && !baked.Contains(f.Name));
+        FieldDef? link = info.Fields.FirstOrDefault(f => f.InList && f.Kind == FieldKind.Lookup && !baked.Contains(f.Name));
         if (link != null)
         {
             IReadOnlyList<LookupOption> options = await S.Send<IReadOnlyList<LookupOption>>(new LookupSearch(link.Lookup, null, 61, null));
@@ -186,24 +186,22 @@ public sealed class EntityScreen : Screen
         {
             case FieldKind.Money:
                 return Fmt.Money(Fmt.Long(text));
-            case FieldKind.Int:
-            case FieldKind.Dec:
+            case FieldKind.Integer:
+            case FieldKind.Decimal:
                 return Fmt.Qty(Fmt.Dec(text));
-            case FieldKind.Pct:
+            case FieldKind.Percent:
                 return Fmt.Pct(Fmt.Dec(text));
-            case FieldKind.Enr:
-                return Fmt.Cell(text, ColumnKind.Status);   // raw enum → server status words
-            case FieldKind.Time:
+            case FieldKind.DateTime:
                 return DateTime.TryParse(text, null, DateTimeStyles.RoundtripKind, out DateTime result) ? Fmt.Time(result) : "";
-            case FieldKind.Bool:
+            case FieldKind.YesNo:
                 return text == O.ActiveFieldValue ? O.ActiveStatusText : O.DeactiveStatusText;
-            case FieldKind.Ch:
+            case FieldKind.Choice:
                 return f.Options?.FirstOrDefault(o => o.Value == text)?.Label ?? text;
-            case FieldKind.MultiCh:
+            case FieldKind.Flags:
                 return string.Join(O.MultiValueSep, (f.Options ?? Array.Empty<ChoiceOption>())
                     .Where(o => (Fmt.Long(text) & Fmt.Long(o.Value)) != 0L)
                     .Select(o => o.Label));   // one bit per option
-            case FieldKind.Lk:
+            case FieldKind.Lookup:
                 return row.GetValueOrDefault<string, string>(f.Name + O.LookupCaptionSuffix);   // the FK cell: the server's caption partner
             default:
                 return text;
@@ -313,14 +311,13 @@ public sealed class EntityScreen : Screen
         List<ReportColumn> columns = fields.Select(f => new ReportColumn(f.Label, f.Kind switch
         {
             FieldKind.Money => ColumnKind.Money,
-            FieldKind.Int => ColumnKind.Count,
-            FieldKind.Dec => ColumnKind.Qty,
-            FieldKind.Pct => ColumnKind.Pct,
-            FieldKind.Enr => ColumnKind.Status,
+            FieldKind.Integer => ColumnKind.Integer,
+            FieldKind.Decimal => ColumnKind.Quantity,
+            FieldKind.Percent => ColumnKind.Percent,
             _ => ColumnKind.Text,
         }, false)).ToList();
         List<ReportRow> reportRows = result.Rows.Select(r => new ReportRow(fields.Select(f =>
-            f.Kind is FieldKind.Int or FieldKind.Dec or FieldKind.Money or FieldKind.Pct or FieldKind.Enr
+            f.Kind is FieldKind.Integer or FieldKind.Decimal or FieldKind.Money or FieldKind.Percent
                 ? r.GetValueOrDefault(f.Name)
                 : Display(f, r)).ToList(), null, null, false)).ToList();
         return new ReportResult(Heading, Fmt.N(result.Total) + O.TotalSep + Fmt.Date(S.Today), columns, reportRows);

@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.IO;
 using Soldalin.App.Company;
 using Soldalin.Domain.Contracts;
 

@@ -72,14 +72,14 @@ public sealed class FieldEditor
                 mask = int.Parse(f.Options[0].Value, System.Globalization.CultureInfo.InvariantCulture);
             // Every option value must parse as an integer, or int.Parse throws while the form is
             // being built.
-            var chips = (f.Options ?? []).Select(o => (bit: int.Parse(o.Value, System.Globalization.CultureInfo.InvariantCulture), Chip: Lists.Chip(o.Label, Icons.GetValueOrDefault(o.Label)))).ToList();
+            var chips = (f.Options ?? []).Select(o => (bit: int.Parse(o.Value, System.Globalization.CultureInfo.InvariantCulture), Chip: Lists.Chip(o.Label, Icons.GetValueOrDefault(o.Label), false))).ToList();
             var strip = new WrapPanel();
             foreach (var (bit, chip) in chips) { chip.IsChecked = (mask & bit) != 0; strip.Children.Add(chip); }
             // Summing gives the right mask only when each option value is a distinct bit. For
             // example, with options 1, 2 and 4 and chips 1 and 4 ticked, Read returns "5".
             return new FieldEditor { Def = f, Element = strip, Read = () => chips.Where(c => c.Chip.IsChecked == true).Sum(c => c.bit).ToString(System.Globalization.CultureInfo.InvariantCulture) };
         }
-        if (f.Kind == FieldKind.Bool)
+        if (f.Kind == FieldKind.YesNo)
         {
             var (onLabel, offLabel, defaultOn) =
                 f.Name == d.api.mer() ? (d.api.met(), d.api.meu(), false)
@@ -117,17 +117,17 @@ public sealed class FieldEditor
 
         switch (f.Kind)
         {
-            case FieldKind.LongText:
+            case FieldKind.MultiLine:
                 var multi = Ui.MultiLine(v ?? d.api.maq(), 3);
                 return new FieldEditor { Def = f, Element = multi, Read = () => multi.Text };
 
-            case FieldKind.Integer or FieldKind.Decimal or FieldKind.Rate:
+            case FieldKind.Integer or FieldKind.Decimal or FieldKind.Percent:
                 // A missing or empty value stays null rather than zero, so IsBlank can tell "not
                 // entered" apart from 0 when the value is read back.
                 var number = new NumberBox(string.IsNullOrEmpty(v) ? null : Fmt.Dec(v));
                 return new FieldEditor { Def = f, Element = number, Read = () => number.IsBlank ? d.api.maq() : number.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) };
 
-            case FieldKind.RialAmount:
+            case FieldKind.Money:
                 var amount = new AmountBox(Fmt.Long(v));
                 return new FieldEditor { Def = f, Element = amount, Read = () => amount.Rial.ToString(System.Globalization.CultureInfo.InvariantCulture) };
 
@@ -138,7 +138,7 @@ public sealed class FieldEditor
                 var date = new JalaliDateBox(parsedOk ? parsed : null, allowBlank: !f.Required);
                 return new FieldEditor { Def = f, Element = date, Read = () => date.Value?.ToString(d.api.mcr(), System.Globalization.CultureInfo.InvariantCulture) ?? d.api.maq() };
 
-            case FieldKind.Bool:
+            case FieldKind.YesNo:
                 // A fresh row starts with the ordinary answer on it — "head of household" ticked for a person being entered is what that question almost always answers.
                 var check = new CheckBox { IsChecked = (isNew && f.Name == d.api.mer()) || v == d.api.mew(), VerticalAlignment = VerticalAlignment.Center };
                 return new FieldEditor { Def = f, Element = check, Read = () => check.IsChecked == true ? d.api.mew() : d.api.njm() };
@@ -149,7 +149,7 @@ public sealed class FieldEditor
                 // be cleared.
                 if (!f.Required) options = options.Prepend((d.api.mcp(), d.api.maq()));
                 var combo = Ui.Combo(options, v ?? d.api.maq());
-                return new FieldEditor { Def = f, Element = combo, Read = () => Ui.Val(combo) };
+                return new FieldEditor { Def = f, Element = combo, Read = () => Ui.Val<string>(combo) };
 
             case FieldKind.Flags:
                 // Each reason sets its own bit; the value is the sum of the ticked ones.
@@ -169,7 +169,7 @@ public sealed class FieldEditor
                     Read = () => chips.Where(c => c.cb.IsChecked == true).Sum(c => c.bit).ToString(System.Globalization.CultureInfo.InvariantCulture)
                 };
 
-            case FieldKind.Reference:
+            case FieldKind.Lookup:
                 var lookup = new LookupBox(f.Lookup);
                 if (Guid.TryParse(v, out var id))
                     lookup.Set(id, Fmt.T(values.GetValueOrDefault(f.Name + d.api.mex()) ?? d.api.maq()));
@@ -223,9 +223,9 @@ public sealed class FieldEditor
             }
             // Long-text fields are taken out of the two-column form and placed after it at full
             // width. Within a group, they therefore always follow the other fields.
-            var inline = group.Where(e => e.Def.Kind != FieldKind.LongText).ToList();
+            var inline = group.Where(e => e.Def.Kind != FieldKind.MultiLine).ToList();
             stack.Children.Add(Ui.Form(2, inline.Select(e => (Label(e.Def), Label(e))).ToArray()));
-            foreach (var e in group.Where(e => e.Def.Kind == FieldKind.LongText))
+            foreach (var e in group.Where(e => e.Def.Kind == FieldKind.MultiLine))
                 stack.Children.Add(Ui.Form(1, (Label(e.Def), Label(e))));
         }
         return stack;

@@ -137,7 +137,7 @@ public sealed class FiscalYearsScreen : Screen
             _title.Text = Fmt.T(d.api.qsf() + title + d.api.qsg() + nextTitle);
             // Only the voucher total is needed, so the query asks for a single posted voucher per
             // page and reads `Total`. Closed years skip the query and count zero.
-            var debits = selected.IsClosed ? 0 : (await S.Send(new ListVouchers(selected.StartDate, selected.EndDate, null, VoucherStatus.Posted, null, 1, 1, null))).Total;
+            var debits = selected.IsClosed ? 0 : (await S.Send(new ListVouchers(selected.StartDate, selected.EndDate, null, VoucherStatus.Permanent, null, 1, 1, null))).Total;
             // Every step shows as done once the year is closed, or once a close in this session
             // has finished all steps.
             var locked = selected.IsClosed || _stepsDone == Steps.Length;
@@ -255,7 +255,7 @@ public sealed class FiscalYearsScreen : Screen
     async Task EditLock(FiscalYearRow fy)
     {
         // The date box allows empty, so the lock can be saved with no date.
-        var date = new JalaliDateBox(fy.LockedThrough, allowEmpty: true);
+        var date = new JalaliDateBox(fy.LockedThrough, allowBlank: true);
         // Form returns false on cancel, and the screen is then left as is. The save runs inside
         // the form before it returns.
         if (!Dialogs.Form(d.api.qsc(), Ui.V(8, Ui.Note(d.api.qsd(), Tone.Muted), Ui.Form(1, (d.api.qse(), (UIElement)date))), async () => { await S.Send(new SetFiscalLock(fy.Id, date.Value)); }, 420, d.api.mhs(), false)) return;

@@ -79,11 +79,38 @@ public static class Fmt
     public static string Cell(string? value, ColumnKind kind) => value is null ? "—" : kind switch
     {
         ColumnKind.Money   => Money(Long(value)),
-        ColumnKind.Weight  => Qty(Dec(value)),
+        ColumnKind.Quantity => Qty(Dec(value)),
         ColumnKind.Percent => Pct(Dec(value)),
         ColumnKind.Integer => N(Long(value)),
         ColumnKind.Date    => DateOnly.TryParseExact(value, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var d)
                                 ? Date(d) : T(value),
         _ => T(value),
     };
+
+    /// The mark of a missing value.
+    public const string Dash = "—";
+
+    /// No text: an empty box, an empty optional part.
+    public const string None = "";
+
+    /// What stands for a value nobody has entered yet.
+    public const string NotSet = "ثبت نشده";
+
+    /// The tooltip of a column that must be filled.
+    public const string Required = "الزامی";
+
+    /// The joiner between parts of one line of detail.
+    public const string Dot = " · ";
+
+    /// Clock time, as <see cref="Time"/> shows it.
+    public const string TimePattern = "HH:mm";
+
+    // Glyphs: move up / down, done, skipped.
+    public const string Up = "▲";
+    public const string Down = "▼";
+    public const string Mark = "✓ ";
+    public const string Skip = "✕ ";
+
+    /// The code of a DomainException raised by a form for a field it rejects.
+    public const string BadField = "validation";
 }

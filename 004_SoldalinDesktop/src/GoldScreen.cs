@@ -94,9 +94,9 @@ public sealed class GoldScreen : Screen
 
         Border feeModes = Lists.Segments<GoldMakingFeeMode>(
         [
-            (T.GoldFeeModePercent, GoldMakingFeeMode.Percent),
-            (T.GoldFeeModeAmount, GoldMakingFeeMode.Amount),
-            (T.GoldFeeNone, GoldMakingFeeMode.None)
+            (T.GoldFeeModePercent, GoldMakingFeeMode.PercentOfGold),
+            (T.GoldFeeModeAmount, GoldMakingFeeMode.Fixed),
+            (T.GoldFeeNone, GoldMakingFeeMode.PerGram)
         ], feeMode, o =>
         {
             feeMode = o;
@@ -207,9 +207,9 @@ public sealed class GoldScreen : Screen
 
     void ReflectMode()
     {
-        feePct.Visibility = feeMode == GoldMakingFeeMode.Percent ? Visibility.Visible : Visibility.Collapsed;
+        feePct.Visibility = feeMode == GoldMakingFeeMode.PercentOfGold ? Visibility.Visible : Visibility.Collapsed;
         // Amount and None both show the money box; only Percent shows the percent box.
-        feeMoney.Visibility = feeMode == GoldMakingFeeMode.Percent ? Visibility.Collapsed : Visibility.Visible;
+        feeMoney.Visibility = feeMode == GoldMakingFeeMode.PercentOfGold ? Visibility.Collapsed : Visibility.Visible;
     }
 
     /// <summary>
@@ -248,7 +248,7 @@ public sealed class GoldScreen : Screen
             ignore = true;
             // A probe quote for one gram with no fee or profit, used only to read the shop's
             // default tax percent into an empty tax box.
-            tax.Value = (await S.Send(new QuoteGold("", 1M, 0M, 0M, null, GoldMakingFeeMode.Percent, 1L))).TaxPercent;
+            tax.Value = (await S.Send(new QuoteGold("", 1M, 0M, 0M, null, GoldMakingFeeMode.PercentOfGold, 1L))).TaxPercent;
             ignore = false;
         }
         await RatesChanged();
@@ -258,7 +258,7 @@ public sealed class GoldScreen : Screen
     {
         // Percent mode sends a percentage, the other modes send a money amount, so the same field
         // carries different units depending on feeMode.
-        decimal feeValue = feeMode == GoldMakingFeeMode.Percent ? fee.Value : feeAmt.Rial;
+        decimal feeValue = feeMode == GoldMakingFeeMode.PercentOfGold ? fee.Value : feeAmt.Rial;
         // A zero or negative override is sent as null, so the quote falls back to the stored rate;
         // a blank tax box is also sent as null, leaving the tax choice to the quote.
         return new QuoteGold((metal.SelectedItem as Choice<string>)?.Value ?? "", grams.Value, feeValue, margin.Value, tax.IsBlank ? null : tax.Value, feeMode, rateOverride.Rial > 0 ? rateOverride.Rial : null);
@@ -275,7 +275,7 @@ public sealed class GoldScreen : Screen
                 // A one-gram, zero-fee, zero-profit, zero-tax quote made only to learn the metal's
                 // current per-gram rate and its date; it is kept in active and compared against
                 // the override box by Advice.
-                active = await S.Send(new QuoteGold(chosen, 1M, 0M, 0M, 0M, GoldMakingFeeMode.Percent, null));
+                active = await S.Send(new QuoteGold(chosen, 1M, 0M, 0M, 0M, GoldMakingFeeMode.PercentOfGold, null));
             }
             catch (DomainException)
             {
@@ -303,8 +303,8 @@ public sealed class GoldScreen : Screen
 
         string feeLine = feeMode switch
         {
-            GoldMakingFeeMode.Amount => Fmt.Money(feeAmt.Rial) + T.GoldFeeAmount,
-            GoldMakingFeeMode.None => T.GoldFeeNone,
+            GoldMakingFeeMode.Fixed => Fmt.Money(feeAmt.Rial) + T.GoldFeeAmount,
+            GoldMakingFeeMode.PerGram => T.GoldFeeNone,
             _ => Fmt.Pct(fee.Value) + T.GoldFeePercent
         };
 
@@ -444,5 +444,5 @@ public sealed class GoldScreen : Screen
     /// The fee percent is sent only in Percent mode and null otherwise; a cash sale prints with an
     /// empty customer name.
     /// </summary>
-    async Task PrintTag() => await Printing.GoldTag(Held(), grams.Value, customer.Value.HasValue ? customer.Label : "", feeMode == GoldMakingFeeMode.Percent ? fee.Value : null, margin.Value);
+    async Task PrintTag() => await Printing.GoldTag(Held(), grams.Value, customer.Value.HasValue ? customer.Label : "", feeMode == GoldMakingFeeMode.PercentOfGold ? fee.Value : null, margin.Value);
 }

@@ -28,15 +28,15 @@ public static class GuaranteeDialog
         var kinds = S.Has(S.Regime.Modernized)
         ? new[]
         {
-            (CollateralKind.GuaranteeCheque, T.CdGChq, T.CdGChqSub),
+            (CollateralKind.Cheque, T.CdGChq, T.CdGChqSub),
             (CollateralKind.PromissoryNote, T.CdProm, T.CdPromSub),
-            (CollateralKind.Deed, T.CdComm, T.CdCommSub),
-            (CollateralKind.Equipment, T.CdEquip, T.CdEquipSub),
+            (CollateralKind.Guarantor, T.CdComm, T.CdCommSub),
+            (CollateralKind.Other, T.CdEquip, T.CdEquipSub),
         }
         : new[]
         {
-            (CollateralKind.Deed, T.CdComm, T.CdCommSub),
-            (CollateralKind.Equipment, T.CdEquip, T.CdEquipSub),
+            (CollateralKind.Guarantor, T.CdComm, T.CdCommSub),
+            (CollateralKind.Other, T.CdEquip, T.CdEquipSub),
         };
         var f = new Form();
         (CollateralDto Collateral, string Detail)? pick = null;
@@ -48,46 +48,46 @@ public static class GuaranteeDialog
             ChequeDto? cheque = null;
             // A cheque's or note's number or Sayad id is mandatory; a note left without a due date
             // takes the plan's own.
-            if (k is CollateralKind.GuaranteeCheque or CollateralKind.PromissoryNote)
+            if (k is CollateralKind.Cheque or CollateralKind.PromissoryNote)
             {
                 string number = PersianText.LatinDigits(f.GNo.Text).Trim();
                 // Either the number or the Sayad id is enough. Digits are converted to Latin
                 // before the emptiness test, so an entry typed in Persian digits counts.
                 if (number.Length == 0 && PersianText.LatinDigits(f.GSay.Text).Trim().Length == 0)
-                    throw new DomainException(k == CollateralKind.GuaranteeCheque ? T.ChqNoReq : T.NoteNoReq, T.Invalid);
+                    throw new DomainException(k == CollateralKind.Cheque ? T.ChqNoReq : T.NoteNoReq, T.Invalid);
                 cheque = new ChequeDto(
                     number, f.GBank.Text.Trim(), f.GDue.Value ?? due,
-                    k == CollateralKind.PromissoryNote ? InstrumentType.Pronote : InstrumentType.Cheque,
+                    k == CollateralKind.PromissoryNote ? InstrumentType.PromissoryNote : InstrumentType.Cheque,
                     "", f.GLoc.Text.Trim(), null, f.GSay.Text);
             }
             // A deed must name its counterparty, a note may, and cheques and equipment carry none.
             Guid? party = k switch
             {
-                CollateralKind.Deed => f.GLink.Need(T.CdComm),
+                CollateralKind.Guarantor => f.GLink.Need(T.CdComm),
                 CollateralKind.PromissoryNote => f.GLink.Value,
                 _ => null
             };
             // Description and serial are joined with a separator and empty parts are dropped. For
             // example, a description alone gives just that text, and a serial alone gives only the
             // serial prefix and the serial.
-            string description = k == CollateralKind.Equipment
+            string description = k == CollateralKind.Other
                 ? string.Join(" · ", new[]
                 {
                     f.GDesc.Text.Trim(),
                     f.GSerial.Text.Trim().Length > 0 ? T.SerialPre + f.GSerial.Text.Trim() : ""
                 }.Where(s => s.Length > 0))
                 : "";
-            if (k == CollateralKind.Equipment && description.Length == 0)
+            if (k == CollateralKind.Other && description.Length == 0)
                 throw new DomainException(T.EquipReq, T.Invalid);
             // A deed may carry a zero amount; every other kind needs a positive one.
-            if (k != CollateralKind.Deed && f.GAmt.Rial <= 0)
+            if (k != CollateralKind.Guarantor && f.GAmt.Rial <= 0)
                 throw new DomainException(T.AmtReq, T.Invalid);
             string detail = k switch
             {
-                CollateralKind.GuaranteeCheque => T.Cheque + (cheque!.Number.Length > 0 ? cheque.Number : cheque.SayadId) +
+                CollateralKind.Cheque => T.Cheque + (cheque!.Number.Length > 0 ? cheque.Number : cheque.SayadId) +
                     (cheque.BankName.Length > 0 ? " · " + cheque.BankName : ""),
                 CollateralKind.PromissoryNote => T.NoteOf + cheque!.Number + (party.HasValue ? T.DueFor + f.GLink.Label : ""),
-                CollateralKind.Deed => T.DeedOf + f.GLink.Label,
+                CollateralKind.Guarantor => T.DeedOf + f.GLink.Label,
                 _ => description                                // the equipment's identification, as typed
             };
             // The description is empty for every kind but equipment.
@@ -106,7 +106,7 @@ public static class GuaranteeDialog
         if (partyId is Guid id) f.GParty.Set(id, Fmt.T(partyName));
         var kinds = new[]
         {
-            (CollateralKind.GuaranteeCheque, T.CdGChq, T.CdGChqSub),
+            (CollateralKind.Cheque, T.CdGChq, T.CdGChqSub),
             (CollateralKind.PromissoryNote, T.CdProm, T.CdPromSub),
         };
         return Show(partyName.Length > 0 ? partyName : T.NoParty, kinds, f, records: true, T.Prepare, async () =>
@@ -119,7 +119,7 @@ public static class GuaranteeDialog
             DateOnly dueOn = f.GDue.Value ?? S.Today.AddYears(1);
             var cheque = new ChequeDto(
                 number, f.GBank.Text.Trim(), dueOn,
-                f.K == CollateralKind.PromissoryNote ? InstrumentType.Pronote : InstrumentType.Cheque,
+                f.K == CollateralKind.PromissoryNote ? InstrumentType.PromissoryNote : InstrumentType.Cheque,
                 "", f.GLoc.Text.Trim(), null, f.GSay.Text);
             string remark = f.GDue.Value is null ? T.NoDueNote : "";
             // The party lookup demands a guarantor here; its failure message names the guarantor
@@ -165,8 +165,8 @@ public static class GuaranteeDialog
             Field(T.GFGuarantor, Label(T.GuarantorLbl), f.GParty);
             // Receivable is preselected and matches the default of CheqId, so leaving the toggle
             // untouched still records a receivable.
-            var dirs = Lists.Segments(new[] { (T.GFPay, ChequeDirection.Receivable), (T.GFReceive, ChequeDirection.Payable) },
-                ChequeDirection.Receivable, direction =>
+            var dirs = Lists.Segments(new[] { (T.GFPay, ChequeDirection.Received), (T.GFReceive, ChequeDirection.Issued) },
+                ChequeDirection.Received, direction =>
                 {
                     f.CheqId = direction; return Task.CompletedTask;
                 });
@@ -252,9 +252,9 @@ public static class GuaranteeDialog
         }
         string[] show = f.K switch
         {
-            CollateralKind.GuaranteeCheque => new[] { T.GFGuarantor, T.GFChqDir, T.ChqBank, T.ChqNoLbl, T.ChqSayadLbl, T.GA, T.ChqDueLbl, T.LocLbl },
+            CollateralKind.Cheque => new[] { T.GFGuarantor, T.GFChqDir, T.ChqBank, T.ChqNoLbl, T.ChqSayadLbl, T.GA, T.ChqDueLbl, T.LocLbl },
             CollateralKind.PromissoryNote => new[] { T.GFGuarantor, T.GFChqDir, T.ChqNoLbl, T.GA, T.ChqDueLbl, T.GChqAgainst },
-            CollateralKind.Deed => new[] { T.GChqAgainst, T.GA },
+            CollateralKind.Guarantor => new[] { T.GChqAgainst, T.GA },
             _ => new[] { T.GDesc, T.GA, T.GSerial }
         };
         int row = 0, col = 0;
@@ -278,6 +278,6 @@ public static class GuaranteeDialog
         f.GNoLbl.Text = f.K == CollateralKind.PromissoryNote ? T.GFNoteNo : T.GFNo;
         // The amount caption follows the kind and always ends with the currency unit and the
         // as-agreed suffix.
-        f.GLbl.Text = f.K switch { CollateralKind.Deed => T.GuarN, CollateralKind.Equipment => T.EquipN, _ => T.AmtN } + S.UnitName + T.AsAgreed;
+        f.GLbl.Text = f.K switch { CollateralKind.Guarantor => T.GuarN, CollateralKind.Other => T.EquipN, _ => T.AmtN } + S.UnitName + T.AsAgreed;
     }
 }

@@ -172,7 +172,7 @@ public sealed class HandoverScreen : Screen
             {
                 Children =
                 {
-                    new TextBlock { Text = Handovers.Name(a.Kind), FontSize = 11, FontWeight = FontWeights.Bold, Foreground = Ui.B(a.Kind == HandoverKind.Giving ? Palette.Muted : Palette.Accent), VerticalAlignment = VerticalAlignment.Center }.Also(x => DockPanel.SetDock(x, Dock.Right)),
+                    new TextBlock { Text = Handovers.Name(a.Kind), FontSize = 11, FontWeight = FontWeights.Bold, Foreground = Ui.B(a.Kind == HandoverKind.Delivery ? Palette.Muted : Palette.Accent), VerticalAlignment = VerticalAlignment.Center }.Also(x => DockPanel.SetDock(x, Dock.Right)),
                     new TextBlock { Text = Fmt.T(a.Quantity == 1 ? a.Item : $"{a.Item}  ×{Fmt.Qty(a.Quantity)}"), FontWeight = FontWeights.Bold, TextTrimming = TextTrimming.CharacterEllipsis },
                 },
             };
@@ -321,7 +321,7 @@ public sealed class HandoverScreen : Screen
         // A cell accepts a drop only when something is picked, the user holds the scheduling
         // capability, and the team can carry the item's kind. Delivery-only teams take just Giving
         // items, while other teams take any kind.
-        var drop = picked is not null && allowed && (!t.DeliveryOnly || picked.Kind == HandoverKind.Giving);
+        var drop = picked is not null && allowed && (!t.DeliveryOnly || picked.Kind == HandoverKind.Delivery);
         var cell = new Border { Background = Ui.B(Palette.Field), BorderBrush = Ui.B(Palette.Line), BorderThickness = new Thickness(0, 0, 1, 1), MinHeight = 92, Uid = drop ? "Transfer the selected item here" : "" };
         // The hint appears only for users who could schedule, so view-only users see blank cells
         // instead of a message about team capability.

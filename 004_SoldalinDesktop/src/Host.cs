@@ -98,9 +98,9 @@ public static class Host
         // Reloaded after migration, because the license state is read through this file's local
         // settings.
         await license.Reload(local);
-        // The primary device uses the fixed PrimaryPrefix; every other device takes the prefix its
+        // The primary device uses the root prefix (BearerAuth.DeviceRoot); every other device takes the prefix its
         // license grants.
-        ctx.DevicePrefix = license.IsPrimaryDevice ? CompanyContext.PrimaryPrefix : license.DevicePrefix;
+        ctx.DevicePrefix = license.IsPrimaryDevice ? BearerAuth.DeviceRoot : license.DevicePrefix;
         // Record the mode this session opens in.
         ctx.QueueOutbox = await local.Get(LocalSettings.CompanyMode) == CompanyMode.Client;
     }

@@ -186,7 +186,7 @@ public sealed class ImportScreen : Screen
     // ───── صفحه انتخاب فایل ─────
     private void BuildFilePage()
     {
-        var pick = Lists.Action(d.api.mic(), d.api.nvm(), d.api.maq(), PickFileAsync, accent: true);
+        var pick = Lists.Action(d.api.mic(), d.api.nvm(), d.api.maq(), PickFileAsync, primary: true);
         pick.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
         content.Content = new System.Windows.Controls.StackPanel
         {
@@ -340,7 +340,7 @@ public sealed class ImportScreen : Screen
         });
         content.Content = box;
 
-        var apply = Lists.Action(d.api.nwc(), Fmt.T(d.api.nwd() + Fmt.N(preview.RowCount) + d.api.nmf()), d.api.maq(), ApplyAsync, accent: true);
+        var apply = Lists.Action(d.api.nwc(), Fmt.T(d.api.nwd() + Fmt.N(preview.RowCount) + d.api.nmf()), d.api.maq(), ApplyAsync, primary: true);
         var back = Lists.Action(d.api.mhy(), d.api.nwe(), d.api.maq(), () => { Step(1); return Task.CompletedTask; });
         System.Windows.Controls.DockPanel.SetDock(apply, System.Windows.Controls.Dock.Right);
         footer.Children.Add(apply);
@@ -447,7 +447,7 @@ public sealed class ImportScreen : Screen
         var again = Lists.Action(d.api.mic(), d.api.nwn(), d.api.maq(), () => { Step(1); return Task.CompletedTask; });
         // Opens the list screen for the currently selected record type; if no shell is available,
         // nothing happens.
-        var next = Lists.Action(d.api.mhg(), d.api.nwo(), d.api.maq(), () => { S.Shell?.Open(new EntityScreen(Ui.Val<string>(entityCombo))); return Task.CompletedTask; }, accent: true);
+        var next = Lists.Action(d.api.mhg(), d.api.nwo(), d.api.maq(), () => { S.Shell?.Open(new EntityScreen(Ui.Val<string>(entityCombo))); return Task.CompletedTask; }, primary: true);
         System.Windows.Controls.DockPanel.SetDock(next, System.Windows.Controls.Dock.Right);
         footer.Children.Add(next);
         footer.Children.Add(again.Also(b => b.HorizontalAlignment = System.Windows.HorizontalAlignment.Left));

@@ -1,7 +1,5 @@
 using Soldalin.App;
 using Soldalin.App.Inventory;
-using Soldalin.Domain.Inventory;
-using Soldalin.Domain.Stock;
 using System.Windows;
 using System.Windows.Controls;
 using WpfButton = System.Windows.Controls.Button;

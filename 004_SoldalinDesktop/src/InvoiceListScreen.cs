@@ -13,7 +13,7 @@ namespace Soldalin.Desktop;
 /// editar, exportar), los filtros (busqueda, estado, desde, hasta), y la grilla con una
 /// fila por documento.
 /// </summary>
-public sealed class InvoiceListScreen : Screen
+public sealed partial class InvoiceListScreen : Screen
 {
     readonly InvoiceKind kind;
     readonly JalaliDateBox from = new(null, true) { Width = 130 }, to = new(null, true) { Width = 130 };
@@ -34,14 +34,14 @@ public sealed class InvoiceListScreen : Screen
     static string PaymentOf(PaymentTerm term) => term switch
     {
         PaymentTerm.Cash => T["cash-sale"],
-        PaymentTerm.NoBalance => T["no-financial-balance"],
+        PaymentTerm.Installment => T["no-financial-balance"],
         _ => T["credit-sale"],
     };
 
     static (string Label, Tone Tone) StatusOf(InvoiceStatus status) => status switch
     {
-        InvoiceStatus.Finalised => (T["finalised"], Tone.Good),
-        InvoiceStatus.Voided => (T["voided"], Tone.Bad),
+        InvoiceStatus.Posted => (T["finalised"], Tone.Good),
+        InvoiceStatus.Cancelled => (T["voided"], Tone.Bad),
         _ => (T["draft"], Tone.Warn),
     };
 
@@ -53,22 +53,22 @@ public sealed class InvoiceListScreen : Screen
         // The number column is the only one passed a fourth flag set to true.
         data.Col(T["no"], i => i.Number, 90, false, false, false, true).
             Col(T["date"], i => Fmt.Date(i.Date), 100).
-            Col(kind is InvoiceKind.Invoice or InvoiceKind.Refund or InvoiceKind.VoidOf ? T["customer"] : T["supplier"],
+            Col(kind.IsSaleSide() ? T["customer"] : T["supplier"],
                 i => i.PartyName, null, false, true, true).
-            Col(T["unit"] + S.UnitName + T["unit-end"], i => Fmt.Money(i.Total), right: true);
+            Col(T["unit"] + S.UnitName + T["unit-end"], i => Fmt.Money(i.Total), number: true);
 
         if (financial)
         {
             // This column shows the Settled amount under the unpaid label; the remainder column
             // below derives the open amount, and only for finalised documents.
-            data.Col(T["unpaid-amount"], i => Fmt.Money(i.Settled), right: true).
-                Col(T["remainder"], i => i.Status == InvoiceStatus.Finalised
-                    ? Fmt.Money(Math.Max(0, i.Total - i.Settled)) : "—", right: true).
+            data.Col(T["unpaid-amount"], i => Fmt.Money(i.Settled), number: true).
+                Col(T["remainder"], i => i.Status == InvoiceStatus.Posted
+                    ? Fmt.Money(Math.Max(0, i.Total - i.Settled)) : "—", number: true).
                 Col(T["financial"], i => PaymentOf(i.Term), 96);
         }
 
         // The cell text is a fixed placeholder; the status label and colour come from the tone.
-        data.Col(T["state"], i => T["-"], 110, tone: i => StatusOf(i.Status)).
+        data.Col(T["state"], i => T["-"], 110, badge: i => StatusOf(i.Status)).
             OnOpen = i => S.Shell.Open(new InvoiceScreen(null, i.Id));
 
         page = new ListSheet(
@@ -88,7 +88,7 @@ public sealed class InvoiceListScreen : Screen
                 Lists.Action(T["add-btn"], Lists.NewOf(InvoiceKinds.Title(kind)), Shortcuts.ListNew, New));
         /// Una pluma para abrir la fila que ya esta seleccionada.
         page.Actions.Children.Add(Lists.Action(T["edit-btn"], Shortcuts.OpenHint, Shortcuts.ListOpen,
-            () => { data.OnOpen(data.Need()); return Task.CompletedTask; }, first: false));
+            () => { data.OnOpen(data.Need()); return Task.CompletedTask; }, primary: false));
         page.Output(InvoiceKinds.Title(kind), PdfDocument);
 
         var (box, input) = Lists.Search(T["search-by-no"], Search, 260);
@@ -98,8 +98,8 @@ public sealed class InvoiceListScreen : Screen
         [
             (T["all"], null),
             (T["draft"], InvoiceStatus.Draft),
-            (T["finalised"], InvoiceStatus.Finalised),
-            (T["voided"], InvoiceStatus.Voided),
+            (T["finalised"], InvoiceStatus.Posted),
+            (T["voided"], InvoiceStatus.Cancelled),
         ], null, Status));
         page.Filters.Children.Add(Ui.T(T["date-from"], 12.5, color: Tone.Muted).
             Also(t => t.Margin = new Thickness(0, 0, 6, 0)));
@@ -165,10 +165,10 @@ public sealed class InvoiceListScreen : Screen
         page.Count.Text = Fmt.T(Fmt.N(count) + T["rows"]);
         page.Pages(page_, pages);
         /// Los totales son de la pagina en la que esta, y sin las anuladas, que no se suman a nada.
-        var visible = founded.Items.Where(i => i.Status != InvoiceStatus.Voided).ToList();
+        var visible = founded.Items.Where(i => i.Status != InvoiceStatus.Cancelled).ToList();
         // Only finalised documents carry an unpaid amount; a settled sum above the total is
         // floored at zero, so overpayment never lowers the page figure.
-        var unpaid = visible.Where(i => i.Status == InvoiceStatus.Finalised).
+        var unpaid = visible.Where(i => i.Status == InvoiceStatus.Posted).
             Sum(i => Math.Max(0, i.Total - i.Settled));
         // Drafts are counted from all rows of the page, not from the list without voided ones.
         var drafts = founded.Items.Count(i => i.Status == InvoiceStatus.Draft);
@@ -206,7 +206,7 @@ public sealed class InvoiceListScreen : Screen
                 i.PartyName,
                 i.Total.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 i.Settled.ToString(System.Globalization.CultureInfo.InvariantCulture),
-                (i.Status == InvoiceStatus.Finalised ? Math.Max(0, i.Total - i.Settled) : 0L).
+                (i.Status == InvoiceStatus.Posted ? Math.Max(0, i.Total - i.Settled) : 0L).
                     ToString(System.Globalization.CultureInfo.InvariantCulture),
                 PaymentOf(i.Term),
                 StatusOf(i.Status).Label,
@@ -231,7 +231,7 @@ public sealed class InvoiceListScreen : Screen
     {
         // The shortcut is ignored while a text box has focus so typing in the search or date boxes
         // is not taken as a command, and it needs the same write permission as the new button.
-        if (Shortcuts.Is(e, Shortcuts.OpenKeyOf(Shortcuts.ListOpen), Shortcuts.OpenModifierOf(Shortcuts.ListOpen)) &&
+        if (Shortcuts.Is(e, Scopes.List, Actions.CreateRecord) &&
             Keyboard.FocusedElement is not TextBox && S.Can(Permissions.SalesWrite))
         {
             // Marked handled before the await so the key does not reach other handlers while the

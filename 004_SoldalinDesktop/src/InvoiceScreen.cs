@@ -72,7 +72,7 @@ public sealed class InvoiceScreen : Screen
 
     /// <summary>Opens a new invoice of the given kind, or a saved one by id; a new
     /// one may start from lines handed over by another screen.</summary>
-    public InvoiceScreen(InvoiceKind? kind, Guid? id, IReadOnlyList<InvoiceLineDto>? lines = null)
+    public InvoiceScreen(InvoiceKind? kind, Guid? id = null, IReadOnlyList<InvoiceLineDto>? lines = null)
     {
         this.kind = kind ?? InvoiceKind.Sale;
         this.id = id;
@@ -380,8 +380,8 @@ public sealed class InvoiceScreen : Screen
         {
             InvoiceStatus.Posted => (UIElement)Ui.H(10,
                 Pill(d.api.mkr(), d.api.pis(), d.api.mct(), d.api.mcx()),
-                Ui.T(current.TaxStatus is TaxDocStatus.Confirmed or TaxDocStatus.Locked ? d.api.pjx() : d.api.pjw(), 12, false, Tone.Muted)),
-            InvoiceStatus.Paid => Pill(d.api.mkv(), d.api.osx(), d.api.mcv(), d.api.mcz()),
+                Ui.T(current.TaxStatus is TaxDocStatus.Accepted or TaxDocStatus.Sent ? d.api.pjx() : d.api.pjw(), 12, false, Tone.Muted)),
+            InvoiceStatus.Cancelled => Pill(d.api.mkv(), d.api.osx(), d.api.mcv(), d.api.mcz()),
             InvoiceStatus.Draft => Pill(d.api.nkw(), d.api.okt(), d.api.mcu(), d.api.mcy()),
             _ => Pill(d.api.nko(), d.api.nka(), d.api.mbv(), d.api.mda()),
         };
@@ -602,7 +602,7 @@ public sealed class InvoiceScreen : Screen
 
     private void RefreshPayment()
     {
-        if (!InvoiceKinds.IsFinancial(kind) || kind == InvoiceKind.Opening)
+        if (!InvoiceKinds.IsFinancial(kind))
         {
             paymentPanel.Content = Ui.T(d.api.pka(), 12.5, false, Tone.Normal, true).Also(text => text.Foreground = Ui.B(d.api.mvl()));
             return;

@@ -10,7 +10,7 @@ namespace Soldalin.Desktop;
 public sealed class LabelsScreen : Screen
 {
     private LabelKind _kind;
-    public override string Heading => I18nS("labels_page_title");
+    public override string Heading => Loc.L("labels_page_title");
     private readonly List<(LabelItem Row, int Copies)> _list = new();
 
     private readonly StackPanel _rows = new();
@@ -26,8 +26,8 @@ public sealed class LabelsScreen : Screen
         FontSize = 12, Foreground = Ui.B(C.Muted),
         Margin = new System.Windows.Thickness(0, 4, 0, 0),
     };
-    private readonly LookupBox _batchPick = new(I18nS("labels_pick_batch"));
-    private readonly LookupBox _receiptPick = new(I18nS("labels_pick_receipt"));
+    private readonly LookupBox _batchPick = new(Loc.L("labels_pick_batch"));
+    private readonly LookupBox _receiptPick = new(Loc.L("labels_pick_receipt"));
 
     public LabelsScreen()
     {
@@ -48,15 +48,15 @@ public sealed class LabelsScreen : Screen
 
         List<(string Label, LabelKind V)> kinds = new()
         {
-            (I18nS("labels_kind_shelf"), LabelKind.Shelf),
-            (I18nS("labels_kind_roll"), LabelKind.Roll),
+            (Loc.L("labels_kind_shelf"), LabelKind.Shelf),
+            (Loc.L("labels_kind_roll"), LabelKind.Roll),
         };
         // The gold kind is offered only in the gold guild. Other guilds see only shelf and roll.
         if (Guilds.Current.Key == GuildSelector.GoldKey)
-            kinds.Add((I18nS("lbl_کندن_فروٹ_لیبل_gold"), LabelKind.Gold));
+            kinds.Add((Loc.L("lbl_کندن_فروٹ_لیبل_gold"), LabelKind.Gold));
         var kind = Lists.Segments(kinds, _kind, SetKind);
 
-        Button preview = Ui.Primary(I18nS("گریڈ-وار_فروٹ_لیبل_شیٹ_پرنٹ_کریں_OWA_1040"), Preview);
+        Button preview = Ui.Primary(Loc.L("گریڈ-وار_فروٹ_لیبل_شیٹ_پرنٹ_کریں_OWA_1040"), Preview);
         preview.Uid = "Desktop.Screens.LabelsScreen.preview";
         DockPanel.SetDock(preview, Dock.Right);
 
@@ -81,18 +81,18 @@ public sealed class LabelsScreen : Screen
             },
         };
 
-        Button addBtn = Ui.Btn(I18nS("labels_add_btn"), UseBatch, C.Green);
-        Button useReceiptBtn = Ui.Btn(I18nS("labels_use_receipt"), UseReceipt, C.Green);
+        Button addBtn = Ui.Btn(Loc.L("labels_add_btn"), UseBatch, C.Green);
+        Button useReceiptBtn = Ui.Btn(Loc.L("labels_use_receipt"), UseReceipt, C.Green);
         StackPanel addRow = new() { Margin = new System.Windows.Thickness(18, 14, 18, 6) };
-        addRow.Children.Add(LabelField(I18nS("labels_batch_label"), _batchPick, addBtn));
-        addRow.Children.Add(LabelField(I18nS("labels_receipt_label"), _receiptPick, useReceiptBtn));
-        addRow.Children.Add(new TextBlock { Text = I18nS("labels_pick_both_hint"), FontSize = 12, Foreground = Ui.B(C.Muted), Margin = new System.Windows.Thickness(0, 0, 0, 4) });
+        addRow.Children.Add(LabelField(Loc.L("labels_batch_label"), _batchPick, addBtn));
+        addRow.Children.Add(LabelField(Loc.L("labels_receipt_label"), _receiptPick, useReceiptBtn));
+        addRow.Children.Add(new TextBlock { Text = Loc.L("labels_pick_both_hint"), FontSize = 12, Foreground = Ui.B(C.Muted), Margin = new System.Windows.Thickness(0, 0, 0, 4) });
         addRow.Children.Add(Ui.H(6,
-            Chip(I18nS("rcv_use_today"), 0),
-            Chip(I18nS("stf_this_week"), 7),
-            Chip(I18nS("stock_last_30"), 30)));
+            Chip(Loc.L("rcv_use_today"), 0),
+            Chip(Loc.L("stf_this_week"), 7),
+            Chip(Loc.L("stock_last_30"), 30)));
 
-        Button clear = Ui.Btn(I18nS("labels_clear"), Clear, C.Green);
+        Button clear = Ui.Btn(Loc.L("labels_clear"), Clear, C.Green);
         // The child docked last without a dock setting fills the remaining space. Here _status
         // takes the width left of the clear button.
         DockPanel list = new() { Margin = new System.Windows.Thickness(18, 8, 18, 12), Children = { clear, _status } };
@@ -190,7 +190,7 @@ public sealed class LabelsScreen : Screen
     private async Task UseBatch()
     {
         // With nothing picked, a domain exception stops the action before any query is sent.
-        Guid id = _batchPick.Value ?? throw new Soldalin.Domain.DomainException(I18nS("err_batch_not_found"), I18nS("err_prefix"));
+        Guid id = _batchPick.Value ?? throw new Soldalin.Domain.DomainException(Loc.L("err_batch_not_found"), Loc.L("err_prefix"));
         await AddFromAsync(new ListLabelItems(new[] { id }, null, null));
         // Reached only if AddFromAsync did not throw, so a failed or empty batch keeps the
         // selection for another try.
@@ -205,8 +205,8 @@ public sealed class LabelsScreen : Screen
         // leave it null.
         if (items.Count == 0)
             throw new Soldalin.Domain.DomainException(
-                query.PriceChangedSince is null ? I18nS("rcv_no_items") : I18nS("labels_none_changed_since"),
-                I18nS("err_prefix"));
+                query.PriceChangedSince is null ? Loc.L("rcv_no_items") : Loc.L("labels_none_changed_since"),
+                Loc.L("err_prefix"));
         foreach (LabelItem it in items)
         {
             // Rows are matched by Id, so adding the same item again does not duplicate it. An
@@ -221,7 +221,7 @@ public sealed class LabelsScreen : Screen
 
     private async Task UseReceipt()
     {
-        Guid id = _receiptPick.Value ?? throw new Soldalin.Domain.DomainException(I18nS("err_receipt_not_found"), I18nS("err_prefix"));
+        Guid id = _receiptPick.Value ?? throw new Soldalin.Domain.DomainException(Loc.L("err_receipt_not_found"), Loc.L("err_prefix"));
         // Unlike the batch picker, the receipt selection is left in place after adding.
         await AddFromAsync(new ListLabelItems(null, id, null));
     }
@@ -257,9 +257,9 @@ public sealed class LabelsScreen : Screen
             StackPanel strip = new() { Orientation = System.Windows.Controls.Orientation.Horizontal, VerticalAlignment = System.Windows.VerticalAlignment.Center };
             // At one copy the minus glyph becomes a remove action with its own icon and tooltip,
             // since a further click deletes the row.
-            strip.Children.Add(CopyGlyph(i, copies <= 1 ? I18nS("labels_remove_code_hint") : I18nS("labels_minus_code_hint"), copies <= 1 ? I18nS("btn_remove") : I18nS("labels_minus_tip"), -1));
+            strip.Children.Add(CopyGlyph(i, copies <= 1 ? Loc.L("labels_remove_code_hint") : Loc.L("labels_minus_code_hint"), copies <= 1 ? Loc.L("btn_remove") : Loc.L("labels_minus_tip"), -1));
             strip.Children.Add(new TextBlock { Text = Fmt.N(copies), FontWeight = System.Windows.FontWeights.Bold, MinWidth = 26, TextAlignment = System.Windows.TextAlignment.Center, VerticalAlignment = System.Windows.VerticalAlignment.Center, Uid = "Desktop.Screens.LabelsScreen.strip" });
-            strip.Children.Add(CopyGlyph(i, I18nS("labels_plus_code_hint"), I18nS("labels_plus_tip"), 1));
+            strip.Children.Add(CopyGlyph(i, Loc.L("labels_plus_code_hint"), Loc.L("labels_plus_tip"), 1));
 
             StackPanel info = new() { VerticalAlignment = System.Windows.VerticalAlignment.Center };
             info.Children.Add(new TextBlock { Text = Fmt.T(row.Name), FontWeight = System.Windows.FontWeights.SemiBold, TextTrimming = System.Windows.TextTrimming.CharacterEllipsis });
@@ -281,13 +281,13 @@ public sealed class LabelsScreen : Screen
         if (_list.Count == 0)
             _rows.Children.Add(new TextBlock
             {
-                Text = I18nS("labels_empty"), TextWrapping = System.Windows.TextWrapping.Wrap, Foreground = Ui.B(C.Muted),
+                Text = Loc.L("labels_empty"), TextWrapping = System.Windows.TextWrapping.Wrap, Foreground = Ui.B(C.Muted),
                 Margin = new System.Windows.Thickness(18, 16, 18, 16),
             });
 
         var expanded = Expand();
         // The status shows distinct items first, then the total label count after copies.
-        _status.Text = Fmt.T(Fmt.N(_list.Count) + I18nS("labels_status_dist_prefix") + Fmt.N(expanded.Count) + I18nS("labels_status_dist_suffix"));
+        _status.Text = Fmt.T(Fmt.N(_list.Count) + Loc.L("labels_status_dist_prefix") + Fmt.N(expanded.Count) + Loc.L("labels_status_dist_suffix"));
 
         _sheet.Children.Clear();
         // The on-screen sheet shows at most 12 shelf labels or 16 of the other kinds. Printing
@@ -299,7 +299,7 @@ public sealed class LabelsScreen : Screen
         // This count is taken before the note itself is added, so it covers only label borders.
         // With 20 roll labels, 16 are drawn and the note reports 4 more.
         if (expanded.Count > _sheet.Children.Count)
-            _sheet.Children.Add(new TextBlock { Text = Fmt.T(I18nS("labels_sheet_more") + Fmt.N(expanded.Count - _sheet.Children.Count) + I18nS("labels_sheet_more_suffix")), Foreground = Ui.B(C.Muted), VerticalAlignment = System.Windows.VerticalAlignment.Center, Margin = new System.Windows.Thickness(8) });
+            _sheet.Children.Add(new TextBlock { Text = Fmt.T(Loc.L("labels_sheet_more") + Fmt.N(expanded.Count - _sheet.Children.Count) + Loc.L("labels_sheet_more_suffix")), Foreground = Ui.B(C.Muted), VerticalAlignment = System.Windows.VerticalAlignment.Center, Margin = new System.Windows.Thickness(8) });
     }
 
     private Button CopyGlyph(int index, string code, string tip, int delta)

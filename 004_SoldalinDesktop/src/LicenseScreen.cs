@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using Microsoft.Extensions.DependencyInjection;
+using Soldalin.App;
 using Soldalin.App.Company;
 using Soldalin.Domain;
 using Soldalin.Domain.Contracts;
@@ -285,7 +286,7 @@ public sealed class LicenseScreen : Screen
         // Missing and TrialUnconfirmed are both treated as locked: the headline asks for
         // activation, every module shows as on with the trial label, and the day bar is scaled to
         // 30 days instead of 365.
-        var locked = status.Status == LicenseStatus.Missing || status.Status == LicenseStatus.TrialUnconfirmed;
+        var locked = status.Status == LicenseStatus.Missing || status.Status == LicenseStatus.TrialOffline;
         _headline.Text = locked ? "فعال‌سازی لایسنس Soldalin"
             : status.Edition.Length > 0 ? "لایسنس " + status.Edition
             : "اشتراک";
@@ -307,7 +308,7 @@ public sealed class LicenseScreen : Screen
         // The order matters: an unconfirmed trial always shows its own text, a locked state with a
         // known day count shows the days left, and only then is the reminder or the plain status
         // text used.
-        if (status.Status == LicenseStatus.TrialUnconfirmed)
+        if (status.Status == LicenseStatus.TrialOffline)
             chipText = "تأیید دوره آزمایشی لازم است";
         else if (locked && daysLeft is { } left)
             chipText = "آزمایشی — " + Fmt.N(left) + " روز مانده";
@@ -484,7 +485,7 @@ public sealed class LicenseScreen : Screen
     {
         // While a trial still needs confirming, or a confirm-by date is set, the button confirms
         // the trial; otherwise it asks for a fresh license status.
-        S.License = S.License.Status == LicenseStatus.TrialUnconfirmed || S.License.TrialConfirmBy is not null
+        S.License = S.License.Status == LicenseStatus.TrialOffline || S.License.TrialConfirmBy is not null
             ? await S.Send(new ConfirmTrial())
             : await S.Send(new RefreshLicense());
         await Reload();

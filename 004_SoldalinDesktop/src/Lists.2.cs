@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
@@ -155,8 +156,92 @@ public static class Lists
         };
     }
 
+    /// <summary>A connected row of options of which one is on: clicking another one paints it
+    /// filled and reports its value.</summary>
+    public static Border Segments<T>(IEnumerable<(string Label, T Value)> items, T selected, Func<T, Task> changed)
+    {
+        var row = new StackPanel { Orientation = Orientation.Horizontal };
+        var current = selected;
+        var buttons = new List<(T Value, Button Button)>();
+        void Paint()
+        {
+            foreach (var (value, b) in buttons)
+            {
+                var on = EqualityComparer<T>.Default.Equals(value, current);
+                b.Background = on ? Ui.B(d.api.mhq()) : Brushes.Transparent;
+                b.Foreground = on ? Brushes.White : Ui.B(d.api.mcg());
+                b.FontWeight = on ? FontWeights.Bold : FontWeights.Normal;
+            }
+        }
+        foreach (var (label, value) in items)
+        {
+            var b = new Button
+            {
+                Content = Fmt.T(label), BorderThickness = new Thickness(0), MinHeight = 34,
+                Padding = new Thickness(14, 0, 14, 0), Focusable = false,
+            };
+            // A click on the option already on does nothing, so no reload runs for it.
+            b.Click += async (_, _) =>
+            {
+                if (EqualityComparer<T>.Default.Equals(value, current)) return;
+                current = value;
+                Paint();
+                await Ui.Run(() => changed(value));
+            };
+            buttons.Add((value, b));
+            row.Children.Add(b);
+        }
+        Paint();
+        return new Border
+        {
+            BorderBrush = Ui.B(d.api.mep()), BorderThickness = new Thickness(1), CornerRadius = new CornerRadius(4),
+            Background = Ui.B(d.api.meq()), ClipToBounds = true, VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(0, 0, 10, 0),
+            Child = row,
+        };
+    }
+
+    /// <summary>A toolbar button listing a table's columns to show or hide; the hidden ones
+    /// are remembered on this device under <paramref name="key"/>.</summary>
+    public static Button ColumnChooser<T>(Table<T> table, string key) where T : class
+    {
+        var pref = "columns:" + key;
+        var hidden = (Prefs.Get(pref) ?? "").Split('|', StringSplitOptions.RemoveEmptyEntries).ToHashSet();
+        void Apply()
+        {
+            foreach (var column in table.Columns)
+            {
+                var title = Table<T>.TitleOf(column);
+                if (title.Length > 0) column.Visibility = hidden.Contains(title) ? Visibility.Collapsed : Visibility.Visible;
+            }
+        }
+        // Columns may be added after the chooser, so the saved choice is applied again on load.
+        table.Loaded += (_, _) => Apply();
+        Apply();
+        Button button = null!;
+        button = Icon("M3 4h18v16H3zM9 4v16M15 4v16", "ستون‌ها", () =>
+        {
+            var menu = new ContextMenu { PlacementTarget = button, Placement = PlacementMode.Bottom };
+            foreach (var column in table.Columns)
+            {
+                var title = Table<T>.TitleOf(column);
+                if (title.Length == 0) continue;
+                var item = new MenuItem { Header = title, IsCheckable = true, IsChecked = !hidden.Contains(title), StaysOpenOnClick = true };
+                item.Click += (_, _) =>
+                {
+                    if (item.IsChecked) hidden.Remove(title); else hidden.Add(title);
+                    Prefs.Set(pref, string.Join('|', hidden));
+                    Apply();
+                };
+                menu.Items.Add(item);
+            }
+            menu.IsOpen = true;
+            return Task.CompletedTask;
+        });
+        return button;
+    }
+
     /// <summary>A pill filter that opens a picker on click, filled while filtering.</summary>
-    public static Button FeltPill(string text, string icon, bool on, Action open)
+    public static Button FeltPill(string text, string icon, bool on, Action? open = null)
     {
         var button = new Button
         {
@@ -172,7 +257,7 @@ public static class Lists
 
     /// <summary>A button template: a border of the given radius that takes its fill, stroke,
     /// thickness and padding from the control, around vertically centred content.</summary>
-    public static ControlTemplate Rounded(double radius)
+    public static ControlTemplate Rounded(double radius = 6)
     {
         // The border takes fill, stroke, thickness and padding from the control through template
         // bindings, so code that sets them later, such as hover handlers or Paint, still repaints
@@ -374,6 +459,9 @@ public static class Lists
         }
         return row;
     }
+
+    /// <summary>The same glossary, pairs given one by one.</summary>
+    public static StackPanel Keys(params (string Key, string Meaning)[] keys) => Keys((IEnumerable<(string Key, string Meaning)>)keys);
 
     /// <summary>A horizontal dashed rule.</summary>
     public static Line Dashed() => new()

@@ -29,7 +29,7 @@ namespace Soldalin.Desktop
 
         public NotificationsScreen()
         {
-            _markAll = Lists.Action("همه را خوانده کن", AppText.TextChequesNotificationsMarkAllAsRead, "check", MarkAllAsReadAsync, false, false);
+            _markAll = Lists.Action("check", "همه را خوانده کن", AppText.TextChequesNotificationsMarkAllAsRead, MarkAllAsReadAsync, false, false);
             _markAll.Margin = new Thickness(0);
             _markAll.Uid = "Company.Notifications.MarkAll";
             // هدر (دکمهٔ همه-را-بخوان + تیتر) در یک Border تخت؛ ریشهٔ Content شیت می‌شود و اسکرول داخل کارت است.
@@ -138,7 +138,7 @@ namespace Soldalin.Desktop
             if (!row.IsRead)
             {
                 ink.Cursor = Cursors.Hand;
-                ink.ToolTip = T("Company.Notifications.Hint.MarkRead");
+                ink.ToolTip = T.T("Company.Notifications.Hint.MarkRead");
                 ink.MouseLeftButtonUp += async (_, _) => { await Ui.Run(() => MarkAsReadAsync(row)); };
             }
             ink.MouseEnter += (_, _) => ink.Background = Ui.B(Brand.ToolBackground);
@@ -151,17 +151,17 @@ namespace Soldalin.Desktop
         private (string Glyph, string Ink, string Wash, string? Action, Action? Open) Presentation(NotificationRow r)
             => r.RefType switch
             {
-                AppText.PettyCashTransactionFormTitleEdit => (AppText.TextNumberedCancel, Brand.Ochre, Brand.GreyOchre, T("Company.Notifications.Action.Source.Invoice"), r.RefId is { } id ? TransferDesk(() => new PlanScreen(id), "company.plan", "plans") : null),
-                AppText.ChequeNotifyActionOpenCheques => ("check", Brand.Sage, Brand.SageWash, T("Company.Notifications.Action.Open"), TransferDesk(() => new ChequesScreen(ChequeDirection.Receivable), "cheques.view", "cheques")),
-                AppText.ReceptionFinancialTitleCreate => ("check", Brand.Sage, Brand.SageWash, T("Company.Notifications.Action.OpenPayable"), TransferDesk(() => new ChequesScreen(ChequeDirection.Payable), "cheques.view", "cheques")),
-                AppText.SidebarTaxTooltip => ("book", Brand.Ochre, Brand.GreyOchre, T("Company.Notifications.Action.OpenOutbox"), TransferDesk(() => new TaxScreen(), "tax.view", "tax")),
+                AppText.PettyCashTransactionFormTitleEdit => (AppText.TextNumberedCancel, Brand.Ochre, Brand.GreyOchre, T.T("Company.Notifications.Action.Source.Invoice"), r.RefId is { } id ? TransferDesk(() => new PlanScreen(id), "company.plan", "plans") : null),
+                AppText.ChequeNotifyActionOpenCheques => ("check", Brand.Sage, Brand.SageWash, T.T("Company.Notifications.Action.Open"), TransferDesk(() => new ChequesScreen(ChequeDirection.Received), "cheques.view", "cheques")),
+                AppText.ReceptionFinancialTitleCreate => ("check", Brand.Sage, Brand.SageWash, T.T("Company.Notifications.Action.OpenPayable"), TransferDesk(() => new ChequesScreen(ChequeDirection.Issued), "cheques.view", "cheques")),
+                AppText.SidebarTaxTooltip => ("book", Brand.Ochre, Brand.GreyOchre, T.T("Company.Notifications.Action.OpenOutbox"), TransferDesk(() => new TaxScreen(), "tax.view", "tax")),
                 AppText.ProductTypeProduct => ("receive", Brand.Ochre, Brand.GreyOchre, AppText.TextNumberedReFollowUp, TransferDesk(() => new OnlineStoreScreen(), "store.view", "store")),
-                AppText.TextPaymentPromised => ("box", Brand.Sage, Brand.SageWash, T("Company.Notifications.Action.OpenItem"), EditWhenAllowed(AppText.TextPaymentPromised, "items.edit", r)),
+                AppText.TextPaymentPromised => ("box", Brand.Sage, Brand.SageWash, T.T("Company.Notifications.Action.OpenItem"), EditWhenAllowed(AppText.TextPaymentPromised, "items.edit", r)),
                 AppText.PeriodNotificationMessagePaymentPromised => ("archive", Brand.Red, Brand.RedWash, null, null),
                 AppText.TextGiftCertificateAdd => ("license", Brand.Sage, Brand.SageWash, C.Renew, S.IsRemote ? null : TransferDesk(() => new LicenseScreen())),
                 AppText.SaleTransferTaxExemptionCloud when r.Level == NotificationLevel.Danger => ("warning", Brand.Red, Brand.RedWash, null, null),
-                AppText.SaleTransferTaxExemptionCloud when r.Level == NotificationLevel.Warning => ("bell", Brand.Ochre, Brand.GreyOchre, T("Company.Notifications.Action.OpenSource"), EditWhenAllowed(AppText.SaleTransferTaxExemptionCloud, "records.edit", r)),
-                AppText.SaleTransferTaxExemptionCloud => ("bell", Brand.Sage, Brand.SageWash, T("Company.Notifications.Action.OpenSource"), EditWhenAllowed(AppText.SaleTransferTaxExemptionCloud, "records.edit", r)),
+                AppText.SaleTransferTaxExemptionCloud when r.Level == NotificationLevel.Warning => ("bell", Brand.Ochre, Brand.GreyOchre, T.T("Company.Notifications.Action.OpenSource"), EditWhenAllowed(AppText.SaleTransferTaxExemptionCloud, "records.edit", r)),
+                AppText.SaleTransferTaxExemptionCloud => ("bell", Brand.Sage, Brand.SageWash, T.T("Company.Notifications.Action.OpenSource"), EditWhenAllowed(AppText.SaleTransferTaxExemptionCloud, "records.edit", r)),
                 _ => r.Level switch
                 {
                     NotificationLevel.Warning => ("bell", Brand.Ochre, Brand.GreyOchre, null, null),

@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
+using System.Net.Http;
 using Application = System.Windows.Application;
 using Button = System.Windows.Controls.Button;
 using Clipboard = System.Windows.Clipboard;
@@ -36,7 +37,7 @@ public sealed class OnlineStoreScreen : Screen
     private StoreOrderStatus? _filter;
     private readonly StackPanel _detail = new() { Margin = new(20, 6, 20, 18) };
 
-    public override string Heading => Resources.OnlineStore;
+    public override string Heading => Properties.Resources.OnlineStore;
 
     public OnlineStoreScreen()
     {
@@ -44,24 +45,24 @@ public sealed class OnlineStoreScreen : Screen
             .Col("تاریخ", r => Fmt.Date(r.Date), 100)
             .Col("مشتری", r => r.Customer.Length > 0 ? r.Customer : r.Mobile, null, false, true, true)
             .Col($"مبلغ ({S.UnitName})", r => Fmt.Money(r.Total), null, true)
-            .Col("پرداخت", r => r.Paid ? Resources.Paid : Resources.Unpaid, 80)
+            .Col("پرداخت", r => r.Paid ? Properties.Resources.Paid : Properties.Resources.Unpaid, 80)
             .Col("شماره فاکتور", r => r.InvoiceNumber, 90, false, false, false, true)
-            .Col("وضعیت", r => r.Error.Length > 0 && r.Status != StoreOrderStatus.Dismissed ? Resources.Rejected : OnlineStoreScreen.StatusText(r.Status), 150,
+            .Col("وضعیت", r => r.Error.Length > 0 && r.Status != StoreOrderStatus.Cancelled ? Properties.Resources.Rejected : OnlineStoreScreen.StatusText(r.Status), 150,
                 false, false, false, false, false, null, null,
-                r => r.Error.Length > 0 && r.Status != StoreOrderStatus.Dismissed ? Tone.Bad : OnlineStoreScreen.StatusTone(r.Status),
+                r => r.Error.Length > 0 && r.Status != StoreOrderStatus.Cancelled ? Tone.Bad : OnlineStoreScreen.StatusTone(r.Status),
                 r => OnlineStoreScreen.StatusIcon(r.Status));
         // Opening a row only navigates when an invoice is linked; rows without InvoiceId do
         // nothing.
         _table.OnOpen = r => { if (r.InvoiceId is { } id) S.Shell.Open(new InvoiceScreen(null, id)); };
         _table.SelectionChanged += OnSelectionChanged;
 
-        _sheet = new ListSheet(_table, (Shortcuts.ListRefresh, Resources.Refresh), (Shortcuts.ListOpen, Resources.Open))
+        _sheet = new ListSheet(_table, (Shortcuts.ListRefresh, Properties.Resources.Refresh), (Shortcuts.ListOpen, Properties.Resources.Open))
         {
             Turn = TurnPage,
         };
         _sheet.Title.Text = "سفارش‌های فروشگاه";
         // This button runs a full sync without cooldown and then reloads the list.
-        _sheet.Actions.Children.Add(Lists.Action(Icon.Sync, "ارسال فوری سفارش‌ها", "", async () => await Retry(), big: true));
+        _sheet.Actions.Children.Add(Lists.Action(Icon.Sync, "ارسال فوری سفارش‌ها", "", async () => await Retry(), primary: true));
 
         var split = new StackPanel();
         split.Children.Add(_toolbar);
@@ -110,10 +111,10 @@ public sealed class OnlineStoreScreen : Screen
 
     private static string StatusText(StoreOrderStatus status) => status switch
     {
-        StoreOrderStatus.Waiting => Resources.Waiting,
-        StoreOrderStatus.Booked => Resources.Created,
-        StoreOrderStatus.Refused => Resources.Rejected,
-        StoreOrderStatus.Dismissed => Resources.Cancelled,
+        StoreOrderStatus.Waiting => Properties.Resources.Waiting,
+        StoreOrderStatus.Booked => Properties.Resources.Created,
+        StoreOrderStatus.Refused => Properties.Resources.Rejected,
+        StoreOrderStatus.Cancelled => Properties.Resources.Cancelled,
         _ => "\u2014",
     };
 
@@ -141,11 +142,11 @@ public sealed class OnlineStoreScreen : Screen
         _sheet.Filters.Children.Clear();
         var chips = new[]
         {
-            (Title: Resources.All, Icon: Icon.List, Status: (StoreOrderStatus?)null, Count: counts.All),
-            (Title: Resources.Rejected, Icon: Icon.Warn, Status: (StoreOrderStatus?)StoreOrderStatus.Refused, Count: counts.Refused),
-            (Title: Resources.Waiting, Icon: Icon.Clock, Status: (StoreOrderStatus?)StoreOrderStatus.Waiting, Count: counts.Waiting),
-            (Title: Resources.Created, Icon: Icon.Check, Status: (StoreOrderStatus?)StoreOrderStatus.Booked, Count: counts.Booked),
-            (Title: Resources.Cancelled, Icon: Icon.Return, Status: (StoreOrderStatus?)StoreOrderStatus.Dismissed, Count: counts.Cancelled),
+            (Title: Properties.Resources.All, Icon: Icon.List, Status: (StoreOrderStatus?)null, Count: counts.All),
+            (Title: Properties.Resources.Rejected, Icon: Icon.Warn, Status: (StoreOrderStatus?)StoreOrderStatus.Refused, Count: counts.Refused),
+            (Title: Properties.Resources.Waiting, Icon: Icon.Clock, Status: (StoreOrderStatus?)StoreOrderStatus.Waiting, Count: counts.Waiting),
+            (Title: Properties.Resources.Created, Icon: Icon.Check, Status: (StoreOrderStatus?)StoreOrderStatus.Booked, Count: counts.Booked),
+            (Title: Properties.Resources.Cancelled, Icon: Icon.Return, Status: (StoreOrderStatus?)StoreOrderStatus.Cancelled, Count: counts.Cancelled),
         };
         foreach (var (title, icon, status, count) in chips)
         {
@@ -185,7 +186,7 @@ public sealed class OnlineStoreScreen : Screen
                 Padding = new(10, 0, 10, 0),
                 Margin = new(0, 0, 6, 0),
                 Focusable = false,
-                Uid = Resources.FilterByStatus,
+                Uid = Properties.Resources.FilterByStatus,
             };
             // Changing the filter resets to page 1, because the old page number may be past the
             // end of the filtered list.
@@ -216,18 +217,18 @@ public sealed class OnlineStoreScreen : Screen
     private static Button IconAction(string icon, string label, Func<Task> action, string style = "")
     {
         var button = Ui.Btn(label, action);
-        button.Content = Ui.IconText(icon, label, Ui.B(style == Resources.PrimaryBtn ? Theme.OnPrimary : style == Resources.DangerBtn ? Theme.Bad : Theme.Ink), 15)
+        button.Content = Ui.IconText(icon, label, Ui.B(style == Properties.Resources.PrimaryBtn ? Theme.OnPrimary : style == Properties.Resources.DangerBtn ? Theme.Bad : Theme.Ink), 15)
             .Also(p => ((TextBlock)p.Children[1]).FontWeight = FontWeights.SemiBold);
         button.HorizontalAlignment = HorizontalAlignment.Stretch;
         button.HorizontalContentAlignment = HorizontalAlignment.Center;
         button.MinHeight = 40;
         button.Margin = new(0, 0, 0, 8);
-        if (style == Resources.PrimaryBtn)
+        if (style == Properties.Resources.PrimaryBtn)
         {
             button.Background = Ui.B(Theme.Accent);
             button.BorderBrush = Ui.B(Theme.Accent);
         }
-        if (style == Resources.DangerBtn)
+        if (style == Properties.Resources.DangerBtn)
             button.BorderBrush = Ui.B(Theme.Bad);
         return button;
     }
@@ -244,11 +245,11 @@ public sealed class OnlineStoreScreen : Screen
         // active whatever its key or URL.
         var (statusText, tone) = store.Enabled
             ? !configured
-                ? (Resources.BadKey, Tone.Warn)
+                ? (Properties.Resources.BadKey, Tone.Warn)
                 : store.ServerUrl.Length is 0
-                    ? (Resources.AddServerUrl, Tone.Bad)
-                    : (Resources.Automatic, Tone.Good)
-            : (Resources.NotActive, Tone.Muted);
+                    ? (Properties.Resources.AddServerUrl, Tone.Bad)
+                    : (Properties.Resources.Automatic, Tone.Good)
+            : (Properties.Resources.NotActive, Tone.Muted);
         var pill = new DockPanel { Margin = new(0, 0, 0, 12) };
         var pillStatus = Ui.Pill(statusText, tone).Also(p => p.Uid = GlyphLabel.SyncedTooltip);
         DockPanel.SetDock(pillStatus, Dock.Right);
@@ -259,7 +260,7 @@ public sealed class OnlineStoreScreen : Screen
         {
             var openSite = new Button
             {
-                Content = Ui.IconText(Icon.Web, Resources.OpenSite, Ui.B(Theme.Accent), 13)
+                Content = Ui.IconText(Icon.Web, Properties.Resources.OpenSite, Ui.B(Theme.Accent), 13)
                     .Also(p => ((TextBlock)p.Children[1]).Foreground = Ui.B(Theme.Accent)),
                 Background = Brushes.Transparent,
                 BorderThickness = new(0),
@@ -283,29 +284,29 @@ public sealed class OnlineStoreScreen : Screen
                 FontSize = 12.5,
                 Margin = new(0, 0, 0, 9),
                 TextWrapping = TextWrapping.Wrap,
-                Uid = Resources.OpenAdmin,
+                Uid = Properties.Resources.OpenAdmin,
             });
         }
-        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("کلید فروشگاه", configured ? Resources.KeyExists + store.KeyHint + " — " + Fmt.Time(store.KeyCreatedAt) : Resources.NotEntered));
-        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("سنجهٔ موجودی", store.SkuField == "Sku" ? Resources.BarcodeMetric : Resources.NameMetric));
-        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("فهرست بها", store.PriceListName.Length > 0 ? store.PriceListName : Resources.Base));
+        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("کلید فروشگاه", configured ? Properties.Resources.KeyExists + store.KeyHint + " — " + Fmt.Time(store.KeyCreatedAt) : Properties.Resources.NotEntered));
+        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("سنجهٔ موجودی", store.SkuField == "Sku" ? Properties.Resources.BarcodeMetric : Properties.Resources.NameMetric));
+        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("فهرست بها", store.PriceListName.Length > 0 ? store.PriceListName : Properties.Resources.Base));
         _toolbar.Children.Add(OnlineStoreScreen.DetailLine("محل برداشت از موجودی", store.WarehouseName));
-        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("حساب ثبت فاکتور", store.CashAccountName.Length > 0 ? store.CashAccountName : Resources.Default));
+        _toolbar.Children.Add(OnlineStoreScreen.DetailLine("حساب ثبت فاکتور", store.CashAccountName.Length > 0 ? store.CashAccountName : Properties.Resources.Default));
         _toolbar.Children.Add(OnlineStoreScreen.DetailLine("تعداد کالای رديف", Fmt.N(store.Listed)));
         _toolbar.Children.Add(OnlineStoreScreen.DetailLine("آخرین رديف:هماهنگ‌سازی", Fmt.Time(store.LastSync)));
         // The missing cash account warning appears only when the store is enabled; the missing URL
         // warning appears either way.
         if (store.Enabled && store.CashAccountName.Length is 0)
-            _toolbar.Children.Add(Ui.T(Resources.NoAccount, 12.5, false, Tone.Warn, true).Also(t => t.Margin = new(0, 2, 0, 8)));
+            _toolbar.Children.Add(Ui.T(Properties.Resources.NoAccount, 12.5, false, Tone.Warn, true).Also(t => t.Margin = new(0, 2, 0, 8)));
         if (store.ServerUrl.Length is 0)
-            _toolbar.Children.Add(Ui.T(Resources.ServerUrlMissing, 12.5, false, Tone.Bad, true).Also(t => t.Margin = new(0, 2, 0, 8)));
+            _toolbar.Children.Add(Ui.T(Properties.Resources.ServerUrlMissing, 12.5, false, Tone.Bad, true).Also(t => t.Margin = new(0, 2, 0, 8)));
         _toolbar.Children.Add(Lists.Dashed().Also(l => l.Margin = new(0, 6, 0, 12)));
 
         if (S.Can(Capability.StoreManage))
         {
             // With no key yet the register action is styled primary; once a key exists it becomes
             // a plain new-key action.
-            var newKey = OnlineStoreScreen.IconAction(Icon.NewKey, configured ? Resources.NewKeyRegister : Resources.Register, NewKey, configured ? "" : Resources.PrimaryBtn).Also(b => b.Uid = Resources.NewKeyHelp);
+            var newKey = OnlineStoreScreen.IconAction(Icon.NewKey, configured ? Properties.Resources.NewKeyRegister : Properties.Resources.Register, NewKey, configured ? "" : Properties.Resources.PrimaryBtn).Also(b => b.Uid = Properties.Resources.NewKeyHelp);
             _toolbar.Children.Add(newKey);
         }
         if (store.PluginUrl.Length > 0)
@@ -313,13 +314,13 @@ public sealed class OnlineStoreScreen : Screen
             _toolbar.Children.Add(OnlineStoreScreen.IconAction(Icon.Download, "دانلود فرا", () => { System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(store.PluginUrl) { UseShellExecute = true }); return Task.CompletedTask; }, ""));
         }
         if (S.Can(Capability.StoreManage))
-            _toolbar.Children.Add(OnlineStoreScreen.IconAction(Icon.Settings, Resources.StoreSettings, () => { S.Shell.Open(new SettingsScreen()); return Task.CompletedTask; }, ""));
+            _toolbar.Children.Add(OnlineStoreScreen.IconAction(Icon.Settings, Properties.Resources.StoreSettings, () => { S.Shell.Open(new SettingsScreen()); return Task.CompletedTask; }, ""));
     }
 
     private async Task NewKey()
     {
         // اگر کلیدی بود هشدار فوری: سایت قدیمی با کلید قدیمی کار نمی‌کند.
-        if (_store is { KeyHint.Length: > 0 } && !Dialogs.Confirm(Resources.NewKeyNote)) return;
+        if (_store is { KeyHint.Length: > 0 } && !Dialogs.Confirm(Properties.Resources.NewKeyNote)) return;
         // The plain key is returned only here and is shown once in the key window; it is not kept
         // on the screen.
         var secret = await S.Send(new NewStoreKey()); // this plaintext lives only on screen
@@ -329,7 +330,7 @@ public sealed class OnlineStoreScreen : Screen
             // Sync runs right after issuing the key so the site can pick it up. Domain, HTTP and
             // cancellation failures only switch the window text to pending; the key has already
             // been issued and must still be shown.
-            await S.Send(new RunSync(ignoreCooldown: true));
+            await S.Send(new Soldalin.App.Company.RunSync(Manual: true));
         }
         catch (Exception ex) when (ex is DomainException or HttpRequestException or TaskCanceledException)
         {
@@ -344,22 +345,22 @@ public sealed class OnlineStoreScreen : Screen
 
     private static void ShowKey(string key, bool synced)
     {
-        var window = Ui.Win(Resources.KeyTitle, new Border(), 560, 260);
+        var window = Ui.Win(Properties.Resources.KeyTitle, new Border(), 560, 260);
         window.SizeToContent = SizeToContent.Height;
         window.ResizeMode = ResizeMode.NoResize;
-        var box = new TextBox { Text = key, IsReadOnly = true, FlowDirection = FlowDirection.LeftToRight, FontFamily = new("Consolas"), FontSize = 13, Padding = new(8), TextWrapping = TextWrapping.Wrap, Uid = Resources.CopyKey };
-        var copy = Ui.Primary(Resources.Copy);
+        var box = new TextBox { Text = key, IsReadOnly = true, FlowDirection = FlowDirection.LeftToRight, FontFamily = new("Consolas"), FontSize = 13, Padding = new(8), TextWrapping = TextWrapping.Wrap, Uid = Properties.Resources.CopyKey };
+        var copy = Ui.Primary(Properties.Resources.Copy);
         // The button text changes to confirm the copy; the key stays in the read-only box for
         // manual copying.
-        copy.Click += (_, _) => { Clipboard.SetText(key); copy.Content = Resources.Copied; };
-        var close = Ui.Btn(Resources.CloseP);
+        copy.Click += (_, _) => { Clipboard.SetText(key); copy.Content = Properties.Resources.Copied; };
+        var close = Ui.Btn(Properties.Resources.CloseP);
         // IsCancel lets Escape close the window.
         close.IsCancel = true;
         close.Click += (_, _) => window.Close();
         window.Content = new Border { Padding = new(20), Child = Ui.V(12,
-            Ui.T(Resources.CopyBody, 13.5, false, Tone.Normal, true),
+            Ui.T(Properties.Resources.CopyBody, 13.5, false, Tone.Normal, true),
             box,
-            Ui.T(synced ? Resources.NewKeyDone : Resources.NewKeyPending, 12.5, false, Tone.Muted, true),
+            Ui.T(synced ? Properties.Resources.NewKeyDone : Properties.Resources.NewKeyPending, 12.5, false, Tone.Muted, true),
             Ui.H(8, copy, close) ) };
         Dialogs.Show(window);
     }
@@ -369,7 +370,7 @@ public sealed class OnlineStoreScreen : Screen
         try
         {
             // Cooldown is skipped because this is an explicit user request.
-            await S.Send(new RunSync(ignoreCooldown: true));
+            await S.Send(new Soldalin.App.Company.RunSync(Manual: true));
         }
         finally
         {
@@ -384,7 +385,7 @@ public sealed class OnlineStoreScreen : Screen
         _detail.Children.Add(Lists.Dashed().Also(l => l.Margin = new(0, 0, 0, 14)));
         if (row is null)
         {
-            _detail.Children.Add(new TextBlock { Text = Resources.SelectOrder, TextWrapping = TextWrapping.Wrap, Foreground = Ui.B(Theme.Muted), FontSize = 13 });
+            _detail.Children.Add(new TextBlock { Text = Properties.Resources.SelectOrder, TextWrapping = TextWrapping.Wrap, Foreground = Ui.B(Theme.Muted), FontSize = 13 });
             return;
         }
         // Details are fetched per selection; rapid selection changes each start their own request.
@@ -392,7 +393,7 @@ public sealed class OnlineStoreScreen : Screen
 
         // A dismissed order is never shown as invalid, even with problems left over, so the retry
         // and dismiss actions do not appear for it.
-        var invalid = view.Problems.Count > 0 && row.Status != StoreOrderStatus.Dismissed;
+        var invalid = view.Problems.Count > 0 && row.Status != StoreOrderStatus.Cancelled;
         _detail.Children.Add(new TextBlock { Text = Fmt.T("سفارش " + row.Number), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 19 });
         var tone = invalid ? Theme.Bad
             : OnlineStoreScreen.StatusTone(row.Status) switch
@@ -402,7 +403,7 @@ public sealed class OnlineStoreScreen : Screen
                 Tone.Muted => Theme.Muted,
                 _ => Theme.Ink,
             };
-        _detail.Children.Add(Ui.IconText(OnlineStoreScreen.StatusIcon(row.Status), invalid ? Resources.Rejected : OnlineStoreScreen.StatusText(row.Status), Ui.B(tone), 15).Also(p =>
+        _detail.Children.Add(Ui.IconText(OnlineStoreScreen.StatusIcon(row.Status), invalid ? Properties.Resources.Rejected : OnlineStoreScreen.StatusText(row.Status), Ui.B(tone), 15).Also(p =>
         {
             p.Margin = new(0, 6, 0, 10);
             ((TextBlock)p.Children[1]).FontWeight = FontWeights.Bold;
@@ -415,13 +416,13 @@ public sealed class OnlineStoreScreen : Screen
                 BorderThickness = new(3, 0, 0, 0),
                 Padding = new(14, 10, 14, 10),
                 Margin = new(0, 0, 0, 10),
-                Uid = Resources.UnlinkItemsNote,
+                Uid = Properties.Resources.UnlinkItemsNote,
                 Child = OnlineStoreScreen.RichLine(problem),
             });
         _detail.Children.Add(OnlineStoreScreen.DetailLine("تاریخ", Fmt.Date(row.Date)));
         _detail.Children.Add(OnlineStoreScreen.DetailLine("مشتری", row.Customer.Length > 0 ? row.Customer : "\u2014"));
         if (row.Mobile.Length > 0)
-            _detail.Children.Add(OnlineStoreScreen.DetailLine(Resources.MobileP, row.Mobile));
+            _detail.Children.Add(OnlineStoreScreen.DetailLine(Properties.Resources.MobileP, row.Mobile));
         if (view.Address.Length > 0)
             _detail.Children.Add(OnlineStoreScreen.DetailLine("نشانی", view.Address));
         _detail.Children.Add(OnlineStoreScreen.DetailLine("پرداخت", (row.Paid ? "پرداخت شده" : "در انتظار پرداخت") + (view.PaymentMethod.Length > 0 ? " — " + view.PaymentMethod : "")));
@@ -450,7 +451,7 @@ public sealed class OnlineStoreScreen : Screen
                     // The SKU is forced left-to-right with European digits so codes are not
                     // reordered or digit-substituted in the right-to-left layout.
                     sp.Children.Add(new TextBlock { Text = l.Sku, FontSize = 11.5, Foreground = Ui.B(linked ? Theme.Muted : Theme.Bad), FlowDirection = FlowDirection.LeftToRight }.Also(p => NumberSubstitution.SetSubstitution(p, NumberSubstitutionMethod.European)));
-                    sp.Children.Add(new TextBlock { Text = linked ? "" : Resources.NotLinked, FontSize = 11.5, Foreground = Ui.B(Theme.Bad) });
+                    sp.Children.Add(new TextBlock { Text = linked ? "" : Properties.Resources.NotLinked, FontSize = 11.5, Foreground = Ui.B(Theme.Bad) });
                 }));
             }));
             lines.Children.Add(line);
@@ -466,13 +467,13 @@ public sealed class OnlineStoreScreen : Screen
         // orders with outstanding problems.
         var canDecide = S.Can(Capability.SalesDocumentCreate) && invalid;
         if (canDecide)
-            _detail.Children.Add(OnlineStoreScreen.IconAction(Icon.Sync, Resources.RetryOrder, () => Acknowledge(row), Resources.PrimaryBtn).Also(b => b.Uid = Resources.RetryOrderHelp));
+            _detail.Children.Add(OnlineStoreScreen.IconAction(Icon.Sync, Properties.Resources.RetryOrder, () => Acknowledge(row), Properties.Resources.PrimaryBtn).Also(b => b.Uid = Properties.Resources.RetryOrderHelp));
         if (row.InvoiceId is { } inv)
-            _detail.Children.Add(OnlineStoreScreen.IconAction(Icon.Versions, Resources.Open, () => { S.Shell.Open(new InvoiceScreen(null, inv)); return Task.CompletedTask; }, ""));
+            _detail.Children.Add(OnlineStoreScreen.IconAction(Icon.Versions, Properties.Resources.Open, () => { S.Shell.Open(new InvoiceScreen(null, inv)); return Task.CompletedTask; }, ""));
         if (view.ReturnInvoiceId is { } back)
             _detail.Children.Add(OnlineStoreScreen.IconAction(Icon.Return, "باز کردن فاکتور برگشت", () => { S.Shell.Open(new InvoiceScreen(null, back)); return Task.CompletedTask; }, ""));
         if (canDecide)
-            _detail.Children.Add(OnlineStoreScreen.IconAction(Icon.Dismiss, "رد سفارش", () => DismissRow(row), Resources.DangerBtn));
+            _detail.Children.Add(OnlineStoreScreen.IconAction(Icon.Dismiss, "رد سفارش", () => DismissRow(row), Properties.Resources.DangerBtn));
     }
 
     private static TextBlock RichLine(string text)
@@ -508,7 +509,7 @@ public sealed class OnlineStoreScreen : Screen
     private async Task DismissRow(StoreOrderRow row)
     {
         // Nothing is sent unless the user confirms.
-        if (!Dialogs.Confirm("سفارش " + row.Number + Resources.DismissConfirm)) return;
+        if (!Dialogs.Confirm("سفارش " + row.Number + Properties.Resources.DismissConfirm)) return;
         await S.Send(new DismissStoreOrder(row.Id));
         await Reload();
     }

@@ -188,7 +188,7 @@ public sealed class OpeningVoucherScreen : Screen
         lines.Clear();
         // Only the earliest opening-balance voucher from the first page of ten is reloaded. Its
         // presence sets stateLocked, which makes saving ask before replacing it.
-        var existing = (await S.Send(new ListVouchers(null, null, VoucherSource.OpeningBalance, null, null, 1, 10, null))).Items.OrderBy(v => v.Date).FirstOrDefault();
+        var existing = (await S.Send(new ListVouchers(null, null, VoucherSource.Opening, null, null, 1, 10, null))).Items.OrderBy(v => v.Date).FirstOrDefault();
         stateLocked = existing is not null;
 
         // سطرهای حسابِ صندوق در بارگذاریِ سند نمایش داده نمی‌شوند
@@ -236,7 +236,7 @@ public sealed class OpeningVoucherScreen : Screen
         // A positive diff means debit exceeds credit. For example, a debit of 1,000 and a credit
         // of 600 give 400, and the message reports 400 to go to the credit side.
         var diff = debit - credit;
-        string icon, text, color, bg;
+        string icon, text; Tone color, bg;
         if (debit == 0 && credit == 0)
             (icon, text, color, bg) = (S.I.Must, S.Dict.OpeningVoucherEmpty, Tone.Muted, Tone.Ground);
         else if (diff == 0)

@@ -29,11 +29,11 @@ public sealed class PartsListsScreen : Screen
 		// Stock tone: below the required quantity is bad, below three times it is a warning,
 		// otherwise good. Quantity 2 gives bad under 2, warning from 2 to 5, good from 6.
 		detailLines.Col(d.api.noo(), a => string.IsNullOrEmpty(a.Role) ? d.api.mcp() : a.Role, 140, false, false, false, true)
-			.Col(d.api.nzm(), a => a.ItemName, null, false, true, true, flag: a => (a.TrackSerial ? d.api.qmq() : null, Tone.Normal))
-			.Col(d.api.mpv(), a => Fmt.Qty(a.Quantity), 80, right: true)
-			.Col(d.api.nzn(), a => a.OnHand <= 0 ? d.api.qcm() : Fmt.Qty(a.OnHand), 100, right: true,
-				tone: a => a.OnHand < a.Quantity ? Tone.Bad : a.OnHand < a.Quantity * 3 ? Tone.Warn : Tone.Good)
-			.Col(d.api.nzo() + S.UnitName + d.api.mce(), a => Fmt.Money(a.UnitCost), 140, right: true);
+			.Col(d.api.nzm(), a => a.ItemName, null, false, true, true, badge: a => (a.TrackSerial ? d.api.qmq() : null, Tone.Normal))
+			.Col(d.api.mpv(), a => Fmt.Qty(a.Quantity), 80, number: true)
+			.Col(d.api.nzn(), a => a.OnHand <= 0 ? d.api.qcm() : Fmt.Qty(a.OnHand), 100, number: true,
+				ink: a => a.OnHand < a.Quantity ? Tone.Bad : a.OnHand < a.Quantity * 3 ? Tone.Warn : Tone.Good)
+			.Col(d.api.nzo() + S.UnitName + d.api.mce(), a => Fmt.Money(a.UnitCost), 140, number: true);
 		Border title = new() { Padding = new Thickness(18, 14, 18, 14), BorderBrush = Ui.B(d.api.mcg()), BorderThickness = new Thickness(0, 0, 0, 1.5), Child = new TextBlock { Text = d.api.nzp(), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 20, Foreground = Ui.B(d.api.mcw()) } };
 		DockPanel root = new() { Background = Ui.B(d.api.mbx()) };
 		DockPanel.SetDock(title, Dock.Top);
@@ -157,7 +157,7 @@ public sealed class PartsListsScreen : Screen
 		if (S.Can(d.api.nat())) actionRow.Children.Add(Lists.Action(d.api.nkw(), d.api.njz(), d.api.maq(), () => Edit(view)));
 		if (S.Can(d.api.nax()))
 		{
-			Button assemble = Lists.Action(d.api.mhf(), d.api.nzx(), d.api.maq(), () => Assemble(view), main: true);
+			Button assemble = Lists.Action(d.api.mhf(), d.api.nzx(), d.api.maq(), () => Assemble(view), primary: true);
 			// Assembly is offered only while at least one unit can be built.
 			assemble.IsEnabled = view.CanMake > 0;
 			actionRow.Children.Add(assemble);
@@ -195,7 +195,7 @@ public sealed class PartsListsScreen : Screen
 			// Lines with no item picked are skipped rather than rejected. The saved id becomes the
 			// selection so the reload that follows shows the list just edited.
 			selected = await S.Send(new SavePartsList(existing?.Id, item.Need(d.api.rkb()), name.Text, labor.Rial, lines.Where(a => a.Item.Value.HasValue).Select(a => new PartsLineDto(a.Item.Value!.Value, a.Qty.Value, a.Role.Text, 0m)).ToList(), d.api.maq(), false));
-		}, width: 820, okText: d.api.mhs())) return;
+		}, width: 820, action: d.api.mhs())) return;
 		await Reload();
 	}
 

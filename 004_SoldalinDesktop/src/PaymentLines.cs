@@ -61,7 +61,7 @@ public sealed partial class PaymentLines : System.Windows.Controls.UserControl
 
     internal static List<(string Name, PaymentMethod Kind)> Methods(bool receiving)
     {
-        var ways = new List<(string, PaymentMethod)> { (d.api.mch(), PaymentMethod.Cash), (d.api.mci(), PaymentMethod.Transfer), (d.api.mcj(), PaymentMethod.Card) };
+        var ways = new List<(string, PaymentMethod)> { (d.api.mch(), PaymentMethod.Cash), (d.api.mci(), PaymentMethod.BankTransfer), (d.api.mcj(), PaymentMethod.CardPos) };
         // Cheque and promissory note are offered only while the module check passes, so the list
         // can change with the licence.
         if (S.Has(d.api.mck())) ways.AddRange([(d.api.mcl(), PaymentMethod.Cheque), (d.api.mcm(), PaymentMethod.PromissoryNote)]);
@@ -256,6 +256,10 @@ public sealed partial class PaymentLines : System.Windows.Controls.UserControl
                 Account.Set(Guid.Parse(first.Id), Fmt.T(first.Label));
         }
 
+        /// <summary>An account the user picks stays: later suggestions leave it alone. Clearing the
+        /// box lets the next suggestion in again.</summary>
+        private void OnAccountChanged() => accountChosen = Account.Value is not null;
+
         private bool IsInstrument => Ui.Val<PaymentMethod>(kindBox) is PaymentMethod.Cheque or PaymentMethod.PromissoryNote;
 
         private void Refresh()
@@ -269,8 +273,8 @@ public sealed partial class PaymentLines : System.Windows.Controls.UserControl
             referenceHint.Text = kind switch
             {
                 PaymentMethod.Cash => d.api.mcp(),
-                PaymentMethod.Transfer => d.api.mmt(),
-                PaymentMethod.Card => d.api.njf(),
+                PaymentMethod.BankTransfer => d.api.mmt(),
+                PaymentMethod.CardPos => d.api.njf(),
                 _ => d.api.njg(),
             };
             // Accounts stay editable for payouts of any method; only receipts of instruments lock

@@ -1,4 +1,5 @@
 using System.Windows; using System.Windows.Controls; using System.Windows.Input; using System.Windows.Media;
+using System.IO;
 using Soldalin.App;
 using Soldalin.App.Verticals;
 using Soldalin.Domain;

@@ -22,8 +22,8 @@ public static partial class PlanForm
         /// <summary>The four ways to price it.</summary>
         private static readonly (string View, MarkupMode Mode)[] Ways =
         [
-            (d.api.otz(), MarkupMode.Full), (d.api.plu(), MarkupMode.Total),
-            (d.api.plv(), MarkupMode.Rate),  (d.api.plw(), MarkupMode.FlatPerInstallment)
+            (d.api.otz(), MarkupMode.None), (d.api.plu(), MarkupMode.PercentOfFinanced),
+            (d.api.plv(), MarkupMode.MonthlyPercent),  (d.api.plw(), MarkupMode.FixedAmount)
         ];
 
         private readonly long balance;
@@ -36,7 +36,7 @@ public static partial class PlanForm
         /// <summary>
         /// Rate is the way selected when the card opens.
         /// </summary>
-        private MarkupMode mode = MarkupMode.Rate;
+        private MarkupMode mode = MarkupMode.MonthlyPercent;
         private readonly List<(MarkupMode, Button)> modeButtons = [];
         private readonly NumberBox rate;
         private readonly TextBlock rateKind;
@@ -72,7 +72,7 @@ public static partial class PlanForm
             down = new(0) { MinWidth = 0, FontWeight = FontWeights.Bold,
                 BorderBrush = Ui.B(d.api.mhq()), BorderThickness = new(1.5), Uid = d.api.pky() };
             method = Ui.Combo<PaymentMethod>(
-                [(d.api.mch(), PaymentMethod.Cash), (d.api.mci(), PaymentMethod.Transfer), (d.api.mcj(), PaymentMethod.Cheque)],
+                [(d.api.mch(), PaymentMethod.Cash), (d.api.mci(), PaymentMethod.BankTransfer), (d.api.mcj(), PaymentMethod.Cheque)],
                 PaymentMethod.Cash);
             account = new(d.api.mmj());
             rate = new(3m) { Uid = d.api.pkz() };
@@ -341,9 +341,9 @@ public static partial class PlanForm
 
             // Full needs no rate, so the panel is hidden rather than collapsed and the grid keeps
             // its layout.
-            ratePanel.Visibility = mode == MarkupMode.Full ? Visibility.Hidden : Visibility.Visible;
-            rateKind.Text = mode == MarkupMode.FlatPerInstallment ? d.api.plr() : d.api.plq();
-            rateUnit.Text = mode == MarkupMode.FlatPerInstallment ? S.UnitName : d.api.mco();
+            ratePanel.Visibility = mode == MarkupMode.None ? Visibility.Hidden : Visibility.Visible;
+            rateKind.Text = mode == MarkupMode.FixedAmount ? d.api.plr() : d.api.plq();
+            rateUnit.Text = mode == MarkupMode.FixedAmount ? S.UnitName : d.api.mco();
         }
 
         private void Step(int step)
@@ -372,6 +372,9 @@ public static partial class PlanForm
             timer.Stop();
             timer.Start();
         }
+
+        /// <summary>Marks the account as picked by hand, so a later change of method keeps it.</summary>
+        private void AccountPicked() => account_dirty = true;
 
         /// <summary>Picks the default account for the payment method, unless one was chosen by hand.</summary>
         private async Task Default()
@@ -407,8 +410,8 @@ public static partial class PlanForm
         private decimal RateValue =>
             mode switch
             {
-                MarkupMode.FlatPerInstallment => Money.FromDisplay((long)rate.Value, S.Unit),
-                MarkupMode.Full => 0m,
+                MarkupMode.FixedAmount => Money.FromDisplay((long)rate.Value, S.Unit),
+                MarkupMode.None => 0m,
                 _ => rate.Value
             };
 

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
-using Soldalin.App.Reporting;
 using Soldalin.App.Sales;
 using Soldalin.App.Verticals;
 using Soldalin.Domain;
@@ -49,8 +48,8 @@ public sealed class PlanScreen : Screen {
     static (string Text, Tone Tone) StateLabel(InstallmentView i) => i.State switch {
         InstallmentState.Paid => ("پرداخت شده", Tone.Good),
         InstallmentState.Overdue => ("معوق " + Fmt.N(i.DaysLate) + " روز", Tone.Bad),
-        InstallmentState.DueNow => ("سررسید", Tone.Warn),
-        InstallmentState.PartlyPaid => ("پرداخت ناقص", Tone.Warn),
+        InstallmentState.DueToday => ("سررسید", Tone.Warn),
+        InstallmentState.PartiallyPaid => ("پرداخت ناقص", Tone.Warn),
         _ => ("در انتظار", Tone.Muted)
     };
 
@@ -59,9 +58,9 @@ public sealed class PlanScreen : Screen {
     /// </summary>
     static (string Label, string Icon) MethodLabel(PaymentMethod method) => method switch {
         PaymentMethod.Cash => ("صندوق", "PhCoinsLight"),
-        PaymentMethod.Card => ("کارت‌خوان", "PhCreditCardLight"),
-        PaymentMethod.Voucher => ("سند بانکی", "PhBankLight"),
-        PaymentMethod.Check => ("چک", "PhReceiptLight"),
+        PaymentMethod.CardPos => ("کارت‌خوان", "PhCreditCardLight"),
+        PaymentMethod.BankTransfer => ("سند بانکی", "PhBankLight"),
+        PaymentMethod.Cheque => ("چک", "PhReceiptLight"),
         PaymentMethod.Online => ("درگاه آنلاین", "PhReceiptLight"),
         _ => ("واریز حساب", "PhBankLight")
     };
@@ -100,7 +99,7 @@ public sealed class PlanScreen : Screen {
             Margin = new Thickness(14, 0, 0, 6)
         };
         if (p.Status != PlanStatus.Active)
-            topbar.Children.Add(Badge(p.Status == PlanStatus.Completed ? "تکمیل شده" : "لغوشده", "PhInfoLight", p.Status == PlanStatus.Completed ? Tone.Good : Tone.Muted));
+            topbar.Children.Add(Badge(p.Status == PlanStatus.Settled ? "تکمیل شده" : "لغوشده", "PhInfoLight", p.Status == PlanStatus.Settled ? Tone.Good : Tone.Muted));
         if (overdue.Count > 0)
             topbar.Children.Add(Badge(Fmt.N(overdue.Count) + " قسط معوق", "PhWarningLight", Tone.Bad));
         // Scores of 80 and above show as good, 50 to 79 as a warning, and below 50 as bad.
@@ -126,13 +125,13 @@ public sealed class PlanScreen : Screen {
         stats.Children.Add(Stat("کارمزد بیمه", p.MarkupAmount, Ui.MarkupInk, true));
 
         var installments = new Table<InstallmentView>()
-            .Col("#", i => Fmt.N(i.Sequence), width: 64, bold: true)
+            .Col("#", i => Fmt.N(i.Sequence), width: 64, strong: true)
             .Col("سررسید", i => Fmt.Date(i.DueDate), width: 110)
-            .Col("وضعیت", i => "", width: 150, pill: StateLabel)
-            .Col("مبلغ (" + S.UnitName + ")", i => Fmt.Money(i.Amount), width: 150, sub: true)
-            .Col("مانده", i => i.Remaining == 0 ? "پرداخت شده" : Fmt.Money(i.Remaining), width: 150, sub: true,
-                color: i => i.State == InstallmentState.Overdue ? Tone.Bad : i.Remaining == 0 ? Tone.Muted : Tone.Normal)
-            .Col("جریمه", i => i.Penalty == 0 ? "پرداخت شده" : Fmt.Money(i.Penalty), grow: true, color: i => i.Penalty > 0 ? Tone.Bad : Tone.Muted);
+            .Col("وضعیت", i => "", width: 150, badge: StateLabel)
+            .Col("مبلغ (" + S.UnitName + ")", i => Fmt.Money(i.Amount), width: 150, number: true)
+            .Col("مانده", i => i.Remaining == 0 ? "پرداخت شده" : Fmt.Money(i.Remaining), width: 150, number: true,
+                ink: i => i.State == InstallmentState.Overdue ? Tone.Bad : i.Remaining == 0 ? Tone.Muted : Tone.Normal)
+            .Col("جریمه", i => i.Penalty == 0 ? "پرداخت شده" : Fmt.Money(i.Penalty), star: true, ink: i => i.Penalty > 0 ? Tone.Bad : Tone.Muted);
         installments.Fill(p.Installments);
         // Preselects the first row that still has money owing; when all are paid, nothing is
         // selected.
@@ -166,7 +165,7 @@ public sealed class PlanScreen : Screen {
             foreach (var c in p.Collaterals) {
                 var (detail, icon) = c.Kind switch {
                     CollateralKind.Cheque => ("پشت چک " + c.ChequeNumber, "PhReceiptLight"),
-                    CollateralKind.Bill => ("سفته " + c.ChequeNumber, "PhReceiptLight"),
+                    CollateralKind.PromissoryNote => ("سفته " + c.ChequeNumber, "PhReceiptLight"),
                     CollateralKind.Guarantor => ("کفیل: " + c.GuarantorName, "PhPersonLight"),
                     _ => (c.Description.Length > 0 ? c.Description : "ضمانت", "PhShieldCheckLight")
                 };
@@ -189,8 +188,8 @@ public sealed class PlanScreen : Screen {
 
         var markupTerms = p.MarkupMode switch {
             MarkupMode.None => "بدون کارمزد",
-            MarkupMode.Fixed => "مجموع " + Fmt.MoneyUnit(p.MarkupAmount),
-            MarkupMode.Rate => "کارمزد " + Fmt.Pct(p.MarkupRate) + " درصد سالانه از اصل دارائی",
+            MarkupMode.FixedAmount => "مجموع " + Fmt.MoneyUnit(p.MarkupAmount),
+            MarkupMode.MonthlyPercent => "کارمزد " + Fmt.Pct(p.MarkupRate) + " درصد سالانه از اصل دارائی",
             _ => "درصد سرمایه گذاری کل " + Fmt.Pct(p.MarkupRate)
         };
         var terms = new[] {
@@ -296,7 +295,7 @@ public sealed class PlanScreen : Screen {
         row.Children.Add(date);
         row.Children.Add(new StackPanel {
             Orientation = Orientation.Horizontal,
-            Children = { Ui.Icon(icon, Ui.B(pay.IsReversed ? Ui.InkMuted : Ui.Ink), 14).Also(i => i.Margin = new Thickness(10, 0, 0, 0)), sources }
+            Children = { Ui.Icon(icon, Ui.Ink(pay.IsReversed ? Tone.Muted : Tone.Normal), 14).Also(i => i.Margin = new Thickness(10, 0, 0, 0)), sources }
         });
 
         var line = new Border {
@@ -312,7 +311,7 @@ public sealed class PlanScreen : Screen {
             // Only borders tagged with PaymentLineUid are cleared, so headings, collateral boxes
             // and terms text in the same panel keep their look.
             foreach (var other in ((Panel)line.Parent).Children.OfType<Border>().Where(b => b.Uid == PaymentLineUid)) other.Background = Brushes.Transparent;
-            line.Background = Ui.B(Ui.Card);
+            line.Background = Ui.B(Ui.Surface);
         };
         return line;
     }
@@ -353,8 +352,8 @@ public sealed class PlanScreen : Screen {
                     new TextBlock { Text = Fmt.T(summary), FontSize = 12.5, Foreground = Ui.B(Ui.WhiteOnAccent), Margin = new Thickness(0, 6, 0, 0) }
                 }
             };
-            pay.Background = Ui.B(Ui.Primary);
-            pay.BorderBrush = Ui.B(Ui.Primary);
+            pay.Background = Ui.B(Tone.Primary);
+            pay.BorderBrush = Ui.B(Tone.Primary);
             pay.HorizontalAlignment = HorizontalAlignment.Stretch;
             pay.HorizontalContentAlignment = HorizontalAlignment.Stretch;
             pay.Padding = new Thickness(18, 14, 18, 14);
@@ -403,7 +402,7 @@ public sealed class PlanScreen : Screen {
 
         void AddButton(string content, string icon, Func<Task> onClick, bool primary = false) {
             var b = Ui.Btn("", onClick, Ui.Mock);
-            b.Content = Ui.IconText(icon, content, Ui.B(primary ? Ui.Primary : Ui.IconInk), 16)
+            b.Content = Ui.IconText(icon, content, primary ? Ui.B(Tone.Primary) : Ui.B(Ui.IconInk), 16)
                 .Also(s => ((TextBlock)s.Children[1]).FontWeight = FontWeights.Bold);
             b.Background = Ui.B(Ui.ButtonFill);
             b.BorderBrush = Ui.B(Ui.ButtonLine);

@@ -36,8 +36,8 @@ public sealed class PlansScreen : Screen
             .Col(T.Remaining, r => Fmt.Money(r.Remaining), null, true)
             .Col(T.Installments, r => Fmt.N(r.PaidCount) + T.Of + Fmt.N(r.Count), 80)
             .Col(T.Overdue, r => T.Total, 90,
-                 toned: r => r.OverdueCount <= 0 ? ((string?)null, Tone.Normal)
-                     : (Fmt.N(r.OverdueCount) + T.NotPaid, Tone.Bad), right: false)
+                 badge: r => r.OverdueCount <= 0 ? ((string?)null, Tone.Normal)
+                     : (Fmt.N(r.OverdueCount) + T.NotPaid, Tone.Bad), number: false)
             .Col(T.NextDue, r => Fmt.Date(r.NextDue), 100);
         table.OnOpen = r => S.Shell.Open(new PlanScreen(r.Id));
 
@@ -56,7 +56,7 @@ public sealed class PlansScreen : Screen
         sheet.Filters.Children.Add(Lists.Segments(
         [
             (T.StatusActive, (PlanStatus?)PlanStatus.Active),
-            (T.StatusCompleted, (PlanStatus?)PlanStatus.Completed),
+            (T.StatusCompleted, (PlanStatus?)PlanStatus.Settled),
             (T.StatusCancelled, (PlanStatus?)PlanStatus.Cancelled),
             (T.StatusAll, (PlanStatus?)null)
         ], status, SetStatus));
@@ -120,13 +120,13 @@ public sealed class PlansScreen : Screen
                 new ReportColumn(T.Paid, ColumnKind.Money, true),
                 new ReportColumn(T.Remaining, ColumnKind.Money, true),
                 new ReportColumn(T.Installments, ColumnKind.Text, false),
-                new ReportColumn(T.Overdue, ColumnKind.Count, true),
+                new ReportColumn(T.Overdue, ColumnKind.Integer, true),
                 new ReportColumn(T.NextDue, ColumnKind.Date, false)
             ],
             plans.Items.Select(r => new ReportRow([r.Number, r.PartyName, r.PartyMobile,
-                N.F(r.PayableTotal), N.F(r.Paid), N.F(r.Remaining),
+                ListScreensExtensions.Stamp(r.PayableTotal), ListScreensExtensions.Stamp(r.Paid), ListScreensExtensions.Stamp(r.Remaining),
                 Fmt.N(r.PaidCount) + T.Of + Fmt.N(r.Count), r.OverdueCount.ToString(CultureInfo.InvariantCulture),
-                N.F(r.NextDue)], T.Plan, r.Id)).ToList());
+                ListScreensExtensions.Stamp(r.NextDue)], T.Plan, r.Id)).ToList());
     }
 
     /// <summary>

@@ -13,13 +13,13 @@ public sealed partial class PosScreen : Screen
     {
         // Children and column definitions are cleared before rebuilding, so repeated renders never
         // stack duplicate headers or columns.
-        iji.Children.Clear();
-        iji.ColumnDefinitions.Clear();
+        totalsStrip.Children.Clear();
+        totalsStrip.ColumnDefinitions.Clear();
         foreach (var def in ColumnDefs())
-            iji.ColumnDefinitions.Add(def);
+            totalsStrip.ColumnDefinitions.Add(def);
 
         // Column headers.
-        string[] docHeaders = [L("rowNo"), L("name"), L("qty"), L("rial"), L("amount")];
+        string[] docHeaders = [Loc.L("rowNo"), Loc.L("name"), Loc.L("qty"), Loc.L("rial"), Loc.L("amount")];
         for (var i = 0; i < docHeaders.Length; i++)
         {
             var h = Ui.T(docHeaders[i], 12, true, Tone.Muted);
@@ -30,46 +30,46 @@ public sealed partial class PosScreen : Screen
             // number and stepper cells below.
             if (i is 0 or 2) { h.HorizontalAlignment = HorizontalAlignment.Center; h.Margin = new Thickness(0); }
             Grid.SetColumn(h, i);
-            iji.Children.Add(h);
+            totalsStrip.Children.Add(h);
         }
 
         // The totals are read once here and reused for the total text and the totals panel, so
         // every figure in one render comes from the same snapshot.
-        var t = Now();
-        ijj.Children.Clear();
-        for (var i = 0; i < ikr.Count; i++)
-            ijj.Children.Add(LineRow(ikr[i], i));
+        var t = Totals();
+        linesPanel.Children.Clear();
+        for (var i = 0; i < cart.Count; i++)
+            linesPanel.Children.Add(LineRow(cart[i], i));
         // The empty-state content is set only when there are no lines. Otherwise it is cleared so
         // it cannot overlap the rows.
-        ijk.Content = ikr.Count == 0 ? EmptyState() : null;
+        linesPlaceholder.Content = cart.Count == 0 ? EmptyState() : null;
 
-        ijm.Text = Fmt.Money(t.Total);
-        ijn.Text = Fmt.T(Fmt.Qty(ikr.Sum(o => o.Quantity)) + L("piece"));
+        totalText.Text = Fmt.Money(t.Total);
+        totalCaption.Text = Fmt.T(Fmt.Qty(cart.Sum(o => o.Quantity)) + Loc.L("piece"));
         // Restore is offered only while the current invoice is empty and something is parked.
         // Otherwise the same button parks the current invoice.
-        var hasParked = ikr.Count == 0 && ikl.Count > 0;
-        ijy.Content = Ui.IconText(Vec.Invoice, hasParked ? (ilg ? L("Restore") + Fmt.N(ikl.Count) + L("piece") : L("parkRestore") + Fmt.N(ikl.Count) + L("piece")) : ilg ? L("Park") : L("parkInvoice"), Ui.B(Tone.Muted), 15);
+        var hasParked = cart.Count == 0 && heldSales.Count > 0;
+        bottomLeftButton.Content = Ui.IconText(Vec.Invoice, hasParked ? (compact ? Loc.L("Restore") + Fmt.N(heldSales.Count) + Loc.L("piece") : Loc.L("parkRestore") + Fmt.N(heldSales.Count) + Loc.L("piece")) : compact ? Loc.L("Park") : Loc.L("parkInvoice"), Ui.B(Tone.Muted), 15);
         // The button is dimmed only when there is nothing to park and nothing to restore.
-        ijy.Opacity = ikr.Count == 0 && ikl.Count == 0 ? 0.55 : 1;
+        bottomLeftButton.Opacity = cart.Count == 0 && heldSales.Count == 0 ? 0.55 : 1;
 
         // Totals.
-        var rails = ikr.Select(o => (o.Info.Rail, o.Info.RailRate)).Distinct().ToList();
+        var rails = cart.Select(o => (Rail: o.Info.VatPercent, RailRate: o.Info.TollPercent)).Distinct().ToList();
         // The rail caption names its rate only when every line shares one rail, that rail carries
         // no separate rate, and the rail is above zero. Mixed rails, or an empty invoice where the
         // list is empty, fall back to the plain total caption.
         var railLabel = rails.Count == 1 && rails[0].RailRate == 0m && rails[0].Rail > 0m
-            ? L("rail") + Fmt.Qty(rails[0].Rail) + L("withRail") : L("total");
-        ijp.Children.Clear();
-        ijp.Children.Add(TotalRow(L("subtotal"), t.Subtotal == 0 ? L("zero") : Fmt.Money(t.Subtotal)));
+            ? Loc.L("rail") + Fmt.Qty(rails[0].Rail) + Loc.L("withRail") : Loc.L("total");
+        detailsPanel.Children.Clear();
+        detailsPanel.Children.Add(TotalRow(Loc.L("subtotal"), t.Subtotal == 0 ? Loc.L("zero") : Fmt.Money(t.Subtotal)));
         if (t.LineDiscounts > 0)
-            ijp.Children.Add(TotalRow(L("lineDiscounts"), "−" + Fmt.Money(t.LineDiscounts), Tone.Warn));
+            detailsPanel.Children.Add(TotalRow(Loc.L("lineDiscounts"), "−" + Fmt.Money(t.LineDiscounts), Tone.Warn));
         // VAT and toll are shown as one summed figure, with zero shown as the zero word rather
         // than a formatted amount.
-        ijp.Children.Add(TotalRow(railLabel, t.Vat + t.Toll == 0 ? L("zero") : Fmt.Money(t.Vat + t.Toll)));
-        ijp.Children.Add(DashedRule());
-        ijp.Children.Add(Status());
+        detailsPanel.Children.Add(TotalRow(railLabel, t.Vat + t.Toll == 0 ? Loc.L("zero") : Fmt.Money(t.Vat + t.Toll)));
+        detailsPanel.Children.Add(DashedRule());
+        detailsPanel.Children.Add(Status());
         // The sale tiles are dimmed on an empty invoice but stay clickable.
-        foreach (var b in new[] { ijs, ijt }) b.Opacity = ikr.Count == 0 ? 0.45 : 1;
+        foreach (var b in new[] { firstActionButton, secondActionButton }) b.Opacity = cart.Count == 0 ? 0.45 : 1;
 
         // The footer and the external displays are refreshed at the end, after the line list and
         // totals have been rebuilt.
@@ -82,17 +82,17 @@ public sealed partial class PosScreen : Screen
     /// its serials, the (− qty +) stepper, the unit price, and the line total.
     /// Kept columns line up with the header above.
     /// </summary>
-    private Border LineRow(Over over, int index)
+    private Border LineRow(PosItemView over, int index)
     {
         var grid = LineGrid();
 
-        var no = Ui.T(Fmt.N(index + 1), ilg ? 13 : 15, color: Tone.Muted);
+        var no = Ui.T(Fmt.N(index + 1), compact ? 13 : 15, color: Tone.Muted);
         no.HorizontalAlignment = HorizontalAlignment.Center;
 
         var nameText = new TextBlock
         {
             Text = Fmt.T(over.Info.Name),
-            FontSize = ilg ? 14 : 16,
+            FontSize = compact ? 14 : 16,
             FontWeight = FontWeights.SemiBold,
             TextTrimming = TextTrimming.CharacterEllipsis,
             Uid = "invoice-line-name",
@@ -155,15 +155,16 @@ public sealed partial class PosScreen : Screen
             MinWidth = 26,
             TextAlignment = TextAlignment.Center,
             VerticalAlignment = VerticalAlignment.Center,
-            Margin = new Thickness(ilg ? 4 : 10, 0, ilg ? 4 : 10, 0),
+            Margin = new Thickness(compact ? 4 : 10, 0, compact ? 4 : 10, 0),
             Uid = "invoice-line-qty",
         };
         // Weighed lines, and lines at a quantity of 1 or below, show the trash glyph and delete
         // tooltip. Other lines show minus.
+        var actions = new LineRowActions { Owner = this, Index = index };
         var add = QtyButton(over.Quantity <= 1m || weighed ? Vec.Trash : Vec.Minus,
             over.Quantity <= 1m || weighed ? Loc.L("delTooltip") : Loc.L("minusQtyTooltip"),
-            () => Step(Math.Min(0m, -1m + over.Quantity), index));
-        var dec = QtyButton(Vec.Plus, Loc.L("plusQtyTooltip"), () => Step(1, index));
+            actions.Decrease);
+        var dec = QtyButton(Vec.Plus, Loc.L("plusQtyTooltip"), actions.Increase);
         // Hidden rather than Collapsed, so the weighed row's stepper keeps the same width and the
         // quantity stays aligned with the rows above and below.
         if (weighed) dec.Visibility = Visibility.Hidden;
@@ -172,7 +173,7 @@ public sealed partial class PosScreen : Screen
         stepper.Children.Add(qty);
         stepper.Children.Add(dec);
 
-        var price = Ui.T(Fmt.Money(over.Info.Price), ilg ? 13 : 15, color: Tone.Muted);
+        var price = Ui.T(Fmt.Money(over.Info.Price), compact ? 13 : 15, color: Tone.Muted);
         price.Margin = new Thickness(6, 0, 6, 0);
         price.HorizontalAlignment = HorizontalAlignment.Stretch;
         // DownOnly shrinks long totals to fit the column but never enlarges short ones.
@@ -183,15 +184,15 @@ public sealed partial class PosScreen : Screen
         for (var i = 0; i < cells.Length; i++) { Grid.SetColumn(cells[i], i); grid.Children.Add(cells[i]); }
 
         // The selected row wears the blue edge; a tripped row is tinted.
-        var focused = index == ikx;
+        var focused = index == selectedIndex;
         var card = new Border
         {
             BorderBrush = Ui.B(Tone.Blue),
             BorderThickness = new Thickness(focused ? 4 : 0, 0, 0, 0),
             Child = grid,
-            Background = index == iky ? Ui.B(Tone.WarnTint) : focused ? Ui.B(Tone.BlueTint) : System.Windows.Media.Brushes.Transparent,
+            Background = index == trippedRow ? Ui.B(Tone.WarnTint) : focused ? Ui.B(Tone.BlueTint) : System.Windows.Media.Brushes.Transparent,
         };
-        card.Padding = new Thickness(0, ilg ? 4 : 6, 0, ilg ? 4 : 6);
+        card.Padding = new Thickness(0, compact ? 4 : 6, 0, compact ? 4 : 6);
         var row = new Border
         {
             MinHeight = RowHeight,
@@ -203,7 +204,7 @@ public sealed partial class PosScreen : Screen
         };
         // Clicking a row selects it and then returns focus to the scan input, so the next barcode
         // lands in the right place.
-        row.MouseLeftButtonUp += (_, _) => { SetSelection(index); FocusScan(); };
+        row.MouseLeftButtonUp += (sender, e) => { actions.OnMouseDown(sender, e); FocusSearch(); };
         return row;
     }
 
@@ -218,11 +219,11 @@ public sealed partial class PosScreen : Screen
     }
 
     /// <summary>A total/subtotal line — bold value, muted label, an optional ink for accent rows.</summary>
-    private DockPanel TotalRow(string label, string value, string? ink = null)
+    private DockPanel TotalRow(string label, string value, Tone? ink = null)
     {
         var val = Ui.T(value, 13.5, true);
-        if (ink is not null) val.Foreground = Ui.B(ink);
-        var row = new DockPanel { Height = ilh ? 24 : 30 };
+        if (ink is { } tone) val.Foreground = Ui.B(tone);
+        var row = new DockPanel { Height = shortScreen ? 24 : 30 };
         // The value is docked first, so the label fills the remaining width on the other side.
         DockPanel.SetDock(val, Dock.Left);
         row.Children.Add(val);
@@ -239,14 +240,14 @@ public sealed partial class PosScreen : Screen
     {
         var keycap = new TextBlock
         {
-            Text = Shortcuts.Label(Key.Enter, ModifierKeys.None), FontSize = 11,
+            Text = Legend.Word(nameof(System.Windows.Input.Key.Enter)), FontSize = 11,
             Foreground = Ui.B(Tone.Muted), FlowDirection = FlowDirection.LeftToRight,
             VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(8, 0, 0, 0),
         };
         // Context substitution lets the keycap digits follow the surrounding text's culture.
         NumberSubstitution.SetSubstitution(keycap, NumberSubstitutionMethod.Context);
 
-        var gesture = new DockPanel { Height = ilh ? 26 : 32 };
+        var gesture = new DockPanel { Height = shortScreen ? 26 : 32 };
         // The keycap is docked before the caption stack, so the stack takes the remaining width.
         DockPanel.SetDock(keycap, Dock.Right);
         gesture.Children.Add(keycap);
@@ -259,24 +260,25 @@ public sealed partial class PosScreen : Screen
             } },
         });
 
-        return new Border { Background = System.Windows.Media.Brushes.Transparent, Cursor = System.Windows.Input.Cursors.Hand, Child = gesture, ToolTip = Loc.L("startPayment"), SnapsToDevicePixels = false };
+        var badge = new Border { Background = System.Windows.Media.Brushes.Transparent, Cursor = System.Windows.Input.Cursors.Hand, Child = gesture, ToolTip = Loc.L("startPayment"), SnapsToDevicePixels = false };
+        badge.MouseLeftButtonUp += (_, _) => StartPayment();
+        return badge;
     }
 
     private void DetailsPopup()
     {
         var customer = new LookupBox(Loc.L("search"));
         // A customer already set on the invoice is preloaded into the lookup.
-        if (ile is { } id) customer.Set(id, Fmt.T(ilf));
+        if (customerId is { } id) customer.Set(id, Fmt.T(customerName));
         var form = Ui.V(10,
             Ui.Note(Loc.L("voucherNote"), Tone.Muted),
             Ui.Form(1, (Loc.L("customerBelongings"), customer)));
         Dialogs.Form(Loc.L("invoiceDetails"), form, async () =>
             {
-                // The toast appears only when the update reports success. The chosen customer is
-                // applied to every line id currently on the invoice.
-                if (await Commands.UpdateInvoiceDetailsAsync(
-                    customer.Value, _hook.Invoice.Lines.Select(l => l.Id)))
-                    Shell.Toast(Loc.L("invoiceDetailsUpdated"));
+                // The chosen customer (or none, the walk-in) becomes the sale's, then the toast
+                // says so without holding the dialog open.
+                await new CustomerSelection { Box = customer, Owner = this }.Apply();
+                _ = ShowMessage(Loc.L("invoiceDetailsUpdated"));
             }, 460, Loc.L("saveEdits"), false);
         // This re-render runs right after the dialog is opened, not after the save callback.
         Render();
@@ -321,7 +323,7 @@ public sealed partial class PosScreen : Screen
         glyph.HorizontalAlignment = HorizontalAlignment.Center;
         // The strip layout puts the icon, caption and keys in a row at height 52. Otherwise they
         // stack vertically at height 92.
-        var strip = ilh;
+        var strip = shortScreen;
         title.Margin = strip ? new Thickness(8, 0, 8, 0) : new Thickness(0, 2, 0, 2);
         button.Height = strip ? 52 : 92;
         var stack = new StackPanel
@@ -353,11 +355,11 @@ public sealed partial class PosScreen : Screen
     /// <summary>Refreshes the customer-display toggle and the tools button captions.</summary>
     private void RefreshDeviceButtons()
     {
-        var state = ikt.IsOpen ? Loc.L("displayOn") : Loc.L("displayOff");
-        ijw.Content = Ui.IconText(Vec.Display, Loc.L("customerDisplay") + state, Ui.B(Tone.Muted), 15);
-        ijw.ToolTip = Loc.L("customerDisplayTooltip") + state;
-        ijv.Content = Ui.IconText(Vec.Tools, ilg ? Loc.L("toolsShort") : Loc.L("tools"), Ui.B(Tone.Muted), 15);
-        ijv.ToolTip = Loc.L("tools");
+        var state = customerDisplay.IsOpen ? Loc.L("displayOn") : Loc.L("displayOff");
+        topMiddleButton.Content = Ui.IconText(Vec.Display, Loc.L("customerDisplay") + state, Ui.B(Tone.Muted), 15);
+        topMiddleButton.ToolTip = Loc.L("customerDisplayTooltip") + state;
+        topLeftButton.Content = Ui.IconText(Vec.Tools, compact ? Loc.L("toolsShort") : Loc.L("tools"), Ui.B(Tone.Muted), 15);
+        topLeftButton.ToolTip = Loc.L("tools");
     }
 
     /// <summary>The footer: station and cashier, then today's sales and invoice count.</summary>
@@ -365,19 +367,20 @@ public sealed partial class PosScreen : Screen
     {
         var who = new TextBlock
         {
-            Text = Fmt.T(Loc.L("station") + ilb + Loc.L("cashier") + S.Session.DisplayName),
+            Text = Fmt.T(Loc.L("station") + cashLabel + Loc.L("cashier") + S.Session.DisplayName),
             Foreground = Ui.B(Tone.Muted),
             FontSize = 12,
             TextTrimming = TextTrimming.CharacterEllipsis,
         };
         var day = new TextBlock
         {
-            Text = Fmt.T($"{Loc.L("todaySales")}{Fmt.Money(ilc.Sales)}{Loc.L("pieceNamed")}{S.UnitName}{Loc.L("across")}{Fmt.N(ilc.Invoices)}{Loc.L("invoicesCount")}"),
+            Text = Fmt.T($"{Loc.L("todaySales")}{Fmt.Money(posDay.Sales)}{Loc.L("pieceNamed")}{S.UnitName}{Loc.L("across")}{Fmt.N(posDay.Invoices)}{Loc.L("invoicesCount")}"),
             Foreground = Ui.B(Tone.Muted),
             FontSize = 12,
             Uid = "pos-day-summary",
         };
-        ikm.Content = Ui.V(3, who, day);
+        bottomContent.Content = Ui.V(3, who, day);
+        customerText.Text = Fmt.T(Loc.L("customer") + customerName);
     }
 
     /// <summary>Mirrors the selected (or last) line and the total to the customer display and the pole.</summary>
@@ -385,12 +388,12 @@ public sealed partial class PosScreen : Screen
     {
         // A selection index outside the list falls back to the last line, which is null on an
         // empty invoice.
-        var line = ikx >= 0 && ikx < ikr.Count ? ikr[ikx] : ikr.LastOrDefault();
+        var line = selectedIndex >= 0 && selectedIndex < cart.Count ? cart[selectedIndex] : cart.LastOrDefault();
         // The customer display gets an empty line text when there is no line, and still shows the
         // total.
-        ikt.Show(line == null ? "" : line.Info.Name + Loc.L("qtyDelimiter") + Fmt.Qty(line.Quantity), Now().Total);
+        customerDisplay.Show(line == null ? "" : line.Info.Name + Loc.L("qtyDelimiter") + Fmt.Qty(line.Quantity), Totals().Total);
         // The pole display is optional and is skipped when absent.
-        ikk?.Show(Soldalin.Domain.Money.ToDisplay(Now().Total, S.Unit));
+        poleDisplay?.Show(Soldalin.Domain.Money.ToDisplay(Totals().Total, S.Unit));
     }
 
     /// <summary>A shortcut chip: the keys in bold, then what they do.</summary>

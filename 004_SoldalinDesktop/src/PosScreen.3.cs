@@ -63,8 +63,8 @@ namespace Soldalin.Desktop
             // Card payments fall back to the cash option when no card account is set; cash never
             // falls back to the card option.
             Soldalin.App.Metadata.LookupOption option = method == Soldalin.Domain.PaymentMethod.Cash
-                ? ikz
-                : ila ?? ikz;
+                ? cashOption
+                : bankOption ?? cashOption;
             // With no account resolved the sale stops with a domain error rather than posting to
             // an empty id.
             return option == null
@@ -76,25 +76,25 @@ namespace Soldalin.Desktop
         {
             // The placeholder shows only while the box is empty, and any typed text hides the
             // other panel.
-            ijb.Visibility = ija.Text.Length == 0 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
-            if (ija.Text.Length > 0)
+            searchPlaceholder.Visibility = searchBox.Text.Length == 0 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            if (searchBox.Text.Length > 0)
             {
-                ijh.Visibility = System.Windows.Visibility.Collapsed;
+                noticeBar.Visibility = System.Windows.Visibility.Collapsed;
             }
 
             // Each keystroke restarts the debounce timer, so a search runs only after typing
             // pauses.
-            iks.Stop();
+            debounceTimer.Stop();
             // Fewer than two non-blank characters clears the results at once instead of searching.
-            if (System.Linq.Enumerable.Count(ija.Text.Trim()) < 2)
+            if (System.Linq.Enumerable.Count(searchBox.Text.Trim()) < 2)
             {
-                iku = new System.Collections.Generic.List<Soldalin.App.Sales.PosItemMatch>();
-                ikv = string.Empty;
-                ilx();
+                matches = new System.Collections.Generic.List<Soldalin.App.Sales.PosItemMatch>();
+                lastQuery = string.Empty;
+                ShowMatches();
             }
             else
             {
-                iks.Start();
+                debounceTimer.Start();
             }
         }
 
@@ -107,25 +107,25 @@ namespace Soldalin.Desktop
 
             // Marking Enter handled keeps it from reaching other handlers after the search runs.
             e.Handled = true;
-            await Ui.Run(ilv);
+            await Ui.Run(Scan);
         }
 
         async void OnSearchTimerTick(object sender, System.EventArgs e)
         {
             // The timer is stopped first so one pause triggers one search, not a repeat every
             // interval.
-            iks.Stop();
-            await Ui.Run(ilw);
+            debounceTimer.Stop();
+            await Ui.Run(RefreshMatches);
         }
 
         void OnSearchFocusChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
-            ijc.BorderBrush = ija.IsKeyboardFocused ? new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(140, 246, 196, 74)) : System.Windows.Media.Brushes.Transparent;
+            searchRing.BorderBrush = searchBox.IsKeyboardFocused ? new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(140, 246, 196, 74)) : System.Windows.Media.Brushes.Transparent;
         }
 
         System.Threading.Tasks.Task ShortcutReload()
         {
-            return ilj(true);
+            return Reload();
         }
 
         async void OnEntryKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
@@ -136,36 +136,36 @@ namespace Soldalin.Desktop
             }
 
             e.Handled = true;
-            await Ui.Run(ilp);
+            await Ui.Run(Search);
         }
 
         System.Threading.Tasks.Task ShortcutPrimary()
         {
-            ilq();
+            StartPayment();
             return System.Threading.Tasks.Task.CompletedTask;
         }
 
         System.Threading.Tasks.Task PayCash()
         {
-            return ilk(Soldalin.Domain.PaymentMethod.Cash);
+            return Pay(Soldalin.Domain.PaymentMethod.Cash);
         }
 
         System.Threading.Tasks.Task PayCard()
         {
-            return ilk(Soldalin.Domain.PaymentMethod.Card);
+            return Pay(Soldalin.Domain.PaymentMethod.CardPos);
         }
 
         System.Threading.Tasks.Task ToggleCustomerDisplay()
         {
-            ikt.Toggle();
-            ime();
-            img();
+            customerDisplay.Toggle();
+            RefreshDeviceButtons();
+            UpdateDisplays();
             return System.Threading.Tasks.Task.CompletedTask;
         }
 
         System.Threading.Tasks.Task ShortcutSecondary()
         {
-            ilq();
+            StartPayment();
             return System.Threading.Tasks.Task.CompletedTask;
         }
 
@@ -173,19 +173,19 @@ namespace Soldalin.Desktop
         {
             // Shift closing is refused while either pending list holds entries; the checks run
             // before any dialog opens.
-            if (ikr.Count > 0)
+            if (cart.Count > 0)
             {
                 throw new Soldalin.Domain.DomainException("بارکد شاخه برای فروشندگانی که انبار ندارند تعریف شده؛ یک فاکتور خرید برای پاشش بزنید تا فروش باز شود", "فروش");
             }
 
-            if (ikl.Count > 0)
+            if (heldSales.Count > 0)
             {
                 throw new Soldalin.Domain.DomainException("شمارش‌های در جریان هست؛ آن‌ها را تأیید کنید تا فروش باز شود", "فروش");
             }
 
             // A shift can only close with an active session id; without one the close fails before
             // the dialog.
-            System.Guid session = ild ?? throw new Soldalin.Domain.DomainException("رابط پوز آماده نیست", "فروش");
+            System.Guid session = registerId ?? throw new Soldalin.Domain.DomainException("رابط پوز آماده نیست", "فروش");
             // A cancelled dialog returns without reloading, leaving the screen unchanged.
             if (!await ShiftCloseDialog.Show(session))
             {
@@ -197,20 +197,20 @@ namespace Soldalin.Desktop
 
         void ScreenSizeChanged(object sender, System.Windows.SizeChangedEventArgs e)
         {
-            ilj(e.NewSize);
+            ApplySize(e.NewSize);
         }
 
         void OnScreenMouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             // Deferring to input priority lets the click finish before the follow-up work runs.
-            Dispatcher.InvokeAsync(ilj, System.Windows.Threading.DispatcherPriority.Input);
+            Dispatcher.InvokeAsync(FocusSearch, System.Windows.Threading.DispatcherPriority.Input);
         }
 
         void ScreenVisibleChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
             if (IsVisible)
             {
-                Dispatcher.InvokeAsync(ilj, System.Windows.Threading.DispatcherPriority.Input);
+                Dispatcher.InvokeAsync(FocusSearch, System.Windows.Threading.DispatcherPriority.Input);
             }
         }
 
@@ -218,26 +218,26 @@ namespace Soldalin.Desktop
         {
             // The scale reader is created only when weighed items exist and no reader is already
             // open, so reloading does not open the port twice.
-            if (ikh.HasWeighed && ikj == null)
+            if (setup.HasWeighed && scale == null)
             {
-                ilm();
+                OpenScale();
             }
 
-            ill();
+            OpenPole();
         }
 
         void ScreenUnloaded(object sender, System.Windows.RoutedEventArgs e)
         {
             // Readers are disposed and nulled on unload so a later load can recreate them.
-            ikj?.Dispose();
-            ikj = null;
-            ikk?.Dispose();
-            ikk = null;
+            scale?.Dispose();
+            scale = null;
+            poleDisplay?.Dispose();
+            poleDisplay = null;
         }
 
         void ShowWeight(decimal value)
         {
-            ikc.Text = Fmt.Grams(value);
+            tenderBox.Text = Fmt.Grams(value);
         }
 
         internal static System.Windows.Controls.ComboBox PortBox(string port, string none, string uid)
@@ -276,7 +276,7 @@ namespace Soldalin.Desktop
 
         void OnPanelMouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            imd();
+            DismissNotice();
         }
     }
 }

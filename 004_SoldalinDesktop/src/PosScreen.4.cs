@@ -51,7 +51,7 @@ public sealed partial class PosScreen : Screen
             ((TextBlock)a.Children[1]).FontWeight = FontWeights.Bold;
         }
 
-        internal InvoiceLineDto ToInvoiceLine(ace a)
+        internal InvoiceLineDto ToInvoiceLine(PosItemView a)
         {
             // The serial list is joined into one value for the line.
             return new InvoiceLineDto(a.Info.Id, a.Quantity, a.Info.Price, a.Discount, a.Info.VatPercent, a.Info.TollPercent, d.api.maq(), SerialLedger.Join(a.Serials), d.api.maq(), null);
@@ -70,13 +70,13 @@ public sealed partial class PosScreen : Screen
             if (Box.Value is Guid value)
             {
                 string label = Box.Label;
-                Owner.ile = value;
-                Owner.ilf = label;
+                Owner.customerId = value;
+                Owner.customerName = label;
             }
             else
             {
-                Owner.ile = null;
-                Owner.ilf = d.api.pnf();
+                Owner.customerId = null;
+                Owner.customerName = d.api.pnf();
             }
 
             return Task.CompletedTask;
@@ -168,7 +168,7 @@ public sealed partial class PosScreen : Screen
 
             // The payment line always records Totals.Total, not the amount typed. The reference
             // has its digits turned into Latin ones and is trimmed before it is sent.
-            SaleId = await S.Send(new QuickSale(Lines, [new PaymentLineDto(Method, Totals.Total, AccountId, PersianText.LatinDigits(ReferenceBox.Text).Trim(), null, null, null)], Owner.ile, 0L, Owner.ild));
+            SaleId = await S.Send(new QuickSale(Lines, [new PaymentLineDto(Method, Totals.Total, AccountId, PersianText.LatinDigits(ReferenceBox.Text).Trim(), null, null, null)], Owner.customerId, 0L, Owner.registerId));
         }
     }
 
@@ -180,7 +180,7 @@ public sealed partial class PosScreen : Screen
 
         internal Task Run()
         {
-            return Owner.ilj(Args);
+            return Owner.Shortcut(Args);
         }
     }
 
@@ -200,7 +200,7 @@ public sealed partial class PosScreen : Screen
 
         internal Task Run()
         {
-            return Owner.ilj(Index);
+            return Owner.AddQuickItem(Index);
         }
     }
 
@@ -227,10 +227,10 @@ public sealed partial class PosScreen : Screen
         {
             // The port is read first because its length decides the display kind below.
             string text = (string)((ComboBoxItem)PolePortBox.SelectedItem).Tag;
-            // An empty pole port always saves PoleDisplayKind.None, whatever is selected in the
+            // An empty pole port always saves no display kind, whatever is selected in the
             // display-kind box. Every box must have a selected item whose Tag has the cast type,
             // or this line throws.
-            new DeviceSettings((string)((ComboBoxItem)PrinterBox.SelectedItem).Tag, (int)((ComboBoxItem)PaperWidthBox.SelectedItem).Tag, text, (int)((ComboBoxItem)BaudRateBox.SelectedItem).Tag, (text.Length == 0) ? PoleDisplayKind.None : ((PoleDisplayKind)((ComboBoxItem)DisplayKindBox.SelectedItem).Tag)).Save();
+            new DeviceSettings((string)((ComboBoxItem)PrinterBox.SelectedItem).Tag, (int)((ComboBoxItem)PaperWidthBox.SelectedItem).Tag, text, (int)((ComboBoxItem)BaudRateBox.SelectedItem).Tag, (text.Length == 0) ? null : ((PoleDisplayKind)((ComboBoxItem)DisplayKindBox.SelectedItem).Tag)).Save();
             return Task.CompletedTask;
         }
     }
@@ -257,14 +257,14 @@ public sealed partial class PosScreen : Screen
 
     private sealed class ChoiceResult
     {
-        public acd Choice;
+        public HeldSale Choice;
 
         public Window Dialog;
     }
 
     private sealed class ChoiceButton
     {
-        public acd Option;
+        public HeldSale Option;
 
         public ChoiceResult Result;
 
@@ -293,11 +293,11 @@ public sealed partial class PosScreen : Screen
 
         internal async Task AddAsync()
         {
-            // ija is cleared before the item is looked up and added.
-            Owner.ija.Clear();
-            // The lookup passes Owner.ile, so the item info depends on the customer chosen at that
+            // The search box is cleared before the item is looked up and added.
+            Owner.searchBox.Clear();
+            // The lookup passes the customer, so the item info depends on the customer chosen at that
             // moment.
-            await Owner.ilj(await S.Send(new GetSaleItemInfo(ItemId, null, null, Owner.ile)));
+            await Owner.AddItem(await S.Send(new GetSaleItemInfo(ItemId, null, null, Owner.customerId)));
         }
     }
 
@@ -316,7 +316,7 @@ public sealed partial class PosScreen : Screen
     {
         public SaleItemInfo Item;
 
-        internal bool Matches(ace a)
+        internal bool Matches(PosItemView a)
         {
             return a.Info.Id == Item.Id;
         }
@@ -326,7 +326,7 @@ public sealed partial class PosScreen : Screen
     {
         public SaleItemInfo Item;
 
-        internal bool Matches(ace a)
+        internal bool Matches(PosItemView a)
         {
             return a.Info.Id == Item.Id;
         }
@@ -340,22 +340,22 @@ public sealed partial class PosScreen : Screen
 
         internal Task Decrease()
         {
-            // ikx must be set before ill runs so the change of -1 or +1 applies to this row.
-            Owner.ikx = Index;
-            return Owner.ill(-1);
+            // The selection must be set before AddLine runs so the change of -1 or +1 applies to this row.
+            Owner.selectedIndex = Index;
+            return Owner.AddLine(-1);
         }
 
         internal Task Increase()
         {
-            Owner.ikx = Index;
-            return Owner.ill(1);
+            Owner.selectedIndex = Index;
+            return Owner.AddLine(1);
         }
 
         internal void OnMouseDown(object a, MouseButtonEventArgs b)
         {
-            // This row becomes the current one before ima runs.
-            Owner.ikx = Index;
-            Owner.ima();
+            // This row becomes the current one before the screen is drawn again.
+            Owner.selectedIndex = Index;
+            Owner.Render();
         }
     }
 }

@@ -1,8 +1,9 @@
 using Soldalin.App;
 using Soldalin.App.Inventory;
 using Soldalin.App.Sales;
+using Soldalin.App.Treasury;
 using Soldalin.Domain;
-using Key = System.Windows.Input.Key;
+using InputKey = System.Windows.Input.Key;
 using Keyboard = System.Windows.Input.Keyboard;
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
 using ModifierKeys = System.Windows.Input.ModifierKeys;
@@ -14,10 +15,10 @@ public sealed partial class PosScreen : Screen
 {
     async Task Search()
     {
-        if (selectedItem is null) throw new DomainException(Text.SelectAProduct(), Text.Validation());
-        // Quantity must be positive. The message asks for weight when there is no quantity box.
-        if (EnteredQuantity() <= 0) throw new DomainException(quantityBox is null ? Text.EnterWeight() : Text.EnterAQuantity(), Text.Validation());
-        await AddItem(selectedItem);
+        if (pendingItem is null) throw new DomainException(Text.SelectAProduct(), Text.Validation());
+        // Quantity must be positive. The message asks for weight when the item is weighed.
+        if (EnteredQuantity() <= 0) throw new DomainException(pendingItem.Weighed ? Text.EnterWeight() : Text.EnterAQuantity(), Text.Validation());
+        await AddItem(pendingItem);
         searchBox.Focus();
     }
 
@@ -36,7 +37,7 @@ public sealed partial class PosScreen : Screen
         }
         else line.Quantity += n;
         // A line that reaches zero or below is removed rather than kept at zero.
-        if (line.Quantity <= 0) RemoveLine(selectedIndex); else Refresh();
+        if (line.Quantity <= 0) RemoveLine(selectedIndex); else Render();
     }
 
     async Task Hold()
@@ -45,9 +46,9 @@ public sealed partial class PosScreen : Screen
         {
             // The cart is copied into the held sale, so the Clear that follows does not empty it.
             heldSales.Add(new HeldSale([.. cart], customerId, customerName, DateTime.Now, Totals().Total));
-            cart.Clear(); selectedIndex = -1; customerId = null; customerName = Text.Guest(); selectedItem = null;
-            ClearEntry(); Refresh();
-            await Notify(Text.CustomerRecalled() + Fmt.N(heldSales.Count) + Text.HeldSalesWaiting());
+            cart.Clear(); selectedIndex = -1; customerId = null; customerName = Text.Guest(); pendingItem = null;
+            ClearEntry(); Render();
+            await ShowMessage(Text.CustomerRecalled() + Fmt.N(heldSales.Count) + Text.HeldSalesWaiting());
             return;
         }
         if (heldSales.Count == 0) throw new DomainException(Text.NothingOnTheBillToHold(), Text.Validation());
@@ -58,20 +59,20 @@ public sealed partial class PosScreen : Screen
         heldSales.Remove(held);
         cart.AddRange(held.Lines);
         (customerId, customerName, selectedIndex) = (held.CustomerId, held.CustomerName, cart.Count - 1);
-        Refresh();
+        Render();
     }
 
     async Task Shortcut(KeyEventArgs e)
     {
         // With Alt held, WPF reports Key.System and puts the real key in SystemKey. The quick-slot
         // check needs the real key.
-        var key = e.Key == Key.System ? e.SystemKey : e.Key;
+        var key = e.Key == InputKey.System ? e.SystemKey : e.Key;
         bool searching = searchBox.Text.Length > 0;
 
         if (Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KCash())) { e.Handled = true; await Pay(PaymentMethod.Cash); }
-        else if (Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KCard())) { e.Handled = true; await Pay(PaymentMethod.Card); }
+        else if (Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KCard())) { e.Handled = true; await Pay(PaymentMethod.CardPos); }
         else if (Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KBackspace())) { e.Handled = true; EraseLastEntry(); }
-        else if (Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KHold())) { e.Handled = true; await ToggleHold(true); }
+        else if (Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KHold())) { e.Handled = true; await Hold(); }
         else if (!searching && Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KRemove())) { e.Handled = true; RemoveLine(selectedIndex); }
         else if (!searching && Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KAdd())) { e.Handled = true; await AddLine(1); }
         else if (!searching && Shortcuts.Is(e, Text.PosShortcutGroup(), Text.KSubtract())) { e.Handled = true; await AddLine(-1); }
@@ -80,9 +81,9 @@ public sealed partial class PosScreen : Screen
         {
             switch (key)
             {
-                case Key.Down: e.Handled = true; MoveSelection(1); break;
-                case Key.Up:   e.Handled = true; MoveSelection(-1); break;
-                case Key.Escape when searching: e.Handled = true; searchBox.Clear(); break;
+                case InputKey.Down: e.Handled = true; MoveSelection(1); break;
+                case InputKey.Up:   e.Handled = true; MoveSelection(-1); break;
+                case InputKey.Escape when searching: e.Handled = true; searchBox.Clear(); break;
             }
         }
     }
@@ -91,9 +92,9 @@ public sealed partial class PosScreen : Screen
     {
         if (cart.Count == 0) return;
 
-        var payment = PaymentFor(method);
+        var payment = AccountFor(method);
         var totals = Totals();
-        var lines = cart.Select(l => new InvoiceLineDto(l.Info.ProductId, l.Info.Name, l.Info.Unit, l.Quantity, l.Info.UnitPrice, l.Info.DiscountPercent, l.Info.VatPercent, Serials: l.Info.TrackSerial ? l.Serials : null)).ToList();
+        var lines = cart.Select(new StaticLambdas().ToInvoiceLine).ToList();
         var cash = method == PaymentMethod.Cash;
 
         var totalText = new System.Windows.Controls.TextBlock
@@ -107,7 +108,7 @@ public sealed partial class PosScreen : Screen
         totalRow.Children.Add(Ui.T(Text.TotalIn() + S.UnitName + Text.UnitSuffix(), 13, color: Tone.Muted));
 
         var payable = new AmountBox(0) { FontSize = 22, FontWeight = System.Windows.FontWeights.Bold, Uid = Uids.PosPaymentAmount };
-        var input = new System.Windows.Controls.TextBox { FlowDirection = System.Windows.FlowDirection.LeftToRight, Uid = Uids.PosPaymentInput };
+        var input = new AmountBox { Uid = Uids.PosPaymentInput };
         var toReceive = new System.Windows.Controls.TextBlock
         {
             Text = Fmt.Money(0), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 28,
@@ -116,7 +117,7 @@ public sealed partial class PosScreen : Screen
 
         // Change shown is tendered minus total, floored at zero. For example, a total of 1250 with
         // 2000 tendered shows 750, and 1000 tendered shows 0 rather than a negative amount.
-        payable.Changed += () => toReceive.Text = Fmt.Money(Math.Max(0, payable.Minor - totals.Total));
+        payable.Changed += () => toReceive.Text = Fmt.Money(Math.Max(0, payable.Rial - totals.Total));
         var received = new System.Windows.Controls.DockPanel();
         System.Windows.Controls.DockPanel.SetDock(toReceive, System.Windows.Controls.Dock.Right);
         received.Children.Add(toReceive);
@@ -136,25 +137,24 @@ public sealed partial class PosScreen : Screen
                 },
                 Ui.Form(1, (Text.Payment(), input)));
         Guid? saleId = null;
-        Dialogs.Form(cash ? Text.TakeCashTitle() : Text.SellOnCard(), body, delegate
+        Dialogs.Form(cash ? Text.TakeCashTitle() : Text.SellOnCard(), body, async delegate
         {
             // A cash sale is only recorded when the tendered amount is at least the total. An
             // overpayment is kept as the tendered amount, and the difference is the change.
-            if (cash) payable.RequireAtLeast(totals.Total, Text.EnterTheCash());                           // tendered can't be less than the total
+            if (cash) { if (payable.Rial < totals.Total) throw new DomainException(Text.EnterTheCash(), Text.Validation()); }   // tendered can't be less than the total
             else
             {
-                var paid = MoneyCode.ToMinor(input.Text);
+                var paid = input.Rial;
                 if (paid <= 0) throw new DomainException(Text.EnterTheCash(), Text.Validation());
                 // Card payment must match the total exactly. Any other amount is rejected, so the
                 // sale can't be part-paid or over-charged on card.
                 if (paid != totals.Total)
                     throw new DomainException(Text.MustEqualTheSale(), Text.Validation());
             }
-            // saleId stays null unless the store call returns. A rejected or cancelled dialog
-            // therefore leaves the cart untouched.
-            saleId = cash ? S.Store.PosSale(totals.Total, payable.Minor, lines, payment, customerName, customerId, totals)
-                          : S.Store.PosCardSale(totals.Total, MoneyCode.ToMinor(input.Text), lines, payment, customerName, customerId, totals);
-            return Task.CompletedTask;
+            // saleId stays null unless the sale is recorded. A rejected or cancelled dialog
+            // therefore leaves the cart untouched. The payment is the sale's total; cash
+            // tendered above it goes back as change.
+            saleId = await S.Send(new QuickSale(lines, [new PaymentLineDto(method, totals.Total, payment)], customerId, 0L, registerId));
         }, 460, Text.CompleteSale(), true);
         // If no sale was recorded, the cart is kept and the cashier goes back to searching.
         if (saleId is null) { searchBox.Focus(); return; }
@@ -162,13 +162,13 @@ public sealed partial class PosScreen : Screen
         // The cart is cleared and the day totals are reloaded before printing. A slow or failing
         // printer therefore can't leave a finished sale on screen.
         cart.Clear(); selectedIndex = -1; customerId = null; customerName = Text.Guest();
-        posDay = await S.Send<PosDay>(new GetPosDay(dayKey));
-        Refresh(); searchBox.Focus();
+        posDay = await S.Send<PosDay>(new GetPosDay(registerId));
+        Render(); searchBox.Focus();
 
         var invoice = await S.Send<InvoiceView>(new GetInvoice(saleId.Value));
         await Printing.Receipt(invoice);
         // The drawer opens only for cash sales, and only after the receipt print call.
         if (cash) Printing.OpenCashDrawer();
-        await Notify(Text.PaymentRecorded());
+        await ShowMessage(Text.PaymentRecorded());
     }
 }

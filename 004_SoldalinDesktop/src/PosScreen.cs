@@ -109,7 +109,7 @@ public sealed partial class PosScreen : Screen
     private ScaleReader? scale;
     private PoleDisplay? poleDisplay;
 
-    private readonly List<acd> saleTabs = [];
+    private readonly List<HeldSale> heldSales = [];
     private readonly ContentControl bottomContent = new ContentControl();
 
     private readonly Grid sideGrid = new Grid();
@@ -127,21 +127,21 @@ public sealed partial class PosScreen : Screen
         RenderTransformOrigin = new Point(.5, .5),
         RenderTransform = new System.Windows.Media.RotateTransform(-1.5)
     };
-    private readonly List<ace> entries = [];
+    private readonly List<PosItemView> cart = [];
     private readonly DispatcherTimer debounceTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(180) };
     private readonly CustomerDisplay customerDisplay = new CustomerDisplay();
     private List<PosItemMatch> matches = [];
     private string lastQuery = d.api.maq();
     private int payMode;
-    private int selectedRow = -1;
-    private int selectedTab = -1;
-    private LookupOption? customer;
-    private LookupOption? salesman;
-    private string saleKind = d.api.maq();
-    private PosDay day = new PosDay(0L, 0);
-    private Guid? openSaleId, payingSaleId;
-    private string nextInvoiceNo = d.api.pnf();
-    private bool shown, paid, busy;
+    private int selectedIndex = -1;
+    private int trippedRow = -1;
+    private LookupOption? cashOption;
+    private LookupOption? bankOption;
+    private string cashLabel = d.api.maq();
+    private PosDay posDay = new PosDay(0L, 0);
+    private Guid? registerId, customerId;
+    private string customerName = d.api.pnf();
+    private bool compact, shortScreen, busy;
 
     public PosScreen()
     {
@@ -151,11 +151,11 @@ public sealed partial class PosScreen : Screen
         // The placeholder sits under the search box in the same grid cell, so it must not take
         // mouse hits or clicks would never reach the box.
         searchPlaceholder.IsHitTestVisible = false;
-        searchBox.TextChanged += ilj;
-        searchBox.KeyDown += ilj;
+        searchBox.TextChanged += OnSearchTextChanged;
+        searchBox.KeyDown += OnSearchKeyDown;
         // Typing restarts this 180 ms timer, so the search runs once after a pause rather than on
         // every keystroke; a scanner burst ends up as a single query.
-        debounceTimer.Tick += ilj;
+        debounceTimer.Tick += OnSearchTimerTick;
 
         // search bar
         var searchLayer = new Grid();
@@ -192,7 +192,7 @@ public sealed partial class PosScreen : Screen
             BorderBrush = Brushes.Transparent, Child = searchFrame };
         // Focus changes on the search box drive the ring's look, which is why the ring is kept as
         // a field.
-        searchBox.IsKeyboardFocusedChanged += ilj;
+        searchBox.IsKeyboardFocusedChanged += OnSearchFocusChanged;
         var bar = new Border
         {
             Padding         = new Thickness(22, 16, 22, 16),
@@ -241,12 +241,12 @@ public sealed partial class PosScreen : Screen
         linesArea.Children.Add(strip);
         linesArea.Children.Add(linesScroll);
         var hints = new WrapPanel { VerticalAlignment = VerticalAlignment.Center };
-        hints.Children.Add(ilk($"{Shortcuts.Label(d.api.mze(), d.api.pjj())}{d.api.mbl()}{Shortcuts.Label(d.api.mze(), d.api.pjl())}", d.api.pni()));
-        hints.Children.Add(ilk(Shortcuts.Label(d.api.mze(), d.api.mjo()), d.api.njc()));
-        hints.Children.Add(ilk(d.api.mwf(), d.api.njx()));
-        hints.Children.Add(ilk(Shortcuts.Label(d.api.mze(), d.api.pnj()), d.api.mez()));
-        var moreButton = ilj(Ui.IconText(d.api.njb(), d.api.pnk(),
-                    Ui.B(d.api.mcv()), 14), imi);
+        hints.Children.Add(ShortcutHint($"{Shortcuts.Label(d.api.mze(), d.api.pjj())}{d.api.mbl()}{Shortcuts.Label(d.api.mze(), d.api.pjl())}", d.api.pni()));
+        hints.Children.Add(ShortcutHint(Shortcuts.Label(d.api.mze(), d.api.mjo()), d.api.njc()));
+        hints.Children.Add(ShortcutHint(d.api.mwf(), d.api.njx()));
+        hints.Children.Add(ShortcutHint(Shortcuts.Label(d.api.mze(), d.api.pnj()), d.api.mez()));
+        var moreButton = LinkButton(Ui.IconText(d.api.njb(), d.api.pnk(),
+                    Ui.B(d.api.mcv()), 14), ClearSale);
         moreButton.ToolTip = Shortcuts.Gesture(d.api.mze(), d.api.pnl());
         var footerRow = new DockPanel();
         DockPanel.SetDock(moreButton, Dock.Right);
@@ -257,7 +257,7 @@ public sealed partial class PosScreen : Screen
         // Top and bottom are docked before the lines area is added; the last child fills the
         // remaining height, so the lines list shrinks rather than pushing the footer off screen.
         var top = Ui.V(0, searchBar, noticeBar, peekBorder, quickRail);
-        var bottom = Ui.V(0, imh(), footer);
+        var bottom = Ui.V(0, CustomerBar(), footer);
         var body = new DockPanel();
         DockPanel.SetDock(top, Dock.Top);
         DockPanel.SetDock(bottom, Dock.Bottom);
@@ -291,10 +291,10 @@ public sealed partial class PosScreen : Screen
             Child      = detailsPanel,
             Effect     = (System.Windows.Media.Effects.Effect)global::System.Windows.Application.Current.FindResource(d.api.moh())
         };
-        tenderBox.KeyDown += ilk;
+        tenderBox.KeyDown += OnEntryKeyDown;
         // The button starts with an empty label; its content is replaced just below by the icon
         // plus tenderButtonText, which other code can update without rebuilding the button.
-        tenderButton = Ui.Primary(d.api.maq(), ilp);
+        tenderButton = Ui.Primary(d.api.maq(), Search);
         var tenderButtonContent = new StackPanel
         {
             Orientation = System.Windows.Controls.Orientation.Horizontal,
@@ -321,7 +321,7 @@ public sealed partial class PosScreen : Screen
         tenderRow.Children.Add(tenderButton);
         tenderRow.Children.Add(tenderHint);
         tenderRow.Children.Add(tenderBox);
-        var dayButton = ilk(d.api.mhc(), d.api.pnn(), imj);
+        var dayButton = QtyButton(d.api.mhc(), d.api.pnn(), ScaleSettings);
         var tenderHeader = new DockPanel { Margin = new Thickness(0, 0, 0, 6) };
         DockPanel.SetDock(dayButton, Dock.Right);
         DockPanel.SetDock(tenderStatus, Dock.Right);
@@ -339,10 +339,10 @@ public sealed partial class PosScreen : Screen
             Uid = d.api.pnp(),
             Effect     = (System.Windows.Media.Effects.Effect)global::System.Windows.Application.Current.FindResource(d.api.moh())
         };
-        firstActionButton = ilj(d.api.mhd(), d.api.mch(),
-            Shortcuts.Label(d.api.mze(), d.api.pnq()), d.api.mdx(), d.api.mil(), imk);
-        secondActionButton = ilj(d.api.nkl(), d.api.mci(),
-            Shortcuts.Label(d.api.mze(), d.api.pnr()), d.api.mbx(), d.api.mcw(), iml);
+        firstActionButton = Tile(d.api.mhd(), d.api.mch(),
+            Shortcuts.Label(d.api.mze(), d.api.pnq()), d.api.mdx(), d.api.mil(), PayCash);
+        secondActionButton = Tile(d.api.nkl(), d.api.mci(),
+            Shortcuts.Label(d.api.mze(), d.api.pnr()), d.api.mbx(), d.api.mcw(), PayCard);
         actionGrid.ColumnDefinitions.Add(new ColumnDefinition());
         // The narrow middle column is a 12-pixel gap; the two action buttons split the remaining
         // width equally.
@@ -354,9 +354,9 @@ public sealed partial class PosScreen : Screen
 
         // This button is wired to a no-op task, so pressing it does nothing beyond what the shared
         // button helper does.
-        topLeftButton = ilj(d.api.mkq(), d.api.pns(), () => Task.CompletedTask);
-        topMiddleButton = ilj(d.api.nva(), d.api.pnt(), imm);
-        var topRightButton = ilj(d.api.mhc(), d.api.maq(), imn);
+        topLeftButton = SailButton(d.api.mkq(), d.api.pns(), () => Task.CompletedTask);
+        topMiddleButton = SailButton(d.api.nva(), d.api.pnt(), ToggleCustomerDisplay);
+        var topRightButton = SailButton(d.api.mhc(), d.api.maq(), DeviceSettingsDialog);
         topRightButton.ToolTip = d.api.pnu();
         topRightButton.Uid = d.api.pnv();
         toolGrid.ColumnDefinitions.Add(new ColumnDefinition());
@@ -371,9 +371,9 @@ public sealed partial class PosScreen : Screen
         toolGrid.Children.Add(topLeftButton);
         toolGrid.Children.Add(topMiddleButton);
         toolGrid.Children.Add(topRightButton);
-        bottomMiddleButton = ilj(d.api.npt(), d.api.pnw(), imo);
+        bottomMiddleButton = SailButton(d.api.npt(), d.api.pnw(), CloseShiftAsync);
         bottomMiddleButton.Uid = d.api.pnx();
-        bottomLeftButton = ilj(d.api.nrp(), d.api.pny(), ilr);
+        bottomLeftButton = SailButton(d.api.nrp(), d.api.pny(), Hold);
         bottomLeftButton.Uid = d.api.pnz();
         toolGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
         toolGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
@@ -417,18 +417,20 @@ public sealed partial class PosScreen : Screen
         {
             Children = { layout, toast }
         };
-        SizeChanged += ilj;
+        SizeChanged += ScreenSizeChanged;
         // PreviewKeyDown catches keys before the focused control, so screen shortcuts work even
         // while a text box has focus.
-        PreviewKeyDown += ill;
-        PreviewMouseUp += ilj;
-        IsVisibleChanged += ilk;
-        Loaded += ilj;
-        Unloaded += ilk;
+        PreviewKeyDown += OnPreviewKeyDown;
+        PreviewMouseUp += OnScreenMouseDown;
+        IsVisibleChanged += ScreenVisibleChanged;
+        Loaded += ScreenLoaded;
+        Unloaded += ScreenUnloaded;
+        // A notice (a device that did not open) goes away when clicked.
+        noticeBar.MouseLeftButtonDown += OnPanelMouseDown;
         // The layout is sized once for 1366 by 640 before the first real SizeChanged, so the
         // screen has a sensible arrangement before it is shown.
-        ilj(new System.Windows.Size(1366, 640));
-        ima();
+        ApplySize(new System.Windows.Size(1366, 640));
+        Render();
     }
 
     private void FocusSearch()

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Soldalin.App;
 using Soldalin.App.Inventory;
-using Soldalin.App.Licensing;
 using Soldalin.App.Sales;
 using Soldalin.App.Treasury;
 using Soldalin.Domain;

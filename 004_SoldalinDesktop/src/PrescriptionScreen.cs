@@ -365,7 +365,7 @@ public sealed class PrescriptionScreen : Screen
         // exists; the prescription is still filled in that case.
         var payments = payable <= 0 || method is null
             ? new List<PaymentLineDto>()
-            : new List<PaymentLineDto> { new(wallet ? PaymentMethod.Card : PaymentMethod.Cash, payable, Guid.Parse(method.Id), Strings.Blank, null, null, null) };
+            : new List<PaymentLineDto> { new(wallet ? PaymentMethod.CardPos : PaymentMethod.Cash, payable, Guid.Parse(method.Id), Strings.Blank, null, null, null) };
         await S.Send(new FillPrescription(doc, payments));
         // The form is cleared only after FillPrescription returns; if it throws, the entered lines
         // and fields stay for another try.

@@ -29,8 +29,8 @@ public static class Printing
     private static (double W, double H, double Pad) Size(PaperKind k) => k switch
     {
         PaperKind.A5 => (148 * px, 210 * px, 28),
-        PaperKind.Thermal80 => (80 * px, 2000, 8),
-        PaperKind.Thermal58 => (58 * px, 2000, 6),
+        PaperKind.Roll80 => (80 * px, 2000, 8),
+        PaperKind.Roll58 => (58 * px, 2000, 6),
         _ => (210 * px, 297 * px, 40),  // A4
     };
 
@@ -38,7 +38,7 @@ public static class Printing
     /// Only the two roll widths count as thermal; A4 and A5 take the letterhead layout in
     /// ComposeInvoice.
     /// </summary>
-    private static bool IsThermal(PaperKind k) => k is PaperKind.Thermal80 or PaperKind.Thermal58;
+    private static bool IsThermal(PaperKind k) => k is PaperKind.Roll80 or PaperKind.Roll58;
 
     // روی رول‌های حرارتی اندازه قلم از ۱۱ بزرگ‌تر نمی‌شود
     private static FlowDocument NewDoc(PaperKind k, double fontSize)
@@ -50,7 +50,7 @@ public static class Printing
             PageHeight = h,
             PagePadding = new Thickness(pad),
             ColumnWidth = w,
-            FontFamily = new FontFamily(Localization.AppFont),
+            FontFamily = Ui.Font,
             FontSize = IsThermal(k) ? Math.Min(fontSize, 11) : fontSize,
             FlowDirection = System.Windows.FlowDirection.RightToLeft,
             TextAlignment = TextAlignment.Left,
@@ -667,7 +667,7 @@ public static class Printing
     // ───────────────────────────────────────────────────────────────────
     //  پیش‌نمایش
     // ───────────────────────────────────────────────────────────────────
-    private static void Preview(FlowDocument doc, string title)
+    internal static void Preview(FlowDocument doc, string title)
     {
         var viewer = new System.Windows.Controls.FlowDocumentScrollViewer
         {
@@ -713,7 +713,7 @@ public static class Printing
     // رسید فروشگاهی مستقیم به چاپگر پیش‌فرض فرستاده می‌شود
     public static async Task Receipt(InvoiceView v)
     {
-        var (paper, layout) = await ViewLayout("receipt", PaperKind.Thermal80);
+        var (paper, layout) = await ViewLayout("receipt", PaperKind.Roll80);
         var title = await S.Send(new Soldalin.App.Company.GetCompanyProfile());
         var doc = ComposeInvoice(v, title, paper, layout);
         try
@@ -739,7 +739,7 @@ public static class Printing
 
     public static Task GoldTag(GoldQuote q, decimal grams, string item, decimal? feePercent, decimal profitPercent)
     {
-        var doc = NewDoc(PaperKind.Thermal58, 10);
+        var doc = NewDoc(PaperKind.Roll58, 10);
         doc.Blocks.Add(P(S.Info.CompanyName, bold: true, align: TextAlignment.Center));
         if (item.Length > 0) doc.Blocks.Add(P(item, bold: true, align: TextAlignment.Center));
         doc.Blocks.Add(P("وزن: " + Fmt.Grams(grams) + " گرم"));
@@ -797,7 +797,7 @@ public static class Printing
 
     public static Task ShiftReport(ShiftView v)
     {
-        var doc = NewDoc(PaperKind.Thermal80, 10);
+        var doc = NewDoc(PaperKind.Roll80, 10);
         doc.Blocks.Add(P(S.Info.CompanyName, bold: true, size: 12, align: TextAlignment.Center));
         doc.Blocks.Add(P("گزارش پایان شیفت " + TillNotes.Till(v.Register), bold: true, align: TextAlignment.Center));
         doc.Blocks.Add(P("صندوق‌دار: " + v.Cashier));
@@ -835,7 +835,7 @@ public static class Printing
 
     public static Task TicketReceipt(TicketView v)
     {
-        var doc = NewDoc(PaperKind.Thermal80, 10);
+        var doc = NewDoc(PaperKind.Roll80, 10);
         doc.Blocks.Add(P(S.Info.CompanyName, bold: true, size: 12, align: TextAlignment.Center));
         doc.Blocks.Add(P("پذیرش دستگاه " + v.Number + " ‏— " + Fmt.Date(v.ReceivedOn), bold: true, align: TextAlignment.Center));
         doc.Blocks.Add(P("مشتری: " + v.PartyName + (v.PartyMobile.Length > 0 ? " ‏— " + v.PartyMobile : "")));
@@ -867,9 +867,9 @@ public static class Printing
         var company = await S.Send(new Soldalin.App.Company.GetCompanyProfile());
         var doc = NewDoc(PaperKind.A5, 10.5);
         var layout = new PrintLayout();
-        // Reservations are skipped. Handover cards are grouped by customer, team, slot and date,
+        // Cards with no handover are skipped. Handover cards are grouped by customer, team, slot and date,
         // and each group prints as one receipt.
-        var receipts = jobs.Where(j => j.Kind != HandoverKind.Reservation)
+        var receipts = jobs.Where(j => j.Kind != HandoverKind.None)
             .GroupBy(j => (j.Customer, j.TeamId, j.Slot, j.Date)).ToList();
         for (var i = 0; i < receipts.Count; i++)
         {
@@ -894,8 +894,8 @@ public static class Printing
                     j.WarrantyEnd is { } end ? Fmt.Date(end) : "-",
                 }), firstRight: 3));
 
-            // Warranty terms are printed only when at least one item is not of the Revenue kind.
-            if (items.Any(j => j.Kind != HandoverKind.Revenue))
+            // Warranty terms are printed only when at least one item is more than an installation.
+            if (items.Any(j => j.Kind != HandoverKind.Install))
             {
                 doc.Blocks.Add(Line("شرایط گارانتی دستگاه‌ها", doc.FontSize, InkOf(layout), bold: true));
                 foreach (var term in new[]
@@ -1001,7 +1001,7 @@ public static class Printing
 
     public static Task KitchenTickets(IReadOnlyList<KitchenTicket> tickets)
     {
-        var doc = NewDoc(PaperKind.Thermal80, 11);
+        var doc = NewDoc(PaperKind.Roll80, 11);
         for (var i = 0; i < tickets.Count; i++)
         {
             var t = tickets[i];

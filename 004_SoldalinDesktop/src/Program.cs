@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows;
 using Velopack;
 
@@ -78,7 +79,7 @@ public sealed class DesktopApp : Application
             // An invariant timestamp and the build version are written on every line, so entries
             // sort and can be matched to a release.
             File.AppendAllText(log,
-                $"{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss",
+                $"{DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'",
                     System.Globalization.CultureInfo.InvariantCulture)} v{Version} {fault}\n");
         }
         catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)

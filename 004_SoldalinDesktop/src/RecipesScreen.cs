@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using Soldalin.App.Inventory;
-using Soldalin.Comms;
 using Soldalin.Domain;
 
 namespace Soldalin.Desktop;
@@ -93,7 +92,7 @@ public sealed partial class RecipesScreen : Screen
     public override async Task Reload()
     {
         // Inactive lists are fetched too, so they still show in the tree and stay editable.
-        _lists = await S.Send(new ListPartsLists(IncludeInactive: true));
+        _lists = await S.Send(new ListPartsLists(Recipes: true));
 
         // Open a list: the one the user was on, else (or when it has gone) the first.
         if (_selectedId is null || _lists.All(Unselected)) _selectedId = _lists.FirstOrDefault()?.Id;

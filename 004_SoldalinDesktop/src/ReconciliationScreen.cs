@@ -77,11 +77,11 @@ public sealed class ReconciliationScreen : Screen
             .Col(d.api.opl(), r => r.VoucherNumber, 70, false, false, true)
             .Col(d.api.mna(), r => r.Description, null, false, true)
             .Col(d.api.oma() + S.UnitName + d.api.mce(), r => r.Debit == 0 ? d.api.mcp() : Fmt.Money(r.Debit), 150, true,
-                tone: r => r.Debit == 0 ? Tone.Muted : Tone.Warn)   //  Debits warm, credits cool — and a quiet dash where the line is on the other side.
+                ink: r => r.Debit == 0 ? Tone.Muted : Tone.Warn)   //  Debits warm, credits cool — and a quiet dash where the line is on the other side.
             .Col(d.api.omb() + S.UnitName + d.api.mce(), r => r.Credit == 0 ? d.api.mcp() : Fmt.Money(r.Credit), 150, true,
-                tone: r => r.Credit == 0 ? Tone.Muted : Tone.Good)
+                ink: r => r.Credit == 0 ? Tone.Muted : Tone.Good)
             .Col(d.api.nnm(), r => r.IsReconciled ? d.api.opr() : d.api.ooj(), 120,
-                tone: r => r.IsReconciled ? Tone.Good : Tone.Warn, tip: r => r.IsReconciled ? d.api.opm() : d.api.nwx());
+                ink: r => r.IsReconciled ? Tone.Good : Tone.Warn, icon: r => r.IsReconciled ? d.api.opm() : d.api.nwx());
         lines.Quiet(r => r.IsReconciled);                                         //  Ticked lines step off — the few left are the ones to check against the bank.
         lines.SelectionChanged += OnMark;
 
@@ -256,7 +256,7 @@ public sealed class ReconciliationScreen : Screen
     {
         // Enter marks rows only while focus is inside the table. Focus in a text box, such as the
         // closing balance field, leaves Enter to that box.
-        if (e.Key != Key.Enter || Keyboard.FocusedElement is TextBox || !lines.IsKeyboardFocusWithin) return;
+        if (e.Key != System.Windows.Input.Key.Enter || Keyboard.FocusedElement is TextBox || !lines.IsKeyboardFocusWithin) return;
         // Handled is set before the await, so the table does not also act on Enter, for example by
         // moving the selection down.
         e.Handled = true;

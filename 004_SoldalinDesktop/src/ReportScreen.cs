@@ -34,7 +34,7 @@ public sealed class ReportScreen : Screen
         {
             var (element, getter) = BuildInput(param, preset?.GetValueOrDefault(param.Key));
             inputs.Add((param, getter));
-            if (param.Kind == ParamKind.Check)
+            if (param.Kind == ParamKind.YesNo)
             {
                 paramsBar.Children.Add(new StackPanel
                 {
@@ -50,7 +50,7 @@ public sealed class ReportScreen : Screen
             label.Margin = new Thickness(0, 0, 8, 0);
             // Only true Date parameters are filled from the fiscal year in Reload. Range and
             // number boxes are left alone.
-            if (element is JalaliDateBox box && param.Kind == ParamKind.Date) dateBoxes.Add(box);
+            if (element is JalaliDateBox box && param.Kind == ParamKind.DateFrom) dateBoxes.Add(box);
             if (element is JalaliDateBox) element.Width = 150;
             else if (element is LookupBox) element.Width = 220;
             paramsBar.Children.Add(new StackPanel
@@ -61,7 +61,7 @@ public sealed class ReportScreen : Screen
                 Children = { label, element }
             });
         }
-        var runBtn = Lists.Action(d.api.mia(), d.api.nll(), Shortcuts.Label(d.api.nlm(), d.api.nln()), RunAsync, big: true);
+        var runBtn = Lists.Action(d.api.mia(), d.api.nll(), Shortcuts.Label(d.api.nlm(), d.api.nln()), RunAsync, primary: true);
         runBtn.Margin = new Thickness(0);
         runBtn.Uid = d.api.nlo();
         var params_ = new DockPanel();
@@ -125,10 +125,10 @@ public sealed class ReportScreen : Screen
     {
         switch (param.Kind)
         {
-            case ParamKind.Date or ParamKind.DateRange or ParamKind.Number:
+            case ParamKind.DateFrom or ParamKind.DateTo:
                 // Range parameters default to today, while single dates start empty so Reload can
                 // fill them from the fiscal year.
-                var box = new JalaliDateBox(param.Kind == ParamKind.DateRange ? S.Today : null, true);
+                var box = new JalaliDateBox(param.Kind == ParamKind.DateTo ? S.Today : null, true);
                 return (box, () => box.Value?.ToString(d.api.mcr(), CultureInfo.InvariantCulture));
             case ParamKind.Lookup:
                 var lk = new LookupBox(param.LookupKey!);
@@ -198,8 +198,8 @@ public sealed class ReportScreen : Screen
             // The index is captured in a local because the lambda runs later, once per row. If it
             // captured the loop variable, every column would read the final value of i.
             table.Col(col.Title, r => idx >= r.Cells.Count ? d.api.maq() : Cell(Fmt.Cell(r.Cells[idx], kind), kind),
-                num: kind is not (ColumnKind.Text or ColumnKind.Date), code: i == 1 && kind == ColumnKind.Text,
-                wide: i == 0 && result.Columns.Count > 2 && col.Title == d.api.onv(), tone: tone);
+                number: kind is not (ColumnKind.Text or ColumnKind.Date), strong: i == 1 && kind == ColumnKind.Text,
+                star: i == 0 && result.Columns.Count > 2 && col.Title == d.api.onv(), ink: tone);
         }
         table.Fill(result.Rows);
         table.OnOpen = Open;

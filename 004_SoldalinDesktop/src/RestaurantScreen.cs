@@ -28,6 +28,13 @@ public sealed partial class RestaurantScreen : Screen
     private Guid? _selected;
     private OrderView? _order;
 
+    /// <summary>The mode of a dining table as TableView.Mode carries it: 0 is an ordinary table
+    /// (the App seeds one conference hall and one workbench with modes 1 and 2).</summary>
+    private static class TableMode
+    {
+        public const int None = 0;
+    }
+
     public override string Heading => D.RestaurantManagement;
 
     public RestaurantScreen()
@@ -71,15 +78,15 @@ public sealed partial class RestaurantScreen : Screen
             // that was open when the button was pressed.
             var order = _order;
             if (order is null) return;
-            var payments = new PaymentLines(allowDiscount: true, total: order.Total);
+            var payments = new PaymentLines(receiving: true, initialAmount: order.Total);
             var content = Ui.V(10,
-                Ui.T(Fmt.T($"{order.TableName}{D.MiddleDot}{Fmt.N(order.Lines.Count)}{D.BillPrintMessage}{Fmt.MoneyUnit(order.Total)}"), 13.5, strong: true),
+                Ui.T(Fmt.T($"{order.TableName}{D.MiddleDot}{Fmt.N(order.Lines.Count)}{D.BillPrintMessage}{Fmt.MoneyUnit(order.Total)}"), 13.5, bold: true),
                 payments);
             // When the dialog returns false, the floor and order are not reloaded.
             if (!Dialogs.Form(D.CloseChecker + " " + order.TableName, content, async () =>
             {
                 await S.Send(new BillTableOrder(order.Id, payments.Read()));
-            }, width: 640, confirmLabel: D.BillPay))
+            }, width: 640, action: D.BillPay))
             { return; }
             // After payment the floor is reloaded before the order. The table's order id is then
             // read from the new floor, which is expected to clear the closed bill from the screen.
@@ -194,6 +201,34 @@ public sealed partial class RestaurantScreen : Screen
         if (open.Count == 0) _tables.Children.Add(new TextBlock { Text = D.FloorIsEmpty, Foreground = Ui.B(Ui.Red2), TextWrapping = TextWrapping.Wrap, Margin = new Thickness(12) });
     }
 
+    /// <summary>
+    /// One table on the floor: its name without the shared prefix and, while an order is open, the
+    /// line count and the running total. The colour is the legend's (free or booked) and the
+    /// selected table gets the heavier border; a click selects the table and loads its order.
+    /// </summary>
+    private Button Card(TableView t)
+    {
+        var booked = t.OrderId is not null;
+        var on = t.TableId == _selected;
+        var body = new StackPanel();
+        body.Children.Add(new TextBlock { Text = Fmt.T(WithoutPrefix(t.Name)), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 20, Foreground = Ui.B(Ui.Ink1), TextTrimming = TextTrimming.CharacterEllipsis });
+        if (booked)
+            body.Children.Add(new TextBlock { Text = Fmt.T(Fmt.N(t.LineCount) + D.MiddleDot + Fmt.Money(t.Total)), FontSize = 12, Foreground = Ui.B(Ui.Ink3), TextTrimming = TextTrimming.CharacterEllipsis });
+        var card = new Button
+        {
+            Content = body, MinHeight = 84, Margin = new Thickness(8), Padding = new Thickness(12, 10, 12, 10),
+            HorizontalContentAlignment = HorizontalAlignment.Stretch, VerticalContentAlignment = VerticalAlignment.Top,
+            Background = Ui.B(booked ? Ui.Seafoam : Ui.Ok), BorderBrush = Ui.B(on ? Ui.Ink1 : Ui.Ink4),
+            BorderThickness = new Thickness(on ? 2.5 : 1), Cursor = Cursors.Hand, Uid = "RestaurantTable",
+        };
+        card.Click += async (_, _) =>
+        {
+            _selected = t.TableId;
+            await Ui.Run(Order);
+        };
+        return card;
+    }
+
     private void Show(TableView? table)
     {
         _header.Text = table is null ? D.ChoosePlace : Fmt.T(table.Name);
@@ -301,7 +336,7 @@ public sealed partial class RestaurantScreen : Screen
         {
             // The price is looked up only for a new line. An existing line keeps the unit price it
             // already carries.
-            var dish = await S.Send(new GetSaleItemInfo(itemId));
+            var dish = await S.Send(new GetSaleItemInfo(itemId, null, null, null));
             lines.Add(new OrderLineDto(itemId, 1, dish.Price, string.Empty));
         }
         await Save(_selected.Value, lines);
@@ -316,7 +351,7 @@ public sealed partial class RestaurantScreen : Screen
         // so a cancel leaves the order untouched.
         if (!Dialogs.Form(D.EditNote, Ui.V(10,
                 Ui.Note(Fmt.T(D.Dish + line.ItemName + D.ItemNoteHint), Tone.Muted),
-                notes), () => Task.CompletedTask, width: 440, confirmLabel: D.Save))
+                notes), () => Task.CompletedTask, width: 440, action: D.Save))
             return;
         // A line is matched on both item and its current note. If several lines share an item,
         // only those with the same old note take the new text.

@@ -23,7 +23,7 @@ public sealed class RoutesScreen : Screen {
             Padding = new Thickness(18, 14, 18, 14),
             BorderBrush = Ui.B(Ui.Line), BorderThickness = new Thickness(0, 0, 0, 1.5),
             Child = new TextBlock {
-                Text = Heading, FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 20, Foreground = Ui.B(Ui.Ink),
+                Text = Heading, FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 20, Foreground = Ui.B(Tone.Ink),
             },
         };
         var board = new DockPanel { Background = Ui.B(Ui.Panel) };
@@ -115,8 +115,8 @@ public sealed class RoutesScreen : Screen {
         if (view is null) {
             return;
         }
-        var title = new TextBlock { Text = Fmt.T(view.Name), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 22, Foreground = Ui.B(Ui.Ink) };
-        var actions = Ui.H(8, Ui.Btn(Product.Actions.Record, async () => await Assign(view).ConfigureAwait(true), Ui.Primary));
+        var title = new TextBlock { Text = Fmt.T(view.Name), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 22, Foreground = Ui.B(Tone.Ink) };
+        var actions = Ui.H(8, Ui.Btn(Product.Actions.Record, async () => await Assign(view).ConfigureAwait(true), Tone.Primary));
         var heading = new DockPanel { Margin = new Thickness(0, 0, 0, 4) };
         DockPanel.SetDock(actions, Dock.Right);
         heading.Children.Add(actions);
@@ -132,8 +132,8 @@ public sealed class RoutesScreen : Screen {
             // Anything not Done or Skipped is treated as open, so a new state shows as still to go
             // rather than failing.
             var (status, publication, statusTone) = stop.State switch {
-                StopState.Done => (Fmt.Mark + Fmt.MoneyUnit(stop.Amount), Phrase.StatusDone, Ui.Ok),
-                StopState.Skipped => (Fmt.Skip + stop.Reason, Phrase.StatusSkipped, Ui.Alert),
+                StopState.Visited => (Fmt.Mark + Fmt.MoneyUnit(stop.Amount), Phrase.StatusDone, Ui.Ok),
+                StopState.NotOrdered => (Fmt.Skip + stop.Reason, Phrase.StatusSkipped, Ui.Alert),
                 _ => (Phrase.StatusOpen, Phrase.RoutesToGo, Ui.Muted),
             };
             var mover = new StackPanel { Orientation = Orientation.Horizontal, VerticalAlignment = VerticalAlignment.Center };
@@ -144,10 +144,10 @@ public sealed class RoutesScreen : Screen {
             var actionsPanel = new StackPanel { Orientation = Orientation.Horizontal, VerticalAlignment = VerticalAlignment.Center };
             // Only open stops can be sold or skipped, and only by users with the sell right;
             // finished stops show their outcome alone.
-            if (stop.State == StopState.Open && S.Can(Rights.Sell)) {
-                actionsPanel.Children.Add(Ui.Btn(Product.Actions.Done, async () => await Sell(view, stop).ConfigureAwait(true), Ui.Primary)
+            if (stop.State == StopState.Pending && S.Can(Rights.Sell)) {
+                actionsPanel.Children.Add(Ui.Btn(Product.Actions.Done, async () => await Sell(view, stop).ConfigureAwait(true), Tone.Primary)
                     .Also(b => { b.Margin = new Thickness(0, 0, 6, 0); b.Uid = Phrase.HintStopDone; }));
-                actionsPanel.Children.Add(Ui.Btn(Product.Actions.Skip, async () => await Skip(view, stop).ConfigureAwait(true), Ui.Primary)
+                actionsPanel.Children.Add(Ui.Btn(Product.Actions.Skip, async () => await Skip(view, stop).ConfigureAwait(true), Tone.Primary)
                     .Also(b => b.Uid = Phrase.HintStopSkip));
             }
             var order = new Border {
@@ -155,7 +155,7 @@ public sealed class RoutesScreen : Screen {
                 VerticalAlignment = VerticalAlignment.Center,
                 Child = new TextBlock {
                     Text = Fmt.N(index + 1), FontWeight = FontWeights.Bold, HorizontalAlignment = HorizontalAlignment.Center,
-                    VerticalAlignment = VerticalAlignment.Center, Foreground = Ui.B(Ui.Ink),
+                    VerticalAlignment = VerticalAlignment.Center, Foreground = Ui.B(Tone.Ink),
                 },
             };
             var who = new StackPanel {
@@ -185,7 +185,7 @@ public sealed class RoutesScreen : Screen {
 
         day.Children.Add(new Border {
             Background = Ui.B(Ui.Paper), Padding = new Thickness(12, 10, 12, 10), Margin = new Thickness(0, 16, 0, 0),
-            Child = new TextBlock { Text = Phrase.RoutesHint, TextWrapping = TextWrapping.Wrap, FontSize = 12, Foreground = Ui.B(Ui.Ink) },
+            Child = new TextBlock { Text = Phrase.RoutesHint, TextWrapping = TextWrapping.Wrap, FontSize = 12, Foreground = Ui.B(Tone.Ink) },
         });
     }
 
@@ -210,7 +210,7 @@ public sealed class RoutesScreen : Screen {
                     list.RemoveAll(x => x.Id == id);
                     Paint();
                     return Task.CompletedTask;
-                }, Ui.Primary);
+                }, Tone.Primary);
                 stop.Content = Ui.IconText(Phrase.StatusSkipped, Fmt.T(label), Ui.B(Ui.Line), 12);
                 stop.Margin = new Thickness(0, 0, 0, 6);
                 stop.HorizontalAlignment = HorizontalAlignment.Left;
@@ -233,7 +233,7 @@ public sealed class RoutesScreen : Screen {
             return Task.CompletedTask;
         }
 
-        var add = Ui.Btn(Phrase.ListAddLine, Add, Ui.Primary);
+        var add = Ui.Btn(Phrase.ListAddLine, Add, Tone.Primary);
         var adder = new Grid();
         adder.ColumnDefinitions.Add(new ColumnDefinition());
         adder.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
@@ -330,7 +330,7 @@ public sealed class RoutesScreen : Screen {
         }) {
             // A quick pick replaces the comment text rather than appending to it, and it can still
             // be edited afterwards.
-            picks.Children.Add(Ui.Btn(text, () => { comment.Text = text; return Task.CompletedTask; }, Ui.Primary).Also(b => b.Margin = new Thickness(0, 0, 6, 6)));
+            picks.Children.Add(Ui.Btn(text, () => { comment.Text = text; return Task.CompletedTask; }, Tone.Primary).Also(b => b.Margin = new Thickness(0, 0, 6, 6)));
         }
         if (!Dialogs.Form(Phrase.VisitTitle, Ui.V(10,
             Ui.Note(Fmt.T(stop.Name + Phrase.VisitPrompt), Tone.Muted),

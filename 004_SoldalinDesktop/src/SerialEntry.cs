@@ -4,6 +4,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Input;
 using Soldalin.App;
+using Soldalin.App.Company;
 using Soldalin.App.Inventory;
 using Soldalin.App.Sales;
 using Soldalin.Domain;

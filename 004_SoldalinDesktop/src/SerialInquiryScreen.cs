@@ -37,12 +37,12 @@ public sealed class SerialInquiryScreen : Screen
 
     static readonly (string Kind, string Label, string Glyph)[] Filters =
     [
-        (SerialEvent.InvoiceOut, "فاتورة بيع (صادرة)", PhosphorIcons.ReceiptRegular),
-        (SerialEvent.InvoiceIn, "مرتجع فاتورة (واردة)", PhosphorIcons.ArrowUUpLeftRegular),
-        (SerialEvent.PurchaseIn, "فاتورة شراء (واردة)", PhosphorIcons.DownloadSimpleRegular),
-        (SerialEvent.PurchaseOut, "مردود مشتريات (صادر)", PhosphorIcons.ArrowUUpRightRegular),
-        (SerialEvent.PlanDeploy, "خطة نشر", PhosphorIcons.PackageRegular),
-        (SerialEvent.MaintenanceCheckIn, "دخول إصلاح", PhosphorIcons.WrenchRegular),
+        ("عملکرد", "فاتورة بيع (صادرة)", PhosphorIcons.ReceiptRegular),
+        ("برگشت", "مرتجع فاتورة (واردة)", PhosphorIcons.ArrowUUpLeftRegular),
+        ("مشخصات", "فاتورة شراء (واردة)", PhosphorIcons.DownloadSimpleRegular),
+        ("جابجایی", "مردود مشتريات (صادر)", PhosphorIcons.ArrowUUpRightRegular),
+        ("مالی", "خطة نشر", PhosphorIcons.PackageRegular),
+        ("خدمت", "دخول إصلاح", PhosphorIcons.WrenchRegular),
     ];
 
     public SerialInquiryScreen(string serial)
@@ -149,7 +149,7 @@ public sealed class SerialInquiryScreen : Screen
         answer.Children.Add(head);
 
         // A serial under repair shows the repair tone whatever its stored status is.
-        var state = story.InRepair ? SerialBook.InRepair : SerialBook.KeyOf(story.Status);
+        var state = story.InRepair ? "inrepair" : SerialBook.KeyOf(story.Status);
         Put("الحالة الآن", Ui.Pill(story.StateName, SerialsScreen.ToneOf(state)).Also(p =>
         {
             p.HorizontalAlignment = HorizontalAlignment.Left;
@@ -326,12 +326,12 @@ public sealed class SerialInquiryScreen : Screen
             var ev = events[i];
             var (glyph, wash, ink) = ev.Kind switch
             {
-                SerialEvent.InvoiceOut => (PhosphorIcons.ReceiptRegular, UiBrush.AccentWash, UiBrush.Accent),
-                SerialEvent.InvoiceIn => (PhosphorIcons.ArrowUUpLeftRegular, UiBrush.Keycap, UiBrush.Muted),
-                SerialEvent.PurchaseIn => (PhosphorIcons.DownloadSimpleRegular, UiBrush.Accent, UiBrush.Surface),
-                SerialEvent.PurchaseOut => (PhosphorIcons.ArrowUUpRightRegular, UiBrush.DueWash, UiBrush.Due),
-                SerialEvent.PlanDeploy => (PhosphorIcons.PackageRegular, UiBrush.IndigoWash, UiBrush.Indigo),
-                SerialEvent.MaintenanceCheckIn => (PhosphorIcons.WrenchRegular, UiBrush.AlarmWash, UiBrush.Alarm),
+                "عملکرد" => (PhosphorIcons.ReceiptRegular, UiBrush.AccentWash, UiBrush.Accent),
+                "برگشت" => (PhosphorIcons.ArrowUUpLeftRegular, UiBrush.Keycap, UiBrush.Muted),
+                "مشخصات" => (PhosphorIcons.DownloadSimpleRegular, UiBrush.Accent, UiBrush.Surface),
+                "جابجایی" => (PhosphorIcons.ArrowUUpRightRegular, UiBrush.DueWash, UiBrush.Due),
+                "مالی" => (PhosphorIcons.PackageRegular, UiBrush.IndigoWash, UiBrush.Indigo),
+                "خدمت" => (PhosphorIcons.WrenchRegular, UiBrush.AlarmWash, UiBrush.Alarm),
                 _ => (PhosphorIcons.ClipboardTextRegular, UiBrush.Keycap, UiBrush.Muted),
             };
             var when = new StackPanel

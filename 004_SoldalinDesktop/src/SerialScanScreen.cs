@@ -85,7 +85,7 @@ public sealed class SerialScanScreen : Screen
     private readonly ContentControl segments = new() { VerticalAlignment = VerticalAlignment.Center };
     /// <summary>Creates the scanner in receipt, transfer, or physical-count mode.</summary>
     /// <param name="mode">The initial action mode.</param>
-    public SerialScanScreen(SerialScanMode mode = SerialScanMode.Receipt)
+    public SerialScanScreen(SerialScanMode mode = SerialScanMode.Opening)
     {
         this.mode = mode;
         placeholder.Foreground = Ui.B(d.api.mbv());
@@ -225,7 +225,7 @@ public sealed class SerialScanScreen : Screen
     }
     private void BuildModeSegments()
     {
-        var modes = new List<(string Text, SerialScanMode Mode)> { (d.api.naz(), SerialScanMode.Receipt) };
+        var modes = new List<(string Text, SerialScanMode Mode)> { (d.api.naz(), SerialScanMode.Opening) };
         if (S.Has(d.api.nay())) modes.Add((d.api.naw(), SerialScanMode.Transfer));
         modes.Add((d.api.nba(), SerialScanMode.Count));
         segments.Content = Lists.Segments(modes, mode, async m =>
@@ -252,7 +252,7 @@ public sealed class SerialScanScreen : Screen
             Unhost(element);
         switch (mode)
         {
-            case SerialScanMode.Receipt:
+            case SerialScanMode.Opening:
                 Labeled(d.api.mgn(), from);
                 Labeled(d.api.mqf(), item);
                 Labeled(d.api.prw() + S.UnitName + d.api.mce(), cost);
@@ -278,8 +278,8 @@ public sealed class SerialScanScreen : Screen
     }
     private string Message() => mode switch
     {
-        SerialScanMode.Receipt when item.Value is null => d.api.psb(),
-        SerialScanMode.Receipt => d.api.psa(),
+        SerialScanMode.Opening when item.Value is null => d.api.psb(),
+        SerialScanMode.Opening => d.api.psa(),
         SerialScanMode.Transfer => d.api.psc(),
         _ => reconciled ? d.api.pse() : d.api.psd(),
     };
@@ -299,7 +299,7 @@ public sealed class SerialScanScreen : Screen
         var warehouse = Where();
         // In receipt mode a zero or negative cost needs confirmation, but only once an item is
         // chosen.
-        if (mode == SerialScanMode.Receipt && cost.Rial <= 0 && item.Value is not null
+        if (mode == SerialScanMode.Opening && cost.Rial <= 0 && item.Value is not null
             && !Dialogs.Confirm(d.api.rcc())) return;
         var result = await S.Send(new ScanSerial(mode, serial, warehouse, item.Value));
         // Duplicates are matched on the serial the server returns, after the request, so a serial
@@ -314,12 +314,12 @@ public sealed class SerialScanScreen : Screen
         // Rejected serials, and unknown serials that the server could not link to an item, are
         // never added as rows; Save needs an ItemId on every row.
         if (result.Verdict == ScanVerdict.Rejected
-            || result is { Verdict: ScanVerdict.Unknown, ItemId: null }) { Status(Fmt.T(result.Message), Tone.Bad); return; }
+            || result is { Verdict: ScanVerdict.Extra, ItemId: null }) { Status(Fmt.T(result.Message), Tone.Bad); return; }
         // Any verdict not named here, including receipt and transfer results, becomes New.
         var mark = result.Verdict switch
         {
-            ScanVerdict.OnHand => MarkKind.Found,
-            ScanVerdict.Unknown => MarkKind.Extra,
+            ScanVerdict.Found => MarkKind.Found,
+            ScanVerdict.Extra => MarkKind.Extra,
             ScanVerdict.Mismatch => MarkKind.Mismatch,
             _ => MarkKind.New
         };
@@ -327,7 +327,7 @@ public sealed class SerialScanScreen : Screen
         // serial never appears as both found and missing.
         rows.RemoveAll(r => r.Mark == MarkKind.Missing && r.Serial == result.Serial);
         rows.Add(new(result.Serial, result.ItemId, result.ItemName, mark, result.Message,
-            mode == SerialScanMode.Receipt ? cost.Rial : 0));
+            mode == SerialScanMode.Opening ? cost.Rial : 0));
         justIndex = rows.Count - 1;
         input.Clear();
         var message = mark switch
@@ -613,7 +613,7 @@ public sealed class SerialScanScreen : Screen
                 line.Children.Add(qty);
                 var caption = new StackPanel();
                 caption.Children.Add(new TextBlock { Text = Fmt.T(group.Item), FontWeight = FontWeights.SemiBold, TextWrapping = TextWrapping.Wrap });
-                if (mode == SerialScanMode.Receipt)
+                if (mode == SerialScanMode.Opening)
                     caption.Children.Add(new TextBlock { Text = Fmt.T(d.api.psx() + Fmt.MoneyUnit(group.Cost)), FontSize = 11.5, Foreground = Ui.B(d.api.mbv()) });
                 line.Children.Add(caption);
                 panel.Children.Add(line);
@@ -626,7 +626,7 @@ public sealed class SerialScanScreen : Screen
                 });
                 var summary = mode switch
                 {
-                    SerialScanMode.Receipt => Fmt.N(rows.Count) + d.api.pta() + Fmt.MoneyUnit(rows.Sum(r => r.Cost)),
+                    SerialScanMode.Opening => Fmt.N(rows.Count) + d.api.pta() + Fmt.MoneyUnit(rows.Sum(r => r.Cost)),
                     _ => Fmt.N(rows.Count)
                         + d.api.psy() + (from.SelectedItem as Choice<Guid>)?.Label + d.api.psz()
                         + (to.SelectedItem as Choice<Guid>)?.Label
@@ -645,7 +645,7 @@ public sealed class SerialScanScreen : Screen
             ? rows.Any(r => r.Mark is MarkKind.Found or MarkKind.Extra) || reconciled : rows.Count > 0;
         countLabel.Text = mode switch
         {
-            SerialScanMode.Receipt => Fmt.T(d.api.ptc() + Fmt.N(rows.Count) + d.api.mce()),
+            SerialScanMode.Opening => Fmt.T(d.api.ptc() + Fmt.N(rows.Count) + d.api.mce()),
             SerialScanMode.Transfer => Fmt.T(d.api.ptd() + Fmt.N(rows.Count) + d.api.mce()),
             _ => d.api.pte()
         };
@@ -660,8 +660,8 @@ public sealed class SerialScanScreen : Screen
     private async void ScanBoxPreviewKeyDown(object sender, KeyEventArgs e)
     {
         // Enter is handled here so the scan runs once and the key does not reach other handlers.
-        if (e.Key == Key.Enter) { e.Handled = true; await Ui.Run(Scan); }
-        else if (e.Key == Key.Escape && input.Text.Length > 0)
+        if (e.Key == System.Windows.Input.Key.Enter) { e.Handled = true; await Ui.Run(Scan); }
+        else if (e.Key == System.Windows.Input.Key.Escape && input.Text.Length > 0)
         {
             e.Handled = true; input.Clear(); Status(Message(), Tone.Normal);
         }
@@ -706,7 +706,7 @@ public sealed class SerialScanScreen : Screen
         var date = when.Need(d.api.mms());
         switch (mode)
         {
-            case SerialScanMode.Receipt:
+            case SerialScanMode.Opening:
             {
                 // Receipt lines are grouped by item and unit cost. For example, two units of one
                 // item at 100 and one at 120 become two lines, with quantities 2 and 1.

@@ -13,9 +13,9 @@ public sealed class SerialsScreen : Screen
 	/// <summary>which way a state reads, and only it; an unusual state reads as normal.</summary>
 	public static Tone ToneOf(string key) => key switch
 	{
-		SerialBook.InStock => Tone.Good,
-		SerialBook.LowStock => Tone.Warn,
-		SerialBook.Ended or SerialBook.Scrapped => Tone.Bad,
+		"instock" => Tone.Good,
+		"inrepair" or "repair" => Tone.Warn,
+		"returned" or "other" => Tone.Bad,
 		_ => Tone.Normal,
 	};
 
@@ -33,11 +33,11 @@ public sealed class SerialsScreen : Screen
 
 	public SerialsScreen()
 	{
-		table.Col(Args.Item, row => row.ItemName, fill: true, bold: true)
+		table.Col(Args.Item, row => row.ItemName, star: true, strong: true)
 			.Col(Args.Serial, row => row.Serial, 200)
-			.Col(Args.State, row => Args.All, 150, tone: r => (SerialBook.NameOf(r.Key), ToneOf(r.Key)))
-			.Col(Args.Warehouse, row => row.Warehouse.Length > 0 ? row.Warehouse : I18n.None, 150, hidden: true)
-			.Col(Args.LastMoved, row => Fmt.Date(row.LastDate), 120, hidden: true);
+			.Col(Args.State, row => Args.All, 150, badge: r => (SerialBook.NameOf(r.Key), ToneOf(r.Key)))
+			.Col(Args.Warehouse, row => row.Warehouse.Length > 0 ? row.Warehouse : I18n.None, 150, muted: true)
+			.Col(Args.LastMoved, row => Fmt.Date(row.LastDate), 120, muted: true);
 		table.OnOpen = row => S.Shell.Open(new SerialInquiryScreen(row.Serial));
 
 		// Page turns come through TurnTo; filter changes come through Turn, which starts again at
@@ -143,6 +143,6 @@ public sealed class SerialsScreen : Screen
 		var all = await S.Send(new ListSerials(search.Text, state, withIn, 1, 100_000));
 		return new(Heading, Fmt.N(all.Total) + I18n.Serials + Fmt.Date(S.Today),
 			[new(Args.Item), new(Args.SerialNumber), new(Args.State), new(Args.Warehouse), new(Args.LastMoved, ColumnKind.Date)],
-			[.. all.Rows.Select(row => new ReportRow([row.ItemName, row.Serial, SerialBook.NameOf(row.Key), row.Warehouse, row.LastDate is { } last ? Fmt.R(last) : Args.All]))]);
+			[.. all.Rows.Select(row => new ReportRow([row.ItemName, row.Serial, SerialBook.NameOf(row.Key), row.Warehouse, row.LastDate is { } last ? ListScreensExtensions.Stamp(last) : Args.All]))]);
 	}
 }

@@ -128,7 +128,7 @@ public sealed class SettingsScreen : Screen
         saveButton = Lists.Action(S._("settings.save"), S._("settings.savesTheirs"), Shortcuts.Label("Ctrl", Shortcuts.Accept), Save);
         // Reset refills the boxes from the values last read, with no trip to the server, so it
         // undoes only edits made since the last load or save.
-        resetButton = Lists.Action(S._("settings.resetDevice"), S._("settings.resetDeviceSub"), "", () => { ShowPanel(); return Task.CompletedTask; }, outlined: false);
+        resetButton = Lists.Action(S._("settings.resetDevice"), S._("settings.resetDeviceSub"), "", () => { ShowPanel(); return Task.CompletedTask; });
         var actionRow = new DockPanel { Margin = new Thickness(26, 12, 26, 12) };
         var buttons = new StackPanel { Orientation = Orientation.Horizontal };
         buttons.Children.Add(resetButton);
@@ -169,7 +169,7 @@ public sealed class SettingsScreen : Screen
     }
 
     /// <summary>One box for a field, filled from the open section's values.</summary>
-    private FieldEditor Box(FieldDef field) => FieldEditor.Create(field, saved);
+    private FieldEditor Box(FieldDef field) => FieldEditor.Create(field, saved, false);
 
     public override async Task Reload()
     {

@@ -52,7 +52,7 @@ public sealed class ShellWindow
         new(I18n.S.SalesGroup, I18n.S.SalesInvoices, () => new InvoiceListScreen(InvoiceKind.Sale), Operations.SalesCreate, null, false, null),
         new(I18n.S.SalesGroup, I18n.S.SalesReturns, () => new InvoiceListScreen(InvoiceKind.SaleReturn), Operations.SalesCreate, null, false, null),
         new(I18n.S.SalesGroup, I18n.S.Proformas, () => new InvoiceListScreen(InvoiceKind.Proforma), Operations.SalesCreate, null, false, null),
-        new(I18n.S.SalesGroup, I18n.S.SalesOrders, () => new InvoiceListScreen(InvoiceKind.SalesOrder), Operations.SalesCreate, null, false, null),
+        new(I18n.S.SalesGroup, I18n.S.SalesOrders, () => new InvoiceListScreen(InvoiceKind.SaleOrder), Operations.SalesCreate, null, false, null),
         new(I18n.S.SalesGroup, I18n.S.Pos, () => new PosScreen(), Operations.Pos, ModuleCodes.Pos, false, null),
         new(I18n.S.SalesGroup, I18n.S.Campaigns, () => new CampaignsScreen(), Operations.SalesCreate, null, false, null),
         new(I18n.S.SalesGroup, I18n.S.OnlineStore, () => new OnlineStoreScreen(), Operations.SalesCreate, ModuleCodes.OnlineStore, false, null),
@@ -69,7 +69,7 @@ public sealed class ShellWindow
         new(I18n.S.InstallmentsGroup, I18n.S.Calendar, () => new CalendarScreen(), Operations.Installments, ModuleCodes.Installments, false, null),
         new(I18n.S.TreasuryGroup, I18n.S.Treasury, () => new TreasuryScreen(), Operations.Treasury, null, false, null),
         new(I18n.S.TreasuryGroup, I18n.S.CashBalances, () => new CashBalancesScreen(), Operations.Treasury, null, false, null),
-        new(I18n.S.TreasuryGroup, I18n.S.Cheques, () => new ChequesScreen(ChequeDirection.Incoming), Operations.Cheques, ModuleCodes.Cheques, false, null),
+        new(I18n.S.TreasuryGroup, I18n.S.Cheques, () => new ChequesScreen(ChequeDirection.Received), Operations.Cheques, ModuleCodes.Cheques, false, null),
         new(I18n.S.TreasuryGroup, I18n.S.BankAccounts, () => new EntityScreen(Entities.BankAccount, null, null, null), Operations.Treasury, null, false, null),
         new(I18n.S.TreasuryGroup, I18n.S.ChequeBooks, () => new EntityScreen(Entities.ChequeBook, null, null, null), Operations.Cheques, ModuleCodes.Cheques, false, null),
         new(I18n.S.TreasuryGroup, I18n.S.Reconciliation, () => new ReconciliationScreen(), Operations.Accounting, null, false, null),
@@ -85,8 +85,8 @@ public sealed class ShellWindow
         new(I18n.S.InventoryGroup, I18n.S.Transfers, () => new TransferScreen(), Operations.Warehouse, ModuleCodes.MultiWarehouse, false, null),
         new(I18n.S.InventoryGroup, I18n.S.OpeningStock, () => new OpeningStockScreen(), Operations.Warehouse, ModuleCodes.AdvancedInventory, false, null),
         new(I18n.S.InventoryGroup, I18n.S.StockCount, () => new StockCountScreen(), Operations.Warehouse, ModuleCodes.AdvancedInventory, false, null),
-        new(I18n.S.InventoryGroup, I18n.S.Consignment, () => new ConsignmentScreen(ConsignmentDirection.Incoming), Operations.StockMoves, ModuleCodes.AdvancedInventory, false, null),
-        new(I18n.S.InventoryGroup, I18n.S.SerialScan, () => new SerialScanScreen(SerialScanMode.Receive), Operations.Warehouse, ModuleCodes.Serials, false, null),
+        new(I18n.S.InventoryGroup, I18n.S.Consignment, () => new ConsignmentScreen(ConsignmentDirection.In), Operations.StockMoves, ModuleCodes.AdvancedInventory, false, null),
+        new(I18n.S.InventoryGroup, I18n.S.SerialScan, () => new SerialScanScreen(SerialScanMode.Opening), Operations.Warehouse, ModuleCodes.Serials, false, null),
         new(I18n.S.InventoryGroup, I18n.S.Serials, () => new SerialsScreen(), Operations.StockMoves, ModuleCodes.Serials, false, null),
         new(I18n.S.InventoryGroup, I18n.S.SerialInquiry, () => new SerialInquiryScreen(null), Operations.StockMoves, ModuleCodes.Serials, false, null),
         new(I18n.S.InventoryGroup, I18n.S.Labels, () => new LabelsScreen(), Operations.Inventory, null, false, null),
@@ -270,7 +270,7 @@ public sealed class ShellWindow
     {
         // At most 100 unread notifications are fetched, so the count never goes past 100. The
         // badge further caps it at 99.
-        var notifications = await S.Send(new ListNotifications(UnreadOnly: true, 100));
+        var notifications = await S.Send(new ListNotifications(OnlyUnread: true, 100));
 
         bell.Content = Bell(notifications.Count);
         bell.ToolTip = notifications.Count > 0 ? Fmt.T(I18n.S.NotificationsCount + Fmt.N(notifications.Count) + I18n.S.NotificationsCountClose) : I18n.S.Notifications;
@@ -648,7 +648,7 @@ public sealed class ShellWindow
         {
             Background = B(Tone.Bg), BorderBrush = B(Tone.BorderStrong), BorderThickness = new Thickness(1), CornerRadius = new CornerRadius(4),
             Padding = new Thickness(10), Margin = new Thickness(8, 4, 8, 14), Effect = (Effect)Application.Current.FindResource("dropShadow"),
-            Child = V(8, T(I18n.S.QuickOpen, 12.5, foreground: Tone.Muted), search, results)
+            Child = V(8, T(I18n.S.QuickOpen, 12.5, tone: Tone.Muted), search, results)
         };
         Rtl(panel);
         TextElement.SetFontFamily(panel, Ui.Font);

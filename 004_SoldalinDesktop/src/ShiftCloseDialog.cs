@@ -50,7 +50,7 @@ public static class ShiftCloseDialog
         win.MaxHeight = SystemParameters.WorkArea.Height * 0.94;
         var okButton = Ui.Primary("ثبت شیفت", null);
         okButton.Uid = "0b51e0b900d94f3ab8e424d373f02a59";
-        var cancel = Ui.Btn("انصراف", null, accent: RoleColors.Accent); cancel.IsCancel = true;
+        var cancel = Ui.Btn("انصراف", null, Tone.Accent); cancel.IsCancel = true;
         cancel.Click += (_, _) => win.Close();
 
         // Each denomination's value is multiplied by its count, in the same order as

@@ -21,9 +21,9 @@ public sealed class ShiftsScreen : Screen
             .Col(d.api.qbw(), a => a.Register, null, false, true, true)
             .Col(d.api.qbx(), a => a.Cashier, 170)
             .Col(d.api.qby(), a => Fmt.Time(a.ClosedAt), 140, false, false, false, true)
-            .Col(d.api.qbz() + S.UnitName + d.api.mce(), a => Fmt.Money(a.Expected), 150, numeric: true)
-            .Col(d.api.qca() + S.UnitName + d.api.mce(), a => Fmt.Money(a.Counted), 150, numeric: true)
-            .Col(d.api.omn(), a => Difference(a.Difference), 130, numeric: true, tone: DifferenceTone)
+            .Col(d.api.qbz() + S.UnitName + d.api.mce(), a => Fmt.Money(a.Expected), 150, number: true)
+            .Col(d.api.qca() + S.UnitName + d.api.mce(), a => Fmt.Money(a.Counted), 150, number: true)
+            .Col(d.api.omn(), a => Difference(a.Difference), 130, number: true, ink: DifferenceTone)
             .Col(d.api.mef(), a => a.ApprovedBy, 120, false, false, false, true);
 
         //Opening a shift shows its own report.

@@ -6,7 +6,7 @@ namespace Soldalin.Desktop;
 /// keyboard shortcuts declared as one data-driven keymap per surface: each scope maps an
 /// action to its gesture. Built-in defaults ship in shortcuts.json (loaded once per process),
 /// and a file of the same name in the data folder, when present, is overlaid on top
-public static class Shortcuts
+public static partial class Shortcuts
 {
     private static Dictionary<string, Dictionary<string, string>>? map;
     private static Dictionary<string, Dictionary<string, string>> Map => map ??= Load();
@@ -173,4 +173,5 @@ public static class Shortcuts
     public static string ListNew => Label(Scopes.List, Actions.CreateRecord);
     public static string ListOpen => Label(Scopes.List, Actions.OpenRecord);
     public static string ListDelete => Label(Scopes.List, Actions.DeleteRecord);
+    public static string ListRefresh => Label(Scopes.List, RefreshRecords);
 }

@@ -18,6 +18,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Soldalin.App;
 using Soldalin.App.Company;
 using Soldalin.Domain;
+using SessionInfo = Soldalin.App.SessionInfo;
 
 namespace Soldalin.Desktop;
 
@@ -370,7 +371,7 @@ public sealed class StartScreen
                 ? d.api.mwt() + s.ToLocalTime().ToString(d.api.mcq())
                 : d.api.mws(), d.api.mct()),
 
-            SyncState.Pending =>
+            SyncState.LocalOnly =>
             (d.api.mwu(), d.api.mwv() + Fmt.N(b.Pending)
             + d.api.mww()
             , d.api.mcu()),

@@ -371,7 +371,7 @@ public sealed class StockCountScreen : Screen
                 _shown.PreviewMouseLeftButtonUp += (_, _) => Capture();
                 _shown.PreviewKeyDown += (_, e) =>
                 {
-                    if (e.Key is Key.Enter or Key.Space)
+                    if (e.Key is System.Windows.Input.Key.Enter or System.Windows.Input.Key.Space)
                     {
                         e.Handled = true;
                         Capture();
@@ -400,8 +400,8 @@ public sealed class StockCountScreen : Screen
             // open the serial dialog, but Up and Down still move focus.
             _shown.PreviewKeyDown += (_, e) =>
             {
-                int step = e.Key switch { Key.Enter => 1, Key.Down => 1, Key.Up => -1, _ => 0 };
-                if (step == 0 || (row.TrackSerial && e.Key == Key.Enter)) return;
+                int step = e.Key switch { System.Windows.Input.Key.Enter => 1, System.Windows.Input.Key.Down => 1, System.Windows.Input.Key.Up => -1, _ => 0 };
+                if (step == 0 || (row.TrackSerial && e.Key == System.Windows.Input.Key.Enter)) return;
                 e.Handled = true;
                 // The neighbour is found by this line's position in _rows, so _rows must stay in
                 // the same order as the panel children.

@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using Microsoft.Extensions.DependencyInjection;
+using Soldalin.App;
 using Soldalin.App.Company;
 using Soldalin.Domain;
 namespace Soldalin.Desktop;
@@ -51,7 +52,7 @@ public sealed class SyncScreen : Screen
     public SyncScreen()
     {
         _toggle.Click += OnToggle;
-        _run = Lists.Action(WebDesktop.SyncRun, WebDesktop.IcRefresh, WebDesktop.Interface, RunNow, desktop: true, primary: false);
+        _run = Lists.Action(WebDesktop.IcRefresh, WebDesktop.SyncRun, WebDesktop.Interface, RunNow, primary: false);
         _run.HorizontalAlignment = HorizontalAlignment.Stretch;
 
         var header = new DockPanel() { Margin = new(0, 0, 0, 12) };

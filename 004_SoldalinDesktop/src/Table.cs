@@ -274,6 +274,26 @@ public sealed class Table<T> : DataGrid where T : class
     public bool IsLabel(DataGridColumn column) => labels.Contains(column);
 
     /// <summary>
+    /// Several rows at once: a tick column comes first, a click on a tick (or Space) toggles its
+    /// row, and <see cref="Chosen"/> reads the ticked rows.
+    /// </summary>
+    public Table<T> Checks()
+    {
+        SelectionMode = DataGridSelectionMode.Extended;
+        FrameworkElementFactory box = new(typeof(CheckBox));
+        box.SetValue(HorizontalAlignmentProperty, HorizontalAlignment.Center);
+        box.SetValue(VerticalAlignmentProperty, VerticalAlignment.Center);
+        box.SetValue(FocusableProperty, false);
+        box.SetBinding(ToggleButton.IsCheckedProperty, new Binding(nameof(DataGridRow.IsSelected))
+        {
+            RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor, typeof(DataGridRow), 1),
+            Mode = BindingMode.TwoWay,
+        });
+        Columns.Add(new DataGridTemplateColumn() { CellTemplate = new DataTemplate() { VisualTree = box }, Width = 36, CanUserSort = false, CanUserResize = false, Header = "" });
+        return this;
+    }
+
+    /// <summary>
     /// Per-row buttons (Attach, Remove…), one narrow icon column at the end; `CanDo` hides a
     /// button for rows it rules out (a photo with an invoice or expense, an asset with a transfer).
     /// </summary>

@@ -189,7 +189,7 @@ public sealed class TaxScreen : Screen
                           new ReportColumn(d.api.mmx(), ColumnKind.Text, false),
                           new ReportColumn(d.api.mms(), ColumnKind.Date, false),
                           new ReportColumn(d.api.mqc(), ColumnKind.Text, false),
-                          new ReportColumn(d.api.mmr(), ColumnKind.Amount, true),
+                          new ReportColumn(d.api.mmr(), ColumnKind.Money, true),
                           new ReportColumn(d.api.nxj(), ColumnKind.Text, false),
                           new ReportColumn(d.api.nnm(), ColumnKind.Text, false),
                           new ReportColumn(d.api.mee(), ColumnKind.Text, false)

@@ -14,13 +14,16 @@ namespace Soldalin.Desktop;
 
 public sealed class TemplatesScreen : Screen
 {
+    /// <summary>The document codes the printer looks a saved layout up by (see Printing.ViewLayout).</summary>
+    private const string Invoice = "invoice", Receipt = "receipt";
+
     /// <summary>
     /// Each preset pairs a document code with one paper format; the preset index is the screen's
     /// whole selection state, so reordering this array changes which template each button loads.
     /// </summary>
     private static readonly (string Name, string Code, PaperKind Kind)[] Presets = [
         ("فاکتور فروش", Invoice, PaperKind.A4), ("فاکتور خرید", Invoice, PaperKind.A5),
-        ("رسید فروش و دریافت", Receipt, PaperKind.Receipt80), ("رسید خرید و پرداخت", Receipt, PaperKind.Receipt58),
+        ("رسید فروش و دریافت", Receipt, PaperKind.Roll80), ("رسید خرید و پرداخت", Receipt, PaperKind.Roll58),
         ("قبض انبار", "123e10026899", PaperKind.A5)];
     /// <summary>
     /// Sizes are in device-independent units; the selected button is matched within 0.5, so a
@@ -31,7 +34,7 @@ public sealed class TemplatesScreen : Screen
     /// Swatches are compared case-insensitively against the stored accent, so a saved accent not in
     /// this list shows no selected swatch but is still kept and saved.
     /// </summary>
-    private static readonly string[] Accents = [PrintLayout.Default.Accent, "#1B5E20", "#B71C1C", "#E65100"];
+    private static readonly string[] Accents = [new PrintLayout().Accent, "#1B5E20", "#B71C1C", "#E65100"];
 
     public override string Heading => "قالب‌های چاپ ایران";
     public TemplatesScreen()
@@ -203,7 +206,7 @@ public sealed class TemplatesScreen : Screen
                 Content = Ui.IconText(width ? "File_Document_Text_1_Orange" : "File_Text_Write", Presets[i].Name, Ui.B(C.Body))
                     .Also(s => ((TextBlock)s.Children[1]).FontWeight = index == _typeIndex ? FontWeights.Bold : FontWeights.Normal),
                 MinHeight = 34, Padding = new Thickness(10, 0, 10, 0), Margin = new Thickness(0, 0, 6, 6), Focusable = false,
-                Uid = Blue,
+                Uid = C.Blue,
                 Background = Ui.B(index == _typeIndex ? C.BlueBack : C.White),
                 BorderBrush = Ui.B(index == _typeIndex ? C.Blue : C.Divider)
             };
@@ -220,7 +223,7 @@ public sealed class TemplatesScreen : Screen
 
         // Receipt formats hide options that need a full page, such as logo and signature; hidden
         // options keep their stored values and are still saved.
-        var header = Paper.Paper is PaperKind.Receipt80 or PaperKind.Receipt58;
+        var header = Paper.Paper is PaperKind.Roll80 or PaperKind.Roll58;
         var invoice = Paper.Code == Invoice;
         (string Text, Func<bool> Get, Action<bool> Set, bool Enabled)[] options = [
             ("عنوان سند و اطلاعات کسب‌وکار", () => _layout.ShowHeader, v => _layout.ShowHeader = v, true),
@@ -241,7 +244,7 @@ public sealed class TemplatesScreen : Screen
             var box = new CheckBox
             {
                 Content = text, IsChecked = get(), Margin = new Thickness(0, 0, 0, 10),
-                VerticalContentAlignment = VerticalAlignment.Center, Uid = Blue
+                VerticalContentAlignment = VerticalAlignment.Center, Uid = C.Blue
             };
             box.Click += (_, _) => { set(box.IsChecked == true); DrawPreview(); };
             _optionsPanel.Children.Add(box);
@@ -272,7 +275,7 @@ public sealed class TemplatesScreen : Screen
                 Margin = new Thickness(0, 0, 10, 0), Cursor = Cursors.Hand,
                 BorderBrush = selected ? Ui.B(C.Body) : Brushes.Transparent,
                 BorderThickness = new Thickness(selected ? 3 : 0), Padding = new Thickness(selected ? 2 : 0),
-                ToolTip = accent, Uid = Blue
+                ToolTip = accent, Uid = C.Blue
             };
             swatch.MouseLeftButtonUp += (_, _) => { _layout.Accent = accent; RenderOptions(); };
             _accentPanel.Children.Add(swatch);
@@ -319,7 +322,7 @@ public sealed class TemplatesScreen : Screen
         else detail = "این نوع مدل قالب فعّال و پیشفرض ندارد — فاکتور را چاپ کنید، سیستم چند قالب تودرتو را به پیشفرض رفع می‌کند";
         _previewNote.Text = Fmt.T(detail);
         _previewNote.Foreground = Ui.B(changed ? C.Orange : C.TextLight);
-        _previewNote.Uid = changed ? Orange : Blue;
+        _previewNote.Uid = changed ? C.Orange : C.Blue;
         // Saving is allowed with pending changes, or when no row exists yet, so an untouched
         // default layout can still be created.
         _saveButton.IsEnabled = changed || _docId is null;

@@ -14,7 +14,6 @@ using Soldalin.App.Reports;
 using Soldalin.App.Treasury;
 using Soldalin.App.Verticals;
 using Soldalin.Domain;
-using Soldalin.Desktop.Resources;
 
 namespace Soldalin.Desktop;
 
@@ -25,19 +24,19 @@ public sealed class TicketsScreen : Screen
     [
         (ResourcesApi.qem(), TicketStatus.Received),
         (ResourcesApi.qen(), TicketStatus.Diagnosing),
-        (ResourcesApi.qeo(), TicketStatus.Progressing),
+        (ResourcesApi.qeo(), TicketStatus.InRepair),
         (ResourcesApi.qep(), TicketStatus.Ready),
         (ResourcesApi.qeq(), TicketStatus.Delivered),
     ];
-    private static readonly TicketStatus[] Reworkable = [TicketStatus.Received, TicketStatus.Diagnosing, TicketStatus.Progressing];
+    private static readonly TicketStatus[] Reworkable = [TicketStatus.Received, TicketStatus.Diagnosing, TicketStatus.InRepair];
 
     private static readonly (string Label, TicketStatus[] Statuses)[] Tabs =
     [
         (ResourcesApi.qew(), null!),
         (ResourcesApi.qex(), [TicketStatus.Received]),
-        (ResourcesApi.qey(), [TicketStatus.Diagnosing, TicketStatus.Progressing]),
+        (ResourcesApi.qey(), [TicketStatus.Diagnosing, TicketStatus.InRepair]),
         (ResourcesApi.qez(), [TicketStatus.Ready]),
-        (ResourcesApi.qfa(), [TicketStatus.Delivered, TicketStatus.GaveUp]),
+        (ResourcesApi.qfa(), [TicketStatus.Delivered, TicketStatus.Cancelled]),
     ];
 
     public override string Heading => ResourcesApi.ncc();
@@ -60,8 +59,8 @@ public sealed class TicketsScreen : Screen
     private static string Stage(TicketStatus s) => Stages.First(x => x.Status == s).Label;
     private static string Stage(TicketStatus s, DateOnly? promised) => s switch
     {
-        TicketStatus.Ready => ResourcesApi.mct(), TicketStatus.GaveUp => ResourcesApi.mcv(),
-        TicketStatus.Delivered => ResourcesApi.mbv(), TicketStatus.AwaitingApproval => ResourcesApi.miv(),
+        TicketStatus.Ready => ResourcesApi.mct(), TicketStatus.Cancelled => ResourcesApi.mcv(),
+        TicketStatus.Delivered => ResourcesApi.mbv(), TicketStatus.WaitingParts => ResourcesApi.miv(),
         _ => promised is { } p && p < S.Today ? ResourcesApi.miv() : ResourcesApi.mhq(),
     };
 
@@ -186,7 +185,7 @@ public sealed class TicketsScreen : Screen
         }).Also(d => Grid.SetColumn(d, 1)));
         grid.Children.Add(Cell(row.PartyName, 2, ResourcesApi.mcg()));
         grid.Children.Add(Cell(Fmt.Date(row.ReceivedOn), 3, ResourcesApi.mbv()));
-        var overdue = row.Status is not (TicketStatus.Ready or TicketStatus.Delivered or TicketStatus.GaveUp)
+        var overdue = row.Status is not (TicketStatus.Ready or TicketStatus.Delivered or TicketStatus.Cancelled)
             && row.PromisedOn is { } promised && promised < S.Today;
         grid.Children.Add(Cell(Stage(row.Status) + (overdue ? ResourcesApi.qek() : ResourcesApi.maq()), 4,
             Stage(row.Status, row.PromisedOn), row.Status != TicketStatus.Delivered));
@@ -280,7 +279,7 @@ public sealed class TicketsScreen : Screen
         }
         // A given-up ticket shows a single bold line instead of the stepper, because it sits
         // outside the forward path.
-        railTimeline.Children.Add(view.Status != TicketStatus.GaveUp
+        railTimeline.Children.Add(view.Status != TicketStatus.Cancelled
             ? stepper
             : (FrameworkElement)new TextBlock { Text = ResourcesApi.rfl(), Foreground = Ui.B(ResourcesApi.mcv()), FontWeight = FontWeights.Bold, Margin = new Thickness(20, 14, 20, 6) });
 
@@ -294,7 +293,7 @@ public sealed class TicketsScreen : Screen
         Note(ResourcesApi.rfn(), view.Diagnosis);
         Note(ResourcesApi.rfo(), view.Accessories);
 
-        if (view.PromisedOn is { } promised && view.Status is not (TicketStatus.Delivered or TicketStatus.GaveUp))
+        if (view.PromisedOn is { } promised && view.Status is not (TicketStatus.Delivered or TicketStatus.Cancelled))
             railTimeline.Children.Add(new TextBlock
             {
                 Text = Fmt.T(ResourcesApi.rfp() + Fmt.Date(promised) + (promised < S.Today ? ResourcesApi.rfq() : ResourcesApi.maq())),
@@ -346,7 +345,7 @@ public sealed class TicketsScreen : Screen
                 () => next.To is { } to ? Status(view, to) : Deliver(view), true, false));
         // Closed tickets keep only print and the next-step action; they cannot be edited or moved
         // by hand.
-        if (view.Status is not (TicketStatus.Delivered or TicketStatus.GaveUp))
+        if (view.Status is not (TicketStatus.Delivered or TicketStatus.Cancelled))
         {
             railActions.Children.Add(Lists.Icon(ResourcesApi.nkw(), ResourcesApi.rfx(), () => Editor(view.Id), 36));
             railActions.Children.Add(Lists.Icon(ResourcesApi.nsf(), ResourcesApi.rfy(), () => PickStatus(view), 36));
@@ -357,9 +356,9 @@ public sealed class TicketsScreen : Screen
     private static (string Label, string Icon, TicketStatus? To)? Next(TicketStatus status) => status switch
     {
         TicketStatus.Received => (ResourcesApi.qem(), ResourcesApi.mik(), TicketStatus.Diagnosing),
-        TicketStatus.Diagnosing => (ResourcesApi.qen(), ResourcesApi.mhf(), TicketStatus.AwaitingApproval),
-        TicketStatus.AwaitingApproval => (ResourcesApi.qeo(), ResourcesApi.mhf(), TicketStatus.Progressing),
-        TicketStatus.Progressing => (ResourcesApi.qep(), ResourcesApi.mkr(), TicketStatus.Ready),
+        TicketStatus.Diagnosing => (ResourcesApi.qen(), ResourcesApi.mhf(), TicketStatus.WaitingParts),
+        TicketStatus.WaitingParts => (ResourcesApi.qeo(), ResourcesApi.mhf(), TicketStatus.InRepair),
+        TicketStatus.InRepair => (ResourcesApi.qep(), ResourcesApi.mkr(), TicketStatus.Ready),
         TicketStatus.Ready => (ResourcesApi.qeq(), ResourcesApi.opm(), null),
         _ => null,
     };

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using Soldalin.App;
-using d = Soldalin.Desktop.InterpolatedExtensions;
 using Soldalin.App.Metadata;
 using Soldalin.App.Verticals;
 using Soldalin.Domain;

@@ -98,7 +98,7 @@ public static class TradeInDialog
         var flawRow = new WrapPanel();
         foreach (var (name, cost) in TradeIns.Flaws)
         {
-            var chip = Lists.Chip(name + C.S("nfn") + Fmt.Money(cost));
+            var chip = Lists.Chip(name + C.S("nfn") + Fmt.Money(cost), null, false);
             chip.Checked += (_, _) => { flaws.Add(name); Price(); };
             chip.Unchecked += (_, _) => { flaws.Remove(name); Price(); };
             flawChips.Add((name, chip));

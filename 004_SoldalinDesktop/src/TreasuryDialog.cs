@@ -17,7 +17,7 @@ public static class TreasuryDialog
         var round = new LookupBox(Api.TransportRounds);
         // Receipt, transport and expense documents build their lines in the incoming mode; all
         // other kinds use the outgoing mode.
-        var fromButtons = kind is TreasuryKind.Receipt or TreasuryKind.Transport or TreasuryKind.Expense;
+        var fromButtons = kind is TreasuryKind.Receipt or TreasuryKind.Income or TreasuryKind.Expense;
         var lines = new PaymentLines(fromButtons);
         var fromAccount = new LookupBox(Api.Accounts);
         var toAccount = new LookupBox(Api.Accounts);
@@ -34,8 +34,8 @@ public static class TreasuryDialog
                     transBody = Ui.Form(2, (Ml.Date, date), ("Amount (" + S.UnitName + ")", amount), ("From", fromAccount), ("To", toAccount), (Ml.Memo, doc), ("", new Border()));
                     break;
                 }
-            case TreasuryKind.MaintPayment:
-            case TreasuryKind.Transport:
+            case TreasuryKind.Expense:
+            case TreasuryKind.Income:
                 {
                     transBody = Ui.Form(2, (Ml.Date, date), ("Vehicle", vehicle), ("Round", round), (Ml.Memo, doc));
                     break;
@@ -85,7 +85,7 @@ public static class TreasuryDialog
             // party, vehicle, round or settlements; other kinds send the button lines plus only
             // settlements with an amount above zero, or null when none remain.
             var doc2 = kind == TreasuryKind.Transfer
-                ? new TreasuryDocDto(kind, date.Need(Ml.Date), null, null, null, doc.Text, [new PaymentLineDto(PaymentMethod.Transfer, amount.Rial,
+                ? new TreasuryDocDto(kind, date.Need(Ml.Date), null, null, null, doc.Text, [new PaymentLineDto(PaymentMethod.BankTransfer, amount.Rial,
                         fromAccount.Need(Ml.FromAccount), "", null, null, toAccount.Need(Ml.ToAccount))], null)
                 : new TreasuryDocDto(kind, date.Need(Ml.Date), person.Value, vehicle.Value, round.Value, doc.Text, lines.Read(), Settlements: settle.Where(s => s.Box.Rial > 0)
                     .Select(s => new SettlementDto(s.Id, s.Box.Rial)).ToList() is { Count: > 0 } sl ? sl : null);

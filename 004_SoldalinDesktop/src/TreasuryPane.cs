@@ -42,9 +42,9 @@ public sealed class TreasuryPane
 	private bool receipt = true;
 	private IReadOnlyList<CashBalanceRow> accounts = Array.Empty<CashBalanceRow>();
 
-	private readonly LookupBox party = new(S.S("uid_97123")) { Uid = "uid_97124" };
+	private readonly LookupBox party = new(S._("uid_97123")) { Uid = "uid_97124" };
 	private readonly TextBlock balance = new() { FontSize = 11.5, VerticalAlignment = VerticalAlignment.Center, Uid = "uid_96290" };
-	private readonly LookupBox cash = new(S.S("uid_97125")) { Uid = "uid_97126" };
+	private readonly LookupBox cash = new(S._("uid_97125")) { Uid = "uid_97126" };
 	private readonly AmountBox amount = new(0)
 	{
 		FontSize = 17,
@@ -54,12 +54,12 @@ public sealed class TreasuryPane
 		Uid = "uid_96291",
 	};
 	private readonly JalaliDateBox date = new(null, false);
-	private readonly TextBox chequeNo = Ui.Input(S.S("oxb"));
-	private readonly TextBox note = Ui.Input(S.S("oxb"));
+	private readonly TextBox chequeNo = Ui.Input(S._("oxb"));
+	private readonly TextBox note = Ui.Input(S._("oxb"));
 	private readonly StackPanel lines = new();
 	private readonly StackPanel lineHost = new() { Visibility = Visibility.Collapsed };
-	private readonly TextBlock lineHint = Ui.T(S.S("oxb"), 12.5, false, Tone.Muted, true);
-	private readonly TextBlock summary = Ui.T(S.S("oxb"), 12, false, Tone.Muted, false);
+	private readonly TextBlock lineHint = Ui.T(S._("oxb"), 12.5, false, Tone.Muted, true);
+	private readonly TextBlock summary = Ui.T(S._("oxb"), 12, false, Tone.Muted, false);
 	private readonly Border match = new()
 	{
 		Padding = new Thickness(10, 8, 10, 8),
@@ -78,8 +78,8 @@ public sealed class TreasuryPane
 	private readonly ContentControl titleIcon = new() { VerticalAlignment = VerticalAlignment.Center };
 	private readonly Button action;
 	private readonly Border kinds;
-	private readonly TextBlock partyLabel = Fld(S.S("oxb"));
-	private readonly TextBlock cashLabel = Fld(S.S("oxb"));
+	private readonly TextBlock partyLabel = Fld(S._("oxb"));
+	private readonly TextBlock cashLabel = Fld(S._("oxb"));
 	private readonly List<PartyLine> lineSet = new();
 	private readonly Dictionary<Guid, long> alloc = new();
 
@@ -94,8 +94,8 @@ public sealed class TreasuryPane
 	{
 		return Lists.Segments(new (string Label, bool Value)[]
 		{
-			(S.S("uid_97074"), true),
-			(S.S("uid_97075"), false),
+			(S._("uid_97074"), true),
+			(S._("uid_97075"), false),
 		}, value, pick =>
 		{
 			Choose(pick);
@@ -132,7 +132,7 @@ public sealed class TreasuryPane
 	{
 		this.saved = saved;
 		chequeNo.FlowDirection = FlowDirection.LeftToRight;
-		chequeNo.ToolTip = S.S("uid_97127");
+		chequeNo.ToolTip = S._("uid_97127");
 		note.Uid = "uid_97128";
 		party.Changed += PartyChanged;
 		// Any change of amount spreads it again over the checked invoices.
@@ -140,7 +140,7 @@ public sealed class TreasuryPane
 
 		var keyHint = new TextBlock
 		{
-			Text = Shortcuts.Label(S.S("oxb"), "F6"),
+			Text = Shortcuts.Label(S._("oxb"), "F6"),
 			FontSize = 11,
 			Foreground = Ui.B("uid_43293"),
 			FlowDirection = FlowDirection.LeftToRight,
@@ -183,13 +183,13 @@ public sealed class TreasuryPane
 		var partyColumn = Column(partyLabel, party, balance);
 		Grid.SetColumnSpan(partyColumn, 3);
 		Place(grid, partyColumn, 0, 0);
-		Place(grid, Column(Fld(S.S("uid_97085")), amountBeside), 2, 0);
+		Place(grid, Column(Fld(S._("uid_97085")), amountBeside), 2, 0);
 		Place(grid, Column(cashLabel, cash), 2, 2);
-		Place(grid, Column(Fld(S.S("uid_97087")), date), 4, 0);
-		Place(grid, Column(Fld(S.S("uid_97088")), chequeNo), 4, 2);
+		Place(grid, Column(Fld(S._("uid_97087")), date), 4, 0);
+		Place(grid, Column(Fld(S._("uid_97088")), chequeNo), 4, 2);
 		var openButton = new Button
 		{
-			Content = Ui.T(S.S("uid_97089"), 12.5, true, Tone.Normal, false).Also(text => text.Foreground = Ui.B("uid_3617")),
+			Content = Ui.T(S._("uid_97089"), 12.5, true, Tone.Normal, false).Also(text => text.Foreground = Ui.B("uid_3617")),
 			Template = frameless,
 			Cursor = System.Windows.Input.Cursors.Hand,
 			Focusable = false,
@@ -199,11 +199,11 @@ public sealed class TreasuryPane
 		var openRow = new DockPanel { Margin = new Thickness(0, 0, 0, 4) };
 		DockPanel.SetDock(openButton, Dock.Right);
 		openRow.Children.Add(openButton);
-		openRow.Children.Add(Ui.T(S.S("uid_97091"), 13.5, true, Tone.Normal, false));
+		openRow.Children.Add(Ui.T(S._("uid_97091"), 13.5, true, Tone.Normal, false));
 		var header = LineGrid();
-		Place(header, Fld(S.S("uid_97092")), 0, 1);
-		Place(header, Fld(S.S("uid_97093")), 0, 2);
-		Place(header, Fld(S.S("uid_97094")), 0, 3);
+		Place(header, Fld(S._("uid_97092")), 0, 1);
+		Place(header, Fld(S._("uid_97093")), 0, 2);
+		Place(header, Fld(S._("uid_97094")), 0, 3);
 		Place(header, summary, 0, 4);
 		lineHost.Children.Add(openRow);
 		lineHost.Children.Add(new Border { BorderBrush = Ui.B("uid_43294"), BorderThickness = new Thickness(0, 0, 0, 1), Padding = new Thickness(0, 4, 0, 4), Child = header });
@@ -211,17 +211,17 @@ public sealed class TreasuryPane
 		lineHost.Children.Add(lineHint);
 		var fullForm = new Button
 		{
-			Content = Ui.T(S.S("uid_97095"), 12.5, false, Tone.Normal, false).Also(text => text.Foreground = Ui.B("uid_3617")),
+			Content = Ui.T(S._("uid_97095"), 12.5, false, Tone.Normal, false).Also(text => text.Foreground = Ui.B("uid_3617")),
 			Template = frameless,
 			Cursor = System.Windows.Input.Cursors.Hand,
 			Focusable = false,
 			HorizontalAlignment = HorizontalAlignment.Left,
 		};
 		fullForm.Click += OpenFull;
-		var fields = Ui.V(12, kinds, grid, lineHost, match, Column(Fld(S.S("uid_97096")), note), fullForm);
-		action = Ui.Primary(S.S("oxb"), Save);
+		var fields = Ui.V(12, kinds, grid, lineHost, match, Column(Fld(S._("uid_97096")), note), fullForm);
+		action = Ui.Primary(S._("oxb"), Save);
 		action.Uid = "uid_97097";
-		var remove = Ui.Btn(S.S("uid_97098"), Reset, S.S("uid_97099"));
+		var remove = Ui.Btn(S._("uid_97098"), Reset, S._("uid_97099"));
 		remove.Margin = new Thickness(0, 0, 8, 0);
 		var actionRow = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right, Children = { remove, action } };
 		var footer = new Border { Padding = new Thickness(20, 12, 20, 12), Child = actionRow };
@@ -298,20 +298,20 @@ public sealed class TreasuryPane
 
 	private void WriteViews()
 	{
-		heading.Text = receipt ? S.S("uid_97100") : S.S("uid_97101");
-		titleIcon.Content = Ui.Icon(receipt ? S.S("uid_97130") : S.S("uid_97131"), Ui.B("uid_3617"), 20);
-		summary.Text = receipt ? S.S("uid_97102") : S.S("uid_97103");
+		heading.Text = receipt ? S._("uid_97100") : S._("uid_97101");
+		titleIcon.Content = Ui.Icon(receipt ? S._("uid_97130") : S._("uid_97131"), Ui.B("uid_3617"), 20);
+		summary.Text = receipt ? S._("uid_97102") : S._("uid_97103");
 		action.Content = new StackPanel
 		{
 			Orientation = Orientation.Horizontal,
 			Children =
 			{
-				Ui.IconText(S.S("uid_97132"), receipt ? S.S("uid_97104") : S.S("uid_97105"), Ui.B("uid_3597"), 15),
-				new TextBlock { Text = Shortcuts.Label(S.S("oxb"), "F7"), FontSize = 11, FontWeight = FontWeights.Bold, FlowDirection = FlowDirection.LeftToRight, Foreground = Ui.B("uid_3597"), Margin = new Thickness(10, 0, 0, 0), VerticalAlignment = VerticalAlignment.Center },
+				Ui.IconText(S._("uid_97132"), receipt ? S._("uid_97104") : S._("uid_97105"), Ui.B("uid_3597"), 15),
+				new TextBlock { Text = Shortcuts.Label(S._("oxb"), "F7"), FontSize = 11, FontWeight = FontWeights.Bold, FlowDirection = FlowDirection.LeftToRight, Foreground = Ui.B("uid_3597"), Margin = new Thickness(10, 0, 0, 0), VerticalAlignment = VerticalAlignment.Center },
 			},
 		};
-		partyLabel.Text = receipt ? S.S("uid_97106") : S.S("uid_97107");
-		cashLabel.Text = receipt ? S.S("uid_97108") : S.S("uid_97109");
+		partyLabel.Text = receipt ? S._("uid_97106") : S._("uid_97107");
+		cashLabel.Text = receipt ? S._("uid_97108") : S._("uid_97109");
 	}
 
 	/// <summary>
@@ -330,7 +330,7 @@ public sealed class TreasuryPane
 			return;
 		}
 		var initial = accounts.FirstOrDefault(a => a.Id == S.Session.DefaultCashAccountId);
-		initial ??= accounts.FirstOrDefault(a => a.Kind == CashAccountKind.Cash) ?? accounts.FirstOrDefault();
+		initial ??= accounts.FirstOrDefault(a => a.Kind == CashAccountKind.CashBox) ?? accounts.FirstOrDefault();
 		if (initial is not null)
 		{
 			cash.Set(initial.Id, Fmt.T(initial.Name));
@@ -347,7 +347,7 @@ public sealed class TreasuryPane
 		lineSet.Clear();
 		if (party.Value is not { } contact)
 		{
-			balance.Text = S.S("uid_97110");
+			balance.Text = S._("uid_97110");
 			lineHost.Visibility = Visibility.Collapsed;
 			Allocate();
 			return;
@@ -355,9 +355,9 @@ public sealed class TreasuryPane
 		var owes = await S.Send<long>(new GetPartyBalance(contact));
 		// A positive balance, a negative one and zero each get their own text, colour and tooltip.
 		// The negative amount is negated so it shows without a sign.
-		balance.Text = Fmt.T(owes > 0 ? S.S("uid_97111") + Fmt.Money(owes) : owes < 0 ? S.S("uid_97112") + Fmt.Money(-owes) : S.S("uid_97113"));
+		balance.Text = Fmt.T(owes > 0 ? S._("uid_97111") + Fmt.Money(owes) : owes < 0 ? S._("uid_97112") + Fmt.Money(-owes) : S._("uid_97113"));
 		balance.Foreground = Ui.B(owes > 0 ? "uid_3617" : owes < 0 ? "uid_50225" : "uid_48462");
-		balance.ToolTip = owes > 0 ? S.S("uid_97114") : owes < 0 ? S.S("uid_97115") : null;
+		balance.ToolTip = owes > 0 ? S._("uid_97114") : owes < 0 ? S._("uid_97115") : null;
 		// Open invoices are fetched for the current direction. After a switch of kind, this method
 		// therefore runs again through Choose.
 		var invoices = await S.Send<IReadOnlyList<OpenInvoiceRow>>(new GetOpenInvoices(contact, receipt));
@@ -366,7 +366,7 @@ public sealed class TreasuryPane
 			// Only the first invoice starts checked, because `lineSet` is still empty when its
 			// checkbox is made.
 			var check = new CheckBox { VerticalAlignment = VerticalAlignment.Center, IsChecked = lineSet.Count == 0, Uid = "uid_97116" };
-			var applied = Ui.T(S.S("uid_97117"), 12.5, true, Tone.Normal, false);
+			var applied = Ui.T(S._("uid_97117"), 12.5, true, Tone.Normal, false);
 			var grid = LineGrid();
 			Place(grid, check, 0, 0);
 			Place(grid, Ui.T(inv.Number, 12.5, true, Tone.Normal, false), 0, 1);
@@ -381,7 +381,7 @@ public sealed class TreasuryPane
 				Padding = new Thickness(0, 4, 0, 4),
 				Child = grid,
 				Cursor = System.Windows.Input.Cursors.Hand,
-				ToolTip = Fmt.T(InvoiceKinds.Title(inv.Kind) + S.S("uid_48734") + inv.Number + S.S("uid_97118") + Fmt.Money(inv.Total)),
+				ToolTip = Fmt.T(InvoiceKinds.Title(inv.Kind) + S._("uid_48734") + inv.Number + S._("uid_97118") + Fmt.Money(inv.Total)),
 			};
 			// A click on the checkbox itself already toggles it. Skipping that source stops a
 			// second toggle that would undo it.
@@ -391,7 +391,7 @@ public sealed class TreasuryPane
 			lineSet.Add(new PartyLine { Inv = inv, Check = check, Applied = applied, Box = box });
 			lines.Children.Add(box);
 		}
-		lineHint.Text = invoices.Count == 0 ? Fmt.T(receipt ? S.S("uid_97069") : S.S("uid_97070")) : S.S("oxb");
+		lineHint.Text = invoices.Count == 0 ? Fmt.T(receipt ? S._("uid_97069") : S._("uid_97070")) : S._("oxb");
 		lineHint.Visibility = invoices.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
 		lineHost.Visibility = Visibility.Visible;
 		Allocate();
@@ -416,7 +416,7 @@ public sealed class TreasuryPane
 			{
 				alloc[line.Inv.Id] = applied;
 			}
-			line.Applied.Text = applied > 0 ? Fmt.Money(applied) : S.S("uid_48728");
+			line.Applied.Text = applied > 0 ? Fmt.Money(applied) : S._("uid_48728");
 			line.Box.Background = line.Check.IsChecked == true ? Ui.B("uid_48716") : Brushes.Transparent;
 		}
 		// With no positive amount the match banner is hidden. The rows above are still refreshed
@@ -433,7 +433,7 @@ public sealed class TreasuryPane
 		var left = Ui.T(Fmt.Money(remaining), 13, true, Tone.Normal, false);
 		DockPanel.SetDock(left, Dock.Right);
 		result.Children.Add(left);
-		result.Children.Add(Ui.T(exact ? S.S("uid_97077") : S.S("uid_97023"), 12.5, false, Tone.Normal, false));
+		result.Children.Add(Ui.T(exact ? S._("uid_97077") : S._("uid_97023"), 12.5, false, Tone.Normal, false));
 		foreach (var text in result.Children.OfType<TextBlock>())
 		{
 			text.Foreground = Ui.B(exact ? "uid_3790" : "uid_3617");
@@ -451,21 +451,21 @@ public sealed class TreasuryPane
 	{
 		if (party.Value is not { } contact)
 		{
-			throw new DomainException(receipt ? S.S("uid_97119") : S.S("uid_97120"), S.S("uid_97121"));
+			throw new DomainException(receipt ? S._("uid_97119") : S._("uid_97120"), S._("uid_97121"));
 		}
 		if (cash.Value is not { } fund)
 		{
-			throw new DomainException(S.S("uid_97122"), S.S("uid_97121"));
+			throw new DomainException(S._("uid_97122"), S._("uid_97121"));
 		}
 		if (amount.Rial <= 0)
 		{
-			throw new DomainException(S.S("oxb"), S.S("uid_97121"));
+			throw new DomainException(S._("oxb"), S._("uid_97121"));
 		}
 		var kind = receipt ? TreasuryKind.Receipt : TreasuryKind.Payment;
 		var account = accounts.FirstOrDefault(a => a.Id == fund);
 		// Only an account known to be Bank gives a bank method. An id missing from `accounts`
 		// falls back to Cash.
-		var method = account?.Kind == CashAccountKind.Bank ? PaymentMethod.Bank : PaymentMethod.Cash;
+		var method = account?.Kind == CashAccountKind.Bank ? PaymentMethod.BankTransfer : PaymentMethod.Cash;
 		// Settlements follow `lineSet` order, so they match the greedy order used in Allocate.
 		var settlements = lineSet.Where(line => alloc.ContainsKey(line.Inv.Id))
 			.Select(line => new SettlementDto(line.Inv.Id, alloc[line.Inv.Id])).ToList();
@@ -475,11 +475,11 @@ public sealed class TreasuryPane
 		if (description.Length == 0)
 		{
 			description = settlements.Count == 0
-				? S.S("uid_97071")
-				: S.S("uid_97073") + string.Join(S.S("uid_50603"), lineSet.Where(line => alloc.ContainsKey(line.Inv.Id)).Select(line => line.Inv.Number));
+				? S._("uid_97071")
+				: S._("uid_97073") + string.Join(S._("uid_50603"), lineSet.Where(line => alloc.ContainsKey(line.Inv.Id)).Select(line => line.Inv.Number));
 		}
 		var id = await S.Send<Guid>(new SaveTreasuryDoc(new TreasuryDocDto(
-			kind, date.Need(S.S("oxb")), contact, null, null, description,
+			kind, date.Need(S._("oxb")), contact, null, null, description,
 			[
 				new PaymentLineDto(
 					method,
@@ -495,7 +495,7 @@ public sealed class TreasuryPane
 		// focus again.
 		Clear();
 		Start(receipt);
-		await saved(Fmt.T(S.S("uid_97129") + TreasuryScreen.Title(kind) + S.S("oxb") + view.Number + S.S("uid_97093")));
+		await saved(Fmt.T(S._("uid_97129") + TreasuryScreen.Title(kind) + S._("oxb") + view.Number + S._("uid_97093")));
 	}
 
 	/// <summary>
@@ -508,7 +508,7 @@ public sealed class TreasuryPane
 		amount.Rial = 0;
 		chequeNo.Clear();
 		note.Clear();
-		balance.Text = S.S("oxb");
+		balance.Text = S._("oxb");
 		lines.Children.Clear();
 		lineSet.Clear();
 		lineHost.Visibility = Visibility.Collapsed;
@@ -541,7 +541,7 @@ public sealed class TreasuryPane
 		{
 			return;
 		}
-		await saved(S.S("uid_97129") + TreasuryScreen.Title(kind) + S.S("uid_97093"));
+		await saved(S._("uid_97129") + TreasuryScreen.Title(kind) + S._("uid_97093"));
 	}
 
 	private Task Reset()

@@ -15,13 +15,13 @@ namespace Soldalin.Desktop;
 /// <summary>فهرست اسناد خزانه.</summary>
 public sealed class TreasuryScreen : Screen {
     public static readonly (string Title, TreasuryKind Kind, string Icon)[] Kinds = [
-        (Strings.TreasuryReceiptCash, TreasuryKind.ReceiptCash, Icons.ArrowD),
-        (Strings.TreasuryPaymentCash, TreasuryKind.PaymentCash, Icons.ArrowU),
+        (Strings.TreasuryReceiptCash, TreasuryKind.Receipt, Icons.ArrowD),
+        (Strings.TreasuryPaymentCash, TreasuryKind.Payment, Icons.ArrowU),
         (Strings.TreasuryTransfer, TreasuryKind.Transfer, Icons.Transfer),
-        (Strings.TreasuryCashReceipt, TreasuryKind.CashReceipt, Icons.ArrowD),
-        (Strings.TreasuryCashIssue, TreasuryKind.CashIssue, Icons.ArrowU),
-        (Strings.TreasuryCashWithdrawal, TreasuryKind.CashWithdrawal, Icons.Fingerprint),
-        (Strings.TreasuryCashDeposit, TreasuryKind.CashDeposit, Icons.Inbox),
+        (Strings.TreasuryCashReceipt, TreasuryKind.Expense, Icons.ArrowD),
+        (Strings.TreasuryCashIssue, TreasuryKind.Income, Icons.ArrowU),
+        (Strings.TreasuryCashWithdrawal, TreasuryKind.CapitalIn, Icons.Fingerprint),
+        (Strings.TreasuryCashDeposit, TreasuryKind.CapitalOut, Icons.Inbox),
     ];
 
     /// <summary>
@@ -36,7 +36,7 @@ public sealed class TreasuryScreen : Screen {
 
     /// <summary>انواعی که جمعشان در «دریافت‌ها» می‌آید.</summary>
     static bool IsInflow(TreasuryKind a) =>
-        a is TreasuryKind.ReceiptCash or TreasuryKind.CashIssue or TreasuryKind.CashWithdrawal;
+        a is TreasuryKind.Receipt or TreasuryKind.Income or TreasuryKind.CapitalIn;
 
     static Tone KindTone(TreasuryKind a) => a switch {
         TreasuryKind.Transfer => Tone.Muted,
@@ -83,12 +83,12 @@ public sealed class TreasuryScreen : Screen {
         jm = currentMonth;
 
         table
-            .Col(Strings.Number, (TreasuryRow a) => a.Number, 64, em: true)
+            .Col(Strings.Number, (TreasuryRow a) => a.Number, 64, strong: true)
             .Col(Strings.Date, a => Fmt.Date(a.Date)[5..], 70)
-            .Col(Strings.TreasuryKindCol, a => Title(a.Kind), 158, tone: (a) => KindTone(a.Kind),
-                sub: (a) => Kinds.First(x => x.Kind == a.Kind).Icon)
-            .Col(Strings.Counterpart, Counterparty, grow: true)
-            .Col(Strings.AmountOpen + S.UnitName + Strings.AmountClose, a => Fmt.Money(a.Total), 150, end: true, em: true, tone: (a) => KindTone(a.Kind));
+            .Col(Strings.TreasuryKindCol, a => Title(a.Kind), 158, ink: (a) => KindTone(a.Kind),
+                icon: (a) => Kinds.First(x => x.Kind == a.Kind).Icon)
+            .Col(Strings.Counterpart, Counterparty, star: true)
+            .Col(Strings.AmountOpen + S.UnitName + Strings.AmountClose, a => Fmt.Money(a.Total), 150, number: true, strong: true, ink: (a) => KindTone(a.Kind));
         table.OnOpen = a => Ui.Run(() => ShowDoc(a.Id));
 
         var canWrite = S.Can(Permission.TreasuryWrite);
@@ -111,7 +111,7 @@ public sealed class TreasuryScreen : Screen {
         if (canWrite) {
             sheet.Actions.Children.Add(Lists.Separator());
             var add = Lists.Action(Icons.Receive, Strings.NewTreasuryDoc, Icons.Plus,
-                () => Task.CompletedTask, first: false, user: false);
+                () => Task.CompletedTask, primary: false, danger: false);
             add.Click += (_, _) => ShowNewMenu(add);
             sheet.Actions.Children.Add(add);
         }
@@ -170,7 +170,7 @@ public sealed class TreasuryScreen : Screen {
             // سند تازه در پنجرهٔ جنبی
             } else if (Shortcuts.Is(e, Keys.Ctrl, Keys.New, false) && pane is not null) {
                 e.Handled = true;
-                pane.Start(reset: true, openEditor: true);
+                pane.Start(receipt: true, focus: true);
             // ذخیره در پنجرهٔ جنبی
             } else if (Shortcuts.Is(e, Keys.Ctrl, Keys.Save, false) && pane is not null && pane.Root.IsKeyboardFocusWithin) {
                 e.Handled = true;
@@ -202,11 +202,11 @@ public sealed class TreasuryScreen : Screen {
         var menu = new ContextMenu { PlacementTarget = a, Placement = PlacementMode.Bottom };
         // The two cash kinds are left out of this loop and added after the separator, so they
         // appear last, under their own labels and without the ellipsis.
-        foreach (var (title, kind, _) in Kinds.Where(k => k.Kind is not (TreasuryKind.ReceiptCash or TreasuryKind.PaymentCash)))
+        foreach (var (title, kind, _) in Kinds.Where(k => k.Kind is not (TreasuryKind.Receipt or TreasuryKind.Payment)))
             AddItem(title + Strings.Ellipsis, kind);
         menu.Items.Add(new Separator());
-        AddItem(Strings.CashReceipt, TreasuryKind.ReceiptCash);
-        AddItem(Strings.CashIssue, TreasuryKind.PaymentCash);
+        AddItem(Strings.CashReceipt, TreasuryKind.Receipt);
+        AddItem(Strings.CashIssue, TreasuryKind.Payment);
         Ui.Rtl(menu);
         menu.IsOpen = true;
         return;
@@ -287,7 +287,7 @@ public sealed class TreasuryScreen : Screen {
                 new ReportColumn(Strings.Total, ColumnKind.Money, true),
             ],
             res.Items.Select(a => new ReportRow(
-                [a.Number, ReportCell.Of(a.Date), Title(a.Kind), Counterparty(a), ReportCell.Of(a.Total)],
+                [a.Number, ListScreensExtensions.Stamp(a.Date), Title(a.Kind), Counterparty(a), ListScreensExtensions.Stamp(a.Total)],
                 null, null, false)).ToList());
     }
 
@@ -312,14 +312,14 @@ public sealed class TreasuryScreen : Screen {
             .Col(Strings.Method, a => a.Method switch {
                 PaymentMethod.Cash => Strings.Cash,
                 PaymentMethod.Cheque => Strings.Cheque,
-                PaymentMethod.Transfer => Strings.TransferLine,
-                PaymentMethod.CreditCard => Strings.Card,
-                PaymentMethod.Pos => Strings.Pos,
+                PaymentMethod.BankTransfer => Strings.TransferLine,
+                PaymentMethod.Online => Strings.Card,
+                PaymentMethod.CardPos => Strings.Pos,
                 _ => Strings.Other,
             }, 90)
-            .Col(Strings.Account, a => a.CashAccountName, grow: true)
+            .Col(Strings.Account, a => a.CashAccountName, star: true)
             .Col(Strings.Reference, a => a.Reference.Length > 0 ? a.Reference : a.ChequeNumber, 130);
-        lines.Col(Strings.Total, a => Fmt.Money(a.Amount), end: true);
+        lines.Col(Strings.Total, a => Fmt.Money(a.Amount), number: true);
         lines.Height = 170;
         lines.Fill(d.Lines);
         Dialogs.Form(Title(d.Kind) + S.Sep + Fmt.T(d.Number),
@@ -327,9 +327,9 @@ public sealed class TreasuryScreen : Screen {
                 Ui.Form(2, (Strings.Date, Ui.T(Fmt.Date(d.Date))),
                     (Strings.Party, Ui.T(d.PartyName.Length > 0 ? d.PartyName : d.AccountName)),
                     (Strings.Total, Ui.T(Fmt.MoneyUnit(d.Total))),
-                    (Strings.Description, Ui.T(d.Description, em: true))),
+                    (Strings.Description, Ui.T(d.Description, bold: true))),
                 lines),
-            () => Task.CompletedTask, w: 620, cancelLabel: Strings.Close, hideConfirm: false);
+            () => Task.CompletedTask, width: 620, action: Strings.Close);
     }
 
     async Task ShowToast(string a) {

@@ -93,7 +93,12 @@ public static class Ui
     /// Throws when the key is not in the application resources, so a misspelled theme key fails at
     /// build time of the view rather than drawing nothing.
     /// </summary>
-    public static Brush B(string key) => (Brush)Application.Current.FindResource(key);
+    public static Brush B(string key) => key.StartsWith('#')
+        ? (Brush)new BrushConverter().ConvertFromString(key)!
+        : (Brush)Application.Current.FindResource(key);
+
+    /// The brush of a tone: every tone names its brush in Theme.xaml.
+    public static Brush B(Tone tone) => B(tone.ToString());
 
     public static Brush Ink(Tone tone) => tone switch
     {
@@ -119,6 +124,10 @@ public static class Ui
             TextTrimming = wrap ? TextTrimming.None : TextTrimming.CharacterEllipsis,
             VerticalAlignment = VerticalAlignment.Center,
         };
+
+    /// The same text block, for callers that name the tone <c>color</c>.
+    public static TextBlock T(string text, double size, Tone color, bool bold = false, bool wrap = false)
+        => T(text, size, bold, color, wrap);
 
     /// <summary>
     /// Starts from the base text block and then overrides family, weight and colour with the
@@ -180,7 +189,7 @@ public static class Ui
         return dock;
     }
 
-    public static Border Card(UIElement child, double padding = 16) => new()
+    public static System.Windows.Controls.Border Card(UIElement child, double padding = 16) => new()
     {
         Background = B("Panel"),
         BorderBrush = B("Line"),
@@ -190,7 +199,7 @@ public static class Ui
         Child = child,
     };
 
-    public static Border Pill(string text, Tone tone)
+    public static System.Windows.Controls.Border Pill(string text, Tone tone)
     {
         var (bg, fg) = tone switch
         {
@@ -199,7 +208,7 @@ public static class Ui
             Tone.Bad => ("BadSoft", "Bad"),
             _ => ("NeutralSoft", "InkMuted"),
         };
-        return new Border
+        return new System.Windows.Controls.Border
         {
             Background = B(bg),
             CornerRadius = new CornerRadius(10),
@@ -214,7 +223,7 @@ public static class Ui
     /// The value is drawn at 27px inside a 36px-high Viewbox that only shrinks, so long numbers
     /// scale down and short ones keep their size.
     /// </summary>
-    public static Border Tile(string label, string value, Tone tone = Tone.Normal) => Card(V(2,
+    public static System.Windows.Controls.Border Tile(string label, string value, Tone tone = Tone.Normal) => Card(V(2,
         T(label, 12.5, tone: Tone.Muted),
         new Viewbox // the count is the hero — shrinks only as a last resort
         {
@@ -260,6 +269,15 @@ public static class Ui
         if (click is not null) b.Click += async (_, _) => await Run(click, b);
         return b;
     }
+
+    /// A button styled by its tone: primary, danger, ghost, or the plain base.
+    public static Button Btn(string text, Func<Task>? click, Tone tone) => Btn(text, click, tone switch
+    {
+        Tone.Primary or Tone.Accent => "ButtonPrimary",
+        Tone.Danger or Tone.Bad => "ButtonDanger",
+        Tone.Ghost => "ButtonGhost",
+        _ => "ButtonBase",
+    });
 
     public static Button Primary(string text, Func<Task>? click = null) => Btn(text, click, "ButtonPrimary");
     public static Button Danger(string text, Func<Task>? click = null) => Btn(text, click, "ButtonDanger");
@@ -368,11 +386,131 @@ public static class Ui
         VerticalScrollBarVisibility = ScrollBarVisibility.Auto,
     };
 
+    /// A dropdown of labelled values with <paramref name="selected"/> chosen (the first item
+    /// when no value matches); read it back with <see cref="Val{T}"/>.
+    public static ComboBox Combo<T>(IEnumerable<(string Label, T Value)> items, T selected)
+    {
+        var box = new ComboBox { DisplayMemberPath = nameof(Choice<T>.Label), MinWidth = 120, VerticalContentAlignment = VerticalAlignment.Center };
+        foreach (var (label, value) in items)
+        {
+            var choice = new Choice<T>(Fmt.T(label), value);
+            box.Items.Add(choice);
+            if (box.SelectedItem is null && EqualityComparer<T>.Default.Equals(value, selected)) box.SelectedItem = choice;
+        }
+        if (box.SelectedItem is null && box.Items.Count > 0) box.SelectedIndex = 0;
+        return box;
+    }
+
+    /// The add (+) or remove (✕) glyph of a repeatable row.
+    public static Viewbox AddRemoveIcon(bool add) => Icon(add ? "M12 5v14M5 12h14" : "M18 6 6 18M6 6l12 12", null, 14);
+
     /// <summary>
     /// Expects the box to be filled with Choice of the same T; a different item type throws an
     /// invalid cast.
     /// </summary>
     public static T? Val<T>(this ComboBox box) => ((Choice<T>?)box.SelectedItem)!.Value;
+
+    /// Where the program's XAML resources live (Theme.xaml).
+    public const string Xaml = "pack://application:,,,/Soldalin.Desktop;component/src/";
+
+    /// The face for codes, keys and serials, which read left to right in Latin letters.
+    public const string Latin = "Segoe UI";
+
+    /// The invariant form of a date that is sent or stored as a code.
+    public const string Code = "yyyy-MM-dd";
+
+    /// The style of a button whose content the caller lays out itself.
+    public const string Mock = "ButtonMock";
+
+    // Effect keys in Theme.xaml.
+    public const string PanelShadow = "PanelShadow";
+    public const string CardShadow = "CardShadow";
+    public const string DropShadow = "DropShadow";
+
+    // Brush keys in Theme.xaml.
+    public const string Muted = "Muted";
+    public const string Good = "Good";
+    public const string Warn = "Warn";
+    public const string Bad = "Bad";
+    public const string Urgent = "Urgent";
+    public const string Alert = "Alert";
+    public const string Ok = "Ok";
+    public const string Accent = "Accent";
+    public const string AccentSoft = "AccentSoft";
+    public const string AccentTint = "AccentTint";
+    public const string IndigoAccent = "IndigoAccent";
+    public const string PrimaryDark = "PrimaryDark";
+    public const string WhiteOnAccent = "WhiteOnAccent";
+    public const string Ink0 = "Ink0";
+    public const string Ink1 = "Ink1";
+    public const string Ink2 = "Ink2";
+    public const string Ink3 = "Ink3";
+    public const string Ink4 = "Ink4";
+    public const string InkStrong = "InkStrong";
+    public const string InkMuted = "InkMuted";
+    public const string InkSubtle = "InkSubtle";
+    public const string IconInk = "IconInk";
+    public const string HintInk = "HintInk";
+    public const string MarkupInk = "MarkupInk";
+    public const string GoodInk = "GoodInk";
+    public const string WarnInk = "WarnInk";
+    public const string BadInk = "BadInk";
+    public const string GoodFill = "GoodFill";
+    public const string WarnFill = "WarnFill";
+    public const string BadFill = "BadFill";
+    public const string MutedFill = "MutedFill";
+    public const string TextMuted = "TextMuted";
+    public const string TextFaint = "TextFaint";
+    public const string Red2 = "Red2";
+    public const string Gold = "Gold";
+    public const string Caramel = "Caramel";
+    public const string Seafoam = "Seafoam";
+    public const string Bg = "Bg";
+    public const string Bg0 = "Bg0";
+    public const string Bg1 = "Bg1";
+    public const string Panel = "Panel";
+    public const string Paper = "Paper";
+    public const string Surface = "Surface";
+    public const string SurfaceAlt = "SurfaceAlt";
+    public const string SurfaceSunken = "SurfaceSunken";
+    public const string CategorySoft = "CategorySoft";
+    public const string Line = "Line";
+    public const string LineSoft = "LineSoft";
+    public const string Rule = "Rule";
+    public const string GridRule = "GridRule";
+    public const string Border = "Border";
+    public const string Border2 = "Border2";
+    public const string BorderStrong = "BorderStrong";
+    public const string ButtonFill = "ButtonFill";
+    public const string ButtonLine = "ButtonLine";
+
+    /// Brush keys of the settings screen, in Theme.xaml.
+    public static class Keys
+    {
+        public const string Accent = "Accent";
+        public const string AccentHi = "AccentHi";
+        public const string Muted = "Muted";
+        public const string Stone = "Stone";
+        public const string Sienna = "Sienna";
+        public const string Olive = "Olive";
+        public const string Cream = "Cream";
+        public const string SearchFill = "SearchFill";
+        public const string SearchLine = "SearchLine";
+    }
+
+    /// 24px stroke paths for <see cref="Icon"/>.
+    public static class Icons
+    {
+        public const string Check = "M20 6 9 17l-5-5";
+        public const string Search = "M11 18a7 7 0 1 0 0-14a7 7 0 0 0 0 14zM21 21l-4.35-4.35";
+        public const string Company = "M4 21V5a1 1 0 0 1 1-1h9a1 1 0 0 1 1 1v16M15 9h4a1 1 0 0 1 1 1v11M3 21h18M8 8h3M8 12h3M8 16h3";
+        public const string Users = "M16 21v-2a4 4 0 0 0-4-4H6a4 4 0 0 0-4 4v2M9 11a4 4 0 1 0 0-8a4 4 0 0 0 0 8zM22 21v-2a4 4 0 0 0-3-3.87M16 3.13a4 4 0 0 1 0 7.75";
+        public const string Kitchen = "M4 3v7a3 3 0 0 0 6 0V3M7 3v18M17 21V3c-2 1-3 4-3 7s1 4 3 4";
+        public const string Tablet = "M6 2h12a2 2 0 0 1 2 2v16a2 2 0 0 1-2 2H6a2 2 0 0 1-2-2V4a2 2 0 0 1 2-2zM11 18h2";
+        public const string Settings = "M12 15a3 3 0 1 0 0-6a3 3 0 0 0 0 6zM12 2v3M12 19v3M4.9 4.9l2.1 2.1M17 17l2.1 2.1M2 12h3M19 12h3M4.9 19.1 7 17M17 7l2.1-2.1";
+        public const string Bank = "M3 21h18M3 10h18M5 6l7-3l7 3M4 10v11M20 10v11M8 14v3M12 14v3M16 14v3";
+        public const string Receipt = "M4 2v20l2-1l2 1l2-1l2 1l2-1l2 1l2-1l2 1V2l-2 1l-2-1l-2 1l-2-1l-2 1l-2-1l-2 1zM8 8h8M8 12h8M8 16h5";
+    }
 }
 
 /// A labelled value for enum/selection dropdowns.

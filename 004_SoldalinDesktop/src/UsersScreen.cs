@@ -132,8 +132,8 @@ public sealed class UsersScreen : Screen {
             // the editor instead.
             if (Keyboard.FocusedElement is TextBox or PasswordBox) return;
             // F8 deletes only when an existing user is being edited.
-            if (Shortcuts.Is(e, Key.F2)) { e.Handled = true; NewUser(); }
-            else if (Shortcuts.Is(e, Key.F8) && _current is not null) { e.Handled = true; await Ui.Run(Delete); }
+            if (e.Key == System.Windows.Input.Key.F2) { e.Handled = true; NewUser(); }
+            else if (e.Key == System.Windows.Input.Key.F8 && _current is not null) { e.Handled = true; await Ui.Run(Delete); }
         };
     }
 

@@ -37,7 +37,7 @@ public sealed class VariantsScreen : Screen
 				// always a real id when the form returns true.
 				if (Dialogs.Form(d.api.qdh(), form, () => { if (picker.Value is not Guid g) throw new DomainException(d.api.rek(), d.api.mbk()); model = g; return Task.CompletedTask; }, 480, action: d.api.nsb()))
 				{
-					var product = await S.Send(new GetSaleItemInfo(model));
+					var product = await S.Send(new GetSaleItemInfo(model, null, null, null));
 					// The new product is selected before reloading so the list highlights it and
 					// its matrix opens.
 					if (VariantBuilder.Show(product.Id, product.Name, product.Price, null)) { selectedId = product.Id; await Reload(); }

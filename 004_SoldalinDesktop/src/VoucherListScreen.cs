@@ -22,19 +22,19 @@ public sealed class VoucherListScreen : Screen
     /// <summary>The label of a voucher's source and the tip shown over it.</summary>
     private static System.ValueTuple<string, string> SourceOf(VoucherSource source) => source switch
     {
-        VoucherSource.Sales => new System.ValueTuple<string, string>(d.api.myx(), d.api.mku()),
-        VoucherSource.SalesReturn => new System.ValueTuple<string, string>(d.api.mzs(), d.api.mku()),
-        VoucherSource.Purchase => new System.ValueTuple<string, string>(d.api.nac(), d.api.mgz()),
-        VoucherSource.PurchaseReturn => new System.ValueTuple<string, string>(d.api.mcl(), d.api.mhd()),
-        VoucherSource.Receipt => new System.ValueTuple<string, string>(d.api.mzw(), d.api.nkk()),
-        VoucherSource.Payment => new System.ValueTuple<string, string>(d.api.mgn(), d.api.mhf()),
-        VoucherSource.Expense => new System.ValueTuple<string, string>(d.api.okp(), d.api.nen()),
-        VoucherSource.Cheque => new System.ValueTuple<string, string>(d.api.okq(), d.api.npt()),
-        VoucherSource.CashTransfer => new System.ValueTuple<string, string>(d.api.mzp(), d.api.nva()),
-        VoucherSource.CardSettlement => new System.ValueTuple<string, string>(d.api.okn(), d.api.mhd()),
-        VoucherSource.ManufactureOrder => new System.ValueTuple<string, string>(d.api.ncf(), d.api.ntx()),
-        VoucherSource.AccountingMachineSale => new System.ValueTuple<string, string>(d.api.okr(), d.api.mvm()),
-        VoucherSource.Sanad => new System.ValueTuple<string, string>(d.api.oks(), d.api.mks()),
+        VoucherSource.SalesInvoice => new System.ValueTuple<string, string>(d.api.myx(), d.api.mku()),
+        VoucherSource.PurchaseInvoice => new System.ValueTuple<string, string>(d.api.mzs(), d.api.mku()),
+        VoucherSource.Treasury => new System.ValueTuple<string, string>(d.api.nac(), d.api.mgz()),
+        VoucherSource.Cheque => new System.ValueTuple<string, string>(d.api.mcl(), d.api.mhd()),
+        VoucherSource.Installment => new System.ValueTuple<string, string>(d.api.mzw(), d.api.nkk()),
+        VoucherSource.Stock => new System.ValueTuple<string, string>(d.api.mgn(), d.api.mhf()),
+        VoucherSource.Opening => new System.ValueTuple<string, string>(d.api.okp(), d.api.nen()),
+        VoucherSource.Closing => new System.ValueTuple<string, string>(d.api.okq(), d.api.npt()),
+        VoucherSource.Service => new System.ValueTuple<string, string>(d.api.mzp(), d.api.nva()),
+        VoucherSource.Commission => new System.ValueTuple<string, string>(d.api.okn(), d.api.mhd()),
+        VoucherSource.Payroll => new System.ValueTuple<string, string>(d.api.ncf(), d.api.ntx()),
+        VoucherSource.Asset => new System.ValueTuple<string, string>(d.api.okr(), d.api.mvm()),
+        VoucherSource.Reversal => new System.ValueTuple<string, string>(d.api.oks(), d.api.mks()),
         _ => new System.ValueTuple<string, string>(d.api.nrr(), d.api.nkw()),
     };
 
@@ -46,7 +46,7 @@ public sealed class VoucherListScreen : Screen
         {
             return new System.ValueTuple<string, string, Tone>(d.api.okv(), d.api.mks(), Tone.Muted);
         }
-        return row.Status == VoucherStatus.Final
+        return row.Status == VoucherStatus.Permanent
             ? new System.ValueTuple<string, string, Tone>(d.api.oku(), d.api.npt(), Tone.Good)
             : new System.ValueTuple<string, string, Tone>(d.api.okt(), d.api.nkw(), Tone.Warn);
     }
@@ -89,11 +89,11 @@ public sealed class VoucherListScreen : Screen
         string key = this.chip;
         if (key == d.api.old())
         {
-            return new System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>>(VoucherStatus.Draft, false);
+            return new System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>>(VoucherStatus.Temporary, false);
         }
         if (key == d.api.ole())
         {
-            return new System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>>(VoucherStatus.Final, false);
+            return new System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>>(VoucherStatus.Permanent, false);
         }
         if (key == d.api.olf())
         {
@@ -187,7 +187,7 @@ public sealed class VoucherListScreen : Screen
         // Only drafts count toward the pick; posted or other rows that are also checked are
         // ignored, so posting two drafts with one posted row checked reports and posts two.
         System.Collections.Generic.List<VoucherRow> list = Linq.Enumerable.ToList<VoucherRow>(Linq.Enumerable.Where(this.table.Chosen,
-            (VoucherRow row) => row.Status == VoucherStatus.Draft
+            (VoucherRow row) => row.Status == VoucherStatus.Temporary
         ));
         // The post button needs both a draft in the pick and the posting permission; otherwise the
         // hint is shown, even when drafts are picked.
@@ -297,8 +297,8 @@ public sealed class VoucherListScreen : Screen
         System.ValueTuple<string, VoucherStatus?, bool?>[] tuples =
         [
             new(d.api.okx(), null, null),
-            new(d.api.old(), VoucherStatus.Draft, false),
-            new(d.api.ole(), VoucherStatus.Final, false),
+            new(d.api.old(), VoucherStatus.Temporary, false),
+            new(d.api.ole(), VoucherStatus.Permanent, false),
             new(d.api.olf(), null, true)
         ];
         foreach ((string text, VoucherStatus? chipStatus, bool? chipReversed) in tuples)
@@ -352,7 +352,7 @@ public sealed class VoucherListScreen : Screen
             this.table.Buttons(new[]
             {
                 new System.ValueTuple<string, string, System.Func<VoucherRow, bool>, System.Func<VoucherRow, System.Threading.Tasks.Task>>(
-                    d.api.mks(), d.api.okz(), (VoucherRow row) => row.Status == VoucherStatus.Final && !row.Reversed && row.Source != VoucherSource.Sanad, this.Reverse
+                    d.api.mks(), d.api.okz(), (VoucherRow row) => row.Status == VoucherStatus.Permanent && !row.Reversed && row.Source != VoucherSource.Reversal, this.Reverse
                 ),
                 new System.ValueTuple<string, string, System.Func<VoucherRow, bool>, System.Func<VoucherRow, System.Threading.Tasks.Task>>(
                     d.api.nst(), d.api.ola(), (VoucherRow row) => true, this.Copy
@@ -424,7 +424,7 @@ public sealed class VoucherListScreen : Screen
         {
             Width = 8.0
         });
-        h.ps.erd(this.sheet, this.fromBox, this.toBox, this.Search, d.api.olh());
+        ListScreensExtensions.Span(this.sheet, this.fromBox, this.toBox, this.Search, d.api.olh());
         System.ValueTuple<Border, TextBox> search = Lists.Search(d.api.oli(), this.Search, 220.0);
         Border child = search.Item1;
         TextBox item2 = search.Item2;
@@ -466,10 +466,10 @@ public sealed class VoucherListScreen : Screen
             Linq.Enumerable.ToList(Linq.Enumerable.Select(page.Items, (VoucherRow row) => new ReportRow(
                 [
                     row.Number,
-                    h.ps.erd(row.Date),
+                    ListScreensExtensions.Stamp(row.Date),
                     row.Description,
                     SourceOf(row.Source).Item1,
-                    h.ps.erd(row.TotalDebit),
+                    ListScreensExtensions.Stamp(row.TotalDebit),
                     StateOf(row).Item1
                 ],
                 d.api.nmh(), row.Id, false)))
@@ -484,7 +484,7 @@ public sealed class VoucherListScreen : Screen
         if (Dialogs.Confirm(Fmt.T(Fmt.N(list.Count) + d.api.rkg())))
         {
             await S.Send<int>(new SetVoucherStatus(
-                Linq.Enumerable.ToList(Linq.Enumerable.Select(list, (VoucherRow row) => row.Id)), VoucherStatus.Final));
+                Linq.Enumerable.ToList(Linq.Enumerable.Select(list, (VoucherRow row) => row.Id)), VoucherStatus.Permanent));
             await this.Reload();
         }
     }

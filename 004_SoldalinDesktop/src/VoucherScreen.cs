@@ -350,19 +350,19 @@ public sealed class VoucherScreen : Screen
         return source switch
         {
             VoucherSource.Manual => d.api.nrr(),
-            VoucherSource.SaleReturn => d.api.myx(),
-            VoucherSource.Purchase => d.api.mzs(),
-            VoucherSource.PurchaseReturn => d.api.nac(),
-            VoucherSource.Payroll => d.api.mcl(),
-            VoucherSource.Treasury => d.api.mzw(),
-            VoucherSource.Checks => d.api.mgn(),
-            VoucherSource.Farmer => d.api.okp(),
-            VoucherSource.FarmerSettle => d.api.okq(),
-            VoucherSource.Farm => d.api.mzp(),
-            VoucherSource.Distribution => d.api.okn(),
-            VoucherSource.FixedAsset => d.api.ncf(),
-            VoucherSource.Hatchery => d.api.okr(),
-            VoucherSource.Opening => d.api.oks(),
+            VoucherSource.SalesInvoice => d.api.myx(),
+            VoucherSource.PurchaseInvoice => d.api.mzs(),
+            VoucherSource.Treasury => d.api.nac(),
+            VoucherSource.Cheque => d.api.mcl(),
+            VoucherSource.Installment => d.api.mzw(),
+            VoucherSource.Stock => d.api.mgn(),
+            VoucherSource.Opening => d.api.okp(),
+            VoucherSource.Closing => d.api.okq(),
+            VoucherSource.Service => d.api.mzp(),
+            VoucherSource.Commission => d.api.okn(),
+            VoucherSource.Payroll => d.api.ncf(),
+            VoucherSource.Asset => d.api.okr(),
+            VoucherSource.Reversal => d.api.oks(),
             _ => d.api.nrr(),
         };
     }
@@ -389,7 +389,7 @@ public sealed class VoucherScreen : Screen
         }
         // Only new vouchers, or manual drafts, can be edited, and only with the edit permission.
         // Vouchers posted by other modules and finalized vouchers are read-only.
-        _editable = (_voucher == null || (_voucher.Source == VoucherSource.Manual && _voucher.Status == VoucherStatus.Draft)) && S.Can(d.api.nbp());
+        _editable = (_voucher == null || (_voucher.Source == VoucherSource.Manual && _voucher.Status == VoucherStatus.Temporary)) && S.Can(d.api.nbp());
         foreach (VoucherLineView line in _voucher?.Lines ?? Array.Empty<VoucherLineView>())
         {
             AddLine(line);
@@ -420,7 +420,7 @@ public sealed class VoucherScreen : Screen
             })
         };
         // Every status other than Final, including a new unsaved voucher, shows the draft style.
-        var (text, icon, foreground, background) = (_voucher?.Status == VoucherStatus.Final)
+        var (text, icon, foreground, background) = (_voucher?.Status == VoucherStatus.Permanent)
             ? (d.api.oku(), d.api.npt(), d.api.mct(), d.api.mcx())
             : (d.api.okt(), d.api.nkw(), d.api.mcu(), d.api.mcy());
         _statusHost.Content = new Border
@@ -573,13 +573,13 @@ public sealed class VoucherScreen : Screen
         VoucherView? voucher = _voucher;
         // Finalizing depends only on draft status and a separate permission, not on _editable, so
         // drafts from other modules can also be finalized.
-        if (voucher != null && voucher.Status == VoucherStatus.Draft && S.Can(d.api.oll()))
+        if (voucher != null && voucher.Status == VoucherStatus.Temporary && S.Can(d.api.oll()))
         {
             AddAction(d.api.npt(), d.api.oln(), d.api.maq(), FinalizeVoucher);
         }
         voucher = _voucher;
         // Opening vouchers are never offered the reverse action.
-        if (voucher != null && voucher.Status == VoucherStatus.Final && voucher.Source != VoucherSource.Opening && canEdit)
+        if (voucher != null && voucher.Status == VoucherStatus.Permanent && voucher.Source != VoucherSource.Opening && canEdit)
         {
             AddAction(d.api.mks(), d.api.okz(), d.api.maq(), Reverse);
         }
@@ -588,7 +588,7 @@ public sealed class VoucherScreen : Screen
             AddAction(d.api.nst(), d.api.omu(), d.api.maq(), Copy);
         }
         voucher = _voucher;
-        bool openingDraft = voucher != null && voucher.Source == VoucherSource.Opening && voucher.Status == VoucherStatus.Draft;
+        bool openingDraft = voucher != null && voucher.Source == VoucherSource.Opening && voucher.Status == VoucherStatus.Temporary;
         // Besides editable vouchers, opening drafts can be deleted even though their lines are
         // read-only. The Delete key handler applies the same rule.
         if (_voucher != null && canEdit && (_editable || openingDraft))
@@ -667,7 +667,7 @@ public sealed class VoucherScreen : Screen
         else if (e.Key == System.Windows.Input.Key.Delete && !(Keyboard.FocusedElement is TextBox) && _voucher != null && S.Can(d.api.nbp()))
         {
             VoucherView? voucher = _voucher;
-            if (_editable || (voucher != null && voucher.Source == VoucherSource.Opening && voucher.Status == VoucherStatus.Draft))
+            if (_editable || (voucher != null && voucher.Source == VoucherSource.Opening && voucher.Status == VoucherStatus.Temporary))
             {
                 e.Handled = true;
                 await Ui.Run(Delete);
@@ -708,7 +708,7 @@ public sealed class VoucherScreen : Screen
     {
         if (Dialogs.Confirm(d.api.qrq()))
         {
-            _ = await S.Send(new SetVoucherStatus([_voucher!.Id], VoucherStatus.Final));
+            _ = await S.Send(new SetVoucherStatus([_voucher!.Id], VoucherStatus.Permanent));
             await Reload();
         }
     }

@@ -16,7 +16,7 @@ namespace Migrations
     /// classes.
     /// </summary>
     [DbContext(typeof(AppDbContext))]
-    internal class AppDbContextModelSnapshot : ModelSnapshot
+    internal partial class AppDbContextModelSnapshot : ModelSnapshot
     {
         /// <summary>
         /// The entity types are named by string rather than by CLR type so the snapshot keeps

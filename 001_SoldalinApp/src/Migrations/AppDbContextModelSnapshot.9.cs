@@ -1,6 +1,8 @@
 #pragma warning disable 219, 612, 618
 #nullable disable
 
+using Microsoft.EntityFrameworkCore;
+
 namespace Migrations
 {
     internal partial class AppDbContextModelSnapshot : global::Microsoft.EntityFrameworkCore.Infrastructure.ModelSnapshot

@@ -245,12 +245,12 @@ public sealed class PayrollHandlers(
             desc,
             [
                 new VoucherLineInput(
-                    await vouchers.Account("5101", ct),
+                    await vouchers.Account(SystemAccounts.SalaryExpense, ct),
                     run.TotalGross + insurance,
                     0,
                     Description: desc),
                 new VoucherLineInput(
-                    await vouchers.Account("2108", ct),
+                    await vouchers.Account(SystemAccounts.SalariesPayable, ct),
                     0,
                     run.TotalGross + insurance,
                     Description: desc)

@@ -95,6 +95,21 @@ public sealed class TestHost : IAsyncDisposable
         return account;
     });
 
+    /// <summary>Rows of the test's own, written straight to the database.</summary>
+    public Task Add(params object[] rows) => Db(async db =>
+    {
+        db.AddRange(rows);
+        return await db.SaveChangesAsync();
+    });
+
+    /// <summary>Stock of the test's own: an opening movement and the balance it comes to.</summary>
+    public Task AddStock(Guid itemId, Guid warehouseId, decimal quantity, long value, DateOnly date, string batch = "",
+        DateOnly? expiry = null) => Add(
+        new StockMovement { ItemId = itemId, WarehouseId = warehouseId, Date = date, Kind = StockMovementKind.Opening,
+            Quantity = quantity, Value = value, BatchNumber = batch, ExpiryDate = expiry },
+        new StockBalance { ItemId = itemId, WarehouseId = warehouseId, Quantity = quantity, Value = value,
+            LastUnitCost = (long)(value / quantity) });
+
     public Task<SessionInfo> Login(string username, string password) =>
         Dispatcher.Execute(new Login(username, password));
 

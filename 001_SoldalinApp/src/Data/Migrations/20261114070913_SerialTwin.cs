@@ -16,7 +16,7 @@ public partial class SerialTwin : Migration
 /// their storage types, which fields are required, its primary key, any indexes and its table name.
 /// </summary>
 [Serializable]
-private sealed class EntityTableConfigurator
+private sealed partial class EntityTableConfigurator
 {
 /// <summary>
 /// Every value-type property that is not nullable, such as Guid, DateTime, DateOnly, bool or long,

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(global::Soldalin.App.Data.AppDbContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20261114123937_BuildOrders")]
     public partial class BuildOrders : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {
         /// <inheritdoc />
@@ -587,7 +585,7 @@ namespace Soldalin.App.Data.Migrations
 #pragma warning restore 612, 618
         }
 
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             internal void ConfigureNullableReferenceTable(global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
             {

@@ -10,8 +10,6 @@ using Schema;
 namespace Soldalin.App.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114123937_BuildOrders")]
     public partial class BuildOrders : Migration
     {
         [Serializable]

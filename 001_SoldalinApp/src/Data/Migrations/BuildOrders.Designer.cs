@@ -8,9 +8,7 @@ using Soldalin.App.Data;
 
 namespace Soldalin.App.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20261114123937_BuildOrders")]
-public class BuildOrders : Migration
+public partial class BuildOrders : Migration
 {
     protected override void Up(MigrationBuilder migrationBuilder)
     {

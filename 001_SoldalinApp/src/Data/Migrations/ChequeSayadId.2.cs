@@ -13,7 +13,7 @@ namespace Soldalin.App.Data.Migrations
         /// Each method describes one table exactly as the model stood after this schema change, so
         /// an edit here alters the recorded snapshot, not the live database.
         /// </summary>
-        private sealed class EntityTableConfigurator
+        private sealed partial class EntityTableConfigurator
         {
             /// <summary>
             /// The same column-name helpers recur across these methods. Changing what one returns

@@ -16,7 +16,7 @@ public partial class ChequeSayadId : Migration
     /// with this shape to work out the next migration, so an edit here that doesn't match the
     /// database makes later migrations create or drop the wrong columns.
     /// </summary>
-    private sealed class EntityTableConfigurator
+    private sealed partial class EntityTableConfigurator
     {
         internal void ConfigureSayadRecord(EntityTypeBuilder entity)
         {

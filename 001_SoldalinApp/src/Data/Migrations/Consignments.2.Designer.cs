@@ -12,13 +12,7 @@ namespace Soldalin.App.Data.Migrations
     [Migration("20261114175237_Consignments")]
     partial class Consignments
     {
-        /// <inheritdoc />
-        protected override void BuildTargetModel(ModelBuilder modelBuilder)
-        {
-#pragma warning disable 612, 618
-        }
-
-        private sealed class TableConfigurations
+        private sealed partial class TableConfigurations
         {
             internal void ConfigureBaseEntity(EntityTypeBuilder builder)
             {

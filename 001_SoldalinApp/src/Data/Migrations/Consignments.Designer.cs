@@ -9,8 +9,6 @@ using Soldalin.App.Data;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114175237_Consignments")]
     partial class Consignments
     {
         /// <inheritdoc />

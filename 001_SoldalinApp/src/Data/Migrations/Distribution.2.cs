@@ -296,7 +296,7 @@ namespace Soldalin.App.Data.Migrations
         /// and names the same member in HasKey. Renaming that member in one place and not the other
         /// would break the key mapping.
         /// </summary>
-        private sealed class TableConfigurations
+        private sealed partial class TableConfigurations
         {
             /// <summary>
             /// Besides the key, this method adds a single non-unique index on a Guid property

@@ -10,8 +10,6 @@ using Schema;
 namespace Soldalin.App.Data.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(AppDbContext))]
-[Migration("20261114131851_GoldLedger")]
 public partial class GoldLedger : Migration
 {
     /// <inheritdoc />

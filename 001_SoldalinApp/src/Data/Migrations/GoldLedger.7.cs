@@ -14,8 +14,7 @@ namespace Soldalin.App.Data.Migrations
         /// between entities; every column and table name comes from Schema.ColumnTypeMap, so the
         /// names are kept in one place.
         /// </summary>
-        [Serializable]
-        private sealed class TableConfigurations
+        private sealed partial class TableConfigurations
         {
             /// <summary>
             /// The primary key and the table mapping come after the properties, and the key uses

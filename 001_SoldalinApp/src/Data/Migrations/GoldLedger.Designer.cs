@@ -10,11 +10,9 @@ using Soldalin.App.Data;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114131851_GoldLedger")]
     public partial class GoldLedger : Migration
     {
-        private sealed class TableConfigurations
+        private sealed partial class TableConfigurations
         {
             internal void ConfigureLongKeyedLog(EntityTypeBuilder b)
             {

@@ -15,8 +15,7 @@ public partial class HandoverJobs : Migration
     /// table names, and the two SQL type names, all come from StringTable, so a wrong accessor
     /// silently maps a property to another column.
     /// </summary>
-    [Serializable]
-    private sealed class EntityConfigurations
+    private sealed partial class EntityConfigurations
     {
         /// <summary>
         /// Every property is declared by name and CLR type only, as a shadow property, so the CLR

@@ -16,8 +16,7 @@ namespace Soldalin.App.Data.Migrations
         /// explicit column type, so the model snapshot and the generated schema agree on each
         /// column.
         /// </summary>
-        [Serializable]
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// Configures the job table. The key is a generated Guid, and the three indexes back

@@ -10,11 +10,8 @@ using global::Schema;
 using ColumnBuilder = Microsoft.EntityFrameworkCore.Migrations.Operations.Builders.OperationBuilder<Microsoft.EntityFrameworkCore.Migrations.Operations.AddColumnOperation>;
 
 /// <inheritdoc />
-[DbContext(typeof(AppDbContext))]
-[Migration("20261108095853_Initial")]
 public partial class Initial : Migration
 {
-    [Serializable]
     private sealed partial class TableDefinitions
     {
         /// <summary>

@@ -17,11 +17,8 @@ using ColumnBuilder = Microsoft.EntityFrameworkCore.Migrations.Operations.Builde
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261108095853_Initial")]
     public partial class Initial : Migration
     {
-        [Serializable]
         private sealed partial class TableDefinitions
         {
             /// <summary>

@@ -12,7 +12,6 @@ namespace Soldalin.App.Data.Migrations
     /// <inheritdoc />
     public partial class Initial : Migration
     {
-        [Serializable]
         private sealed partial class TableDefinitions
         {
             /// <summary>

@@ -10,8 +10,6 @@ using Schema;
 namespace Soldalin.App.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261113073759_InvoiceRegister")]
     public partial class InvoiceRegister : Migration
     {
         /// <inheritdoc />

@@ -205,7 +205,7 @@ namespace Soldalin.App.Data.Migrations
         /// in Up cannot be checked by reading this file. Changing a key passed here changes the
         /// model snapshot that later schema steps diff against.
         /// </summary>
-        private static class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             internal static void ConfigureNamedEntityWithIndexes(EntityTypeBuilder b)
             {

@@ -10,11 +10,9 @@ using Schema;
 namespace Soldalin.App.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261113181229_ItemCurrencyPrice")]
     public partial class ItemCurrencyPrice : Migration
     {
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// Describes the widest record kind as it stands after this migration. Each call names

@@ -12,7 +12,7 @@ public partial class ItemCurrencyPrice : Migration
     /// Each method configures required, delete-restricted foreign keys on whatever entity builder
     /// it is given; the entity and property names come from Schema.StringTable.
     /// </summary>
-    private sealed class EntityConfigurations
+    private sealed partial class EntityConfigurations
     {
         internal void ConfigureFirstForeignKey(EntityTypeBuilder builder)
         {

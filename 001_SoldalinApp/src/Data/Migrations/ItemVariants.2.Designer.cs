@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Soldalin.App.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20261114120359_ItemVariants")]
 public partial class ItemVariants : Migration
 {
     [global::System.Serializable]

@@ -10,8 +10,6 @@ using Soldalin.App.Data.Migrations.Schema;
 namespace Soldalin.App.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114120359_ItemVariants")]
     public partial class ItemVariants : Migration
     {
         /// <inheritdoc />

@@ -22,8 +22,6 @@ namespace Soldalin.App.Data.Migrations
     /// <para>• BillTakeawayThreads: one takeaway unit id per bill, persisted so a giant takeaway can
     ///   wrap over several carrier tickets for the kitchen and the waiter at once.</para>
     /// </summary>
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114161216_KitchenTickets")]
     public partial class KitchenTickets : Migration
     {
         /// <summary>
@@ -311,7 +309,7 @@ namespace Soldalin.App.Data.Migrations
         /// table name and column type is taken from ColumnTypeMap, so renaming an entry there
         /// changes every table that uses it.
         /// </summary>
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// This maps a table keyed by a Guid that is generated on add. It has several required

@@ -9,8 +9,7 @@ namespace Soldalin.App.Data.Migrations
 {
     public partial class KitchenTickets : Migration
     {
-        [Serializable]
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             internal void ConfigureEntity01(EntityTypeBuilder b)
             {

@@ -15,8 +15,7 @@ namespace Soldalin.App.Data.Migrations
         /// exactly as the model expects it. If a type, nullability or index here differs from the
         /// entity, the next generated migration will try to change the schema to match.
         /// </summary>
-        [System.Serializable]
-        private sealed class EntityTableConfigurations
+        private sealed partial class EntityTableConfigurations
         {
             /// <summary>
             /// Configures the widest table here, with a single date index and a composite index.

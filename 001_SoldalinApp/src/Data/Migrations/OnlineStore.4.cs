@@ -10,8 +10,6 @@ using Soldalin.App.Data;
 
 namespace Soldalin.App.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20261123105331_OnlineStore")]
 public partial class OnlineStore : Migration
 {
     /// <summary>
@@ -379,7 +377,6 @@ public partial class OnlineStore : Migration
             name: "OnlineRegistrationDetails");
     }
 
-    [Serializable]
     private sealed partial class EntityTableConfigurations
     {
         /// <summary>

@@ -12,11 +12,8 @@ using Schema;
 namespace Soldalin.App.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261123105331_OnlineStore")]
     public partial class OnlineStore : Migration
     {
-        [Serializable]
         private sealed partial class EntityTableConfigurations
         {
             /// <summary>

@@ -11,11 +11,8 @@ using Soldalin.App.Data;
 namespace Soldalin.App.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261123105331_OnlineStore")]
     public partial class OnlineStore : Migration
     {
-        [Serializable]
         private sealed partial class EntityTableConfigurations
         {
             /// <summary>

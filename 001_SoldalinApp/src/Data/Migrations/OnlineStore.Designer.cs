@@ -7,8 +7,6 @@ using Soldalin.App.Data;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261123105331_OnlineStore")]
     partial class OnlineStore
     {
         /// <inheritdoc />

@@ -443,7 +443,7 @@ namespace Soldalin.App.Data.Migrations
         /// All names come from Schema.StringTable, so renaming an entry there changes the mapped
         /// column or table.
         /// </summary>
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// Every entity here uses ValueGeneratedOnAdd on its Guid key, so EF Core creates the

@@ -11,7 +11,6 @@ namespace Soldalin.App.Data.Migrations
 {
     public partial class PosQuickAndScale : Migration
     {
-        [Serializable]
         private sealed partial class CachedConfigurations
         {
             /// <summary>

@@ -10,8 +10,6 @@ using Soldalin.App.Data;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114113133_PosQuickAndScale")]
     partial class PosQuickAndScale
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

@@ -15,7 +15,7 @@ namespace Soldalin.App.Data.Migrations
         /// declared before HasKey or HasIndex names it.
         /// </summary>
         [Serializable]
-        private sealed class TableConfigurations
+        private sealed partial class TableConfigurations
         {
             /// <summary>
             /// Maps one table with a Guid key generated on add, two single-column indexes and one

@@ -9,8 +9,6 @@ using Soldalin.App.Data.Migrations.Schema;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114233002_RemoteOrders")]
     public partial class RemoteOrders : Migration
     {
         [Serializable]

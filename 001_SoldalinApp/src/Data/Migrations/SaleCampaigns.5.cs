@@ -15,7 +15,7 @@ public partial class SaleCampaigns : Migration
     /// entity class.
     /// </summary>
     [Serializable]
-    private sealed class EntityConfigurator
+    private sealed partial class EntityConfigurator
     {
         internal void ConfigureCampaign(EntityTypeBuilder builder)
         {

@@ -14,8 +14,7 @@ namespace Soldalin.App.Data.Migrations
         /// The nested class only groups the per-table builder methods. Each method configures
         /// exactly one table and sets its name last through ToTable.
         /// </summary>
-        [Serializable]
-        private sealed class EntityTableConfigurator
+        private sealed partial class EntityTableConfigurator
         {
             /// <summary>
             /// Describes one entity's table, for the model snapshot this migration compares

@@ -11,8 +11,6 @@ using Soldalin.App.Data.Migrations.Schema;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114070913_SerialTwin")]
     public partial class SerialTwin : Migration
     {
         /// <summary>
@@ -20,7 +18,7 @@ namespace Soldalin.App.Data.Migrations
         /// in the form EF Core compares against when building the next migration, so edits here
         /// change what that migration will try to do to the store.
         /// </summary>
-        private sealed class EntityTableConfigurator
+        private sealed partial class EntityTableConfigurator
         {
             internal void ConfigureSerialRecordTable(EntityTypeBuilder entity)
             {

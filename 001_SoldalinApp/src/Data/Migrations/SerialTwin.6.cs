@@ -37,8 +37,6 @@ namespace Soldalin.App.Data.Migrations
     /// </para>
     /// </summary>
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114070913_SerialTwin")]
     public partial class SerialTwin : Migration
     {
         /// <inheritdoc />

@@ -457,7 +457,7 @@ namespace Soldalin.App.Data.Migrations
         /// This nested class is private and sealed. It holds one method per table, and each method
         /// registers that table's properties, key and table name through an EntityTypeBuilder.
         /// </summary>
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// Each property name and column type in these methods comes from a ColumnTypeMap call

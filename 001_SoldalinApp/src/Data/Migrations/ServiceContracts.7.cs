@@ -10,8 +10,6 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(AppDbContext))]
-[Migration("20261114164126_ServiceContracts")]
 public partial class ServiceContracts : Migration
 {
     [Serializable]

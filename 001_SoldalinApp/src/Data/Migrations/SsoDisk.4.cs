@@ -16,7 +16,7 @@ namespace Soldalin.App.Data.Migrations
         /// declared with Property&lt;T&gt;(name) against a name from ColumnTypeMap, so no entity
         /// class is needed and a renamed name table entry renames the column here too.
         /// </summary>
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// Disk records use a Guid key, two int/long counters, three required strings and two

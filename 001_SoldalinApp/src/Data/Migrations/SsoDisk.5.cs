@@ -9,11 +9,8 @@ using Schema;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114165758_SsoDisk")]
     public partial class SsoDisk : Migration
     {
-        [Serializable]
         private sealed partial class EntityConfigurations
         {
             /// <summary>

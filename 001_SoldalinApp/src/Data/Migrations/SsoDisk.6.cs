@@ -10,7 +10,7 @@ namespace Soldalin.App.Data.Migrations
     /// </summary>
     [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Soldalin.App.Data.AppDbContext))]
     [Microsoft.EntityFrameworkCore.Migrations.Migration("20261114165758_SsoDisk")]
-    public class SsoDisk : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class SsoDisk : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
         /// <inheritdoc />
         protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)

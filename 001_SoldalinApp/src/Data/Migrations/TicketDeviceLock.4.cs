@@ -15,7 +15,7 @@ namespace Soldalin.App.Data.Migrations
         /// Each method describes one entity's table shape for this migration's model snapshot.
         /// Editing it changes only what later migrations compare against, not the live database.
         /// </summary>
-        private sealed class TableConfigurations
+        private sealed partial class TableConfigurations
         {
             internal void ConfigureGuidKeyWithTwoIndexes(EntityTypeBuilder entity)
             {

@@ -330,7 +330,7 @@ namespace Soldalin.App.Data.Migrations
         /// type string comes from ColumnTypeMap, so a change there changes every table that uses
         /// that name.
         /// </summary>
-        private sealed class TableConfigurations
+        private sealed partial class TableConfigurations
         {
             /// <summary>
             /// The first name passed to HasKey must match the property declared above as the key.

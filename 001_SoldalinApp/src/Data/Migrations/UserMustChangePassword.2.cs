@@ -17,7 +17,7 @@ namespace Soldalin.App.Data.Migrations
         /// renames the schema object with it.
         /// </summary>
         [Serializable]
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// Builds the table whose configuration has the only composite index in this migration.

@@ -11,8 +11,7 @@ namespace Soldalin.App.Data.Migrations
 {
     public partial class UserMustChangePassword : Migration
     {
-        [Serializable]
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             internal void ConfigureTableWithThreeIndexes(EntityTypeBuilder builder)
             {

@@ -1,5 +1,4 @@
 using System;
-using Soldalin.Domain.Invoices;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -18,8 +17,7 @@ namespace Soldalin.App.Data.Migrations
         /// each method only describes the model on the builder it is given and writes nothing to
         /// the database itself.
         /// </summary>
-        [Serializable]
-        private sealed class EntityConfigurations
+        private sealed partial class EntityConfigurations
         {
             /// <summary>
             /// Every Configure...Record method maps acsb as the Guid primary key with

@@ -8,8 +8,6 @@ using Schema;
 
 namespace Soldalin.App.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20261114010814_UserMustChangePassword")]
     public partial class UserMustChangePassword : Migration
     {
         /// <inheritdoc />
