@@ -427,7 +427,7 @@ public sealed class CalendarScreen : Screen
         };
 
         var (_, jm, jd) = Jalali.Parts(focus);
-        Dialogs.Form(Fmt.T($"{d.api.ovt()}{jd}{d.api.mbl()}{Jalali.MonthName(jm)}"), Ui.V(8, Ui.Note(d.api.ovu(), Tone.Muted), listing), () => Task.CompletedTask, 620, d.api.oon(), outlined: false);
+        Dialogs.Form(Fmt.T($"{d.api.ovt()}{jd}{d.api.mbl()}{Jalali.MonthName(jm)}"), Ui.V(8, Ui.Note(d.api.ovu(), Tone.Muted), listing), () => Task.CompletedTask, 620, d.api.oon());
     }
 
     private async Task ShowAsync()

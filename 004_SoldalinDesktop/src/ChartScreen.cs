@@ -319,7 +319,7 @@ public sealed class ChartScreen : Screen
         // subsidiary offers a detail account, which keeps the tree at three levels.
         if (S.Can(Perm.ChartEdit) && node.Level != AccountLevel.Subsidiary)
             actions.Children.Add(Lists.Action(Msg.M("account_new_under"), node.Level == AccountLevel.Group ? Msg.M("chart_add_subsidiary_after") : Msg.M("chart_add_detail_after"),
-                Msg.M("add"), () => AddUnder(node), compact: true).Also(b => b.Margin = new(0, 0, 8, 8)));
+                Msg.M("add"), () => AddUnder(node)).Also(b => b.Margin = new(0, 0, 8, 8)));
         // System accounts can't be edited from here, whatever the permission.
         if (S.Can(Perm.ChartEdit) && !node.IsSystem)
             actions.Children.Add(Lists.Action(Msg.M("document_edit"), Msg.M("chart_edit"), Msg.M("add"),

@@ -56,7 +56,7 @@ public sealed class ChequeListScreen : Screen
         sheet.Filters.Children.Add(Lists.Segments<ChequeDirection?>(
             [(d.api.nlw(), null), (d.api.mrp(), ChequeDirection.Issued), (d.api.ofg(), ChequeDirection.Received)],
             null, SetDirection));
-        S.Range(sheet, from, to, ApplyFilter, d.api.osp());
+        ListScreensExtensions.Span(sheet, from, to, ApplyFilter, d.api.osp());
         Content = sheet.Root;
     }
 

@@ -113,12 +113,14 @@ public static class Ui
     /// Unwrapped text trims with an ellipsis, so long values never push neighbouring cells out of
     /// place.
     /// </summary>
-    public static TextBlock T(string text, double size = 13.5, bool bold = false, Tone tone = Tone.Normal, bool wrap = false)
+    public static TextBlock T(string text, double size = 13.5, bool bold = false, Tone tone = Tone.Normal, bool wrap = false,
+        bool italic = false)
         => new()
         {
             Text = Fmt.T(text),
             FontSize = size,
             FontWeight = bold ? FontWeights.SemiBold : FontWeights.Normal,
+            FontStyle = italic ? FontStyles.Italic : FontStyles.Normal,
             Foreground = Ink(tone),
             TextWrapping = wrap ? TextWrapping.Wrap : TextWrapping.NoWrap,
             TextTrimming = wrap ? TextTrimming.None : TextTrimming.CharacterEllipsis,

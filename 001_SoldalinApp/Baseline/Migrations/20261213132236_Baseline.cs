@@ -2241,11 +2241,33 @@ namespace Soldalin.App.Baseline.Migrations
                 name: "IX_Vouchers_Source_SourceId",
                 table: "Vouchers",
                 columns: new[] { "Source", "SourceId" });
+            // The views the device-profit report reads (Inventory/DeviceProfit.cs): devices that left
+            // by a posted sale, and devices that came in on a posted invoice, with the invoice's kind.
+            migrationBuilder.Sql(@"CREATE VIEW DeviceTrans AS
+SELECT m.Serial AS DeviceSerial, l.ItemId AS ItemId, it.Name AS Item, l.Quantity / 1000.0 AS Quantity, '' AS Unit,
+       l.Total AS NetaValue, l.Vat AS VatValue, l.Toll AS TollValue, l.Cost AS Cost, i.Date AS Date,
+       p.Name AS Customer, i.Number AS Number, i.Id AS InvoiceId, NULL AS Modal, NULL AS ProductId
+FROM SerialMovements m
+JOIN InvoiceLines l ON l.Id = m.DocumentLineId AND l.IsDeleted = 0
+JOIN Invoices i ON i.Id = l.InvoiceId AND i.IsDeleted = 0 AND i.Status = 1
+JOIN Items it ON it.Id = l.ItemId
+JOIN Parties p ON p.Id = i.PartyId
+WHERE m.IsDeleted = 0 AND m.Incoming = 0 AND m.Kind = 3;");
+            migrationBuilder.Sql(@"CREATE VIEW TradeInTrans AS
+SELECT m.Serial AS DeviceSerial, l.ItemId AS ItemId, it.Name AS Item, i.Date AS InvoiceDate, l.Quantity / 1000.0 AS Quantity,
+       l.Total AS Total, l.Vat AS Vat, l.Toll AS Toll, l.Cost AS Cost, i.Notes AS Notes, i.Kind AS kind
+FROM SerialMovements m
+JOIN InvoiceLines l ON l.Id = m.DocumentLineId AND l.IsDeleted = 0
+JOIN Invoices i ON i.Id = l.InvoiceId AND i.IsDeleted = 0 AND i.Status = 1
+JOIN Items it ON it.Id = l.ItemId
+WHERE m.IsDeleted = 0 AND m.Incoming = 1;");
         }
 
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.Sql("DROP VIEW DeviceTrans;");
+            migrationBuilder.Sql("DROP VIEW TradeInTrans;");
             migrationBuilder.Sql("DROP TABLE dt_key_fk_connections;");
             migrationBuilder.Sql("DROP TABLE dt_mapping_keys;");
             migrationBuilder.DropTable(

@@ -28,21 +28,25 @@ public sealed class DeviceProfitHandlers(AppDbContext db)
 {
     public async Task<IReadOnlyList<DeviceProfit>> Handle(ListDeviceProfits r, CancellationToken ct)
     {
-        // The tables DeviceTrans and TradeInTrans exist nowhere: a device's sale and purchase lines are
-        // read from its serial movements and the invoice lines they point at.
-        var sales = await (from x in Lines(StockMovementKind.Sale, false)
-                select new DevicesHandlers.EDeviceActivity { DeviceSerial = x.m.Serial, ItemId = x.l.ItemId, Item = x.Item,
-                    Quantity = x.l.Quantity, NetaValue = x.l.Total, VatValue = x.l.Vat, TollValue = x.l.Toll, Cost = x.l.Cost,
-                    Date = x.i.Date, Customer = x.Customer, Number = x.i.Number, InvoiceId = x.i.Id })
+        var sales = await db.Database
+                .SqlQuery<DevicesHandlers.EDeviceActivity>(
+                    $"""
+                    SELECT [DeviceSerial], [ItemId], [Item], [Quantity], [Unit], [NetaValue], [VatValue], [TollValue], [Cost], [Date],
+                           [Customer], [Number], [InvoiceId], [Modal], [ProductId]
+                    FROM [DeviceTrans]
+                    """)
                 .Where(x => x.Date >= r.From && x.Date <= r.To)
                 .ToListAsync(ct);
         // Serial list narrows the trade-in query to devices that were actually sold in the range;
         // an empty range yields no trade-ins.
         var serials = sales.Select(x => x.DeviceSerial).ToList();
-        var offers = (await (from x in Lines(StockMovementKind.Purchase, true)
-                select new FaceValueHandlers.ETradeInTrans { Serial = x.m.Serial, ItemId = x.l.ItemId, Item = x.Item,
-                    InvoiceDate = x.i.Date, Quantity = x.l.Quantity, Total = x.l.Total, Vat = x.l.Vat, Toll = x.l.Toll,
-                    Cost = x.l.Cost, Notes = x.i.Notes })
+        var offers = (await db.Database
+                .SqlQuery<FaceValueHandlers.ETradeInTrans>(
+                    $"""
+                    SELECT [DeviceSerial] AS [Serial], [ItemId], [Item], [InvoiceDate],
+                           [Quantity], [Total], [Vat], [Toll], [Cost], [Notes]
+                    FROM [TradeInTrans] WHERE [kind] = '2'
+                    """)
                 .Where(x => serials.Contains(x.Serial))
                 .ToListAsync(ct))
             .GroupBy(g => (Serial: g.Serial, ItemId: g.ItemId))
@@ -69,23 +73,6 @@ public sealed class DeviceProfitHandlers(AppDbContext db)
                     s.Customer, s.Number, s.InvoiceId, isUsed);
             }).OrderByDescending(x => x.Date).ThenBy(x => x.Item, StringComparer.CurrentCulture)
             .ToList();
-    }
-
-    private IQueryable<DeviceLine> Lines(StockMovementKind kind, bool incoming) =>
-        from m in db.SerialMovements.AsNoTracking().Where(m => m.Kind == kind && m.Incoming == incoming)
-        join l in db.InvoiceLines.AsNoTracking() on m.DocumentLineId equals (Guid?)l.Id
-        join i in db.Invoices.AsNoTracking().Where(i => i.Status == InvoiceStatus.Posted) on l.InvoiceId equals i.Id
-        join it in db.Items.AsNoTracking() on l.ItemId equals it.Id
-        join p in db.Parties.AsNoTracking() on i.PartyId equals p.Id
-        select new DeviceLine { m = m, l = l, i = i, Item = it.Name, Customer = p.Name };
-
-    private sealed class DeviceLine
-    {
-        public required SerialMovement m { get; init; }
-        public required InvoiceLine l { get; init; }
-        public required Invoice i { get; init; }
-        public required string Item { get; init; }
-        public required string Customer { get; init; }
     }
 }
 

@@ -78,7 +78,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                 {
                     var first = g.First();
                     return ReportCells.CreateRow([first.Date, first.Number, partyNames.GetValueOrDefault(first.PartyId), InvoiceKinds.Title(first.Kind),
-                        g.Sum(x => x.Net), g.Sum(x => x.Cost)]);
+                        .. SumTotals(g)]);
                 })
                 .ToList());
     }

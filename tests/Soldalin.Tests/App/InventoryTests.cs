@@ -222,11 +222,12 @@ public class InventoryTests
                 DeviceName = "phone", StartDate = Today, EndDate = Today.AddYears(1) },
             new SerialMovement { ItemId = phone.Id, WarehouseId = s.Main.Id, Date = Today, Kind = StockMovementKind.Sale,
                 DocumentId = sale.Id, DocumentLineId = line.Id, Serial = "IMEI-1" });
-        var tradeIn = new Invoice { Kind = InvoiceKind.Purchase, Status = InvoiceStatus.Posted, Number = "T1", Date = Today.AddDays(-9),
+        // The device came back from a customer earlier (the trade-in view's kind 2, a sale return).
+        var tradeIn = new Invoice { Kind = InvoiceKind.SaleReturn, Status = InvoiceStatus.Posted, Number = "T1", Date = Today.AddDays(-9),
             PartyId = customer.Id, Notes = "فروش دست‌دوم — فاکتور 1" };
         var bought = new InvoiceLine { InvoiceId = tradeIn.Id, ItemId = phone.Id, Quantity = 1, Total = 6500, Vat = 500 };
         await s.Host.Add(tradeIn, bought, new SerialMovement { ItemId = phone.Id, WarehouseId = s.Main.Id, Date = tradeIn.Date,
-            Kind = StockMovementKind.Purchase, Incoming = true, DocumentId = tradeIn.Id, DocumentLineId = bought.Id, Serial = "IMEI-1" });
+            Kind = StockMovementKind.SaleReturn, Incoming = true, DocumentId = tradeIn.Id, DocumentLineId = bought.Id, Serial = "IMEI-1" });
         var d = s.Host.Dispatcher;
 
         var card = Assert.Single(await d.Execute(new ListInvoiceWarranties(sale.Id), s.Admin));
