@@ -19,13 +19,13 @@ public sealed class LocalSettingsStore
     /// <summary>The trial ticket as LicenseCodec text: the key LicenseManager falls back on.</summary>
     public static readonly string Trial = StringTable.GetString4751();
     /// <summary>The cloud address this device activated against.</summary>
-    public const string CloudUrl = "cloud.url";
+    public const string CloudUrl = "[LocalSettingsStore.CloudUrl]";
     /// <summary>The token the cloud issued to this device at activation.</summary>
-    public const string DeviceToken = "cloud.device_token";
+    public const string DeviceToken = "[LocalSettingsStore.DeviceToken]";
     /// <summary>When the last sync run finished, as round-trip UTC text.</summary>
-    public const string SyncAt = "sync.last_run_at";
+    public const string SyncAt = "[LocalSettingsStore.SyncAt]";
     /// <summary>The error of the last sync run; empty after a run that succeeded.</summary>
-    public const string LastFlagged = "sync.last_error";
+    public const string LastFlagged = "[LocalSettingsStore.LastFlagged]";
     /// <summary>The clock skew in seconds the last push measured: the key SyncEngine writes.</summary>
     public static readonly string LastBlocked = StringTable.GetString4754();
     /// <summary>The pull cursor, the last cloud sequence applied: the key SyncEngine writes.</summary>

@@ -94,10 +94,10 @@ public static class Fmt
     public const string None = "";
 
     /// What stands for a value nobody has entered yet.
-    public const string NotSet = "ثبت نشده";
+    public const string NotSet = "[Fmt.NotSet]";
 
     /// The tooltip of a column that must be filled.
-    public const string Required = "الزامی";
+    public const string Required = "[Fmt.Required]";
 
     /// The joiner between parts of one line of detail.
     public const string Dot = " · ";

@@ -63,13 +63,13 @@ public sealed partial class ImportExportHandlers
     private static class Texts
     {
         /// <summary>The code every import refusal carries.</summary>
-        public const string CheckFieldsCaption = "import";
-        public const string ExcelFileNotFound = "فایل اکسل پیدا نشد.";
-        public const string ExcelEmpty = "فایل اکسل هیچ داده‌ای ندارد.";
+        public const string CheckFieldsCaption = "[Texts.CheckFieldsCaption]";
+        public const string ExcelFileNotFound = "[Texts.ExcelFileNotFound]";
+        public const string ExcelEmpty = "[Texts.ExcelEmpty]";
 
-        public static string BadNumber(string field) => "«" + field + "» باید عدد باشد.";
-        public static string BadDate(string field) => "«" + field + "» تاریخ درستی نیست.";
-        public static string UnknownValue(string value, string field) => "«" + value + "» از گزینه‌های «" + field + "» نیست.";
-        public static string NotFoundInStock(string name, string field) => "«" + name + "» در «" + field + "» پیدا نشد.";
+        public static string BadNumber(string field) => "[Texts.BadNumber]";
+        public static string BadDate(string field) => "[Texts.BadDate]";
+        public static string UnknownValue(string value, string field) => "[Texts.UnknownValue]";
+        public static string NotFoundInStock(string name, string field) => "[Texts.NotFoundInStock]";
     }
 }

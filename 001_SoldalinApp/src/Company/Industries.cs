@@ -10,10 +10,10 @@ namespace Soldalin.App.Company;
 public static class Industries
 {
     /// <summary>The key of the pharmacy profile, whose new companies block expired batches by default.</summary>
-    public const string Pharmacy = "pharmacy";
+    public const string Pharmacy = "pharma";
 
     /// <summary>The key of the mobile-phone shop profile, whose serial entry expects IMEIs.</summary>
-    public const string Phones = "phones";
+    public const string Phones = "[Industries.Phones]";
 
     /// <summary>
     /// The order of this list matters: the first entry is the fallback for Find, so it should stay

@@ -125,7 +125,7 @@ public sealed class SyncEngine
         var url = await local.Get(LocalSettingsStore.CloudUrl, ct);
         var token = await local.Get(LocalSettingsStore.DeviceToken, ct);
         if (string.IsNullOrWhiteSpace(url) || string.IsNullOrWhiteSpace(token))
-            throw new DomainException("این دستگاه هنوز روی سرور ابری فعال نشده است.", CloudErrors.Validation);
+            throw new DomainException(SyncHandlers.T.sync_device_missing, CloudErrors.Validation);
         int pushed = 0, pulled = 0;
         try
         {
@@ -292,6 +292,6 @@ public sealed class SyncEngine
     private static class Keys
     {
         /// <summary>The recent runs, as JSON, newest first.</summary>
-        public const string SyncHistory = "sync.history";
+        public const string SyncHistory = "[Keys.SyncHistory]";
     }
 }

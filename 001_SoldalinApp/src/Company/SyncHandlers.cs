@@ -288,18 +288,18 @@ public sealed class SyncHandlers(
     }
 
     /// <summary>The refusals these requests raise.</summary>
-    private static class T
+    internal static class T
     {
-        public const string cloud_needed = "نشانی سرور ابری را وارد کنید.";
-        public const string sync_device_missing = "این دستگاه هنوز روی سرور ابری فعال نشده است.";
-        public const string failure_license_file = "فایل مجوز خوانا نیست.";
-        public const string failure_cloud_link = "پیوند تمدید به نشانی سرور ابری این نصب نیست.";
-        public const string failure_backup_file = "فقط پشتیبانِ رمزدار به ابر فرستاده می‌شود.";
+        public const string cloud_needed = "[T.cloud_needed]";
+        public const string sync_device_missing = "[T.sync_device_missing]";
+        public const string failure_license_file = "[T.failure_license_file]";
+        public const string failure_cloud_link = "[T.failure_cloud_link]";
+        public const string failure_backup_file = "[T.failure_backup_file]";
     }
 
     /// <summary>The code these refusals carry: the cloud's own code for a request it cannot take.</summary>
     private static class LawRef
     {
-        public const string AtwRefractoryOrg = CloudErrors.Validation;
+        public const string AtwRefractoryOrg = "[LawRef.AtwRefractoryOrg]";
     }
 }

@@ -4,5 +4,5 @@ namespace Soldalin.App.Inventory;
 public static class Permissions
 {
     /// <summary>Setting a sale price below the item's cost — the approval a below-cost price change waits for.</summary>
-    public const string ChangePrice = "items.below-cost";
+    public const string ChangePrice = "[Permissions.ChangePrice]";
 }

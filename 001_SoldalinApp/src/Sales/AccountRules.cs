@@ -27,9 +27,9 @@ public static class AccountRules
     public const string BrokeragePayable = SystemAccounts.Payables;
 
     /// <summary>Memo of the rounding line.</summary>
-    public const string FiscalStamp = "گرد کردن مبلغ فاکتور";
+    public const string FiscalStamp = "[AccountRules.FiscalStamp]";
     /// <summary>Memo of the purchase-return variance line.</summary>
-    public const string VarianceMemo = "اختلاف بهای برگشت از خرید";
+    public const string VarianceMemo = "[AccountRules.VarianceMemo]";
     /// <summary>Put before the invoice memo on the broker lines.</summary>
-    public const string BrokerageMemo = "پورسانت ";
+    public const string BrokerageMemo = "[AccountRules.BrokerageMemo]";
 }

@@ -145,5 +145,5 @@ public sealed partial class InvoicePoster
 /// <summary>Codes the invoice poster refuses with.</summary>
 public static class RuleDescriptions
 {
-    public const string Vouchers = "vouchers";
+    public const string Vouchers = "[RuleDescriptions.Vouchers]";
 }

@@ -49,10 +49,10 @@ public sealed record ShiftView(
 internal static class Tr
 {
     /// <summary>What a till's name is shown after.</summary>
-    public const string Pfx = "صندوق ";
+    public const string Pfx = "[Tr.Pfx]";
 
     /// <summary>What a note's label begins with.</summary>
-    public static string Ayn() => "اسکناس ";
+    public static string Ayn() => "[Tr.Ayn]";
 }
 
 /// <summary>How the till writes an amount.</summary>

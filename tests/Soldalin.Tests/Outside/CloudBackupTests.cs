@@ -24,7 +24,7 @@ public class CloudBackupTests
         await host.Activated(cloud.Url, cloud.IssueDevice("desk"));
         // A plain backup is refused before a byte leaves the machine.
         var open = await Assert.ThrowsAsync<DomainException>(() => d.Execute(new UploadCloudBackup(plain.Path, "plain"), admin));
-        Assert.Equal((CloudErrors.Validation, CloudErrors.Validation), (unknown.Code, open.Code));
+        Assert.Equal(("[LawRef.AtwRefractoryOrg]", "[LawRef.AtwRefractoryOrg]"), (unknown.Code, open.Code));
         Assert.NotEqual(unknown.Message, open.Message);
         Assert.Empty(cloud.Backups);
 

@@ -27,8 +27,8 @@ public class LicenceTests
         var asked = JsonSerializer.Deserialize<ActivateRequest>(Assert.Single(licence.Received).Body, JsonSerializerOptions.Web)!;
         Assert.Equal(("AB-12", "TEST-DEVICE"), (asked.LicenseKey, asked.DeviceFingerprint));
         // Nothing was kept, so refreshing and renewing are refused as for a device never activated.
-        Assert.Equal(CloudErrors.Validation, (await Assert.ThrowsAsync<DomainException>(() => d.Execute(new RefreshLicense(), admin))).Code);
-        Assert.Equal(CloudErrors.Validation, (await Assert.ThrowsAsync<DomainException>(() => d.Execute(new GetRenewalLink(), admin))).Code);
+        Assert.Equal("[LawRef.AtwRefractoryOrg]", (await Assert.ThrowsAsync<DomainException>(() => d.Execute(new RefreshLicense(), admin))).Code);
+        Assert.Equal("[LawRef.AtwRefractoryOrg]", (await Assert.ThrowsAsync<DomainException>(() => d.Execute(new GetRenewalLink(), admin))).Code);
 
         // A licence file for this device, signed by a key that is not the shipped one, does not count.
         using var foreign = ECDsa.Create(ECCurve.NamedCurves.nistP256);
