@@ -19,9 +19,7 @@ public class AccountingTests
 
     private static async Task<Books> Open()
     {
-        var host = new TestHost(new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
+        var (host, admin) = await TestHost.Started();
         var year = await host.AddYear(new DateOnly(2025, 3, 21), new DateOnly(2026, 3, 20));
         var cash = await host.AddAccount("1110", AccountType.Asset, SystemAccounts.Cash);
         var sales = await host.AddAccount("6110", AccountType.Revenue, SystemAccounts.Sales);
@@ -33,7 +31,7 @@ public class AccountingTests
             await db.SaveChangesAsync();
             return g;
         });
-        return new Books(host, await host.Login("admin", "secret1"), year, cash, sales, group);
+        return new Books(host, admin, year, cash, sales, group);
     }
 
     /// <summary>A voucher of the test's own: cash debited, sales credited.</summary>

@@ -23,9 +23,7 @@ public class CompanyDataTests
     /// below its minimum stock.</summary>
     private static async Task<Books> Open()
     {
-        var host = new TestHost(new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
+        var (host, admin) = await TestHost.Started();
         var year = await host.AddYear(Today.AddDays(-200), Today.AddDays(160));
         var cash = await host.AddAccount("1110", AccountType.Asset, SystemAccounts.Cash);
         var sales = await host.AddAccount("6110", AccountType.Revenue, SystemAccounts.Sales);
@@ -40,7 +38,7 @@ public class CompanyDataTests
             new VoucherLine { VoucherId = voucher.Id, Row = 1, AccountId = cash.Id, Debit = 5, PartyId = customer.Id, Description = "cash in" },
             new VoucherLine { VoucherId = voucher.Id, Row = 2, AccountId = sales.Id, Credit = 5 });
         await host.AddStock(phone.Id, main.Id, 10, 6000, Today.AddDays(-30));
-        return new Books(host, await host.Login("admin", "secret1"), customer, phone, cash, voucher);
+        return new Books(host, admin, customer, phone, cash, voucher);
     }
 
     private static string KeyOf<T>() => EntityCatalog.All.Values.First(e => e.Type == typeof(T)).Key;

@@ -18,16 +18,14 @@ public class InventoryTests
     /// <summary>A year around today, two warehouses and a cable with 10 in the main one at 50 each.</summary>
     private static async Task<Store> Open()
     {
-        var host = new TestHost(new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
+        var (host, admin) = await TestHost.Started();
         await host.AddYear(Today.AddDays(-200), Today.AddDays(160));
         var main = new Warehouse { Code = "W1", Name = "main", IsDefault = true };
         var annex = new Warehouse { Code = "W2", Name = "annex" };
         var cable = new Item { Code = "C1", Name = "cable", SalePrice = 100, LastPurchasePrice = 40 };
         await host.Add(main, annex, cable);
         await host.AddStock(cable.Id, main.Id, 10, 500, Today.AddDays(-30));
-        return new Store(host, await host.Login("admin", "secret1"), main, annex, cable);
+        return new Store(host, admin, main, annex, cable);
     }
 
     private static Task<decimal> OnHand(Store s, Guid item, Guid warehouse) => s.Host.Db(db =>

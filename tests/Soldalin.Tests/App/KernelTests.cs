@@ -27,10 +27,8 @@ public class KernelTests
     [Fact]
     public async Task A_module_the_licence_lacks_is_refused()
     {
-        await using var host = new TestHost(new TestGate(readOnly: false));
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
-        var admin = await host.Login("admin", "secret1");
+        var (host, admin) = await TestHost.Started(new TestGate(readOnly: false));
+        await using var _h = host;
 
         await Assert.ThrowsAsync<LicenseException>(() => host.Dispatcher.Execute(new GetFloor(), admin));
     }
@@ -38,10 +36,8 @@ public class KernelTests
     [Fact]
     public async Task A_read_only_licence_refuses_a_command_but_not_a_query()
     {
-        await using var host = new TestHost(new TestGate(readOnly: true));
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
-        var admin = await host.Login("admin", "secret1");
+        var (host, admin) = await TestHost.Started(new TestGate(readOnly: true));
+        await using var _h = host;
 
         Assert.NotEmpty(await host.Dispatcher.Execute(new ListRoles(), admin));
         await Assert.ThrowsAsync<LicenseException>(() => host.Dispatcher.Execute(new SaveRole(null, "cashier", []), admin));
@@ -50,10 +46,8 @@ public class KernelTests
     [Fact]
     public async Task A_command_that_throws_leaves_nothing_written()
     {
-        await using var host = new TestHost(new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
-        var admin = await host.Login("admin", "secret1");
+        var (host, admin) = await TestHost.Started(new OpenLicenseGate());
+        await using var _h = host;
         var (sale, party, item) = await host.Db(async db =>
         {
             var party = new Party { Code = "C1", Name = "customer" };

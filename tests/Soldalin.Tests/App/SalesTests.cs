@@ -23,16 +23,14 @@ public class SalesTests
     /// <summary>A year around today, a customer, a default warehouse and an item with 10 in stock at 600 each.</summary>
     private static async Task<Shop> Open()
     {
-        var host = new TestHost(new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
+        var (host, admin) = await TestHost.Started();
         await host.AddYear(Today.AddDays(-200), Today.AddDays(160));
         var customer = new Party { Code = "C1", Name = "Reza", Roles = PartyRole.Customer, Mobile = "09120000000" };
         var store = new Warehouse { Code = "W1", Name = "main", IsDefault = true };
         var phone = new Item { Code = "P1", Name = "phone", Barcode = "6260001", SalePrice = 1000, PosButton = true };
         await host.Add(customer, store, phone);
         await host.AddStock(phone.Id, store.Id, 10, 6000, Today.AddDays(-30));
-        return new Shop(host, await host.Login("admin", "secret1"), customer, store, phone);
+        return new Shop(host, admin, customer, store, phone);
     }
 
     /// <summary>An invoice of the test's own with one line of the shop's item.</summary>
@@ -175,7 +173,7 @@ public class SalesTests
         await using var _h = s.Host;
         var till = new CashAccount { Name = "till 1", Kind = CashAccountKind.CashBox };
         await s.Host.Add(till);
-        await SaveSettings(s.Host, new GeneralSettings { TillFloat = 1_500_000 });
+        await s.Host.SaveSettings(new GeneralSettings { TillFloat = 1_500_000 });
         var d = s.Host.Dispatcher;
 
         var summary = await d.Execute(new GetShiftSummary(till.Id), s.Admin);
@@ -195,7 +193,7 @@ public class SalesTests
         await using var _h = s.Host;
         var till = new CashAccount { Name = "till 1", Kind = CashAccountKind.CashBox };
         await s.Host.Add(till);
-        await SaveSettings(s.Host, new GeneralSettings { TillFloat = 1_500_000, TillShortageTolerance = 100_000 });
+        await s.Host.SaveSettings(new GeneralSettings { TillFloat = 1_500_000, TillShortageTolerance = 100_000 });
         await s.Host.AddUser("cashier", "secret1", admin: false, "pos.use", "treasury.read");
         var cashier = await s.Host.Login("cashier", "secret1");
         var d = s.Host.Dispatcher;
@@ -206,13 +204,6 @@ public class SalesTests
         await Assert.ThrowsAsync<DomainException>(() => d.Execute(new CloseShift(till.Id, [0, 0, -1, 0, 0, 0]), cashier));
         await Assert.ThrowsAsync<DomainException>(() => d.Execute(new CloseShift(till.Id, [1, 1]), cashier));
         Assert.Empty(await d.Execute(new ListShifts(), cashier));
-    }
-
-    private static async Task SaveSettings<T>(TestHost host, T value) where T : class
-    {
-        await using var scope = host.Services.CreateAsyncScope();
-        await scope.ServiceProvider.GetRequiredService<SettingsStore>().Save(value);
-        await scope.ServiceProvider.GetRequiredService<Soldalin.App.Data.AppDbContext>().SaveChangesAsync();
     }
 
     // ---- job 11: campaigns ----

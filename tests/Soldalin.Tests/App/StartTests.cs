@@ -10,18 +10,10 @@ namespace Soldalin.Tests.App;
 /// <summary>The program's start: company file, sign-in, users and roles, settings, licence status.</summary>
 public class StartTests
 {
-    private static async Task<(TestHost Host, Soldalin.App.SessionInfo Admin)> Started(ILicenseGate? gate = null)
-    {
-        var host = new TestHost(gate ?? new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
-        return (host, await host.Login("admin", "secret1"));
-    }
-
     [Fact]
     public async Task A_company_file_opens_fresh_and_again_with_its_data()
     {
-        var (host, _) = await Started();
+        var (host, _) = await TestHost.Started();
         await using var _h = host;
         await host.OpenCompany();
         var session = await host.Login("admin", "secret1");
@@ -32,7 +24,7 @@ public class StartTests
     [Fact]
     public async Task Sign_in_refuses_a_wrong_password_and_locks_after_repeated_failures()
     {
-        var (host, _) = await Started();
+        var (host, _) = await TestHost.Started();
         await using var _h = host;
 
         for (var i = 0; i < LoginThrottle.Attempts; i++)
@@ -44,15 +36,10 @@ public class StartTests
     [Fact]
     public async Task App_info_and_company_profile_read_the_company_settings()
     {
-        var (host, admin) = await Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         await host.AddYear(DateOnly.FromDateTime(DateTime.Today).AddDays(-10), DateOnly.FromDateTime(DateTime.Today).AddDays(300));
-        await using (var scope = host.Services.CreateAsyncScope())
-        {
-            var store = scope.ServiceProvider.GetRequiredService<SettingsStore>();
-            await store.Save(new CompanyProfile { Name = "Nik", Industry = Industries.Pharmacy });
-            await scope.ServiceProvider.GetRequiredService<Soldalin.App.Data.AppDbContext>().SaveChangesAsync();
-        }
+        await host.SaveSettings(new CompanyProfile { Name = "Nik", Industry = Industries.Pharmacy });
 
         var info = await host.Dispatcher.Execute(new GetAppInfo(), admin);
         var profile = await host.Dispatcher.Execute(new GetCompanyProfile(), admin);
@@ -65,7 +52,7 @@ public class StartTests
     [Fact]
     public async Task Changing_ones_own_password_needs_the_current_one_and_is_audited()
     {
-        var (host, admin) = await Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
 
         await Assert.ThrowsAsync<DomainException>(() => host.Dispatcher.Execute(new ChangeOwnPassword("nope", "newsecret"), admin));
@@ -79,7 +66,7 @@ public class StartTests
     [Fact]
     public async Task Users_and_roles_are_saved_listed_and_removed()
     {
-        var (host, admin) = await Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         var catalog = await host.Dispatcher.Execute(new GetPermissionCatalog(), admin);
         var perm = catalog.First().Key;
@@ -103,7 +90,7 @@ public class StartTests
     [Fact]
     public async Task Settings_sections_are_listed_and_local_values_read_back()
     {
-        var (host, admin) = await Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         Assert.NotEmpty(await host.Dispatcher.Execute(new ListSettingsSections(), admin));
 

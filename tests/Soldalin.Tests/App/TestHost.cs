@@ -35,6 +35,23 @@ public sealed class TestHost : IAsyncDisposable
         Services = services.BuildServiceProvider();
     }
 
+    /// <summary>A company file opened as the program opens it, with the test's own administrator signed in.</summary>
+    public static async Task<(TestHost Host, SessionInfo Admin)> Started(ILicenseGate? gate = null)
+    {
+        var host = new TestHost(gate ?? new OpenLicenseGate());
+        await host.OpenCompany();
+        await host.AddUser("admin", "secret1");
+        return (host, await host.Login("admin", "secret1"));
+    }
+
+    /// <summary>Saves a settings section as SettingsStore does, and commits it.</summary>
+    public async Task SaveSettings<T>(T value) where T : class
+    {
+        await using var scope = Services.CreateAsyncScope();
+        await scope.ServiceProvider.GetRequiredService<SettingsStore>().Save(value);
+        await scope.ServiceProvider.GetRequiredService<AppDbContext>().SaveChangesAsync();
+    }
+
     /// <summary>Host.OpenCompany: open (create and migrate) the company file, then reload the licence.</summary>
     public async Task OpenCompany()
     {

@@ -22,16 +22,14 @@ public class VerticalTests
     /// <summary>A year around today, a customer, a default warehouse and a cable with 10 in stock at 50 each.</summary>
     private static async Task<Shop> Open()
     {
-        var host = new TestHost(new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
+        var (host, admin) = await TestHost.Started();
         await host.AddYear(Today.AddDays(-200), Today.AddDays(160));
         var customer = new Party { Code = "C1", Name = "Reza", Roles = PartyRole.Customer };
         var main = new Warehouse { Code = "W1", Name = "main", IsDefault = true };
         var cable = new Item { Code = "C1", Name = "cable", SalePrice = 100 };
         await host.Add(customer, main, cable);
         await host.AddStock(cable.Id, main.Id, 10, 500, Today.AddDays(-30));
-        return new Shop(host, await host.Login("admin", "secret1"), customer, main, cable);
+        return new Shop(host, admin, customer, main, cable);
     }
 
     private static async Task<Invoice> Invoice(Shop s, InvoiceKind kind, InvoiceStatus status, long total, string number = "1",
@@ -45,13 +43,6 @@ public class VerticalTests
 
     private static Task<decimal> OnHand(Shop s, Guid warehouse) => s.Host.Db(db =>
         db.StockBalances.Where(b => b.ItemId == s.Cable.Id && b.WarehouseId == warehouse).Select(b => b.Quantity).SingleAsync());
-
-    private static async Task Save<T>(TestHost host, T value) where T : class
-    {
-        await using var scope = host.Services.CreateAsyncScope();
-        await scope.ServiceProvider.GetRequiredService<SettingsStore>().Save(value);
-        await scope.ServiceProvider.GetRequiredService<Soldalin.App.Data.AppDbContext>().SaveChangesAsync();
-    }
 
     // ---- job 32: consignment ----
 
@@ -119,7 +110,7 @@ public class VerticalTests
         await using var _h = s.Host;
         var ring = new Item { Code = "G1", Name = "ring" };
         await s.Host.Add(ring, new DailyRate { RateKey = "gold18", Date = Today.AddDays(-1), PricePerUnit = 3_000_000 });
-        await Save(s.Host, new GeneralSettings { GoldMeltCut18 = 5, DefaultVatPercent = 9 });
+        await s.Host.SaveSettings(new GeneralSettings { GoldMeltCut18 = 5, DefaultVatPercent = 9 });
         var quote = new QuoteGold("gold18", 2, 100_000, 10);
 
         var q = await s.D.Execute(quote, s.Admin);
@@ -237,7 +228,7 @@ public class VerticalTests
     {
         var s = await Open();
         await using var _h = s.Host;
-        await Save(s.Host, new GeneralSettings { CommissionTiers = "1000:5;0:2" });
+        await s.Host.SaveSettings(new GeneralSettings { CommissionTiers = "1000:5;0:2" });
         var visitor = new Party { Code = "V1", Name = "Ali", Roles = PartyRole.Broker };
         await s.Host.Add(visitor);
         var sale = await Invoice(s, InvoiceKind.Sale, InvoiceStatus.Posted, 800, "1", visitor.Id);
@@ -320,7 +311,7 @@ public class VerticalTests
         await using var _h = s.Host;
         var suit = new Item { Code = "SU", Name = "suit", Kind = ItemKind.Service };
         await s.Host.Add(suit);
-        await Save(s.Host, new GeneralSettings { BuildLeadDays = 7, BuildMinPrepay = 30 });
+        await s.Host.SaveSettings(new GeneralSettings { BuildLeadDays = 7, BuildMinPrepay = 30 });
         BuildOrderDto Order(long price) => new(s.Customer.Id, suit.Id, "", [new SpecLine("sleeve", "60")], " wool ", 200, price, false, 0, "", "", 30);
         await s.Host.AddUser("clerk", "secret1", admin: false, "invoices.write", "invoices.read");
         var clerk = await s.Host.Login("clerk", "secret1");
@@ -393,7 +384,7 @@ public class VerticalTests
     {
         var s = await Open();
         await using var _h = s.Host;
-        await Save(s.Host, new GeneralSettings { DefaultVatPercent = 10 });
+        await s.Host.SaveSettings(new GeneralSettings { DefaultVatPercent = 10 });
         var project = new ServiceContract { Number = "K1", Title = "site", PartyId = s.Customer.Id, Kind = ContractKind.Project };
         var hourly = new ServiceContract { Number = "K2", Title = "audit", PartyId = s.Customer.Id, Kind = ContractKind.Hourly, HourlyRate = 100 };
         var retainer = new ServiceContract { Number = "K3", Title = "care", PartyId = s.Customer.Id, Kind = ContractKind.Monthly, MonthlyFee = 900 };
@@ -418,7 +409,7 @@ public class VerticalTests
     {
         var s = await Open();
         await using var _h = s.Host;
-        await Save(s.Host, new GeneralSettings { SsoWorkshopCode = "1234567890" });
+        await s.Host.SaveSettings(new GeneralSettings { SsoWorkshopCode = "1234567890" });
         await s.Host.Add(new Employee { Code = "E1", Name = "Sara Ahmadi", BaseMonthlySalary = 22_000_000, MonthlyBenefits = 3_000_000,
             IncomeTaxPercent = 10, NationalId = "0123456789" });
         var sara = await s.Host.Db(db => db.Employees.SingleAsync());

@@ -3,6 +3,7 @@ using Soldalin.App.Company;
 using Soldalin.Domain;
 using Soldalin.Domain.Contracts;
 using Soldalin.Stubs;
+using Soldalin.Tests.App;
 using Xunit;
 
 namespace Soldalin.Tests.Outside;
@@ -14,7 +15,7 @@ public class CloudBackupTests
     public async Task Only_an_encrypted_backup_of_a_device_the_cloud_let_in_is_offered_for_upload()
     {
         await using var cloud = await Loopback.Start<CloudStub>();
-        var (host, admin) = await Outside.Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         var d = host.Dispatcher;
         var backups = host.Services.GetRequiredService<BackupService>();

@@ -2,6 +2,7 @@ using Soldalin.App;
 using Soldalin.App.Company;
 using Soldalin.Domain.Contracts;
 using Soldalin.Stubs;
+using Soldalin.Tests.App;
 using Xunit;
 
 namespace Soldalin.Tests.Outside;
@@ -13,7 +14,7 @@ public class ErrorReportTests
     public async Task Error_reports_are_held_back_until_the_device_is_activated_and_reports_are_allowed()
     {
         await using var cloud = await Loopback.Start<CloudStub>();
-        var (host, _) = await Outside.Started();
+        var (host, _) = await TestHost.Started();
         await using var _h = host;
         ReportedError[] errors = [new(DateTime.UtcNow, "1.0.0", "System.NullReferenceException at InvoiceScreen.Save")];
 

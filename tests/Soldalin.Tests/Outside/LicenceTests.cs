@@ -5,6 +5,7 @@ using Soldalin.App.Company;
 using Soldalin.Domain;
 using Soldalin.Domain.Contracts;
 using Soldalin.Stubs;
+using Soldalin.Tests.App;
 using Xunit;
 
 namespace Soldalin.Tests.Outside;
@@ -16,7 +17,7 @@ public class LicenceTests
     public async Task Activation_and_refresh_end_refused_and_the_licence_check_stays_in_force()
     {
         await using var licence = await Loopback.Start<LicenceStub>();
-        var (host, admin) = await Outside.Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         var d = host.Dispatcher;
         var manager = host.Services.GetRequiredService<LicenseManager>();

@@ -7,6 +7,7 @@ using Soldalin.App.Sales;
 using Soldalin.Domain;
 using Soldalin.Domain.Contracts;
 using Soldalin.Stubs;
+using Soldalin.Tests.App;
 using Xunit;
 
 namespace Soldalin.Tests.Outside;
@@ -18,7 +19,7 @@ public class OnlineStoreTests
     public async Task A_store_order_from_the_cloud_is_booked_refused_retried_and_dismissed()
     {
         await using var cloud = await Loopback.Start<CloudStub>();
-        var (host, admin) = await Outside.Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         var d = host.Dispatcher;
         var token = cloud.IssueDevice("shop");

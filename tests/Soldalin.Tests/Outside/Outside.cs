@@ -14,14 +14,6 @@ namespace Soldalin.Tests.Outside;
 /// </summary>
 internal static class Outside
 {
-    public static async Task<(TestHost Host, SessionInfo Admin)> Started()
-    {
-        var host = new TestHost(new OpenLicenseGate());
-        await host.OpenCompany();
-        await host.AddUser("admin", "secret1");
-        return (host, await host.Login("admin", "secret1"));
-    }
-
     /// <summary>
     /// What ActivateLicense keeps on a device the cloud let in: its address and device token. The
     /// licence stand-in refuses every activation, so a test writes them as an earlier one would have.

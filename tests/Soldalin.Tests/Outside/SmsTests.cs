@@ -4,6 +4,7 @@ using Soldalin.App;
 using Soldalin.App.Verticals;
 using Soldalin.Domain;
 using Soldalin.Stubs;
+using Soldalin.Tests.App;
 using Xunit;
 
 namespace Soldalin.Tests.Outside;
@@ -15,7 +16,7 @@ public class SmsTests
     public async Task Installment_reminders_are_sent_once_per_stage_and_counted()
     {
         await using var sms = await Loopback.Start<SmsStub>();
-        var (host, admin) = await Outside.Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         var d = host.Dispatcher;
         var clock = host.Services.GetRequiredService<IClock>();

@@ -20,7 +20,7 @@ public class SyncTests
     {
         await using var cloud = await Loopback.Start<CloudStub>();
         await using var licence = await Loopback.Start<LicenceStub>();
-        var (a, admin) = await Outside.Started();
+        var (a, admin) = await TestHost.Started();
         await using var _a = a;
         var token = cloud.IssueDevice("hq");
         await a.Activated(cloud.Url, token);

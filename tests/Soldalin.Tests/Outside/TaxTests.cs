@@ -5,6 +5,7 @@ using Soldalin.App;
 using Soldalin.App.Company;
 using Soldalin.Domain;
 using Soldalin.Stubs;
+using Soldalin.Tests.App;
 using Xunit;
 
 namespace Soldalin.Tests.Outside;
@@ -16,7 +17,7 @@ public class TaxTests
     public async Task Tax_documents_are_sent_signed_and_encrypted_inquired_and_cancelled()
     {
         await using var tax = await Loopback.Start<MoadianStub>();
-        var (host, admin) = await Outside.Started();
+        var (host, admin) = await TestHost.Started();
         await using var _h = host;
         var d = host.Dispatcher;
         using var key = RSA.Create(2048);
