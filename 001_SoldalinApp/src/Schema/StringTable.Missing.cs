@@ -12,11 +12,12 @@ namespace Schema
 
 		/// <summary>
 		/// Does not decode: the table's data is not here. It fills slot <paramref name="id"/> with a marker
-		/// naming the slot, "[" + id + "]", and returns it. Offset and length are not used.
+		/// naming the slot, "[" + id + "]", and returns it. An entry the table itself places (a non-zero
+		/// offset) with length 0 covers no stored units: it is the empty string.
 		/// </summary>
 		private static string DecodeAndCache(int id, int offset, int length)
 		{
-			var marker = "[" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]";
+			var marker = length == 0 && offset != 0 ? "" : "[" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]";
 			if ((uint)id < (uint)CachedStrings.Length)
 			{
 				CachedStrings[id] = marker;

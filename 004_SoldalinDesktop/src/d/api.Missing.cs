@@ -1,7 +1,8 @@
 // Generated from the call sites: the getters the desktop calls that the table did not declare.
 // Each takes the index its name gives (base-26 of the name minus base-26 of lzq); the table's
 // data is not in this repository, so offset and length are 0. The static constructor gives lzo a
-// marker per slot ("[" + index + "]") and lzn an empty array, so lzp is never reached.
+// marker per slot ("[" + index + "]"), the zero-length entry maq the empty string, and lzn an empty
+// array, so lzp is never reached.
 namespace d {
 
 internal partial class api {
@@ -9,6 +10,7 @@ internal partial class api {
         lzn = [];
         lzo = new string[3685];
         for (var i = 0; i < lzo.Length; i++) lzo[i] = "[" + i + "]";
+        lzo[26] = ""; // maq (lzp(26, 258, 0)): the table's one zero-length entry, the empty string
     }
     public static string nat() {
         return lzo[705] ?? lzp(705, 0, 0);

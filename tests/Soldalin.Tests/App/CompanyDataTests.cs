@@ -170,6 +170,24 @@ public class CompanyDataTests
     // ---- job 53: a new company ----
 
     [Fact]
+    public async Task A_new_company_is_seeded_and_its_administrator_signs_in_again_after_reopening()
+    {
+        var (host, admin) = await TestHost.Seeded();
+        await using var _h = host;
+        Assert.True(admin.IsAdministrator);
+        Assert.Equal(70, await host.Db(db => db.Accounts.CountAsync()));
+        Assert.Equal(8, await host.Db(db => db.Accounts.CountAsync(a => a.ParentId == null)));
+        Assert.Equal(1, await host.Db(db => db.FiscalYears.CountAsync()));
+        Assert.True(await host.Db(db => db.Warehouses.AnyAsync(w => w.IsDefault)));
+        Assert.True(await host.Db(db => db.CashAccounts.AnyAsync(c => c.IsDefault)));
+
+        await host.OpenCompany();
+        var again = await host.Login("boss", "pass1");
+        Assert.True(again.IsAdministrator);
+        await Assert.ThrowsAsync<DomainException>(() => host.Login("boss", "wrong"));
+    }
+
+    [Fact]
     public async Task A_new_company_is_refused_a_short_password_a_bad_economic_code_a_bad_vat_or_a_second_seeding()
     {
         await using var host = new TestHost(new OpenLicenseGate());

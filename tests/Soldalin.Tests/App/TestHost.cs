@@ -44,6 +44,20 @@ public sealed class TestHost : IAsyncDisposable
         return (host, await host.Login("admin", "secret1"));
     }
 
+    /// <summary>
+    /// A company the program itself makes, as StartScreen's new-company form does: the file opened,
+    /// CompanySeeder.Seed run on it, and its seeded administrator signed in.
+    /// </summary>
+    public static async Task<(TestHost Host, SessionInfo Admin)> Seeded(NewCompany? company = null, ILicenseGate? gate = null)
+    {
+        var host = new TestHost(gate ?? new OpenLicenseGate());
+        company ??= new NewCompany("Nik", Industries.All[0].Key, 1405, "boss", "pass1");
+        await host.OpenCompany();
+        await using (var scope = host.Services.CreateAsyncScope())
+            await scope.ServiceProvider.GetRequiredService<CompanySeeder>().Seed(company);
+        return (host, await host.Login(company.AdminUsername, company.AdminPassword));
+    }
+
     /// <summary>Saves a settings section as SettingsStore does, and commits it.</summary>
     public async Task SaveSettings<T>(T value) where T : class
     {
@@ -79,7 +93,7 @@ public sealed class TestHost : IAsyncDisposable
 
     /// <summary>
     /// The test's own administrator: a role holding every permission and a user in it, written
-    /// straight to the database (CompanySeeder stops at the chart's hidden parent codes).
+    /// straight to the database.
     /// </summary>
     public Task<AppUser> AddUser(string username, string password, bool admin = true, params string[] permissions) => Db(async db =>
     {
