@@ -108,7 +108,7 @@ public sealed class CompanySeeder
         _db.Warehouses.Add(new Warehouse { Code = "0", Name = "انبار مرکزی", IsDefault = true });
         _db.CashAccounts.Add(new CashAccount { Name = "صندوق", Kind = CashAccountKind.CashBox, IsDefault = true });
         _db.PriceLists.Add(new PriceList { Name = "قیمت فروش عمده", IsDefault = true });
-        _db.Parties.Add(new Party { Code = "000", Name = Party.CashDesk, Roles = PartyRole.Customer, IsSystem = true });
+        _db.Parties.Add(new Party { Code = Sales.SystemParties.WalkInCode, Name = Party.CashDesk, Roles = PartyRole.Customer, IsSystem = true });
 
         // ۵) کالاهای نمونه.
         if (c.Samples)

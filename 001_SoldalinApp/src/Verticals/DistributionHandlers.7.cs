@@ -72,7 +72,7 @@ public sealed partial class DistributionHandlers :
             rows.Add(new DispatchRow(o.Id, o.Number,
                 parties.GetValueOrDefault(o.PartyId, "—"), route,
                 o.BrokerId is { } b ? parties.GetValueOrDefault(b, "—") : "—",
-                lines.Where(l => l.InvoiceId == o.Id).Sum(l => l.Quantity * l.SecondUnitFactor),
+                lines.Where(l => l.InvoiceId == o.Id).Sum(l => CeilingQuotient(l.Quantity, l.SecondUnitFactor)),
                 o.Total, state));
         }
         return rows;

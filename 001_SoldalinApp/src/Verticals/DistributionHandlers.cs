@@ -128,6 +128,10 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
             Vehicle = PersianText.Normalize(r.Vehicle).Trim(), Capacity = r.Capacity, Orders = string.Join(',', r.OrderIds),
         };
         database.LoadSheets.Add(sheet);
+        // Loaded orders still at None (within their credit limit) move to Queued, ready to dispatch.
+        List<Guid> queued = rows.Where(x => x.State == DispatchState.None).Select(x => x.Id).ToList();
+        foreach (Invoice order in await database.Invoices.Where(x => queued.Contains(x.Id)).ToListAsync(ct))
+            order.DispatchState = (int)DispatchState.Queued;
         await database.SaveChangesAsync(ct);
         // The load sheet groups lines by good name and carton factor.
         return new LoadSheetView(sheet.Number, sheet.Date, sheet.Vehicle, sheet.Capacity, rows.Sum(x => x.Cartons), rows.ToList(),

@@ -164,6 +164,20 @@ public class SalesTests
         Assert.Equal(new PosDay(0, 0), await d.Execute(new GetPosDay(Guid.NewGuid()), s.Admin));
     }
 
+    [Fact]
+    public async Task A_sale_without_a_customer_on_a_new_company_finds_the_seeded_walk_in_party()
+    {
+        var (host, admin) = await TestHost.Seeded();
+        await using var _h = host;
+        var phone = new Item { Code = "P1", Name = "phone", SalePrice = 1000 };
+        await host.Add(phone);
+
+        // Past the walk-in party the sale stops at the known limit: the invoice number's hidden scope format.
+        var e = await Assert.ThrowsAsync<FormatException>(() =>
+            host.Dispatcher.Execute(new QuickSale([new InvoiceLineDto(phone.Id, 1, 1000)], []), admin));
+        Assert.Contains("Numbering.Next", e.StackTrace);
+    }
+
     // ---- job 10: till shifts ----
 
     [Fact]

@@ -224,6 +224,24 @@ public class VerticalTests
     }
 
     [Fact]
+    public async Task An_order_within_its_credit_limit_counts_cartons_and_is_dispatched_once_loaded()
+    {
+        var (host, admin) = await TestHost.Seeded();
+        await using var _h = host;
+        var store = await host.Db(db => db.Warehouses.SingleAsync());
+        var customer = new Party { Code = "C1", Name = "Reza", Roles = PartyRole.Customer };
+        var cans = new Item { Code = "K1", Name = "cans", SecondUnitFactor = 24 };
+        var order = new Invoice { Kind = InvoiceKind.SaleOrder, Number = "O1", Date = Today, PartyId = customer.Id };
+        await host.Add(customer, cans, order, new InvoiceLine { InvoiceId = order.Id, ItemId = cans.Id, Quantity = 48 });
+        await host.AddStock(cans.Id, store.Id, 48, 480, Today);
+
+        Assert.Equal(2m, Assert.Single(await host.Dispatcher.Execute(new ListDispatchOrders(), admin)).Cartons);
+        await host.Dispatcher.Execute(new LoadOrders([order.Id], "van 1", 10), admin);
+        await host.Dispatcher.Execute(new DispatchOrders([order.Id]), admin);
+        Assert.Equal(DispatchState.Dispatched, Assert.Single(await host.Dispatcher.Execute(new ListDispatchOrders(), admin)).State);
+    }
+
+    [Fact]
     public async Task Visitor_commissions_follow_the_tier_ladder_on_net_sales_or_collections()
     {
         var s = await Open();
