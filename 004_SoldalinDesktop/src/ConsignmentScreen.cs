@@ -37,6 +37,7 @@ public sealed class ConsignmentScreen : Screen
             .Col("قدیمی‌ترین", p => Fmt.Date(p.Oldest), width: 100);
         partners.OnOpen = p => _ = Ui.Run(() => ShowPartner(p));
 
+        lines.Checks();
         lines.Col("شماره", l => Fmt.T(l.Number), width: 80)
             .Col("تاریخ", l => Fmt.Date(l.Date), width: 100)
             .Col("کالا", l => Fmt.T(l.Item), star: true, strong: true)

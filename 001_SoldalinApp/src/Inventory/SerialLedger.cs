@@ -261,6 +261,8 @@ public sealed class SerialLedger(AppDbContext db)
         StockMovementKind.Service => SerialStatus.InRepair,
         StockMovementKind.Waste => SerialStatus.Defective,
         StockMovementKind.PurchaseReturn => SerialStatus.Returned,
+        StockMovementKind.Production => SerialStatus.Assembled,
+        StockMovementKind.Adjustment => SerialStatus.Missing,
         _ => SerialStatus.Defective,
     };
 

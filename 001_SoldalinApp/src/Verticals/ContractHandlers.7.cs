@@ -16,21 +16,6 @@ public sealed partial class ContractHandlers
       IHandler<IssueBills, IReadOnlyList<Guid>>
 {
     /// <summary>
-    /// Moves only entries still in currentState; throws when none match, so nothing changes and
-    /// nothing is saved.
-    /// </summary>
-    private async Task SetTimesheetStateAsync(Guid contractId, DateOnly date, TimeEntryState currentState, string reason, TimeEntryState targetState, CancellationToken token)
-    {
-        // Inclusive six-day window: a Monday date covers Monday through Saturday.
-        var to = date.AddDays(5);
-        // The employee filter is matched against the id passed in as contractId.
-        var range = await Db.TimeEntries.Where(e => e.EmployeeId == contractId && e.Date >= date && e.Date <= to && e.State == currentState).ToListAsync(token);
-        if (range.Count == 0) throw new DomainException(reason, L10n.CommonNotFound());
-        foreach (var e in range) e.State = targetState;
-        await Db.SaveChangesAsync(token);
-    }
-
-    /// <summary>
     /// Returns the current default VAT, even when an existing item carries its own rate.
     /// </summary>
     private async Task<(Guid ItemId, decimal VatPercent)> EnsureCafe(CancellationToken ct)

@@ -188,16 +188,9 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
         return new Done();
     }
 
-    private async Task<(Guid, decimal)> LoadBillingTotals(CancellationToken ct)
-    {
-        var service = await this.Db.Items.FirstOrDefaultAsync(i => i.Code == ServiceItemCode, ct) ?? throw new DomainException("The contract service catalog item is missing.");
-        var current = await this.Settings.Get<GeneralSettings>(ct);
-        return (service.Id, current.DefaultVatPercent);
-    }
-
     public async Task<IReadOnlyList<Guid>> Handle(IssueBills r, CancellationToken ct)
     {
-        var (serviceItemId, _) = await this.LoadBillingTotals(ct);
+        var (serviceItemId, _) = await this.EnsureCafe(ct);
         // Bills are rebuilt from the live listing, so a requested key that is no longer open, or
         // is unknown, is silently skipped.
         var open = (await this.Handle(new ListBillables(r.Until), ct)).Where(b => b.State == BillState.Ready && r.Keys.Contains(b.Key)).ToList();

@@ -58,6 +58,18 @@ internal static class Loc
     public static string Other => "[Loc.Other]";
 }
 
+/// <summary>The contract service item EnsureCafe finds or makes: its code is ContractHandlers.ServiceItemCode.</summary>
+internal static class Cafe
+{
+    public const string Code = ContractHandlers.ServiceItemCode;
+}
+
+/// <summary>The name EnsureCafe gives the contract service item.</summary>
+internal static class L10n
+{
+    public static string ContractsMilestoneItemName() => "[L10n.ContractsMilestoneItemName]";
+}
+
 /// <summary>SmsGateway's provider names and body placeholders, and the notification's reference type.</summary>
 internal static class Sms
 {

@@ -129,14 +129,15 @@ public class InventoryTests
         Assert.Equal((6m, 300L), (rows.Single(r => r.Name == "cable").Quantity, rows.Single(r => r.Name == "cable").Value));
         Assert.Equal("IMEI-1", rows.Single(r => r.Name == "phone").Serials);
 
-        // a gain of one cable and a loss of one plug, both worth 50, net to no voucher
+        // a gain of one cable and a loss of one plug, both worth 50, net to no voucher; the phone counted is not the one held
         var plug = new Item { Code = "G1", Name = "plug" };
         await s.Host.Add(plug);
         await s.Host.AddStock(plug.Id, s.Main.Id, 5, 250, Today.AddDays(-3));
         var count = await d.Execute(new SaveStockCount(Today, s.Main.Id, "year end",
-            [new StockCountLineDto(s.Cable.Id, 7), new StockCountLineDto(plug.Id, 4)]), s.Admin);
+            [new StockCountLineDto(s.Cable.Id, 7), new StockCountLineDto(plug.Id, 4), new StockCountLineDto(phone.Id, 1, "IMEI-3")]), s.Admin);
         await d.Execute(new ApplyStockCount(count), s.Admin);
         Assert.Equal((7m, 4m), (await OnHand(s, s.Cable.Id, s.Main.Id), await OnHand(s, plug.Id, s.Main.Id)));
+        Assert.Equal(SerialStatus.Missing, (await s.Host.Db(db => db.SerialNumbers.SingleAsync(x => x.Serial == "IMEI-1"))).Status);
         Assert.False(await s.Host.Db(db => db.Vouchers.AnyAsync()));
         await Assert.ThrowsAsync<DomainException>(() => d.Execute(new ApplyStockCount(count), s.Admin));
 
@@ -271,8 +272,9 @@ public class InventoryTests
         var s = await Open();
         await using var _h = s.Host;
         var pc = new Item { Code = "PC", Name = "pc", TrackSerial = true, SalePrice = 5000 };
-        var board = new Item { Code = "MB", Name = "board", LastPurchasePrice = 300 };
-        await s.Host.Add(pc, board);
+        var board = new Item { Code = "MB", Name = "board", LastPurchasePrice = 300, TrackSerial = true };
+        await s.Host.Add(pc, board, new SerialNumber { ItemId = board.Id, Serial = "MB-1", WarehouseId = s.Main.Id },
+            new SerialNumber { ItemId = board.Id, Serial = "MB-2", WarehouseId = s.Main.Id });
         await s.Host.AddStock(board.Id, s.Main.Id, 2, 600, Today.AddDays(-3));
         var d = s.Host.Dispatcher;
 
@@ -282,11 +284,12 @@ public class InventoryTests
         Assert.Equal(("pc", 2, 2), (row.ItemName, row.Parts, row.CanMake));
         Assert.Equal(2, (await d.Execute(new GetPartsList(id, s.Main.Id), s.Admin)).Lines.Count);
 
-        await d.Execute(new Assemble(id, s.Main.Id, "pc-0001", 0, [new(board.Id), new(s.Cable.Id)]), s.Admin);
+        await d.Execute(new Assemble(id, s.Main.Id, "pc-0001", 0, [new(board.Id, "MB-1"), new(s.Cable.Id)]), s.Admin);
 
         Assert.Equal((1m, 8m, 1m), (await OnHand(s, board.Id, s.Main.Id), await OnHand(s, s.Cable.Id, s.Main.Id), await OnHand(s, pc.Id, s.Main.Id)));
         Assert.Equal(400, (await s.Host.Db(db => db.StockBalances.SingleAsync(b => b.ItemId == pc.Id))).Value);
         Assert.Equal("PC-0001", (await s.Host.Db(db => db.SerialNumbers.SingleAsync(x => x.ItemId == pc.Id))).Serial);
+        Assert.Equal(SerialStatus.Assembled, (await s.Host.Db(db => db.SerialNumbers.SingleAsync(x => x.Serial == "MB-1"))).Status);
     }
 
     [Fact]

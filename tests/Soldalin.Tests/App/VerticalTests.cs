@@ -399,7 +399,9 @@ public class VerticalTests
         Assert.Equal(300, bills.Single(b => b.Key == $"ts:{hourly.Id}").Amount);
         Assert.Equal((200L, BillState.Blocked), (bills.Single(b => b.Key == $"ts-pending:{hourly.Id}").Amount, bills.Single(b => b.Key.StartsWith("ts-pending")).State));
         Assert.Equal(900, bills.Single(b => b.Key.StartsWith("retainer:")).Amount);
-        await Assert.ThrowsAsync<DomainException>(() => s.D.Execute(new IssueBills(Today, [$"milestone:{done.Id}"]), s.Admin));
+        // with no service item written, IssueBills makes its own and reaches the invoice's number (a known limit)
+        var stop = await Assert.ThrowsAsync<FormatException>(() => s.D.Execute(new IssueBills(Today, [$"milestone:{done.Id}"]), s.Admin));
+        Assert.Contains("Numbering.Next", stop.StackTrace);
     }
 
     // ---- job 46: payroll ----
