@@ -55,7 +55,7 @@ public sealed class LocalSettingsStore
     }
 
     /// <summary>
-    /// Returns null both when the key is missing and when it is stored with a null value.
+    /// Returns null when the key is missing; setting a value to null removes its key.
     /// </summary>
     public async Task<string?> Get(string key, CancellationToken ct = default)
         => (await _db.LocalSettings.AsNoTracking().FirstOrDefaultAsync(s => s.Key == key, ct))?.Value;
@@ -63,9 +63,10 @@ public sealed class LocalSettingsStore
     public async Task Set(string key, string? value, CancellationToken ct = default)
     {
         // FindAsync checks tracked entities first, so a row added earlier on this context is
-        // updated, not duplicated.
+        // updated, not duplicated. A null value removes the row.
         var row = await _db.LocalSettings.FindAsync(new object[] { key }, ct);
-        if (row is null) _db.LocalSettings.Add(new LocalSetting { Key = key, Value = value });
+        if (value is null) { if (row is not null) _db.LocalSettings.Remove(row); }
+        else if (row is null) _db.LocalSettings.Add(new LocalSetting { Key = key, Value = value });
         else row.Value = value;
         await _db.SaveChangesAsync(ct);
     }

@@ -14,7 +14,8 @@ namespace Soldalin.App.Company;
 /// Backups of the open company's SQLite file. A backup is one <c>.tzb</c> file: a zip holding the
 /// database snapshot and a <see cref="BackupManifest"/> that describes it. With a password the
 /// whole zip is sealed with AES-GCM under a PBKDF2 key and the file starts with a five-byte mark,
-/// so <see cref="IsEncrypted"/> can tell the two kinds apart from the first bytes alone.
+/// so <see cref="IsEncrypted"/> can tell the two kinds apart from the first bytes alone; after the
+/// mark one line of JSON gives the backup's label and time in clear, so it lists as a plain one does.
 /// </summary>
 public sealed class BackupService(CompanyContext company, IServiceScopeFactory scopes, IClock clock)
 {
@@ -74,7 +75,7 @@ public sealed class BackupService(CompanyContext company, IServiceScopeFactory s
         }
 
         var encrypted = !string.IsNullOrEmpty(password);
-        var bytes = encrypted ? Seal(zip.ToArray(), password!) : zip.ToArray();
+        var bytes = encrypted ? Seal(zip.ToArray(), password!, manifest) : zip.ToArray();
         // The UTC stamp down to the millisecond names the file, so backups sort by name as by time.
         var fileName = "soldalin-" + createdAt.ToString("yyyyMMdd-HHmmssfff", System.Globalization.CultureInfo.InvariantCulture) + Extension;
         var path = Path.Combine(folder, fileName);
@@ -84,7 +85,8 @@ public sealed class BackupService(CompanyContext company, IServiceScopeFactory s
 
     /// <summary>
     /// The backups in the folder (the default folder when blank), newest first. A plain backup is
-    /// described by its manifest; an encrypted one, whose manifest is sealed, by its file time.
+    /// described by its manifest; an encrypted one, whose manifest is sealed, by its label and time
+    /// in clear.
     /// </summary>
     public IReadOnlyList<BackupFileInfo> List(string? folder)
     {
@@ -98,7 +100,7 @@ public sealed class BackupService(CompanyContext company, IServiceScopeFactory s
             using (var stream = file.OpenRead())
                 stream.ReadAtLeast(header, header.Length, false);
             var encrypted = IsEncrypted(header);
-            var manifest = encrypted ? null : ReadManifest(path);
+            var manifest = encrypted ? ReadHead(path) : ReadManifest(path);
             result.Add(new BackupFileInfo(path, file.Name, file.Length,
                 manifest?.CreatedAtUtc ?? file.LastWriteTimeUtc, encrypted, manifest?.Label ?? ""));
         }
@@ -224,21 +226,38 @@ public sealed class BackupService(CompanyContext company, IServiceScopeFactory s
         }
     }
 
-    /// <summary>mark | salt | nonce | tag | AES-GCM(zip), the key drawn from the password by PBKDF2-SHA256.</summary>
-    private static byte[] Seal(byte[] plain, string password)
+    /// <summary>The label and time an encrypted backup carries in clear, on the line after its mark.</summary>
+    private static BackupManifest? ReadHead(string path)
     {
+        try
+        {
+            using var reader = new StreamReader(path);
+            return JsonSerializer.Deserialize<BackupManifest>(reader.ReadLine()![EncryptedMark.Length..], Json);
+        }
+        catch (Exception ex) when (ex is JsonException or IOException)
+        {
+            // As with a plain one, a file whose head is unreadable is still listed, by its file time.
+            return null;
+        }
+    }
+
+    /// <summary>mark | label and time as one line of JSON | salt | nonce | tag | AES-GCM(zip), the key
+    /// drawn from the password by PBKDF2-SHA256.</summary>
+    private static byte[] Seal(byte[] plain, string password, BackupManifest manifest)
+    {
+        var head = JsonSerializer.SerializeToUtf8Bytes(new { manifest.CreatedAtUtc, manifest.Label }, Json);
         var salt = RandomNumberGenerator.GetBytes(SaltBytes);
         var nonce = RandomNumberGenerator.GetBytes(NonceBytes);
         var tag = new byte[TagBytes];
         var cipher = new byte[plain.Length];
         using (var aes = new AesGcm(Key(password, salt), TagBytes))
             aes.Encrypt(nonce, plain, cipher, tag);
-        return [.. EncryptedMark, .. salt, .. nonce, .. tag, .. cipher];
+        return [.. EncryptedMark, .. head, (byte)'\n', .. salt, .. nonce, .. tag, .. cipher];
     }
 
     private static byte[] Open(byte[] sealedBytes, string password)
     {
-        var offset = EncryptedMark.Length;
+        var offset = Array.IndexOf(sealedBytes, (byte)'\n') + 1;
         if (sealedBytes.Length < offset + SaltBytes + NonceBytes + TagBytes)
             throw new DomainException("فایل پشتیبان آسیب دیده است.", "invalid_backup");
         var salt = sealedBytes.AsSpan(offset, SaltBytes);

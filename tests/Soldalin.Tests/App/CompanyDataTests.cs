@@ -154,7 +154,8 @@ public class CompanyDataTests
 
         var backup = await d.Execute(new CreateBackup(folder, "pass", "before"), b.Admin);
         Assert.True(backup.IsEncrypted);
-        Assert.Equal(backup.Path, Assert.Single(await d.Execute(new ListBackups(folder), b.Admin)).Path);
+        var listed = Assert.Single(await d.Execute(new ListBackups(folder), b.Admin));
+        Assert.Equal((backup.Path, "before", backup.CreatedAtUtc), (listed.Path, listed.Label, listed.CreatedAtUtc));
         await b.Host.Add(new Party { Code = "C9", Name = "late" });
 
         await Assert.ThrowsAsync<DomainException>(() => d.Execute(new RestoreBackup(backup.Path), b.Admin));

@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Soldalin.App;
 using Soldalin.App.Company;
+using Soldalin.App.Metadata;
 using Soldalin.Domain;
 using Xunit;
 
@@ -85,6 +86,20 @@ public class StartTests
         await Assert.ThrowsAsync<DomainException>(() => host.Login("sara", "pass1234"));
         await host.Dispatcher.Execute(new DeleteRole(roleId), admin);
         Assert.DoesNotContain(await host.Dispatcher.Execute(new ListRoles(), admin), r => r.Id == roleId);
+    }
+
+    [Fact]
+    public async Task A_role_granted_an_entity_catalogue_permission_reads_the_records_info_as_a_non_administrator()
+    {
+        var (host, admin) = await TestHost.Seeded();
+        await using var _h = host;
+        var parties = EntityCatalog.All.Values.First(e => e.Type == typeof(Party));
+
+        var roleId = await host.Dispatcher.Execute(new SaveRole(null, "clerks", [parties.ReadPermission]), admin);
+        await host.Dispatcher.Execute(new SaveUser(null, "clerk", "clerk", roleId, "pass1234", true, null), admin);
+        var clerk = await host.Login("clerk", "pass1234");
+
+        Assert.Equal(parties.Key, (await host.Dispatcher.Execute(new GetEntityInfo(parties.Key), clerk)).Key);
     }
 
     [Fact]

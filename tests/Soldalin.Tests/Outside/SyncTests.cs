@@ -35,6 +35,8 @@ public class SyncTests
         var roleId = await a.Dispatcher.Execute(new SaveRole(null, "cashier", [perm]), admin);
         Assert.True((await a.Dispatcher.Execute(new GetSyncStatus(), admin)).PendingChanges > on.PendingChanges);
         Assert.Contains((await a.Dispatcher.Execute(new GetSyncActivity(), admin)).Queue, g => g.EntityType == nameof(Role) && g.Count >= 2);
+        // Turning it off again removes the stored phase.
+        Assert.False((await a.Dispatcher.Execute(new EnableSync(false), admin)).Enabled);
 
         // RunSync stops at HttpCloudApi's hidden auth scheme (README, known limits).
 
