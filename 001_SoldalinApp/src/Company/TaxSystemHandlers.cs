@@ -192,6 +192,14 @@ public sealed class TaxSystemHandlers(
             if (doc.Status == TaxDocStatus.Rejected)
                 doc.LastMessage = string.Join("؛ ", item.Errors);
             invoice.TaxStatus = doc.Status;
+            // An accepted cancellation (subject 3) cancels the invoice's accepted original, and the invoice with it.
+            if (doc.Subject == 3 && doc.Status == TaxDocStatus.Accepted)
+            {
+                foreach (var original in await db.TaxDocuments.Where(t => t.InvoiceId == doc.InvoiceId && t.Subject != 3
+                    && t.Status == TaxDocStatus.Accepted).ToListAsync(ct))
+                    original.Status = TaxDocStatus.Cancelled;
+                invoice.TaxStatus = TaxDocStatus.Cancelled;
+            }
             moved++;
         }
         await db.SaveChangesAsync(ct);

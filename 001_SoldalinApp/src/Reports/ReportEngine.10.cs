@@ -56,9 +56,9 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private async Task<(DateOnly From, DateOnly To)> ParsePeriodAsync(Dictionary<string, string> settings, CancellationToken ct)
     {
-        var to = ParseDate(settings, "to") ?? clock.Today;
-        // A missing "from" date is resolved relative to "to", so "to" has to be read first.
-        var from = ParseDate(settings, "from") ?? await AsOf(to, ct);
+        var to = ParseDate(settings, DateToParam.Key) ?? clock.Today;
+        // A missing start date is resolved relative to the end date, so the end has to be read first.
+        var from = ParseDate(settings, DateFromParam.Key) ?? await AsOf(to, ct);
         return (from, to);
     }
 }

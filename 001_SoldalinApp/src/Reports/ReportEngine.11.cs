@@ -11,9 +11,9 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     /// ermittelte Periodenbeginn zum Ende, ohne Ende heute.</summary>
     async Task<ReportResult> IncomeStatement(Dictionary<string, string> parameters, CancellationToken ct)
     {
-        var to = ParseDate(parameters, Keys.To) ?? clock.Today;
+        var to = ParseDate(parameters, DateToParam.Key) ?? clock.Today;
         // The period start is resolved from the end date, so the end must be known first.
-        var from = ParseDate(parameters, Keys.From) ?? await AsOf(to, ct);
+        var from = ParseDate(parameters, DateFromParam.Key) ?? await AsOf(to, ct);
         var accounts = await database.Accounts.AsNoTracking()
             .Where(account => account.Type == AccountType.Revenue || account.Type == AccountType.CostOfSales
                 || account.Type == AccountType.Expense)
@@ -69,8 +69,8 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     /// <summary>Fällige Posten im Zeitraum, ohne Angabe von heute bis in 30 Tagen.</summary>
     async Task<ReportResult> UpcomingDue(Dictionary<string, string> parameters, CancellationToken ct)
     {
-        var from = ParseDate(parameters, Keys.From) ?? clock.Today;
-        var to = ParseDate(parameters, Keys.To) ?? clock.Today.AddDays(30);
+        var from = ParseDate(parameters, DateFromParam.Key) ?? clock.Today;
+        var to = ParseDate(parameters, DateToParam.Key) ?? clock.Today.AddDays(30);
         // Both bounds are inclusive; a row due exactly on the end date is listed.
         var rows = (await installmentPlanner.AllDueRows(ct)).Where(row => row.DueDate >= from && row.DueDate <= to)
             .OrderBy(row => row.DueDate).ToList();

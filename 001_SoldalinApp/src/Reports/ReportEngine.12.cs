@@ -17,10 +17,10 @@ public sealed partial class ReportEngine :
     /// </summary>
     private async Task<ReportResult> Ledger(Dictionary<string, string> filters, CancellationToken ct)
     {
-        var end = ParseDate(filters, "to") ?? clock.Today;
+        var end = ParseDate(filters, DateToParam.Key) ?? clock.Today;
         // With no start date, the start is resolved from the end date, which is resolved first so
         // the window is never computed from a missing end.
-        var start = ParseDate(filters, "from") ?? await AsOf(end, ct);
+        var start = ParseDate(filters, DateFromParam.Key) ?? await AsOf(end, ct);
 
         // Account names are fetched once so each journal row can look its account up without a
         // further query.
@@ -53,8 +53,8 @@ public sealed partial class ReportEngine :
         // Throws when the account filter is absent or unparsable, since .Value is read without a
         // check; the statement always needs an account.
         var accountId = ParseGuid(filters, StringTable.GetString1351()).Value;
-        var from = ParseDate(filters, "from");
-        var to = ParseDate(filters, "to");
+        var from = ParseDate(filters, DateFromParam.Key);
+        var to = ParseDate(filters, DateToParam.Key);
 
         var accounts = await database.Accounts.AsNoTracking().ToListAsync(ct);
         // Throws when no account has the id.

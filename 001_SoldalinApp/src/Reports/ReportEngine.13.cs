@@ -8,7 +8,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 {
     private async Task<ReportResult> CustomerBalancesReport(Dictionary<string, string> filters, CancellationToken ct)
     {
-        var asOf = ParseDate(filters, "Common.To");
+        var asOf = ParseDate(filters, DateToParam.Key);
         var balances = await ComputePartyBalances(asOf, ct);
         var roleMask = ParseInt(filters, "Common.Role");
 
@@ -32,8 +32,8 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     private async Task<ReportResult> PartyStatementReport(Dictionary<string, string> filters, CancellationToken ct)
     {
         // The party filter is required here; ParseGuid returning null makes .Value throw.
-        var partyId = ParseGuid(filters, "Common.Party").Value;
-        var (from, to) = (ParseDate(filters, "Common.From"), ParseDate(filters, "Common.To"));
+        var partyId = ParseGuid(filters, PartyLookupParam.Key).Value;
+        var (from, to) = (ParseDate(filters, DateFromParam.Key), ParseDate(filters, DateToParam.Key));
         // FirstAsync throws when no party has this id.
         var party = await database.Parties.AsNoTracking().FirstAsync(x => x.Id == partyId, ct);
         // Postings are ordered by date then number so the ledger reads chronologically with a

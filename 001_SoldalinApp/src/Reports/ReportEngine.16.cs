@@ -28,12 +28,12 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private async Task<ReportResult> ItemCard(Dictionary<string, string> parameters, CancellationToken ct)
     {
-        // ItemId is required. A missing or unparsable value throws here, and an unknown item
+        // The item is required. A missing or unparsable value throws here, and an unknown item
         // throws at FirstAsync.
-        Guid itemId = ParseGuid(parameters, "ItemId").Value;
+        Guid itemId = ParseGuid(parameters, StringTable.GetString1334()).Value;
         Guid? warehouseId = ParseGuid(parameters, "WarehouseId");
-        DateOnly? opening = ParseDate(parameters, "From");
-        DateOnly? through = ParseDate(parameters, "To");
+        DateOnly? opening = ParseDate(parameters, DateFromParam.Key);
+        DateOnly? through = ParseDate(parameters, DateToParam.Key);
         string item = await database.Items.AsNoTracking().Where(i => i.Id == itemId).Select(i => i.Name).FirstAsync(ct);
 
         IEnumerable<StockMovement> all = await database.StockMovements.AsNoTracking().Where(m => m.ItemId == itemId)

@@ -11,8 +11,8 @@ public sealed partial class ReportEngine :
 {
     private async Task<ReportResult> BuildTrialBalance(Dictionary<string, string> parameters, CancellationToken ct)
     {
-        var periodEnd = ParseDate(parameters, "to") ?? clock.Today;
-        var cutoffDate = ParseDate(parameters, "from") ?? await AsOf(periodEnd, ct);
+        var periodEnd = ParseDate(parameters, DateToParam.Key) ?? clock.Today;
+        var cutoffDate = ParseDate(parameters, DateFromParam.Key) ?? await AsOf(periodEnd, ct);
         var maxLevel = (AccountLevel)(ParseInt(parameters, StringTable.GetString1339()) ?? 3);
         // Postings are read from periodStart even when cutoffDate is later, so lines between the
         // two dates fall into Open instead of being dropped.

@@ -16,7 +16,7 @@ public sealed partial class ReportEngine :
     private async Task<ReportResult> Run(Dictionary<string, string> parameters, CancellationToken cancellationToken)
     {
         var context = new ReportContext();
-        context.ReportDate = ParseDate(parameters, StringTable.acif()) ?? clock.Today;
+        context.ReportDate = ParseDate(parameters, DateToParam.Key) ?? clock.Today;
         // The window starts at the fiscal-year start resolved from the report date, so postings
         // before it are excluded.
         context.AsOfDate = await AsOf(context.ReportDate, cancellationToken);

@@ -9,8 +9,8 @@ public sealed partial class ReportEngine
 {
     private async Task<ReportResult> ExpiringAsync(Dictionary<string, string> filters, CancellationToken ct)
     {
-        DateOnly? toEx = ParseDate(filters, "to");
-        // With no "to" filter the cutoff is today plus 90 days, for example 90 days ahead of the
+        DateOnly? toEx = ParseDate(filters, DateToParam.Key);
+        // With no end date the cutoff is today plus 90 days, for example 90 days ahead of the
         // current date.
         DateOnly cutoff = toEx ?? clock.Today.AddDays(90);
 

@@ -41,8 +41,8 @@ public sealed partial class ReportEngine
         // Value throws when the account parameter is absent, and FirstAsync throws when no cash
         // account has that id.
         Guid account = ReportEngine.ParseGuid(parameters, StringTable.GetString389()).Value;
-        DateOnly? from = ReportEngine.ParseDate(parameters, StringTable.acid());
-        DateOnly? through = ReportEngine.ParseDate(parameters, StringTable.acif());
+        DateOnly? from = ReportEngine.ParseDate(parameters, ReportEngine.DateFromParam.Key);
+        DateOnly? through = ReportEngine.ParseDate(parameters, ReportEngine.DateToParam.Key);
 
         string name = await this.database.CashAccounts
             .AsNoTracking()

@@ -12,8 +12,8 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
 {
     private async Task<ReportResult> OnHandChequesAsync(Dictionary<string, string> p, CancellationToken ct)
     {
-        var from = ParseDate(p, "from");
-        var to = ParseDate(p, "to");
+        var from = ParseDate(p, DateFromParam.Key);
+        var to = ParseDate(p, DateToParam.Key);
         var direction = ParseInt(p, "direction");
 
         // Only cheques in InHand, Issued or GuaranteeHeld status are listed, and the inner
@@ -66,10 +66,10 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
 
     private async Task<ReportResult> CostCenterBalancesAsync(Dictionary<string, string> p, CancellationToken ct)
     {
-        var to = ParseDate(p, "to") ?? clock.Today;
+        var to = ParseDate(p, DateToParam.Key) ?? clock.Today;
         // The start is resolved only after the end is known, because ResolveDate takes the end
         // date as input.
-        var from = ParseDate(p, "from") ?? await AsOf(to, ct);
+        var from = ParseDate(p, DateFromParam.Key) ?? await AsOf(to, ct);
 
         var names = await database.CostCenters.AsNoTracking()
             .ToDictionaryAsync(c => c.Id, c => c.Name, ct);

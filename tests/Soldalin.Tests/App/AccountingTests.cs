@@ -1,6 +1,8 @@
 using Microsoft.EntityFrameworkCore;
 using Soldalin.App;
 using Soldalin.App.Accounting;
+using Soldalin.App.Metadata;
+using Soldalin.App.Reports;
 using Soldalin.App.Treasury;
 using Soldalin.Domain;
 using Xunit;
@@ -8,7 +10,7 @@ using SessionInfo = Soldalin.App.SessionInfo;
 
 namespace Soldalin.Tests.App;
 
-/// <summary>Jobs 19–24: receipts and payments, cheques, reconciliation, vouchers, chart, fiscal years.
+/// <summary>Jobs 19–25: receipts and payments, cheques, reconciliation, vouchers, chart, fiscal years, reports.
 /// A new voucher's number is drawn from a hidden format string (limits), so the vouchers these jobs
 /// read, edit or close are written by the test itself.</summary>
 public class AccountingTests
@@ -296,5 +298,31 @@ public class AccountingTests
 
         await Assert.ThrowsAsync<DomainException>(() => d.Execute(new ReopenFiscalYear(b.Year.Id), b.Admin));
         Assert.True(await b.Host.Db(db => db.Vouchers.AnyAsync(v => v.Id == opening.Id)));
+    }
+
+    // ---- job 25: reports ----
+
+    [Fact]
+    public async Task Every_dated_report_runs_over_the_dates_and_lookups_sent_under_its_declared_keys()
+    {
+        var b = await Open();
+        await using var _h = b.Host;
+        var (party, till, item) = (new Party { Code = "C1", Name = "Reza" }, new CashAccount { Name = "till" }, new Item { Code = "P1", Name = "phone" });
+        await b.Host.Add(party, till, item);
+        var picked = new Dictionary<Type, Guid> { [typeof(Account)] = b.Cash.Id, [typeof(Party)] = party.Id, [typeof(CashAccount)] = till.Id, [typeof(Item)] = item.Id };
+        var (from, to) = (new DateOnly(2025, 4, 1), Day);
+
+        foreach (var report in (await b.Host.Dispatcher.Execute(new ListReports(), b.Admin)).Where(r => r.Params.Any(p => p.Kind == ParamKind.DateTo)))
+        {
+            var values = report.Params.ToDictionary(p => p.Key, p => p.Kind switch
+            {
+                ParamKind.DateFrom => from.ToString("yyyy-MM-dd"),
+                ParamKind.DateTo => to.ToString("yyyy-MM-dd"),
+                ParamKind.Lookup => picked.GetValueOrDefault(EntityCatalog.All[p.LookupKey!].Type).ToString(),
+                _ => "",
+            });
+            var result = await b.Host.Dispatcher.Execute(new RunReport(report.Key, values), b.Admin);
+            Assert.Equal(Jalali.Format(report.Params.Any(p => p.Kind == ParamKind.DateFrom) ? from : null, to), result.Subtitle);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Soldalin.App;
 using Soldalin.App.Company;
@@ -73,6 +74,9 @@ public class TaxTests
         Assert.Equal(1, await d.Execute(new InquireTaxDocuments(), admin));
         Assert.True(tax.Invoices.Single(i => i.TaxId == accepted.TaxId).Cancelled);
         var counts = await d.Execute(new GetTaxQueueCounts(), admin);
-        Assert.Equal((3, 2, 1, 0), (counts.All, counts.Accepted, counts.Rejected, counts.Queued));
+        Assert.Equal((3, 1, 1, 1, 0), (counts.All, counts.Accepted, counts.Cancelled, counts.Rejected, counts.Queued));
+        // The accepted cancellation leaves the original and its invoice Cancelled, so it is not cancelled twice.
+        Assert.Equal(TaxDocStatus.Cancelled, await host.Db(db => db.Invoices.Where(i => i.Id == good).Select(i => i.TaxStatus).SingleAsync()));
+        await Assert.ThrowsAsync<DomainException>(() => d.Execute(new CancelTaxInvoice(good), admin));
     }
 }
