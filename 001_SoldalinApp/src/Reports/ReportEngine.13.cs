@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Migrations;
+using Schema;
 using Soldalin.Domain;
 
 namespace Soldalin.App.Reports;
@@ -10,7 +11,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     {
         var asOf = ParseDate(filters, DateToParam.Key);
         var balances = await ComputePartyBalances(asOf, ct);
-        var roleMask = ParseInt(filters, "Common.Role");
+        var roleMask = ParseInt(filters, StringTable.GetString1367());
 
         var parties = await database.Parties.AsNoTracking()
             .Where(x => balances.Keys.Contains(x.Id))

@@ -31,7 +31,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         // The item is required. A missing or unparsable value throws here, and an unknown item
         // throws at FirstAsync.
         Guid itemId = ParseGuid(parameters, StringTable.GetString1334()).Value;
-        Guid? warehouseId = ParseGuid(parameters, "WarehouseId");
+        Guid? warehouseId = ParseGuid(parameters, AccountLookupParam.Key);
         DateOnly? opening = ParseDate(parameters, DateFromParam.Key);
         DateOnly? through = ParseDate(parameters, DateToParam.Key);
         string item = await database.Items.AsNoTracking().Where(i => i.Id == itemId).Select(i => i.Name).FirstAsync(ct);

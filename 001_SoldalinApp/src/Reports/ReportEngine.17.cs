@@ -11,7 +11,7 @@ public sealed partial class ReportEngine
 {
     private async Task<ReportResult> StockBalancesAsync(Dictionary<string, string> parameters, CancellationToken cancellationToken)
     {
-        var warehouseId = ParseGuid(parameters, StringTable.acii());
+        var warehouseId = ParseGuid(parameters, AccountLookupParam.Key);
 
         // Inner joins drop any balance whose item or warehouse row is absent.
         var query = database.StockBalances.AsNoTracking()

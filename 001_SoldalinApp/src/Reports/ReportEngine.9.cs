@@ -2,6 +2,7 @@ using System.Linq.Expressions;
 
 using Microsoft.EntityFrameworkCore;
 using Migrations;
+using Schema;
 
 using Soldalin.Domain;
 
@@ -14,7 +15,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
     {
         var from = ParseDate(p, DateFromParam.Key);
         var to = ParseDate(p, DateToParam.Key);
-        var direction = ParseInt(p, "direction");
+        var direction = ParseInt(p, StringTable.GetString1385());
 
         // Only cheques in InHand, Issued or GuaranteeHeld status are listed, and the inner
         // join drops any cheque whose PartyId matches no party.
@@ -31,7 +32,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
         if (from is { } fromDate) rows = rows.Where(r => r.Cheque.DueDate >= fromDate);
         if (to is { } toDate) rows = rows.Where(r => r.Cheque.DueDate <= toDate);
 
-        // Direction is compared as its integer value, so the "direction" parameter must hold the
+        // Direction is compared as its integer value, so the direction parameter must hold the
         // enum's numeric value rather than its name.
         if (direction is { } directionValue)
             rows = rows.Where(r => (int)r.Cheque.Direction == directionValue);

@@ -2676,9 +2676,6 @@ namespace Schema
 		public static string achp() { return StringTable.CachedStrings[7479] ?? StringTable.DecodeAndCache(7479, 0, 0); }
 		public static string achv() { return StringTable.CachedStrings[7480] ?? StringTable.DecodeAndCache(7480, 0, 0); }
 		public static string achx() { return StringTable.CachedStrings[7481] ?? StringTable.DecodeAndCache(7481, 0, 0); }
-		public static string acid() { return StringTable.CachedStrings[7482] ?? StringTable.DecodeAndCache(7482, 0, 0); }
-		public static string acif() { return StringTable.CachedStrings[7483] ?? StringTable.DecodeAndCache(7483, 0, 0); }
-		public static string acii() { return StringTable.CachedStrings[7484] ?? StringTable.DecodeAndCache(7484, 0, 0); }
 		public static string acij() { return StringTable.CachedStrings[7485] ?? StringTable.DecodeAndCache(7485, 0, 0); }
 		public static string acik() { return StringTable.CachedStrings[7486] ?? StringTable.DecodeAndCache(7486, 0, 0); }
 		public static string acio() { return StringTable.CachedStrings[7487] ?? StringTable.DecodeAndCache(7487, 0, 0); }

@@ -325,4 +325,20 @@ public class AccountingTests
             Assert.Equal(Jalali.Format(report.Params.Any(p => p.Kind == ParamKind.DateFrom) ? from : null, to), result.Subtitle);
         }
     }
+
+    [Fact]
+    public async Task Stock_balances_keep_to_the_warehouse_chosen_under_its_declared_key()
+    {
+        var b = await Open();
+        await using var _h = b.Host;
+        var (shop, store, item) = (new Warehouse { Code = "1", Name = "shop" }, new Warehouse { Code = "2", Name = "store" }, new Item { Code = "P1", Name = "phone" });
+        await b.Host.Add(shop, store, item);
+        await b.Host.AddStock(item.Id, shop.Id, 2, 200, Day);
+        await b.Host.AddStock(item.Id, store.Id, 3, 300, Day);
+        var report = (await b.Host.Dispatcher.Execute(new ListReports(), b.Admin))
+            .Single(r => r.Params is [{ Kind: ParamKind.Lookup } p] && EntityCatalog.All[p.LookupKey!].Type == typeof(Warehouse));
+
+        var result = await b.Host.Dispatcher.Execute(new RunReport(report.Key, new() { [report.Params[0].Key] = shop.Id.ToString() }), b.Admin);
+        Assert.Equal("shop", Assert.Single(result.Rows).Cells[2]);
+    }
 }
