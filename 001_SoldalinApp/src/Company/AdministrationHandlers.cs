@@ -95,7 +95,10 @@ public sealed partial class AdministrationHandlers
             // below that requires another full-role user to remain.
             if (Wire.PermSet(role.Permissions).Count >= Perm.Catalog.Count - 1
                 && Wire.PermSet(r.Permissions).Count < Perm.Catalog.Count - 1)
+            {
+                role.Permissions = Wire.List(r.Permissions);
                 await AssertAnotherAdmin(ct);
+            }
             role.Name = r.Name; role.Permissions = Wire.List(r.Permissions);
         }
         else
@@ -124,11 +127,11 @@ public sealed partial class AdministrationHandlers
     private async Task AssertAnotherAdmin(CancellationToken ct)
     {
         var admins = await database.Users.Where(a => a.IsActive).Select(a => a.RoleId).ToListAsync(ct);
-        var roles = await database.Roles.ToDictionaryAsync(a => a.Id, a => a.Permissions, ct);
-        bool Is(Guid id) => roles.TryGetValue(id, out var p) && Wire.PermSet(p).Count == Perm.Catalog.Count - 1;
-        // Counts active users on full roles before the change. At least two are needed so that one
-        // is still left once this role is reduced.
-        if (admins.Count(Is) >= 2) return;
+        var roles = (await database.Roles.ToListAsync(ct)).ToDictionary(a => a.Id, a => a.Permissions);
+        bool Is(Guid id) => roles.TryGetValue(id, out var p) && Wire.PermSet(p).Count >= Perm.Catalog.Count - 1;
+        // Counts active users on full roles as tracked, so the reduced role already counts as not
+        // full. At least one must be left once this role is reduced.
+        if (admins.Count(Is) >= 1) return;
         throw new DomainException(StringTable.uhb(), StringTable.GetString485());
     }
 
