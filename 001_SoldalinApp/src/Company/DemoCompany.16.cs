@@ -74,6 +74,7 @@ public sealed partial class DemoCompany
       // The invoice is read back so the cash payment equals its computed Total, which settles it
       // in full.
       var invoice = await ExecuteRequest(new Soldalin.App.Sales.GetInvoice(invoiceId));
-      await ExecuteRequest(new Soldalin.App.Sales.PostInvoice(invoiceId, [new(Soldalin.Domain.PaymentMethod.Cash, invoice.Total, warehouseId, GetString4632(), null, null, null)], null, null));
+      await ExecuteRequest(new Soldalin.App.Sales.PostInvoice(invoiceId, [new(Soldalin.Domain.PaymentMethod.Cash, invoice.Total, companyId, GetString4632(), null, null, null)], null, null));
+      seedOffset += invoice.Total;
     }
 }
