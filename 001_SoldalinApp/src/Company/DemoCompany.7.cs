@@ -26,7 +26,7 @@ public sealed partial class DemoCompany {
         // is not a straight line.
         for (int month = 0; month < 12; month++)
             foreach (var (group, baseValue, step) in readings)
-                await SaveEntity(StringTable.ReadingEntityName(), new Dictionary<string, string> { [StringTable.ReadingGroupField()] = group, [StringTable.ReadingDateField()] = FormatDate(periodEnd.AddDays(-12 + month)), [StringTable.ReadingValueField()] = ToInvariantText(ScaleByTen(baseValue - (11 - month) * step + (month % 3 == 1 ? step / 2L : 0L))) });
+                await SaveEntity(StringTable.ReadingEntityName(), new Dictionary<string, string> { [StringTable.ReadingGroupField()] = group, [StringTable.ReadingDateField()] = FormatDate(periodEnd.AddMonths(-12 + month)), [StringTable.ReadingValueField()] = ToInvariantText(ScaleByTen(baseValue - (11 - month) * step + (month % 3 == 1 ? step / 2L : 0L))) });
         var item = products.First(DelegateCache.Instance.TestNameC);
         await ExecuteRequest<Guid>(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, periodEnd.AddDays(-3), secondaryPartyId, storeId, [new InvoiceLineDto(item.Id, 2m, item.Price, 0L, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, null, null, 0L, 0L, null, 0m, 0L, null, StringTable.SampleInvoiceNote(), null)));
         (string Group, long Rate)[] rates = [(StringTable.PriceGroup1(), 96800L), (StringTable.PriceGroup2(), 26400L)];
