@@ -147,7 +147,7 @@ public sealed partial class ImportExportHandlers
             case FieldKind.YesNo:
                 // Any text other than the listed yes-words, including "no" or a typo, is read as
                 // 0.
-                return raw is "1" or "بله" or "yes" or "true" ? "1" : "0";
+                return raw.ToLowerInvariant() is "1" or "بله" or "yes" or "true" ? "1" : "0";
 
             case FieldKind.Choice:
                 // A value may be a chooser number or the label the operator typed — either is taken.
