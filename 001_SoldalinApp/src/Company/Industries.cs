@@ -103,7 +103,7 @@ public static class Industries
             ["تجهیز تاسیسات", "قطعه یدکی", StringTable.GetCachedText2773()],
             ["عدد", "دستگاه"],
             [
-                ("product", "asset_code", "کد اموال", CustomFieldType.Date, StringTable.GetCachedText2778() ),
+                ("product", "asset_code", "کد اموال", CustomFieldType.Text, StringTable.GetCachedText2778() ),
                 ("product", "purchase_cost", "مبلغ خرید", CustomFieldType.Number, ""),
                 ("product", "supplier_contract", "شماره قرارداد", CustomFieldType.Number, ""),
             ],
