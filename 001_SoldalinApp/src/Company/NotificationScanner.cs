@@ -71,21 +71,21 @@ public sealed class NotificationScanner : IHandler<ScanNotifications, int>
             var cheques = await _db.Cheques.AsNoTracking()
                 .Join(_db.Parties.AsNoTracking(), c => c.PartyId, p => p.Id, (c, p) => new { c, p })
                 .Where(x => !x.c.IsGuarantee && x.c.DueDate >= today && x.c.DueDate <= horizon
-                    && (x.c.Status == ChequeStatus.Bounced || x.c.Status == ChequeStatus.Endorsed))
+                    && (x.c.Status == ChequeStatus.InHand || x.c.Status == ChequeStatus.Endorsed))
                 .Select(x => new { x.c.Id, x.c.Number, x.c.BankName, x.c.Amount, x.c.DueDate, x.c.Status, Party = x.p.Name })
                 .ToListAsync(ct);
             foreach (var c in cheques)
             {
                 // The duplicate key depends on status, so a cheque whose status changes between
-                // New and Endorsed can be alerted again under the other key.
-                var levelKey = c.Status == ChequeStatus.Bounced ? "CqBounced" : "CqDue";
+                // InHand and Endorsed can be alerted again under the other key.
+                var levelKey = c.Status == ChequeStatus.InHand ? "CqBounced" : "CqDue";
                 if (existing.Any(n => n.RefType == levelKey && n.RefId == c.Id)) continue;
                 var days = c.DueDate.DayNumber - today.DayNumber;
                 var daysText = days == 0 ? "امروز" : (PersianText.Number(days) + " روز دیگر");
                 var bank = c.BankName.Length > 0 ? " بانک " + c.BankName : "";
-                if (c.Status == ChequeStatus.Bounced)
+                if (c.Status == ChequeStatus.InHand)
                     Add(NotificationLevel.Warning, levelKey, c.Id,
-                        "چک برگشت‌خورده شماره " + c.Number + " " + daysText,
+                        "سررسید چک شماره " + c.Number + " " + daysText,
                         c.Party + bank + " — مبلغ " + F(c.Amount));
                 else
                     Add(NotificationLevel.Warning, levelKey, c.Id,
