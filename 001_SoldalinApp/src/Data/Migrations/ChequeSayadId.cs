@@ -503,9 +503,8 @@ namespace Soldalin.App.Data.Migrations
                     b.Property<DateOnly?>("TrackingDate")
                         .HasColumnType("TEXT");
 
-                    b.Property<string>("Type")
-                        .HasMaxLength(256)
-                        .HasColumnType("TEXT");
+                    b.Property<int>("Type")
+                        .HasColumnType("INTEGER");
 
                     b.HasKey("Id");
 
