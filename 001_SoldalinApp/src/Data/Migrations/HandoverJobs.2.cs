@@ -55,7 +55,7 @@ public partial class HandoverJobs : Migration
         migrationBuilder.InsertData(
             table: "Contacts",
             columns: new[] { "CardCode", "CanTradeWithBank", "CitizenType", "ConditionCode", "CreatedAtUtc", "EconomicCodeConstant", "EconomicCodeVariable", "Email", "Gln", "GoodsManagementSystem", "IsActive", "IsCodeMissing", "Kind", "Lang", "LegalEntityResponsible", "NationalCode", "Name", "Nature", "NationalIdType", "Phone", "PostalCode", "RegisterOffice", "RegistrationNationalCode", "RegistrationNumber", "StoreroomManagementSystem", "TaxId", "Type", "UpdatedAtUtc", "VatGroup" },
-            values: new object?[] { "111110", null, (sbyte)0, (sbyte)1, new DateTime(2026, 5, 15, 11, 43, 0, 0, DateTimeKind.Utc), null, null, "", null, (sbyte)0, true, (sbyte)4, (sbyte)4, (sbyte)0, "0011223344", "دبیرخانه", (byte)90, (byte)3, "1234567890", "1234567", (byte)0, "", "", (byte)0, "10100000000", (sbyte)2, new DateTime(2026, 5, 15, 11, 43, 0, 0, DateTimeKind.Utc), (byte)0 });
+            values: new object?[] { "111110", null, (sbyte)0, (sbyte)1, new DateTime(2026, 5, 15, 11, 43, 0, 0, DateTimeKind.Utc), null, null, "", null, (sbyte)0, true, false, (sbyte)4, (sbyte)4, (sbyte)0, "0011223344", "دبیرخانه", (byte)90, (byte)3, "1234567890", "1234567", (byte)0, "", "", (byte)0, "10100000000", (sbyte)2, new DateTime(2026, 5, 15, 11, 43, 0, 0, DateTimeKind.Utc), (byte)0 });
 
         // Holiday rows are keyed by the Date string in zero-padded yyyy/MM/dd form, so plain
         // string comparison keeps them in date order. Every date added here needs a matching
