@@ -45,6 +45,10 @@ namespace Soldalin.App.Data.Migrations
                     HandedOverAt = table.Column<DateTime>(type: Schema.ColumnTypeMap.Text(), nullable: false),
                     AnchorLocked = table.Column<bool>(type: Schema.ColumnTypeMap.Integer(), nullable: false),
                     Version = table.Column<long>(type: Schema.ColumnTypeMap.Integer(), nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey(Schema.ColumnTypeMap.agks(), x => x.Id);
                 });
         }
     }
