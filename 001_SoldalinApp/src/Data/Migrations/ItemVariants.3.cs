@@ -209,7 +209,7 @@ namespace Soldalin.App.Data.Migrations
             // again or from other seeding, would fail.
             migrationBuilder.Sql(
                 $"INSERT INTO ItemGroup (ItemGroupID, Code, Name, IsActive, CreatedAtUtc, UpdatedAtUtc) " +
-                $"VALUES ('{goldGroupId}', 'GOLD', N'طلا', 1, '2026-01-01', '2026-01-01');");
+                $"VALUES ('{goldGroupId.ToString().ToUpperInvariant()}', 'GOLD', N'طلا', 1, '2026-01-01', '2026-01-01');");
 
             // ── Indexes ─────────────────────────────────────────────────────────
             migrationBuilder.CreateIndex(
