@@ -25,7 +25,8 @@ namespace Soldalin.App.Data.Migrations
     public partial class KitchenTickets : Migration
     {
         /// <summary>
-        /// Schema changes run first and the backfill SQL runs after them, so every UPDATE and
+        /// Schema changes run first (TicketDate becomes NOT NULL only after its backfill) and the
+        /// backfill SQL runs after them, so every UPDATE and
         /// INSERT below can use the new columns. Both unique indexes come last, so they are only
         /// checked against data that has already been rewritten.
         /// </summary>
@@ -90,18 +91,6 @@ namespace Soldalin.App.Data.Migrations
                 nullable: false,
                 defaultValue: 0);
 
-            // After this change, every write that creates a KitchenTickets row must supply
-            // TicketDate. Down makes the column nullable again but keeps the dates that were
-            // written here.
-            migrationBuilder.AlterColumn<DateOnly>(
-                name: "TicketDate",
-                table: "KitchenTickets",
-                type: "TEXT",
-                nullable: false,
-                oldClrType: typeof(DateOnly?),
-                oldType: "TEXT",
-                oldNullable: true);
-
             // 5. Takeaway carrier identity: one unit id per bill, allocated on the first takeaway
             //    set and persisted so its carrier tickets keep it across every later reprint.
             migrationBuilder.CreateTable(
@@ -149,6 +138,18 @@ namespace Soldalin.App.Data.Migrations
                              date(CreatedAt))
                   WHERE TicketDate IS NULL");
 
+            // After this change, every write that creates a KitchenTickets row must supply
+            // TicketDate. Down makes the column nullable again but keeps the dates that were
+            // written here.
+            migrationBuilder.AlterColumn<DateOnly>(
+                name: "TicketDate",
+                table: "KitchenTickets",
+                type: "TEXT",
+                nullable: false,
+                oldClrType: typeof(DateOnly?),
+                oldType: "TEXT",
+                oldNullable: true);
+
             // (d) Rebuild the sequence so the allocator can never hand a number to a new ticket
             //    that still has rows. GUIDs are v7 (time-ordered), so the smallest GUID is the
             //    earliest ticket; per date: K = earliest ticket, + one per later return bill.
@@ -175,6 +176,11 @@ namespace Soldalin.App.Data.Migrations
                    WHERE t.Number > 1 AND t.TicketDate IS NOT NULL
                      AND t.CreatedAt = (SELECT MIN(CreatedAt) FROM KitchenTickets
                                          WHERE BillGuid = t.BillGuid AND Number > 1)");
+
+            // A legacy counter row whose date already has a rebuilt row for number 1 is removed,
+            // as the rebuilt row takes its place.
+            migrationBuilder.Sql(
+                "DELETE FROM TicketSequence WHERE Number IS NULL AND TicketDate IN (SELECT TicketDate FROM TicketSequence WHERE Number = 1)");
 
             // This sets Number to 1 on every counter row that the backfill left without a number,
             // so no row keeps a NULL inside the composite key.
