@@ -26,7 +26,7 @@ public partial class OnlineStore : Migration
             name: "InventoryDocDetails",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 isdel = table.Column<bool>(type: "INTEGER", nullable: false),
                 islock = table.Column<bool>(type: "INTEGER", nullable: false),
@@ -96,7 +96,7 @@ public partial class OnlineStore : Migration
             name: "OnlineCategories",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 catid = table.Column<Guid>(type: "TEXT", nullable: false),
                 Subject = table.Column<string>(type: "TEXT", nullable: true),
                 catname = table.Column<string>(type: "TEXT", nullable: false),
@@ -132,7 +132,7 @@ public partial class OnlineStore : Migration
             name: "OnlineCityies",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 Ghemat = table.Column<long>(type: "INTEGER", nullable: false),
                 isdel = table.Column<bool>(type: "INTEGER", nullable: false),
@@ -156,7 +156,7 @@ public partial class OnlineStore : Migration
             name: "OnlineCustomers",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 isdel = table.Column<bool>(type: "INTEGER", nullable: false),
                 islock = table.Column<bool>(type: "INTEGER", nullable: false),
@@ -200,7 +200,7 @@ public partial class OnlineStore : Migration
             name: "OnlineOrderDetails",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 isdel = table.Column<bool>(type: "INTEGER", nullable: false),
                 islock = table.Column<bool>(type: "INTEGER", nullable: false),
@@ -228,7 +228,7 @@ public partial class OnlineStore : Migration
             name: "OnlineOrderMasters",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 BuyDoneDate = table.Column<DateOnly>(type: "date", nullable: false),
                 isdel = table.Column<bool>(type: "INTEGER", nullable: false),
@@ -254,7 +254,7 @@ public partial class OnlineStore : Migration
             name: "OnlineOstans",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 isdel = table.Column<bool>(type: "INTEGER", nullable: false),
                 islock = table.Column<bool>(type: "INTEGER", nullable: false),
@@ -276,7 +276,7 @@ public partial class OnlineStore : Migration
             name: "OnlineProducts",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 cntface = table.Column<bool>(type: "INTEGER", nullable: false),
                 pcatid = table.Column<Guid>(type: "TEXT", nullable: false),
@@ -319,7 +319,7 @@ public partial class OnlineStore : Migration
             name: "OnlineRegistrationDetails",
             columns: table => new
             {
-                ID = table.Column<Guid>(type: "TEXT", nullable: false).Annotation("Sqlite:Autoincrement", true),
+                ID = table.Column<Guid>(type: "TEXT", nullable: false),
                 CreateDate = table.Column<DateTime>(type: "TEXT", nullable: false),
                 isdel = table.Column<bool>(type: "INTEGER", nullable: false),
                 islock = table.Column<bool>(type: "INTEGER", nullable: false),
