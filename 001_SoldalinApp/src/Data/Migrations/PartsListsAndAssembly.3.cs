@@ -52,7 +52,7 @@ namespace Soldalin.App.Data.Migrations
                 {
                     id = table.Column<Guid>(type: "TEXT", nullable: false),
                     parts_list_id = table.Column<Guid>(type: "TEXT", nullable: false),
-                    stock_product_id = table.Column<int>(type: "INTEGER", nullable: false),
+                    stock_product_id = table.Column<Guid>(type: "TEXT", nullable: false),
                     quantity = table.Column<decimal>(type: "TEXT", nullable: false),
                     notes = table.Column<string>(type: "TEXT", nullable: false),
                     created_at_utc = table.Column<DateTime>(type: "TEXT", nullable: false),
