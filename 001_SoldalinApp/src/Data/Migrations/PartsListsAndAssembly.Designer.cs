@@ -124,8 +124,8 @@ namespace Soldalin.App.Data.Migrations
                         .ValueGeneratedOnAddOrUpdate()
                         .HasColumnType("INTEGER");
 
-                    b.Property<int>("StockProductId")
-                        .HasColumnType("INTEGER");
+                    b.Property<Guid>("StockProductId")
+                        .HasColumnType("TEXT");
 
                     b.HasKey("Id");
 
