@@ -32,18 +32,18 @@ public partial class ServiceContracts : Migration
                 _ = b.Property<long>("RowVersionNew").HasColumnType("INTEGER");
                 _ = b.Property<string>("Address").HasColumnType("nvarchar(max)");
                 _ = b.Property<int>("AreaM2").HasColumnType("INTEGER");
-                _ = b.Property<long?>("CreatedBy").HasColumnType("uniqueidentifier");
+                _ = b.Property<Guid?>("CreatedBy").HasColumnType("uniqueidentifier");
                 _ = b.Property<DateTime>("CreatedAtUtc").HasColumnType("datetime2");
                 _ = b.Property<string>("DisplayName").IsRequired().HasColumnType("nvarchar(max)");
                 _ = b.Property<long?>("EconomicCode").HasColumnType("INTEGER");
                 _ = b.Property<long?>("DefaultFiscalId").HasColumnType("INTEGER");
                 _ = b.Property<bool>("IsActive").HasColumnType("INTEGER");
                 _ = b.Property<long>("IndividualTypeId").HasColumnType("INTEGER");
-                _ = b.Property<long?>("MoadianTypeId").HasColumnType("uniqueidentifier");
+                _ = b.Property<Guid?>("MoadianTypeId").HasColumnType("uniqueidentifier");
                 _ = b.Property<long?>("Nid").HasColumnType("INTEGER");
                 _ = b.Property<string>("Phone").IsRequired().HasColumnType("nvarchar(max)");
                 _ = b.Property<long?>("PostalCode").HasColumnType("INTEGER");
-                _ = b.Property<long?>("ProvinceProductId").HasColumnType("uniqueidentifier");
+                _ = b.Property<Guid?>("ProvinceProductId").HasColumnType("uniqueidentifier");
                 _ = b.HasKey("Id");
                 _ = b.HasIndex("CreatedAtUtc");
                 // The explicit name keeps the model in line with IX_Customers_Name created in Up.
