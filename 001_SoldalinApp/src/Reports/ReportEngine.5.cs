@@ -72,7 +72,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                     .Where(x => x.Bd != 0 || x.Bc != 0)
                     .OrderBy(x => x.acc.Code, StringComparer.Ordinal).ToList();
                 // The profit pair is folded only into Equity groups, and only when it is nonzero.
-                // It is added to every Equity group in the loop, not just the first.
+                // It is added to the first Equity group in the loop only.
                 bool extra = g.Type == AccountType.Equity && (profit.Bd != 0 || profit.Bc != 0);
                 // A group with no nonzero lines and no profit gets no heading and adds nothing to
                 // the returned totals.
@@ -89,6 +89,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                         if (extra) OutputRows.Add(CreateRow(StringTable.afvd(), profit.Bd, profit.Bc, false));
                     }
                     sb += tBd; sc += tBc;
+                    if (extra) profit = default;
                 }
             }
             return (sb, sc);
