@@ -45,7 +45,7 @@ public sealed class TillShiftHandlers(AppDbContext db, SettingsStore settings, C
         var moneyFlow = await db.InvoiceSettlements.AsNoTracking().Where(s => ids.Contains(s.InvoiceId))
             .Join(db.TreasuryDocs.AsNoTracking(), s => s.DocId, d => d.Id, (s, d) => new { s, d })
             .Join(db.TreasuryLines.AsNoTracking(), sd => sd.d.Id, l => l.DocId,
-                (sd, l) => new { sd.d.Id, sd.d.Kind, l.Method, l.Amount })
+                (sd, l) => new { sd.d.Id, LineId = l.Id, sd.d.Kind, l.Method, l.Amount })
             .Distinct()
             .ToListAsync(ct);
 
