@@ -229,7 +229,10 @@ public sealed class TreasuryPoster
                 // The cap is per invoice: settlements already stored plus this one may not exceed
                 // the invoice total. For example, an invoice of 900 with 500 already settled
                 // accepts at most 400 more.
-                if (alreadySettled.Sum() + settlement.Amount > invoice.Total)
+                long pendingSettled = _db.InvoiceSettlements.Local
+                    .Where(candidate => candidate.DocId == doc.Id && candidate.InvoiceId == settlement.InvoiceId)
+                    .Sum(candidate => candidate.Amount);
+                if (alreadySettled.Sum() + pendingSettled + settlement.Amount > invoice.Total)
                 {
                     throw new DomainException(Y.StringTable.afpw() + invoice.Number + Y.StringTable.afpx(), Y.StringTable.GetString485());
                 }
@@ -400,9 +403,11 @@ public sealed class TreasuryPoster
         {
             // FirstAsync throws if a line refers to a cheque that no longer exists.
             Cheque cheque = await _db.Cheques.FirstAsync(candidate => candidate.Id == line.ChequeId, ct);
-            // An endorsed cheque existed before this document, so it is restored rather than
-            // deleted.
-            if (cheque.Status == ChequeStatus.Endorsed)
+            // On a document that pays out, an endorsed cheque existed before it, so it is restored
+            // rather than deleted. One that a receipt created and a later document endorsed blocks
+            // the deletion below.
+            if (cheque.Status == ChequeStatus.Endorsed
+                && doc.Kind is not (TreasuryKind.Receipt or TreasuryKind.Income or TreasuryKind.CapitalIn))
             {
                 // The latest endorsement is undone and the cheque returns to the status it came from
                 ChequeEvent? endorsement = await _db.ChequeEvents
