@@ -104,11 +104,12 @@ public sealed partial class ContractHandlers :
         var weekEnd = weekDates[^1];
 
         var entries = await Db.TimeEntries.AsNoTracking()
-            .Where(t => t.EmployeeId == q.EmployeeId && t.Date >= q.WeekStart && t.Date <= weekEnd)
+            .Where(t => t.EmployeeId == q.EmployeeId && t.Date >= weekDates[0] && t.Date <= weekEnd)
             .ToListAsync(ct);
 
+        var entryContractIds = entries.Select(e => e.ContractId).Distinct().ToList();
         var contracts = await Db.Contracts.AsNoTracking()
-            .Where(c => c.Status == ContractStatus.Active)
+            .Where(c => entryContractIds.Contains(c.Id))
             .Select(c => new { c.Id, c.Number, c.CounterpartyId })
             .ToListAsync(ct);
         var counterpartyNames = await Db.Counterparties.AsNoTracking()
@@ -163,7 +164,7 @@ public sealed partial class ContractHandlers :
         var weekEnd = weekDates[^1];
 
         var existing = await Db.TimeEntries
-            .Where(t => t.EmployeeId == cmd.EmployeeId && t.Date >= cmd.WeekStart && t.Date <= weekEnd)
+            .Where(t => t.EmployeeId == cmd.EmployeeId && t.Date >= weekDates[0] && t.Date <= weekEnd)
             .ToListAsync(ct);
         // Once any entry in the week has left Draft, the whole week is locked against edits.
         if (existing.Any(t => t.State != TimeEntryState.Draft))
@@ -357,7 +358,7 @@ public sealed partial class ContractHandlers :
                 IssueDate = cmd.IssueDate ?? DateOnly.FromDateTime(DateTime.Now),
                 CounterpartyId = b.CounterpartyId,
                 CategoryId = contracts.GetValueOrDefault(b.ContractId, default),
-                Description = $"تولید {{b.Type}} - {b.ItemDescription}",
+                Description = $"تولید {b.Type} - {b.ItemDescription}",
                 Quantity = b.Qty,
                 UnitPrice = b.UnitAmount,
                 Amount = b.TotalAmount
@@ -400,7 +401,7 @@ public sealed partial class ContractHandlers :
         var weekDates = WeekDays(weekStart);
         var weekEnd = weekDates[^1];
         var entries = await Db.TimeEntries
-            .Where(t => t.EmployeeId == employeeId && t.Date >= weekStart && t.Date <= weekEnd)
+            .Where(t => t.EmployeeId == employeeId && t.Date >= weekDates[0] && t.Date <= weekEnd)
             .ToListAsync(ct);
         // An empty week, or one with any entry not in the expected state, is rejected as a whole.
         // The state then moves for every entry or for none.
@@ -429,9 +430,10 @@ public sealed partial class ContractHandlers :
         Func<T, string> numberSelector, CancellationToken ct) where T : Document
     {
         var settings = await Settings.Get<GeneralSettings>(ct);
-        // The number is built as prefix-category-1402-counter, and the counter is incremented on
-        // the settings object returned by Settings.Get.
-        var number = $"{settings.DocNumberPrefix}-{category}-1402-{++settings.NextDocNumber}";
+        // The number is built as prefix-category-year-counter, with the current Persian calendar
+        // year, and the counter is incremented on the settings object returned by Settings.Get.
+        var year = new System.Globalization.PersianCalendar().GetYear(DateTime.Now);
+        var number = $"{settings.DocNumberPrefix}-{category}-{year}-{++settings.NextDocNumber}";
         return number;
     }
 
