@@ -60,12 +60,13 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
             var ord = 0;
             foreach (var m in r.Milestones.Where(m => !string.IsNullOrWhiteSpace(m.Title)))
                 Db.ContractMilestones.Add(new ContractMilestone { ContractId = c.Id, Ord = ord++, Title = m.Title.Trim(), ExpectedValue = m.ExpectedValue, It = m.It });
-            Db.ContractMilestones.Where(m => m.ContractId == c.Id && m.State == MilestoneState.InProgress).OrderBy(m => m.Ord).First().State = MilestoneState.InProgress;
+            var firstPending = Db.ContractMilestones.Local.Where(m => m.ContractId == c.Id && m.State == MilestoneState.Pending).OrderBy(m => m.Ord).FirstOrDefault();
+            if (firstPending is not null) firstPending.State = MilestoneState.InProgress;
         }
         else
         {
             c.RenewalState = r.RenewalState; c.RenewalReference = r.RenewalReference;
-            c.EndDate = r.RenewalState == RenewalState.Renewed ? r.StartDate.AddDays(-1)
+            c.EndDate = r.RenewalState == RenewalState.Renewed ? r.EndDate
                 : r.RenewalState == RenewalState.NotRenewed ? r.StartDate.AddDays(-1) : c.EndDate;
             // Not renewed closes the contract as Completed; any other renewal state sets it
             // Active.
@@ -96,7 +97,7 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
         LedgerHandlers.EnsurePeriodOpen(r.Date, await Db.FiscalYears.ToListAsync(ct));
         var d = new DateOnly(r.Year, r.Month, 1);
         var cs = await Db.ServiceContracts.AsNoTracking().Where(c => c.State == ContractState.Active).OrderBy(c => c.Number).ToListAsync(ct);
-        var entries = await Db.TimeEntries.Where(e => e.Worker == r.Worker && e.Date == d).ToListAsync(ct);
+        var entries = await Db.TimeEntries.Where(e => e.Worker == r.Worker && e.Date.Year == r.Year && e.Date.Month == r.Month).ToListAsync(ct);
         // The month's state is read from the first matching entry, defaulting to Draft when the
         // worker has no entries.
         return new(r.Worker, d, (int)(entries.FirstOrDefault()?.State ?? TimeSheetState.Draft),
@@ -117,14 +118,14 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
             // Days in month from the first of next month minus one day, e.g. February 2024 gives
             // 29.
             var n = d.AddMonths(1).AddDays(-1).Day;
-            var existing = await Db.TimeEntries.Where(e => e.ContractId == contractId && e.Date == d).ToListAsync(ct);
+            var existing = await Db.TimeEntries.Where(e => e.ContractId == contractId && e.Worker == worker && e.Date.Year == year && e.Date.Month == month).ToListAsync(ct);
             for (int day = 1; day <= n; day++)
             {
                 var dd = new DateOnly(year, month, day); var h = vals[day - 1];
                 var e = existing.FirstOrDefault(x => x.Date == dd);
                 // Zero hours means no row: an existing entry is deleted, so a blank cell and a
                 // missing row read the same in GetTimesheet.
-                if (h == 0) { if (e is not null) Db.TimeEntries.Remove(e); continue; }
+                if (h == 0) { if (e is not null) { if (e.State > TimeSheetState.Draft) throw new DomainException("زمان‌بندی ماه قفل شده.", "TS_LOCK"); Db.TimeEntries.Remove(e); } continue; }
                 if (e is null) Db.TimeEntries.Add(e = new() { ContractId = contractId, Worker = worker, Date = dd });
                 // The lock check runs after a new row is added, so a new row is always Draft and
                 // passes; only existing Submitted or Approved rows block the save and abort the
@@ -139,7 +140,7 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
     }
     public async Task<Done> Handle(SubmitTimesheet r, CancellationToken ct)
     {
-        if (await Db.TimeEntries.AnyAsync(e => e.Worker == r.Worker && e.Date == new DateOnly(r.Year, r.Month, 1), ct)) LedgerHandlers.EnsurePeriodOpen(new(r.Year, r.Month, 1), await Db.FiscalYears.ToListAsync(ct));
+        LedgerHandlers.EnsurePeriodOpen(new(r.Year, r.Month, 1), await Db.FiscalYears.ToListAsync(ct));
         // Only Draft entries for the month are submitted; if none remain the request fails rather
         // than succeeding empty.
         var entries = await Db.TimeEntries.Where(e => e.Worker == r.Worker && e.Date.Year == r.Year && e.Date.Month == r.Month && e.State == TimeSheetState.Draft).ToListAsync(ct);
@@ -149,7 +150,7 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
     }
     public async Task<Done> Handle(ApproveTimesheet r, CancellationToken ct)
     {
-        if (await Db.TimeEntries.AnyAsync(e => e.Worker == r.Worker && e.Date == new DateOnly(r.Year, r.Month, 1), ct)) LedgerHandlers.EnsurePeriodOpen(new(r.Year, r.Month, 1), await Db.FiscalYears.ToListAsync(ct));
+        LedgerHandlers.EnsurePeriodOpen(new(r.Year, r.Month, 1), await Db.FiscalYears.ToListAsync(ct));
         // Approval stamps each Submitted entry with the current time and user, and fails when
         // nothing is Submitted.
         var entries = await Db.TimeEntries.Where(e => e.Worker == r.Worker && e.Date.Year == r.Year && e.Date.Month == r.Month && e.State == TimeSheetState.Submitted).ToListAsync(ct);
@@ -165,7 +166,6 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
         // so a key no longer billable is silently dropped.
         var billRows = (await Handle(new ListBillables(Request.Until), ct)).Where(x => Request.Keys.Contains(x.Key)).ToList();
         if (billRows.Count == 0) throw new DomainException("موردی برای صدور انتخاب نشده.", "BILL_EMPTY");
-        var (contractId, totalAmount) = await LoadBillingTotals(ct);
         var billedContractIds = new List<Guid>();
         foreach (var currentBill in billRows)
         {
@@ -175,7 +175,7 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
             var Keys = currentBill.Key.Split(':');
             var ContractId = Keys[0] == "M" ? await Db.ContractMilestones.Where(m => m.Id == Guid.Parse(Keys[1])).Select(m => m.ContractId).FirstAsync(ct) : Guid.Parse(Keys[1]);
             var c = await Db.ServiceContracts.AsNoTracking().FirstAsync(x => x.Id == ContractId, ct);
-            var invoiceId = await Dispatcher.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, Clock.Today, c.PartyId, null, [new InvoiceLineDto(contractId, 1, currentBill.Amount, 0, totalAmount, 0, $"{currentBill.Contract} / {currentBill.Basis}", "", "", null)], PaymentTerm.Net10, Clock.Today.AddDays(7), null, 0, 0, null, 0, 0, null, $"بستانکار صورتحساب قرارداد {currentBill.Contract}", null)), ct);
+            var invoiceId = await Dispatcher.Run(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, Clock.Today, c.PartyId, null, [new InvoiceLineDto(ContractId, 1, currentBill.Amount, 0, currentBill.VatPercent, 0, $"{currentBill.Contract} / {currentBill.Basis}", "", "", null)], PaymentTerm.Net10, Clock.Today.AddDays(7), null, 0, 0, null, 0, 0, null, $"بستانکار صورتحساب قرارداد {currentBill.Contract}", null)), ct);
             await Dispatcher.Run(new PostInvoice(invoiceId, null, null), ct);
             // The period is split as yyyymm, e.g. 202403 gives year 2024 and month 3; invariant
             // culture keeps parsing independent of the server locale.
