@@ -54,7 +54,7 @@ public sealed partial class DistributionHandlers(
         };
         database.LoadSheets.Add(sheet);
         foreach (var inv in await database.Invoices.Where(i => q.OrderIds.Contains(i.Id)).ToListAsync(ct))
-            inv.DispatchState = 2;
+            inv.DispatchState = 3;
         // One save stores the new sheet and the invoice changes together.
         await database.SaveChangesAsync(ct);
 
