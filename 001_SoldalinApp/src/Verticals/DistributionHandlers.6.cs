@@ -101,13 +101,13 @@ public sealed partial class DistributionHandlers(Entry entry)
                 var account = database.Accounts.SingleOrDefault(x => x.Code == "2220" && !x.IsDeleted
                     && x.PartyId == r.Visitor && !x.IsDeleted);
                 if (account is null)
-                    account = new Account { Name = "بابت پورسانت — ", Code = "2220", Group = AccountGroup.ShortTermLiability, Type = AccountType.Ap, NormalBalance = NormalBalance.Credit, PartyId = r.Visitor, IsActive = true };
-                return new VoucherLine { AccountId = account.Id, Debit = r.Commission, Credit = 0, Description = r.VisitorName };
+                    database.Accounts.Add(account = new Account { Name = "بابت پورسانت — ", Code = "2220", Group = AccountGroup.ShortTermLiability, Type = AccountType.Ap, NormalBalance = NormalBalance.Credit, PartyId = r.Visitor, IsActive = true });
+                return new VoucherLine { AccountId = account.Id, Debit = 0, Credit = r.Commission, Description = r.VisitorName };
             }).ToList()
         };
-        // The single credit equals the sum of the visitor debits, which keeps the journal
+        // The single debit equals the sum of the visitor credits, which keeps the journal
         // balanced.
-        voucher.Lines.Add(new VoucherLine { AccountId = commAccount.Id, Debit = 0, Credit = positives.Sum(r => r.Commission), Description = "پورسانت فروش" });
+        voucher.Lines.Add(new VoucherLine { AccountId = commAccount.Id, Debit = positives.Sum(r => r.Commission), Credit = 0, Description = "پورسانت فروش" });
         foreach (var r in positives)
             if (database.Accounts.Local.FirstOrDefault(a => a.Code == "2220" && a.PartyId == r.Visitor) is var acc && acc != null && acc.Id == default)
                 database.Accounts.Add(acc);
@@ -161,6 +161,7 @@ public sealed partial class DistributionHandlers(Entry entry)
             : new VisitRoute();
         // A route is treated as new while its id is still Guid.Empty.
         var isNew = route.Id == Guid.Empty;
+        var before = isNew ? null : await database.VisitRoutes.AsNoTracking().SingleOrDefaultAsync(r => r.Id == route.Id);
         // A new owner of a live route is notified that the route was handed over to them.
         var oldOwner = isNew ? Guid.Empty : route.BrokerId;
         route.Title = c.Title;
@@ -170,7 +171,7 @@ public sealed partial class DistributionHandlers(Entry entry)
         route.StreetId = c.StreetId;
         route.Notes = c.Notes;
         route.ReplaceStops(c.Stops, entry.ParsedGuid);
-        await entry.SaveAsync(route, isNew ? null : route);
+        await entry.SaveAsync(route, before);
         // A new active route with an owner notifies that owner. An existing active route notifies
         // only when the owner has changed to a non-null visitor.
         if (isNew && c.IsActive && c.BrokerId is { } owner)
@@ -219,7 +220,9 @@ public sealed partial class DistributionHandlers(Entry entry)
                 stop.SetPosition(lat, lng, null, entry.Caller?.Id, month);
                 await entry.SaveAsync(stop);
             }
+            else await entry.SaveAsync(route);
         }
+        else await entry.SaveAsync(route);
         return stop.Id;
     }
 
