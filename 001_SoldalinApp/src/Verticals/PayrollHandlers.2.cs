@@ -104,11 +104,11 @@ public sealed class PayrollHandlers(
             ws.Cell(row, 3).Value = l.NationalId;
             ws.Cell(row, 4).Value = l.InsuranceNumber;
             ws.Cell(row, 5).Value = l.WorkedDays;
-            ws.Cell(row, 6).Value = l.Base;
-            ws.Cell(row, 7).Value = l.Benefits + l.Overtime;
-            ws.Cell(row, 8).Value = l.Base + l.Benefits + l.Overtime;
-            ws.Cell(row, 9).Value = l.InsuranceEmployee;
-            ws.Cell(row, 10).Value = l.InsuranceEmployer;
+            ws.Cell(row, 6).Value = l.InsuranceEmployee;
+            ws.Cell(row, 7).Value = l.InsuranceEmployer;
+            ws.Cell(row, 8).Value = l.InsuranceEmployee + l.InsuranceEmployer;
+            ws.Cell(row, 9).Value = l.Benefits + l.Overtime;
+            ws.Cell(row, 10).Value = l.Base + l.Benefits + l.Overtime;
         }
         ws.Columns().AdjustToContents();
         wb.SaveAs(path);
