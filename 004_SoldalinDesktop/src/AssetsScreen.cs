@@ -23,6 +23,7 @@ public sealed class AssetsScreen : Screen
     private readonly TextBlock detailTitle = new() { FontWeight = FontWeights.Bold, FontSize = 16, TextWrapping = TextWrapping.Wrap };
     private readonly Button runBtn;
     private readonly StackPanel schedule = new();
+    private int detailVersion;
     private readonly StackPanel detailActions = new() { Orientation = Orientation.Horizontal, Margin = new Thickness(20, 12, 20, 14) };
 
     public AssetsScreen()
@@ -268,6 +269,7 @@ public sealed class AssetsScreen : Screen
     {
         // Both panels are cleared before the row lookup so that when nothing is selected the
         // detail shows only the placeholder title.
+        var version = ++detailVersion;
         schedule.Children.Clear();
         detailActions.Children.Clear();
         var row = board?.Assets.FirstOrDefault(a => a.Id == selectedId);
@@ -276,6 +278,7 @@ public sealed class AssetsScreen : Screen
         // The schedule is fetched on every selection change and reload; nothing is cached between
         // calls.
         var years = await S.Send(new GetAssetSchedule(row.Id));
+        if (version != detailVersion) return;
 
         var head = RowStyle();
         string[] heads = [d.api.rjb(), d.api.rjc(), d.api.rjd()];
