@@ -231,7 +231,7 @@ public sealed class BillingScreen : Screen
                 Text = amount,
                 FontSize = headline ? 26 : 14,
                 FontWeight = FontWeights.Bold,
-                Foreground = Ui.B(headline ? T.Vermilion : T.Stone),
+                Foreground = Ui.B(headline ? T.Vermilion : T.Ink),
                 FontFamily = headline ? Ui.Display : Ui.Font,
                 Uid = headline ? T.UidInvoiceTotal : "",
             };
