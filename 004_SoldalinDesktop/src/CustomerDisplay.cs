@@ -26,7 +26,14 @@ public sealed class CustomerDisplay
     {
         // A second call closes the window and clears the field, so IsOpen goes false and the next
         // call builds a fresh window around the same two text blocks.
-        if (win is not null) { win.Close(); win = null; return; }
+        if (win is not null)
+        {
+            win.Close(); win = null;
+            // Release the two text blocks from the old panels so the next window can host them.
+            (item.Parent as Panel)?.Children.Remove(item);
+            if (total.Parent is Viewbox old) old.Child = null;
+            return;
+        }
         var hero = new Viewbox
         {
             StretchDirection = StretchDirection.DownOnly,   // shrink to fit, never enlarge
