@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.IO;
+using Soldalin.App;
 using Soldalin.App.Company;
 using Soldalin.Domain.Contracts;
 
@@ -45,9 +46,11 @@ public static class ErrorReports
 
         if (fresh.Count == 0) return;
 
-        // The marker only moves when support reports rows added; on zero or failure the same batch
-        // is sent again next time, and dedup there absorbs repeats.
-        if (await S.Send(new SendErrorReports(fresh)) > 0)
+        // The marker moves whenever support answers, zero rows included. A device not yet
+        // activated also gets zero without sending, so there the batch waits; on failure the same
+        // batch is sent again next time, and dedup there absorbs repeats.
+        if (await S.Send(new SendErrorReports(fresh)) > 0 ||
+            !string.IsNullOrWhiteSpace(await Host.LocalValue(LocalSettingsStore.DeviceToken)))
             File.WriteAllText(Marker, fresh[^1].AtUtc.ToString("o"));
     }
 }
