@@ -28,7 +28,7 @@ public static class Fmt
 
     /// Stock in grams: sign first (left to right), whole value shown whole.
     public static string Grams(decimal value) =>
-        (value < 0 ? "−" : "—") +
+        (value < 0 ? "−" : "") +
         PersianText.Digits(Math.Abs(value).ToString("0.###", System.Globalization.CultureInfo.InvariantCulture)
                                           .Replace(',', '٬').Replace('.', '٫'));
 

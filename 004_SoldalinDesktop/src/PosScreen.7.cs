@@ -296,8 +296,8 @@ public sealed partial class PosScreen : Screen
         tenderCard.Visibility = Visibility.Collapsed;
     }
 
-    /// <summary>The quantity in the tender box, typed or the scale's last reading (which
-    /// Fmt.Grams writes after a dash); blank or unreadable is zero.</summary>
+    /// <summary>The quantity in the tender box, typed or the scale's last reading (as
+    /// Fmt.Grams writes it), a leading dash skipped; blank or unreadable is zero.</summary>
     private decimal EnteredQuantity() => NumberBox.Parse(tenderBox.Text.Trim().TrimStart('—')) ?? 0m;
 
     private void RemoveLine(int index)
