@@ -289,6 +289,7 @@ public sealed class GoldScreen : Screen
         // Writing the looked-up rate into the override box would otherwise raise TextChanged and
         // start a second, debounced quote on top of the one below.
         if (active != null) rateOverride.Rial = active.RatePerGram;
+        else rateOverride.Clear();
         ignore = false;
         await Quote();
     }
