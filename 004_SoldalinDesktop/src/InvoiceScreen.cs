@@ -1369,8 +1369,12 @@ public sealed class InvoiceScreen : Screen
         /// and puts each further variant on a line of its own.</summary>
         private async Task ItemChanged()
         {
-            // A cleared item does nothing here and leaves the line's other values untouched.
-            if (Item.Value is not { } itemId) return;
+            // A cleared item leaves the line's other values untouched and only refreshes the totals.
+            if (Item.Value is not { } itemId)
+            {
+                owner.Recalc();
+                return;
+            }
 
             var item = await S.Send<SaleItemInfo>(new GetSaleItemInfo(itemId, owner.list.Value, owner.warehouse.Value, owner.party.Value));
             if (item.HasVariants)
