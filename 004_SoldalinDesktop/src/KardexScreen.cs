@@ -34,13 +34,13 @@ public sealed class KardexScreen : Screen
     private static readonly double[] ColumnWidths = [2.4, 1, 1, 1.8, 0.8, 0.7, 1.2];
 
     /// <summary>
-    /// Bands are checked in order, so the 30-day test wins over the horizon: with a 30-day horizon
-    /// the Warn band is always empty, and with 90 a batch at 45 days is Warn. A negative DaysLeft
+    /// Bands are checked in order, so the 7-day test wins over the horizon: with a 30-day horizon
+    /// the Warn band holds 8 to 30 days, and with 90 a batch at 45 days is Warn. A negative DaysLeft
     /// is Expired, and 0 still counts as Critical.
     /// </summary>
     private string RiskOf(KardexRow r) =>
         r.DaysLeft < 0 ? F.K.Madhyavarti.Risk.Expired
-        : r.DaysLeft <= 30 ? F.K.Madhyavarti.Risk.Critical
+        : r.DaysLeft <= 7 ? F.K.Madhyavarti.Risk.Critical
         : r.DaysLeft <= riskHorizon ? F.K.Madhyavarti.Risk.Warn
         : F.K.Madhyavarti.Risk.Ok;
 
