@@ -36,6 +36,7 @@ public sealed class OnlineStoreScreen : Screen
     private OnlineStoreView? _store;
     private StoreOrderStatus? _filter;
     private readonly StackPanel _detail = new() { Margin = new(20, 6, 20, 18) };
+    private int _detailVersion;
 
     public override string Heading => Properties.Resources.OnlineStore;
 
@@ -381,6 +382,7 @@ public sealed class OnlineStoreScreen : Screen
 
     private async Task ShowDetail(StoreOrderRow? row)
     {
+        var version = ++_detailVersion;
         _detail.Children.Clear();
         _detail.Children.Add(Lists.Dashed().Also(l => l.Margin = new(0, 0, 0, 14)));
         if (row is null)
@@ -390,6 +392,7 @@ public sealed class OnlineStoreScreen : Screen
         }
         // Details are fetched per selection; rapid selection changes each start their own request.
         var view = await S.Send(new GetStoreOrder(row.Id));
+        if (version != _detailVersion) return;
 
         // A dismissed order is never shown as invalid, even with problems left over, so the retry
         // and dismiss actions do not appear for it.
