@@ -58,6 +58,8 @@ public static partial class PlanForm
         private readonly StackPanel rows;
         private readonly DispatcherTimer timer;
         private bool account_dirty;
+        /// <summary>Counts preview runs; only the latest one may write its result.</summary>
+        private int previewRun;
 
         /// <summary>Raised after each preview of the schedule.</summary>
         public event Action? Changed;
@@ -421,6 +423,7 @@ public static partial class PlanForm
         {
             // Rows and Each are cleared before the request, so a failed or skipped preview never
             // shows the previous schedule.
+            var run = ++previewRun;
             rows.Children.Clear();
             Each = 0;
             // No preview runs without a first due date, or while the down payment exceeds the
@@ -432,6 +435,8 @@ public static partial class PlanForm
                 {
                     InstallmentSchedule plan = await S.Send<InstallmentSchedule>(
                         new PreviewSchedule(balance, down.Rial, mode, RateValue, count, firstDue, Interval));
+                    if (run != previewRun)
+                        return;
                     summary[0].Text = Fmt.Money(plan.Financed);
                     summary[1].Text = Fmt.Money(plan.Markup);
                     summary[2].Text = Fmt.Money(plan.PayableTotal);
@@ -458,6 +463,8 @@ public static partial class PlanForm
                 }
                 catch (DomainException)
                 {
+                    if (run != previewRun)
+                        return;
                     foreach (TextBlock p in summary)
                         p.Text = d.api.mcp();
                 }
