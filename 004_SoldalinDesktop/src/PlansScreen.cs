@@ -35,7 +35,7 @@ public sealed class PlansScreen : Screen
             .Col(T.Paid, r => Fmt.Money(r.Paid), null, true)
             .Col(T.Remaining, r => Fmt.Money(r.Remaining), null, true)
             .Col(T.Installments, r => Fmt.N(r.PaidCount) + T.Of + Fmt.N(r.Count), 80)
-            .Col(T.Overdue, r => T.Total, 90,
+            .Col(T.Overdue, r => string.Empty, 90,
                  badge: r => r.OverdueCount <= 0 ? ((string?)null, Tone.Normal)
                      : (Fmt.N(r.OverdueCount) + T.NotPaid, Tone.Bad), number: false)
             .Col(T.NextDue, r => Fmt.Date(r.NextDue), 100);
