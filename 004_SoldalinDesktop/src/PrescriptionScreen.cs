@@ -234,7 +234,11 @@ public sealed class PrescriptionScreen : Screen
             Ui.Run(async () =>
             {
                 // Clearing the item leaves the previous price and batch in place.
-                if (line.Item.Value is not { } item) return;
+                if (line.Item.Value is not { } item)
+                {
+                    Totals();
+                    return;
+                }
                 var info = await S.Send(new GetSaleItemInfo(item, null, null, null));
                 line.Price.Rial = info.Price;
                 // Batch state is reset before the lookup so an item without batch tracking never
