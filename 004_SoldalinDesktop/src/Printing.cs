@@ -988,13 +988,13 @@ public static class Printing
         Letterhead(doc, company, layout, "کارت حساب طلایی", "", Fmt.Date(S.Today));
         BuyerBand(doc, "مشتری", v.Name, "", "");
         doc.Blocks.Add(Grid(doc, InkOf(layout), new[] { 2d, 5, 2, 2, 2 },
-            new[] { "تاریخ", "شرح", "بستانکار", "بدهکار", "مانده" },
+            new[] { "تاریخ", "شرح", "بدهکار", "بستانکار", "مانده" },
             v.Lines.Select(l => new[] { Fmt.Date(l.Date), l.Description, SignedGrams(l.Debit), SignedGrams(l.Credit), SignedGrams(l.Balance) }),
             firstRight: 2));
         // The balance is passed in as an absolute value, so the side is shown only by the word
         // after it; a zero balance gets no side word.
         doc.Blocks.Add(Line("ترازنامه: " + SignedGrams(Math.Abs(v.Balance)) + " گرم " +
-            (v.Balance > 0 ? "بستانکار" : v.Balance < 0 ? "بدهکار" : ""), doc.FontSize + 1, InkOf(layout), bold: true));
+            (v.Balance > 0 ? "بدهکار" : v.Balance < 0 ? "بستانکار" : ""), doc.FontSize + 1, InkOf(layout), bold: true));
         doc.Blocks.Add(Line("معادل نقدی مانده " + Fmt.Money(v.Rate18) + " تومان هر گرم ۱۸ عیار " + Fmt.MoneyUnit(v.Value), doc.FontSize - 1, SubtleInk));
         Preview(doc, "کارت حساب طلایی " + v.Name);
     }
