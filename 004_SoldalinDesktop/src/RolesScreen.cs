@@ -64,7 +64,7 @@ public sealed class RolesScreen : Screen
         PreviewKeyDown += async (_, e) =>
         {
             if (Shortcuts.Is(e, T.ui.mho, T.ui.mek)) { e.Handled = true; await Ui.Run(() => Assign()); }
-            else if (Keyboard.FocusedElement is not TextBox && Shortcuts.Is(e, T.ui.mdm, T.ui.mjn)) { e.Handled = true; await Ui.Run(() => Edit(null)); }
+            else if (Keyboard.FocusedElement is not TextBox && S.Can(Perm.TeamManage) && Shortcuts.Is(e, T.ui.mdm, T.ui.mjn)) { e.Handled = true; await Ui.Run(() => Edit(null)); }
         };
     }
 
