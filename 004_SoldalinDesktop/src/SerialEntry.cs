@@ -186,7 +186,7 @@ public static class SerialEntry
             }
         }
 
-        win.PreviewKeyDown += (_, e) => { if (e.Key == Key.Escape && !e.Handled) win.Close(); };
+        win.PreviewKeyDown += (_, e) => { if (e.Key == Key.Escape && !e.Handled && !(input.IsKeyboardFocusWithin && input.Text.Length > 0)) win.Close(); };
 
         void Status(string text, Tone tone)
         {
