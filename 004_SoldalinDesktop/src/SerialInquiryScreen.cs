@@ -198,7 +198,7 @@ public sealed class SerialInquiryScreen : Screen
                 Children =
                 {
                     days, bar,
-                    new TextBlock { Text = Fmt.T((story.WarrantyProvider.Length > 0 ? story.WarrantyProvider + " — " : Strings.DashPad) + "من ‏" + Fmt.Date(end)),
+                    new TextBlock { Text = Fmt.T((story.WarrantyProvider.Length > 0 ? story.WarrantyProvider + " — " : Strings.DashPad) + "من ‏" + Fmt.Date(start) + " حتى ‏" + Fmt.Date(end)),
                         FontSize = 12, Foreground = Ui.B(UiBrush.Muted), TextWrapping = TextWrapping.Wrap },
                 }
             };
