@@ -234,7 +234,11 @@ public sealed class SettingsScreen : Screen
     {
         if (open is null) return;
 
-        saved = await S.Send<Dictionary<string, string>>(new GetSettingsValues(open.Key));
+        var section = open;
+        var values = await S.Send<Dictionary<string, string>>(new GetSettingsValues(section.Key));
+        // Another section may have opened while these values were on their way.
+        if (!ReferenceEquals(open, section)) return;
+        saved = values;
         ShowPanel();
     }
 
