@@ -42,7 +42,7 @@ public static partial class Shortcuts
         }
         catch (Exception something) when (
             something is IOException or JsonException
-                or UnauthorizedAccessException)
+                or UnauthorizedAccessException or ArgumentException)
         {
             // a corrupt keymap overlay falls back to the built-in defaults
         }
@@ -59,7 +59,7 @@ public static partial class Shortcuts
         {
             // Within a scope, only string-valued entries become bindings. A repeated action name
             // inside one scope makes ToDictionary throw ArgumentException, and that exception is
-            // not among the ones the overlay catch filters for.
+            // among the ones the overlay catch filters for.
             result[scope.Name] = scope.Value.EnumerateObject()
                 .Where(element => element.Value.ValueKind == JsonValueKind.String)
                 .ToDictionary(element => element.Name, element => element.Value.GetString()!);
