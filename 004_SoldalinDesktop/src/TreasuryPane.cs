@@ -82,6 +82,7 @@ public sealed class TreasuryPane
 	private readonly TextBlock cashLabel = Fld(S._("oxb"));
 	private readonly List<PartyLine> lineSet = new();
 	private readonly Dictionary<Guid, long> alloc = new();
+	private int loadRun;
 
 	public UIElement Root { get; }
 
@@ -345,6 +346,7 @@ public sealed class TreasuryPane
 		// invoices while loading.
 		lines.Children.Clear();
 		lineSet.Clear();
+		var run = ++loadRun;
 		if (party.Value is not { } contact)
 		{
 			balance.Text = S._("uid_97110");
@@ -353,6 +355,10 @@ public sealed class TreasuryPane
 			return;
 		}
 		var owes = await S.Send<long>(new GetPartyBalance(contact));
+		if (run != loadRun)
+		{
+			return;
+		}
 		// A positive balance, a negative one and zero each get their own text, colour and tooltip.
 		// The negative amount is negated so it shows without a sign.
 		balance.Text = Fmt.T(owes > 0 ? S._("uid_97111") + Fmt.Money(owes) : owes < 0 ? S._("uid_97112") + Fmt.Money(-owes) : S._("uid_97113"));
@@ -361,6 +367,10 @@ public sealed class TreasuryPane
 		// Open invoices are fetched for the current direction. After a switch of kind, this method
 		// therefore runs again through Choose.
 		var invoices = await S.Send<IReadOnlyList<OpenInvoiceRow>>(new GetOpenInvoices(contact, receipt));
+		if (run != loadRun)
+		{
+			return;
+		}
 		foreach (var inv in invoices)
 		{
 			// Only the first invoice starts checked, because `lineSet` is still empty when its
