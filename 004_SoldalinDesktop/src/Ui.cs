@@ -410,7 +410,7 @@ public static class Ui
     /// Expects the box to be filled with Choice of the same T; a different item type throws an
     /// invalid cast.
     /// </summary>
-    public static T? Val<T>(this ComboBox box) => ((Choice<T>?)box.SelectedItem)!.Value;
+    public static T? Val<T>(this ComboBox box) => box.SelectedItem is null ? default : ((Choice<T>)box.SelectedItem).Value;
 
     /// Where the program's XAML resources live (Theme.xaml).
     public const string Xaml = "pack://application:,,,/Soldalin.Desktop;component/src/";
