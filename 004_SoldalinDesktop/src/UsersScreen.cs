@@ -284,7 +284,7 @@ public sealed class UsersScreen : Screen {
         // at all it is Guid.Empty.
         _roleId = _roles.FirstOrDefault(r => !r.IsAdministrator)?.Id ?? _roles.FirstOrDefault()?.Id ?? Guid.Empty;
         _formTitle.Text = T.Users.New;
-        (_displayName.Text, _username.Text) = (Fmt.Dash, Fmt.Dash);
+        (_displayName.Text, _username.Text) = ("", "");
         _active.IsChecked = true;
         _cashAccount.Clear();
         ResetPassword(T.Users.PasswordSet, T.Users.FirstPasswordHint);
@@ -296,8 +296,8 @@ public sealed class UsersScreen : Screen {
     }
 
     private void ResetPassword(string title, string hint) {
-        _password.Password = Fmt.Dash;
-        _passwordText.Text = Fmt.Dash;
+        _password.Password = "";
+        _passwordText.Text = "";
         ShowPassword(false);
         _passwordLabel.Text = title;
         _passwordHint.Text = hint;
