@@ -38,11 +38,11 @@ public static class VariantBuilder
 
     public static bool Show(Guid modelId, string modelName, long price, VariantMatrix? existing)
     {
-        var axis1 = Ui.Input(existing?.Axis1 is { Length: > 0 } ? existing.Axis1 : T.T("مثلا «رنگ»"))
+        var axis1 = Ui.Input(existing?.Axis1 is { Length: > 0 } ? existing.Axis1 : "")
             .Also(t => t.Uid = T.T("«رنگ یا مدل فیزیکی» را بنویسید، نه سایز یا فیلم را\n\nبرای مثال: رنگ، مدل فیزیکی"));
         var values1 = Ui.Input(existing?.Values1 is { Count: > 0 } ? Join(existing.Values1) : "")
             .Also(t => t.Uid = T.T("گزینه‌های رنگ یا مدل فیزیکی را با ویرگول جدا کنید\n\nبرای مثال: زرد، قرمز، مشکی"));
-        var axis2 = Ui.Input(existing is null ? T.T("مثلا «سایز»") : existing.Axis2)
+        var axis2 = Ui.Input(existing is null ? "" : existing.Axis2)
             .Also(t => t.Uid = T.T("«حافظه داخلی» را بنویسید\n\nبرای مثال: حافظه داخلی"));
         // Values2 with a single empty name stands for a matrix with no second axis, so it is shown
         // as an empty box rather than an empty string.
@@ -192,8 +192,8 @@ public static class VariantBuilder
         };
         foreach (var (element, row, column) in new (UIElement, int, int)[]
         {
-            (L("عنوان محور تغییر قیمت اول", axis1), 0, 0), (L("گزینه‌های محور تغییر قیمت اول", values1), 0, 2),
-            (L("عنوان محور تغییر قیمت دوم", axis2), 2, 0), (L("گزینه‌های محور تغییر قیمت دوم", values2), 2, 2)
+            (L("عنوان محور تغییر قیمت اول", Lists.Hinted(axis1, T.T("مثلا «رنگ»"), out _)), 0, 0), (L("گزینه‌های محور تغییر قیمت اول", values1), 0, 2),
+            (L("عنوان محور تغییر قیمت دوم", Lists.Hinted(axis2, T.T("مثلا «سایز»"), out _)), 2, 0), (L("گزینه‌های محور تغییر قیمت دوم", values2), 2, 2)
         })
         {
             Grid.SetRow(element, row);
