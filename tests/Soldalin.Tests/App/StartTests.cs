@@ -89,6 +89,20 @@ public class StartTests
     }
 
     [Fact]
+    public async Task A_full_role_is_reduced_while_the_administrator_with_every_permission_remains()
+    {
+        var (host, admin) = await TestHost.Seeded();
+        await using var _h = host;
+        var all = (await host.Dispatcher.Execute(new GetPermissionCatalog(), admin)).Select(p => p.Key).ToList();
+        var roleId = await host.Dispatcher.Execute(new SaveRole(null, "managers", all), admin);
+        await host.Dispatcher.Execute(new SaveUser(null, "sara", "Sara", roleId, "pass1234", true, null), admin);
+
+        await host.Dispatcher.Execute(new SaveRole(roleId, "managers", all.Take(1).ToList()), admin);
+
+        Assert.Contains(await host.Dispatcher.Execute(new ListRoles(), admin), r => r.Id == roleId && r.Permissions.Count == 1);
+    }
+
+    [Fact]
     public async Task A_role_granted_an_entity_catalogue_permission_reads_the_records_info_as_a_non_administrator()
     {
         var (host, admin) = await TestHost.Seeded();
