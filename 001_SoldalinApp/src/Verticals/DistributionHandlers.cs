@@ -133,8 +133,10 @@ public sealed partial class DistributionHandlers : IHandler<ListRoutes, IReadOnl
         foreach (Invoice order in await database.Invoices.Where(x => queued.Contains(x.Id)).ToListAsync(ct))
             order.DispatchState = (int)DispatchState.Queued;
         await database.SaveChangesAsync(ct);
-        // The load sheet groups lines by good name and carton factor.
-        return new LoadSheetView(sheet.Number, sheet.Date, sheet.Vehicle, sheet.Capacity, rows.Sum(x => x.Cartons), rows.ToList(),
+        // The load sheet shows each order at its state after loading and groups lines by good name
+        // and carton factor.
+        return new LoadSheetView(sheet.Number, sheet.Date, sheet.Vehicle, sheet.Capacity, rows.Sum(x => x.Cartons),
+            rows.Select(x => queued.Contains(x.Id) ? x with { State = DispatchState.Queued } : x).ToList(),
             lines.GroupBy(x => (x.Name, x.SecondUnitFactor))
             .Select(g => new LoadLine(g.Key.Item1, g.Sum(x => x.Quantity),
                 CeilingQuotient(g.Sum(x => x.Quantity), g.Key.Item2))).ToList());
