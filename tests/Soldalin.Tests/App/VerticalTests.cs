@@ -446,6 +446,8 @@ public class VerticalTests
 
         var file = await s.D.Execute(new ExportInsuranceList(id, Path.Combine(s.Host.Folder, "exports")), s.Admin);
         Assert.True(new FileInfo(file).Length > 0);
+        using (var book = new ClosedXML.Excel.XLWorkbook(file))
+            Assert.Equal(run.Lines[0].InsuranceEmployee, book.Worksheet(1).Cell(2, 6).GetValue<long>());
         var disk = await s.D.Execute(new ExportSsoDisk(id), s.Admin);
         Assert.Equal(1, disk.People);
         Assert.NotEmpty(disk.Workers);
