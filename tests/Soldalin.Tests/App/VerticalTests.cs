@@ -236,7 +236,8 @@ public class VerticalTests
         await host.AddStock(cans.Id, store.Id, 48, 480, Today);
 
         Assert.Equal(2m, Assert.Single(await host.Dispatcher.Execute(new ListDispatchOrders(), admin)).Cartons);
-        await host.Dispatcher.Execute(new LoadOrders([order.Id], "van 1", 10), admin);
+        var sheet = await host.Dispatcher.Execute(new LoadOrders([order.Id], "van 1", 10), admin);
+        Assert.Equal(DispatchState.Queued, Assert.Single(sheet.Orders).State);
         await host.Dispatcher.Execute(new DispatchOrders([order.Id]), admin);
         Assert.Equal(DispatchState.Dispatched, Assert.Single(await host.Dispatcher.Execute(new ListDispatchOrders(), admin)).State);
     }
