@@ -60,6 +60,11 @@ public class CompanyDataTests
         var alert = Assert.Single(await d.Execute(new ListNotifications(OnlyUnread: true), b.Admin));
         Assert.Equal(b.Phone.Id, alert.RefId);
         Assert.Equal(1, (await d.Execute(new GetDashboard(), b.Admin)).UnreadNotifications);
+        // A cheque in hand due in two days is alerted as due, not as bounced.
+        var cheque = new Cheque { Number = "C7", Status = ChequeStatus.InHand, Amount = 90, DueDate = Today.AddDays(2), PartyId = b.Customer.Id };
+        await b.Host.Add(cheque);
+        Assert.Equal(1, await d.Execute(new ScanNotifications(), b.Admin));
+        Assert.StartsWith("سررسید چک شماره C7", Assert.Single(await d.Execute(new ListNotifications(OnlyUnread: true), b.Admin), n => n.RefId == cheque.Id).Title);
         await d.Execute(new MarkNotificationsRead(), b.Admin);
         Assert.Empty(await d.Execute(new ListNotifications(OnlyUnread: true), b.Admin));
         Assert.Equal(0, await d.Execute(new ScanNotifications(), b.Admin));
