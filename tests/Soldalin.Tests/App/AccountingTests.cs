@@ -105,6 +105,26 @@ public class AccountingTests
         Assert.False(await b.Host.Db(db => db.DocumentCounters.AnyAsync()));
     }
 
+    [Fact]
+    public async Task A_receipt_whose_cheque_a_later_payment_endorsed_is_not_deleted()
+    {
+        var b = await Open();
+        await using var _h = b.Host;
+        var party = await Add(b.Host, new Party { Code = "C1", Name = "Reza" });
+        var cheque = new Cheque { Number = "7", Direction = ChequeDirection.Received, Status = ChequeStatus.Endorsed, Amount = 300,
+            IssueDate = Day, DueDate = Day, PartyId = party.Id };
+        var (receipt, payment) = (new TreasuryDoc { Kind = TreasuryKind.Receipt, Number = "R1", Date = Day, PartyId = party.Id, Total = 300 },
+            new TreasuryDoc { Kind = TreasuryKind.Payment, Number = "P1", Date = Day, PartyId = party.Id, Total = 300 });
+        await b.Host.Add(cheque, receipt, payment,
+            new TreasuryLine { DocId = receipt.Id, Method = PaymentMethod.Cheque, Amount = 300, ChequeId = cheque.Id },
+            new TreasuryLine { DocId = payment.Id, Method = PaymentMethod.Cheque, Amount = 300, ChequeId = cheque.Id },
+            new ChequeEvent { ChequeId = cheque.Id, Date = Day, FromStatus = ChequeStatus.InHand, ToStatus = ChequeStatus.InHand },
+            new ChequeEvent { ChequeId = cheque.Id, Date = Day, FromStatus = ChequeStatus.InHand, ToStatus = ChequeStatus.Endorsed });
+
+        await Assert.ThrowsAsync<DomainException>(() => b.Host.Dispatcher.Execute(new DeleteTreasuryDoc(receipt.Id), b.Admin));
+        Assert.Equal(ChequeStatus.Endorsed, (await b.Host.Dispatcher.Execute(new GetCheque(cheque.Id), b.Admin)).Status);
+    }
+
     // ---- job 20: cheques ----
 
     [Fact]
@@ -324,6 +344,29 @@ public class AccountingTests
             var result = await b.Host.Dispatcher.Execute(new RunReport(report.Key, values), b.Admin);
             Assert.Equal(Jalali.Format(report.Params.Any(p => p.Kind == ParamKind.DateFrom) ? from : null, to), result.Subtitle);
         }
+    }
+
+    [Fact]
+    public async Task The_balance_sheet_carries_the_periods_profit_once_with_two_equity_groups()
+    {
+        var b = await Open();
+        await using var _h = b.Host;
+        await b.Host.Db(async db =>
+        {
+            foreach (var code in new[] { "3", "4" })
+            {
+                var g = new Account { Code = code, Name = "equity " + code, Type = AccountType.Equity, Level = AccountLevel.Group };
+                db.AddRange(g, new Account { Code = code + "110", Name = code + "110", Type = AccountType.Equity, Level = AccountLevel.Subsidiary, ParentId = g.Id });
+            }
+            return await db.SaveChangesAsync();
+        });
+        await Voucher(b, Day, 500);
+        var report = (await b.Host.Dispatcher.Execute(new ListReports(), b.Admin))
+            .Single(r => r.Params.Any(p => p.Kind == ParamKind.YesNo) && !r.Params.Any(p => p.Kind == ParamKind.DateFrom));
+
+        var rows = (await b.Host.Dispatcher.Execute(new RunReport(report.Key, new() { [report.Params[0].Key] = Day.ToString("yyyy-MM-dd") }), b.Admin)).Rows;
+        // assets of 500 against the period's profit of 500, carried into the first equity group only
+        Assert.Equal(rows[0].Cells[1], rows[^1].Cells[1]);
     }
 
     [Fact]
