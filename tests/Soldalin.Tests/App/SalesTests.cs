@@ -220,6 +220,24 @@ public class SalesTests
         Assert.Empty(await d.Execute(new ListShifts(), cashier));
     }
 
+    [Fact]
+    public async Task A_shift_counts_two_equal_cash_lines_of_one_receipt()
+    {
+        var s = await Open();
+        await using var _h = s.Host;
+        var till = new CashAccount { Name = "till 1", Kind = CashAccountKind.CashBox };
+        await s.Host.Add(till);
+        var sale = await Invoice(s, InvoiceKind.Sale, InvoiceStatus.Posted, 1);
+        await s.Host.Db(db => db.Invoices.Where(i => i.Id == sale.Id).ExecuteUpdateAsync(x => x.SetProperty(i => i.RegisterId, till.Id)));
+        var doc = new TreasuryDoc { Kind = TreasuryKind.Receipt, Number = "R1", Date = Today, PartyId = s.Customer.Id, Total = 1000 };
+        await s.Host.Add(doc, new InvoiceSettlement { DocId = doc.Id, InvoiceId = sale.Id, Amount = 1000 },
+            new TreasuryLine { DocId = doc.Id, Method = PaymentMethod.Cash, CashAccountId = till.Id, Amount = 500 },
+            new TreasuryLine { DocId = doc.Id, Method = PaymentMethod.Cash, CashAccountId = till.Id, Amount = 500 });
+
+        var summary = await s.Host.Dispatcher.Execute(new GetShiftSummary(till.Id), s.Admin);
+        Assert.Equal((1, 1000L), (summary.Receipts, summary.CashSales));
+    }
+
     // ---- job 11: campaigns ----
 
     [Fact]
