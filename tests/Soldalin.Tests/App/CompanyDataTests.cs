@@ -15,7 +15,7 @@ namespace Soldalin.Tests.App;
 /// the new company's checks, on the test's own data.</summary>
 public class CompanyDataTests
 {
-    private static readonly DateOnly Today = DateOnly.FromDateTime(DateTime.Today);
+    private static readonly DateOnly Today = new SystemClock().Today;
 
     private sealed record Books(TestHost Host, SessionInfo Admin, Party Customer, Item Phone, Account Cash, Voucher Voucher);
 

@@ -11,7 +11,7 @@ namespace Soldalin.Tests.App;
 /// assembly, on stock the test writes itself.</summary>
 public class InventoryTests
 {
-    private static readonly DateOnly Today = DateOnly.FromDateTime(DateTime.Today);
+    private static readonly DateOnly Today = new SystemClock().Today;
 
     private sealed record Store(TestHost Host, SessionInfo Admin, Warehouse Main, Warehouse Annex, Item Cable);
 

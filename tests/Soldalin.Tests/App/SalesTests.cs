@@ -16,7 +16,7 @@ namespace Soldalin.Tests.App;
 /// hidden format string (limits), so posted documents are the test's own.</summary>
 public class SalesTests
 {
-    private static readonly DateOnly Today = DateOnly.FromDateTime(DateTime.Today);
+    private static readonly DateOnly Today = new SystemClock().Today;
 
     private sealed record Shop(TestHost Host, SessionInfo Admin, Party Customer, Warehouse Store, Item Phone);
 

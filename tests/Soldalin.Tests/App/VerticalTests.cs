@@ -12,7 +12,7 @@ namespace Soldalin.Tests.App;
 /// build orders, contracts, timesheets, billing, payroll and fixed assets, on the test's own data.</summary>
 public class VerticalTests
 {
-    private static readonly DateOnly Today = DateOnly.FromDateTime(DateTime.Today);
+    private static readonly DateOnly Today = new SystemClock().Today;
 
     private sealed record Shop(TestHost Host, SessionInfo Admin, Party Customer, Warehouse Main, Item Cable)
     {
