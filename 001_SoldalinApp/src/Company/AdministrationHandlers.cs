@@ -198,7 +198,7 @@ public sealed partial class AdministrationHandlers
         return default(Done);
     }
 
-    // ---------- اعلان‌ها ---------- (AdministrationHandlers.6.cs)
+    // ---------- اعلان‌ها ---------- (AdministrationHandlers.Notifications.cs)
 
     /// <summary>
     /// Every kind other than Sales is subtracted. For example, a Sales total of 1000 adds 1000, and
