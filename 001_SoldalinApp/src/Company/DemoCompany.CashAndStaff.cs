@@ -67,7 +67,7 @@ public sealed partial class DemoCompany
     }
 
     /// <summary>Records a payment between two parties, paid in cash or through the bank depending on the payer.</summary>
-    async Task PostInvoiceAsync(DateOnly date, Guid debitAccountId, Guid creditAccountId, string description, long amount, Guid payerId)
+    async Task PostPaymentAsync(DateOnly date, Guid debitAccountId, Guid creditAccountId, string description, long amount, Guid payerId)
     {
         // Only payments made by the company itself are in cash. Payments from any other payer go
         // through the bank.

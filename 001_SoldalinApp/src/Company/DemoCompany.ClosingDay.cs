@@ -12,7 +12,7 @@ namespace Soldalin.App.Company;
 
 public sealed partial class DemoCompany
 {
-    public async Task RunAsync()
+    public async Task SeedClosingDayAsync()
     {
         var catalog = global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Where(products, IsSmallSellable));
         // Cycles through the small sellable items, wrapping when fewer than six exist, and posts
@@ -58,8 +58,8 @@ public sealed partial class DemoCompany
         await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, periodEnd, partyIds[5], null, null, StringTable.GetString4661(), [new PaymentLineDto(PaymentMethod.Cheque, ScaleByTen(45_000_000), null, StringTable.GetString361(), new ChequeDto(ToInvariantText(++limitCount), StringTable.GetChequeBank(), periodEnd.AddDays(3), InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString361(), null, BuildPaddedCode(ToInvariantText(limitCount))), null, null)], null)));
         for (int n = 0; n < 2; n++)
         {
-            // Closes the month twice with the same period end.
-            await CloseMonthAsync(periodEnd, true);
+            // Two quick sales of batch items on the period end.
+            await SellBatchItemsAsync(periodEnd, true);
         }
         var batchItem = lineItems[1].Item1;
         var bulkItem = lineItems[0].Item1;

@@ -12,7 +12,7 @@ public sealed partial class DemoCompany
     /// Seeds one store party with a priced consignment receipt and a return request, each invoiced
     /// and returned one unit at a time on dates before the period end.
     /// </summary>
-    public async Task SimulateContinuously()
+    public async Task SeedConsignmentsAsync()
     {
         // The consignee both buys from and returns goods to the company, so it carries both roles.
         Guid partyId = await CreatePartyAsync("فروشگاه تست", PartyRole.Customer | PartyRole.Supplier, null);

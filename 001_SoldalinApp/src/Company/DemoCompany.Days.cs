@@ -19,8 +19,8 @@ public sealed partial class DemoCompany
     {
         int dayCount = periodEnd.DayNumber - periodStart.DayNumber;
         // Late checkpoints are offsets from the period end; any that fall at or below zero or
-        // within three days of the end are skipped in the attendance loop, so short periods get
-        // fewer attendance runs.
+        // within three days of the end are skipped in the instalment loop, so short periods get
+        // fewer instalment collections.
         int[] checkpoints = { 14, 38, 60, 84, 108, 132, 156, 180, dayCount - 40, dayCount - 12, dayCount - 30 };
         int lastMonth = -1;
         bool settingsSaved = false;
@@ -42,12 +42,12 @@ public sealed partial class DemoCompany
                 continue;
             }
 
-            // Sales run once per month, on the first non-Friday day whose month differs from the
+            // Payroll runs once per month, on the first non-Friday day whose month differs from the
             // last one seen. dayOfMonth is always at least 1, so that test never blocks.
             if (month != lastMonth && dayOfMonth >= 1)
             {
                 lastMonth = month;
-                await GenerateSalesAsync(currentDate, month, dayIndex);
+                await PostPayrollAsync(currentDate, month, dayIndex);
             }
 
             // Settings are saved once, on the first non-Friday day within 25 days of the end.
@@ -66,59 +66,59 @@ public sealed partial class DemoCompany
             // can pair with a modular schedule without one suppressing the other.
             if (TryAddUsedCode(Schema.StringTable.GetString4673(), dayIndex, 6) || dayIndex % 30 == 15)
             {
-                await GeneratePaymentsAsync(currentDate);
+                await TransferStockAsync(currentDate);
             }
 
             if (dayIndex % 20 == 3)
             {
-                // Cycles through the first three products: days 3, 23, 43 use indexes 0, 1, 2,
+                // Cycles through the first three suppliers: days 3, 23, 43 use indexes 0, 1, 2,
                 // then day 63 returns to index 0.
-                await PostTransferAsync(currentDate, productIds[dayIndex / 20 % 3], false);
+                await PostCreditSaleAsync(currentDate, productIds[dayIndex / 20 % 3], false);
             }
 
-            // The one-off transfer lands on day 120, or earlier when the period is shorter than
+            // The one-off credit sale lands on day 120, or earlier when the period is shorter than
             // 150 days.
             if (TryAddUsedCode(Schema.StringTable.GetString4674(), dayIndex, Math.Min(120, dayCount - 30)))
             {
-                await PostTransferAsync(currentDate, productIds[2], true);
+                await PostCreditSaleAsync(currentDate, productIds[2], true);
             }
 
             for (int index = 0; index < checkpoints.Length; index++)
             {
-                // The attendance code includes the checkpoint index, so each checkpoint keeps its
+                // The collection code includes the checkpoint index, so each checkpoint keeps its
                 // own key even when two resolve to the same day.
                 if (checkpoints[index] > 0 && checkpoints[index] < dayCount - 3
                     && TryAddUsedCode(string.Concat(Schema.StringTable.GetString4675(), index.ToString()), dayIndex, checkpoints[index]))
                 {
-                    await GenerateAttendanceAsync(currentDate, index);
+                    await CollectInstallmentsAsync(currentDate, index);
                 }
             }
 
-            // Gives 0 transfers with probability 0.18, 1 with 0.44, 2 with 0.28 and 3 with 0.10.
+            // Gives 0 sales with probability 0.18, 1 with 0.44, 2 with 0.28 and 3 with 0.10.
             double roll = random.NextDouble();
-            int variant;
+            int saleCount;
             if (!(roll < 0.18))
             {
                 if (roll < 0.62)
                 {
-                    variant = 1;
+                    saleCount = 1;
                 }
                 else if (roll < 0.9)
                 {
-                    variant = 2;
+                    saleCount = 2;
                 }
                 else
                 {
-                    variant = 3;
+                    saleCount = 3;
                 }
             }
             else
             {
-                variant = 0;
+                saleCount = 0;
             }
-            for (int index = 0; index < variant; index++)
+            for (int index = 0; index < saleCount; index++)
             {
-                await ManualAsync(currentDate);
+                await PostSaleAsync(currentDate);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4676(), dayIndex, 2) || dayIndex % 6 == 1)
@@ -129,31 +129,31 @@ public sealed partial class DemoCompany
             // Math.Max keeps the returns day at 3 or later when the period is 48 days or shorter.
             if (TryAddUsedCode(Schema.StringTable.GetString4677(), dayIndex, Math.Max(3, dayCount - 45)))
             {
-                await GenerateReturnsAsync(currentDate);
+                await BuyShortDatedBatchAsync(currentDate);
             }
 
-            // Draws from jitterRandom, not random, so month closing leaves the main sequence that
-            // drives transfer counts untouched.
+            // Draws from jitterRandom, not random, so batch-item sales leave the main sequence that
+            // drives sale counts untouched.
             if (jitterRandom.NextDouble() < 0.3)
             {
-                await CloseMonthAsync(currentDate, false);
+                await SellBatchItemsAsync(currentDate, false);
             }
 
             if (dayIndex % 9 == 4)
             {
-                await GenerateSalaryAsync(currentDate, false);
+                await CollectReceiptAsync(currentDate, false);
             }
 
-            // Two extra salary runs near the end (6 and 2 days before it) come on top of the
-            // regular run every ninth day.
+            // Two extra receipt collections near the end (6 and 2 days before it) come on top of
+            // the regular collection every ninth day.
             if (TryAddUsedCode(Schema.StringTable.GetString4678(), dayIndex, dayCount - 6))
             {
-                await GenerateSalaryAsync(currentDate, true);
+                await CollectReceiptAsync(currentDate, true);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4679(), dayIndex, dayCount - 2))
             {
-                await GenerateSalaryAsync(currentDate, true);
+                await CollectReceiptAsync(currentDate, true);
             }
 
             if (dayIndex % 19 == 7)
@@ -168,18 +168,18 @@ public sealed partial class DemoCompany
 
             if (dayIndex % 7 == 5)
             {
-                await GenerateReceiptsAsync(currentDate);
+                await RestockBatchesAsync(currentDate);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4681(), dayIndex, 28))
             {
-                await GenerateStockCountAsync(currentDate);
+                await SellAgainstChequeAsync(currentDate);
             }
 
-            // Discounts and wastage run three days apart around the middle of the period.
+            // The return and the wastage run three days apart around the middle of the period.
             if (TryAddUsedCode(Schema.StringTable.GetString4682(), dayIndex, dayCount / 2 + 3))
             {
-                await GenerateDiscountsAsync(currentDate);
+                await ReturnAndRestockAsync(currentDate);
             }
 
             if (TryAddUsedCode(Schema.StringTable.GetString4683(), dayIndex, dayCount / 2 + 6))
@@ -189,7 +189,7 @@ public sealed partial class DemoCompany
 
             if (TryAddUsedCode(Schema.StringTable.afzz(), dayIndex, dayCount - 20))
             {
-                await GenerateAdjustmentsAsync(currentDate);
+                await CountStockAsync(currentDate);
             }
 
             // Amounts pass through ScaleByTen, so the literal is one tenth of the posted figure.
@@ -222,8 +222,8 @@ public sealed partial class DemoCompany
                     null)));
             }
 
-            // Tax is filed three times near the end, and only the middle filing (5 days out)
-            // passes true.
+            // Proforma sales are made three times near the end, and only the middle one (5 days
+            // out) is posted.
             if (TryAddUsedCode(Schema.StringTable.GetString4688(), dayIndex, dayCount - 10))
             {
                 await GenerateProformaSaleAsync(currentDate, false);

@@ -9,7 +9,7 @@ namespace Soldalin.App.Company;
 
 public sealed partial class DemoCompany
 {
-    public async Task Run()
+    public async Task SeedVisitorOrdersAsync()
     {
         var sam = await CreatePartyAsync(StringTable.GetString4668(), PartyRole.Broker, new()
         {

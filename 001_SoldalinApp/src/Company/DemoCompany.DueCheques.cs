@@ -12,7 +12,7 @@ public sealed partial class DemoCompany
   /// <summary>
   /// Finds the item category with the given name, or creates it. Returns its id.
   /// </summary>
-  public async Task<Guid> EnsureAsync(string categoryName)
+  public async Task<Guid> EnsureCategoryAsync(string categoryName)
   {
     await using var db = await databaseFactory.CreateDbContextAsync(cancellation);
     var existing = await db.ItemCategories.AsNoTracking()

@@ -41,8 +41,8 @@ public sealed partial class DemoCompany
         {
             [nameof(Item.Name)] = name,
             [nameof(Item.Kind)] = ToInvariantText((int)(service ? ItemKind.Service : ItemKind.Goods)),
-            [nameof(Item.CategoryId)] = (await EnsureAsync(category)).ToString(),
-            [nameof(Item.UnitId)] = (await CreateAsync(unit)).ToString(),
+            [nameof(Item.CategoryId)] = (await EnsureCategoryAsync(category)).ToString(),
+            [nameof(Item.UnitId)] = (await EnsureUnitAsync(unit)).ToString(),
             [nameof(Item.Brand)] = brand,
             [nameof(Item.Model)] = model,
             [nameof(Item.TaxItemCode)] = taxItemCode,
@@ -57,7 +57,7 @@ public sealed partial class DemoCompany
         };
         if (secondUnit is { } pair)
         {
-            values[nameof(Item.SecondUnitId)] = (await CreateAsync(pair.Unit)).ToString();
+            values[nameof(Item.SecondUnitId)] = (await EnsureUnitAsync(pair.Unit)).ToString();
             values[nameof(Item.SecondUnitFactor)] = ToInvariantText(pair.Factor);
         }
         var item = new StockItem
@@ -85,7 +85,7 @@ public sealed partial class DemoCompany
     /// due by the date is paid, oldest first. The checkpoint index sets how the payer of a newly
     /// seen plan is recorded.
     /// </summary>
-    private async Task GenerateAttendanceAsync(DateOnly date, int index)
+    private async Task CollectInstallmentsAsync(DateOnly date, int index)
     {
         await using var db = await databaseFactory.CreateDbContextAsync(cancellation);
         var known = orders.Select(o => o.Id).ToHashSet();
@@ -106,7 +106,7 @@ public sealed partial class DemoCompany
                 var sequence = plan.Dues[plan.Paid].Item1;
                 var amount = await db.Installments.AsNoTracking()
                     .Where(i => i.PlanId == plan.Id && i.Sequence == sequence).Select(i => i.Amount).FirstAsync(cancellation);
-                await PostOrderAsync(plan, date, amount, 0, ToInvariantText(sequence));
+                await PayInstallmentAsync(plan, date, amount, 0, ToInvariantText(sequence));
                 plan.Paid++;
             }
             plan.Done = plan.Paid == plan.Dues.Count;
@@ -128,7 +128,7 @@ public sealed partial class DemoCompany
     /// A count of the store's small stocked items as the seed's own tally has them, with one unit
     /// found missing on the first, applied so the books follow the count.
     /// </summary>
-    private async Task GenerateAdjustmentsAsync(DateOnly date)
+    private async Task CountStockAsync(DateOnly date)
     {
         var counted = products.Where(IsSmallSellable).Take(3).ToList();
         if (counted.Count == 0) return;

@@ -103,7 +103,7 @@ public sealed partial class DemoCompany
         return id;
     }
 
-    private async Task PostOrderAsync(PaymentPlan installment, DateOnly paymentDate, long principal, long fee, string reference)
+    private async Task PayInstallmentAsync(PaymentPlan installment, DateOnly paymentDate, long principal, long fee, string reference)
     {
         // About one payment in three goes by bank transfer and the rest in cash.
         var method = random.Next(3) == 0 ? PaymentMethod.BankTransfer : PaymentMethod.Cash;

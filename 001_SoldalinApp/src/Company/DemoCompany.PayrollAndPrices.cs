@@ -13,7 +13,7 @@ namespace Soldalin.App.Company;
 /// </summary>
 public sealed partial class DemoCompany
 {
-    private async Task GenerateStockCountAsync(DateOnly date)
+    private async Task SellAgainstChequeAsync(DateOnly date)
     {
         // ── A credit sale of one unit, settled by a cheque due a month later. ──
         var item = products.First(p => !p.Serial);
@@ -42,18 +42,18 @@ public sealed partial class DemoCompany
         customers.Add(new ChequeRecord(StringTable.ChequeBankName(), dueDate, true));
     }
 
-    private async Task GenerateSalesAsync(DateOnly periodDate, int iteration, int monthCount)
+    private async Task PostPayrollAsync(DateOnly periodDate, int iteration, int monthCount)
     {
         // ── Payroll: the month's entries, one card payment, then the payroll run. ──
         var payrollAccountId = await FindAccountIdByCode(StringTable.PayrollAccountCode());
         var taxAccountId = await FindAccountIdByCode(StringTable.TaxAccountCode());
         var pensionAccountId = await FindAccountIdByCode(StringTable.PensionAccountCode());
         var insuranceAccountId = await FindAccountIdByCode(StringTable.InsuranceAccountCode());
-        await PostInvoiceAsync(periodDate, payrollAccountId, bankId, StringTable.PayrollNote(), ScaleByTen(45_000_000), warehouseId);
-        await PostInvoiceAsync(periodDate, payrollAccountId, costCenterId, StringTable.PayrollNote2(), ScaleByTen(22_000_000), warehouseId);
-        await PostInvoiceAsync(periodDate, taxAccountId, bankId, StringTable.TaxNote(), ScaleByTen(3_800_000), companyId);
-        await PostInvoiceAsync(periodDate, pensionAccountId, projectId, StringTable.PensionNote(), ScaleByTen(1_200_000), warehouseId);
-        await PostInvoiceAsync(periodDate, insuranceAccountId, costCenterId, StringTable.InsuranceNote(), ScaleByTen(2_500_000), companyId);
+        await PostPaymentAsync(periodDate, payrollAccountId, bankId, StringTable.PayrollNote(), ScaleByTen(45_000_000), warehouseId);
+        await PostPaymentAsync(periodDate, payrollAccountId, costCenterId, StringTable.PayrollNote2(), ScaleByTen(22_000_000), warehouseId);
+        await PostPaymentAsync(periodDate, taxAccountId, bankId, StringTable.TaxNote(), ScaleByTen(3_800_000), companyId);
+        await PostPaymentAsync(periodDate, pensionAccountId, projectId, StringTable.PensionNote(), ScaleByTen(1_200_000), warehouseId);
+        await PostPaymentAsync(periodDate, insuranceAccountId, costCenterId, StringTable.InsuranceNote(), ScaleByTen(2_500_000), companyId);
         await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, periodDate,
             null, null, null, StringTable.CardPaymentNote(), [new PaymentLineDto(PaymentMethod.CardPos, ScaleByTen(3_000_000), companyId, StringTable.GetString361(), null, null, staffId)], null)));
         // Only the card payment moves this offset; the transfer documents below do not adjust it.
@@ -79,10 +79,10 @@ public sealed partial class DemoCompany
         }
     }
 
-    public async Task SeedFollowingYear()
+    public async Task ChangePricesAsync()
     {
         Guid? categoryId = null;
-        var groupId = await EnsureAsync(StringTable.PriceGroupName());
+        var groupId = await EnsureCategoryAsync(StringTable.PriceGroupName());
         var rows = await ExecuteRequest(new ListPriceRows(categoryId, groupId, null));
 
         // ── Price changing: an 8% raise across the group, then 5% in the currency list. ──

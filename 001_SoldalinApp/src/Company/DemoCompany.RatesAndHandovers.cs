@@ -9,7 +9,7 @@ using Soldalin.App.Sales;
 using Soldalin.Domain;
 namespace Soldalin.App.Company;
 public sealed partial class DemoCompany {
-    private async Task SeedReportDataAsync() {
+    private async Task SeedCurrencyRatesAsync() {
         (string Name, string Group, decimal Price, decimal Rate)[] catalog = [
             (StringTable.SampleItem1(), StringTable.PriceGroup1(), 295m, 12m), (StringTable.SampleItem2(), StringTable.PriceGroup1(), 213m, 12m), (StringTable.SampleItem3(), StringTable.PriceGroup1(), 253m, 12m),
             (StringTable.SampleItem4(), StringTable.PriceGroup2(), 4515m, 15m), (StringTable.SampleItem5(), StringTable.PriceGroup2(), 3278m, 15m), (StringTable.SampleItem6(), StringTable.PriceGroup2(), 3946m, 15m),

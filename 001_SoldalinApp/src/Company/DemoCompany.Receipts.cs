@@ -9,7 +9,7 @@ namespace Soldalin.App.Company;
 
 public sealed partial class DemoCompany
 {
-    private async Task PostTransferAsync(DateOnly date, Guid customerId, bool filterLines)
+    private async Task PostCreditSaleAsync(DateOnly date, Guid customerId, bool filterLines)
     {
         // Without filtering, the lines are taken in order of stock ratio, and six to nine products
         // go on the sale.
@@ -44,7 +44,7 @@ public sealed partial class DemoCompany
             }));
     }
 
-    private async Task GenerateSalaryAsync(DateOnly date, bool forceFirstMethod)
+    private async Task CollectReceiptAsync(DateOnly date, bool forceCheque)
     {
         // The parties are shuffled so a different customer tends to be the one collected from on
         // each call.
@@ -61,7 +61,7 @@ public sealed partial class DemoCompany
             // party instead of saving an empty receipt.
             if (amount <= 0) continue;
 
-            var method = forceFirstMethod ? 0 : random.Next(3);
+            var method = forceCheque ? 0 : random.Next(3);
             PaymentLineDto line;
             if (method == 0)
             {
@@ -101,7 +101,7 @@ public sealed partial class DemoCompany
         }
     }
 
-    private async Task GenerateDiscountsAsync(DateOnly date)
+    private async Task ReturnAndRestockAsync(DateOnly date)
     {
         var context = new IssueContext { Company = this };
         // When no assignment matches, the default tuple has Guid.Empty as its invoice id, and the

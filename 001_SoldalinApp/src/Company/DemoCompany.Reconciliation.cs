@@ -76,6 +76,6 @@ public sealed partial class DemoCompany
         await ExecuteRequest<Guid>(new CreatePayrollRun(year, month, null));
 
         await SeedHandoversAsync();
-        await Populate();
+        await StampTaxDocumentsAsync();
     }
 }

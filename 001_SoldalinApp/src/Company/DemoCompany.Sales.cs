@@ -14,7 +14,7 @@ public sealed partial class DemoCompany
     /// <summary>
     ///   ثبت صورت‌حساب فروش یک شرکت نمونه.
     /// </summary>
-    public async Task ManualAsync(DateOnly Date)
+    public async Task PostSaleAsync(DateOnly Date)
     {
         Guid customerId = this.PickCustomerId();
 
@@ -112,7 +112,7 @@ public sealed partial class DemoCompany
     /// <summary>
     ///   ثبت فروش سریع یک شرکت نمونه.
     /// </summary>
-    private async Task CloseMonthAsync(DateOnly Date, bool QuickSale = false)
+    private async Task SellBatchItemsAsync(DateOnly Date, bool QuickSale = false)
     {
         // Quick sales never carry a batch on their lines. An ordinary sale carries one about half
         // the time.
@@ -163,7 +163,7 @@ public sealed partial class DemoCompany
     /// <summary>
     ///   تنظیمات اولیهٔ یک شرکت نمونه.
     /// </summary>
-    public async Task Settings()
+    public async Task SaveSettingsAsync()
     {
         await this.ExecuteRequest(new SaveSettingsValues(StringTable.GetString2423(), new Dictionary<string, string>
         {

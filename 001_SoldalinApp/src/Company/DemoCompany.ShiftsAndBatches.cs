@@ -11,20 +11,20 @@ namespace Soldalin.App.Company;
 
 public sealed partial class DemoCompany
 {
-    private async Task ClosePeriodAsync()
+    private async Task CloseShiftsAsync()
     {
         var loginScope = new LoginScope { Company = this };
         loginScope.Session = await dispatcher.Execute<Soldalin.App.SessionInfo>(new Login(StringTable.GetString3023(), StringTable.GetString3012()), null, cancellation);
         await loginScope.CloseShiftAsync(companyId, ScaleByTen(50000), StringTable.GetString4650());
         await loginScope.CloseShiftAsync(branchId, 0, StringTable.GetString361());
-        // Month end is closed twice in a row for the same period end.
+        // Two quick sales of batch items are made on the period end.
         for (var attempts = 0; attempts < 2; attempts++)
         {
-            await CloseMonthAsync(periodEnd, true);
+            await SellBatchItemsAsync(periodEnd, true);
         }
     }
 
-    private async Task GenerateReturnsAsync(DateOnly billDate)
+    private async Task BuyShortDatedBatchAsync(DateOnly billDate)
     {
         var item = lineItems[1].Item1;
         var batch = new StockBatch
@@ -113,7 +113,7 @@ public sealed partial class DemoCompany
         ]));
     }
 
-    private async Task GenerateReceiptsAsync(DateOnly billDate)
+    private async Task RestockBatchesAsync(DateOnly billDate)
     {
         var lines = new List<InvoiceLineDto>();
         foreach (var (item, prefix, shelfDays, quantity) in lineItems)

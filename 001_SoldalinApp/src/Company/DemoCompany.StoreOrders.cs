@@ -14,7 +14,7 @@ public sealed partial class DemoCompany
 	/// Saves the demo settings, adds sample store orders from the stocked goods
 	/// and books them.
 	/// </summary>
-	private async Task SeedDemoDataAsync()
+	private async Task SeedStoreOrdersAsync()
 	{
 		DemoOrderContext order = new DemoOrderContext();
 		await ExecuteRequest(new SaveSettingsValues(Schema.StringTable.aecr(), new Dictionary<string, string>

@@ -11,7 +11,7 @@ namespace Soldalin.App.Company;
 public sealed partial class DemoCompany
 {
     /// <summary>Stamps a tax identity and a lifecycle state on both the invoice and the tax document that mirrors it.</summary>
-    public async Task Populate()
+    public async Task StampTaxDocumentsAsync()
     {
         await using var db = await databaseFactory.CreateDbContextAsync(cancellation);
         var rows = (await db.TaxDocuments.Join(db.Invoices, d => d.InvoiceId, i => i.Id, (d, i) => new { d, i })

@@ -18,7 +18,7 @@ namespace Soldalin.App.Company;
 /// </summary>
 public sealed partial class DemoCompany
 {
-    private async Task<Guid> CreateAsync(string name)
+    private async Task<Guid> EnsureUnitAsync(string name)
     {
         await using var db = await databaseFactory.CreateDbContextAsync(cancellation);
         // Reuses a unit that already has this name, so running the seeding again does not create a
@@ -27,7 +27,7 @@ public sealed partial class DemoCompany
         return existing ?? await SaveEntity(StringTable.GetString1512(), new() { [StringTable.GetString1465()] = name, [StringTable.GetString1574()] = StringTable.GetString1798() });
     }
 
-    private async Task GeneratePaymentsAsync(DateOnly date)
+    private async Task TransferStockAsync(DateOnly date)
     {
         var lines = new List<TransferLineDto>();
         foreach (var item in products.Where(DelegateCache.Instance.TestStockable).Take(5))
@@ -64,7 +64,7 @@ public sealed partial class DemoCompany
             await ExecuteRequest(new SaveTransfer(date, storeId, productGroupId, StringTable.GetString4665(), lines));
     }
 
-    private async Task PopulateAsync()
+    private async Task SeedVariantsAsync()
     {
         var p1 = await CreateTrackedItemAsync(StringTable.GetString4320(), StringTable.GetString2702(), 3_950_000, StringTable.GetString1639(), StringTable.GetString361(), StringTable.GetString4666(), StringTable.GetString4427(), 0, 0, null, false, false, true, StringTable.GetString361(), 12, null, 10m, false);
         await ExecuteRequest(new CreateVariants(p1.Id, StringTable.GetString2704(), [
