@@ -14,15 +14,15 @@ public sealed partial class DemoCompany
         // ScaleByTen(1_000_000). Dividing by 100 first keeps the product small, but the part below
         // 100 is lost. For example, with a unit of 1,000 and a balance of 45,678, this gives
         // 45,600 then 31,920, and the amount becomes 31,000.
-        var amount = seedOffset / 100 * 70 / ScaleByTen(1_000_000) * ScaleByTen(1_000_000);
+        var amount = cashBalance / 100 * 70 / ScaleByTen(1_000_000) * ScaleByTen(1_000_000);
         // When the amount is under the threshold, nothing is posted and the running cash balance
         // is left as it is.
         if (amount < ScaleByTen(30_000_000)) return;
         await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Transfer, date, null, null, null, StringTable.aguc(),
-            new SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.BankTransfer, amount, companyId, StringTable.GetString361(), null, null, warehouseId)), null)));
+            new SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.BankTransfer, amount, cashBoxId, StringTable.GetString361(), null, null, bankAccountId)), null)));
         // This runs only after the transfer request returns, so a failed request leaves the
         // balance unchanged.
-        seedOffset -= amount;
+        cashBalance -= amount;
     }
 
     /// <summary>Creates the demo staff with their pay and personal details.</summary>
@@ -71,12 +71,12 @@ public sealed partial class DemoCompany
     {
         // Only payments made by the company itself are in cash. Payments from any other payer go
         // through the bank.
-        var method = payerId == companyId ? PaymentMethod.Cash : PaymentMethod.BankTransfer;
+        var method = payerId == cashBoxId ? PaymentMethod.Cash : PaymentMethod.BankTransfer;
         await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, date, null, debitAccountId, creditAccountId, description,
             new SingleItemList<PaymentLineDto>(new PaymentLineDto(method, amount, payerId, StringTable.GetString361(), null, null, null)), null)));
         // Only cash payments reduce the running cash balance. It must match the method chosen
         // above.
-        if (payerId == companyId)
-            seedOffset -= amount;
+        if (payerId == cashBoxId)
+            cashBalance -= amount;
     }
 }

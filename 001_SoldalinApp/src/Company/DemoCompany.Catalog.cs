@@ -32,15 +32,15 @@ public sealed partial class DemoCompany
 		await CreateTrackedItemAsync(StringTable.ItemName20(), StringTable.Category6(), 27000000, StringTable.Unit1(), StringTable.LabelA7(), StringTable.LabelB16(), StringTable.LabelC5(), 2, 5, StringTable.OptionText4(), false, false, true, StringTable.NoteText20(), 18, null, 10m, false);
 		// The second count (6) is below the first (10) here, unlike most items above.
 		await CreateTrackedItemAsync(StringTable.ItemName21(), StringTable.Category7(), 1250000, StringTable.Unit2(), StringTable.LabelA2(), StringTable.GetString361(), StringTable.LabelC2(), 10, 6, null, false, false, true, StringTable.NoteText21(), 0, null, 10m, false);
-		// This is the only item outside `lineItems` that passes a unit pair. Every other non-plan
+		// This is the only item outside `batchItems` that passes a unit pair. Every other non-plan
 		// item passes null there.
 		await CreateTrackedItemAsync(StringTable.ItemName22(), StringTable.Category7(), 180000, StringTable.Unit2(), StringTable.GetString361(), StringTable.GetString361(), StringTable.LabelC2(), 20, 120, null, false, false, true, StringTable.NoteText22(), 0, (StringTable.Unit3(), 10), 10m, false);
-		// The last argument is true only for the three items added to `lineItems`. Each of these
+		// The last argument is true only for the three items added to `batchItems`. Each of these
 		// is stored in a tuple together with a plan text and two numbers (540 and 36 here), and
 		// each gets a unit pair such as (Unit4, 12).
-		lineItems.Add((await CreateTrackedItemAsync(StringTable.ItemName23(), StringTable.Category8(), 450000, StringTable.Unit2(), StringTable.GetString361(), StringTable.LabelB17(), StringTable.LabelC2(), 12, 0, null, false, false, true, StringTable.NoteText23(), 0, (StringTable.Unit4(), 12), 10m, true), StringTable.PlanText1(), 540, 36));
-		lineItems.Add((await CreateTrackedItemAsync(StringTable.ItemName24(), StringTable.Category8(), 1850000, StringTable.Unit3(), StringTable.GetString361(), StringTable.LabelB18(), StringTable.LabelC4(), 6, 0, null, false, false, true, StringTable.NoteText24(), 0, (StringTable.Unit4(), 6), 10m, true), StringTable.PlanText2(), 720, 24));
-		lineItems.Add((await CreateTrackedItemAsync(StringTable.ItemName25(), StringTable.Category7(), 95000, StringTable.Unit2(), StringTable.GetString361(), StringTable.GetString361(), StringTable.LabelC5(), 24, 0, null, false, false, true, StringTable.NoteText25(), 0, (StringTable.Unit3(), 4), 10m, true), StringTable.PlanText3(), 1095, 80));
+		batchItems.Add((await CreateTrackedItemAsync(StringTable.ItemName23(), StringTable.Category8(), 450000, StringTable.Unit2(), StringTable.GetString361(), StringTable.LabelB17(), StringTable.LabelC2(), 12, 0, null, false, false, true, StringTable.NoteText23(), 0, (StringTable.Unit4(), 12), 10m, true), StringTable.PlanText1(), 540, 36));
+		batchItems.Add((await CreateTrackedItemAsync(StringTable.ItemName24(), StringTable.Category8(), 1850000, StringTable.Unit3(), StringTable.GetString361(), StringTable.LabelB18(), StringTable.LabelC4(), 6, 0, null, false, false, true, StringTable.NoteText24(), 0, (StringTable.Unit4(), 6), 10m, true), StringTable.PlanText2(), 720, 24));
+		batchItems.Add((await CreateTrackedItemAsync(StringTable.ItemName25(), StringTable.Category7(), 95000, StringTable.Unit2(), StringTable.GetString361(), StringTable.GetString361(), StringTable.LabelC5(), 24, 0, null, false, false, true, StringTable.NoteText25(), 0, (StringTable.Unit3(), 4), 10m, true), StringTable.PlanText3(), 1095, 80));
 		// These four fields are reassigned each time this method runs. Running it twice creates
 		// the items again and points the fields at the second set.
 		returnItem = await CreateTrackedItemAsync(StringTable.ItemName26(), StringTable.Category9(), 2400000, StringTable.Unit2(), StringTable.GetString361(), StringTable.GetString361(), StringTable.LabelC2(), 2, 0, null, false, false, true, StringTable.NoteText26(), 0, null, 10m, false);
@@ -63,7 +63,7 @@ public sealed partial class DemoCompany
 			// Bundles are the only items created with 0m in place of the 10m every other item
 			// passes. Like the featured, reorder and package items, they pass true as the twelfth
 			// argument.
-			otherItems.Add(await CreateTrackedItemAsync(code, StringTable.Category11(), amount, StringTable.Unit2(), StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), 0, 0, null, false, true, true, StringTable.GetString361(), 0, null, 0m, false));
+			menuItems.Add(await CreateTrackedItemAsync(code, StringTable.Category11(), amount, StringTable.Unit2(), StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), 0, 0, null, false, true, true, StringTable.GetString361(), 0, null, 0m, false));
 		}
 
 		// Only products with a positive price get a second price record, and at most the first
@@ -75,7 +75,7 @@ public sealed partial class DemoCompany
 			// 1175000, which drops the last two digits.
 			await SaveEntity(StringTable.SaveTarget(), new Dictionary<string, string>
 			{
-				[StringTable.CurrencyField()] = currencyId.ToString(),
+				[StringTable.CurrencyField()] = priceListId.ToString(),
 				[StringTable.ItemField()] = prd.Id.ToString(),
 				[StringTable.PriceField()] = ToInvariantText(prd.Price / 100 * 94)
 			});

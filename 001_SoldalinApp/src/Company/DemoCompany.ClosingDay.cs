@@ -29,13 +29,13 @@ public sealed partial class DemoCompany
             // Each payment equals price times quantity plus 10 percent, matching the tax rate of
             // 10 on the line. The order divide-then-multiply keeps the value integral but drops
             // any remainder under 100. A price of 250 pays 2 × 110 = 220, not 275.
-            await ExecuteRequest(new QuickSale([new InvoiceLineDto(d.Id, qtyD, d.Price, 0, 10, 0, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], [new PaymentLineDto(cheque ? PaymentMethod.Cheque : PaymentMethod.Cash, d.Price * qtyD / 100 * 110, cheque ? accountId : companyId, cheque ? ToInvariantText(400100 + n) : StringTable.GetString361(), null)], null, 0, companyId));
+            await ExecuteRequest(new QuickSale([new InvoiceLineDto(d.Id, qtyD, d.Price, 0, 10, 0, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], [new PaymentLineDto(cheque ? PaymentMethod.Cheque : PaymentMethod.Cash, d.Price * qtyD / 100 * 110, cheque ? secondBankAccountId : cashBoxId, cheque ? ToInvariantText(400100 + n) : StringTable.GetString361(), null)], null, 0, cashBoxId));
         }
         var seat = global::System.Linq.Enumerable.First(products, HasSerialStock);
         AddBalance(seat, storeId, -1);
         // The serial numbers are peeked from the store's stock after the local adjustment, and one
         // serial is required to match the quantity of 1.
-        await ExecuteRequest(new QuickSale([new InvoiceLineDto(seat.Id, 1, seat.Price, 0, 10, 0, StringTable.GetString361(), PeekSerials(seat, 1, storeId), StringTable.GetString361(), null)], [new PaymentLineDto(PaymentMethod.Cheque, seat.Price / 100 * 110, accountId, StringTable.GetString4659(), null)], null, 0, companyId));
+        await ExecuteRequest(new QuickSale([new InvoiceLineDto(seat.Id, 1, seat.Price, 0, 10, 0, StringTable.GetString361(), PeekSerials(seat, 1, storeId), StringTable.GetString361(), null)], [new PaymentLineDto(PaymentMethod.Cheque, seat.Price / 100 * 110, secondBankAccountId, StringTable.GetString4659(), null)], null, 0, cashBoxId));
         var auto = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameD);
         await using (var db = await databaseFactory.CreateDbContextAsync(cancellation))
         {
@@ -53,34 +53,34 @@ public sealed partial class DemoCompany
                 await ExecuteRequest(new PostInvoice(invoiceId, null, null, null));
             }
         }
-        // limitCount is incremented before use, so the cheque number and its padded code share the
+        // nextReceivedChequeNumber is incremented before use, so the cheque number and its padded code share the
         // same new value.
-        await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, periodEnd, partyIds[5], null, null, StringTable.GetString4661(), [new PaymentLineDto(PaymentMethod.Cheque, ScaleByTen(45_000_000), null, StringTable.GetString361(), new ChequeDto(ToInvariantText(++limitCount), StringTable.GetChequeBank(), periodEnd.AddDays(3), InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString361(), null, BuildPaddedCode(ToInvariantText(limitCount))), null, null)], null)));
+        await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, periodEnd, partyIds[5], null, null, StringTable.GetString4661(), [new PaymentLineDto(PaymentMethod.Cheque, ScaleByTen(45_000_000), null, StringTable.GetString361(), new ChequeDto(ToInvariantText(++nextReceivedChequeNumber), StringTable.GetChequeBank(), periodEnd.AddDays(3), InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString361(), null, BuildPaddedCode(ToInvariantText(nextReceivedChequeNumber))), null, null)], null)));
         for (int n = 0; n < 2; n++)
         {
             // Two quick sales of batch items on the period end.
             await SellBatchItemsAsync(periodEnd, true);
         }
-        var batchItem = lineItems[1].Item1;
-        var bulkItem = lineItems[0].Item1;
+        var batchItem = batchItems[1].Item1;
+        var bulkItem = batchItems[0].Item1;
         // Only the first purchase line carries a lot code and an expiry 720 days after the period
         // end. The bulk line has neither.
-        await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase, periodEnd, productIds[0], storeId, [new InvoiceLineDto(batchItem.Id, 12, batchItem.Cost, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), NextCode(StringTable.GetBatchPrefix()), periodEnd.AddDays(720)), new InvoiceLineDto(bulkItem.Id, 24, bulkItem.Cost, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, periodEnd.AddDays(30), null, 0, 0, null, 0, 0, null, StringTable.GetString4662(), null)));
+        await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase, periodEnd, supplierIds[0], storeId, [new InvoiceLineDto(batchItem.Id, 12, batchItem.Cost, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), NextCode(StringTable.GetBatchPrefix()), periodEnd.AddDays(720)), new InvoiceLineDto(bulkItem.Id, 24, bulkItem.Cost, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, periodEnd.AddDays(30), null, 0, 0, null, 0, 0, null, StringTable.GetString4662(), null)));
         var first = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameStartsA);
         var second = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameE);
         await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, periodEnd, partyIds[3], storeId, [new InvoiceLineDto(first.Id, 1, first.Price, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null), new InvoiceLineDto(second.Id, 2, second.Price, ScaleByTen(2_000_000), null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null), new InvoiceLineDto(featuredItem.Id, 3, featuredItem.Price, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, null, null, 0, 0, null, 0, 0, null, StringTable.GetString4663(), null)));
         var custom = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameF);
         await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, periodEnd, partyIds[9], storeId, [new InvoiceLineDto(custom.Id, 1, ScaleByTen(21_800_000), 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, null, null, 0, 0, null, 0, 0, null, StringTable.GetString361(), null)));
         var floor = await ExecuteRequest(new GetFloor());
-        await ExecuteRequest(new SaveTableOrder(floor[1].TableId, [new OrderLineDto(otherItems[0].Id, 3, otherItems[0].Price, StringTable.GetString361()), new OrderLineDto(otherItems[2].Id, 2, otherItems[2].Price, StringTable.GetString361())], StringTable.GetString361()));
-        await ExecuteRequest(new SaveTableOrder(floor[4].TableId, [new OrderLineDto(otherItems[1].Id, 4, otherItems[1].Price, StringTable.GetString361())], StringTable.GetString4664()));
-        var orderId = await ExecuteRequest(new SaveTableOrder(floor[6].TableId, [new OrderLineDto(otherItems[3].Id, 2, otherItems[3].Price, StringTable.GetString361()), new OrderLineDto(otherItems[0].Id, 2, otherItems[0].Price, StringTable.GetString361())], StringTable.GetString361()));
+        await ExecuteRequest(new SaveTableOrder(floor[1].TableId, [new OrderLineDto(menuItems[0].Id, 3, menuItems[0].Price, StringTable.GetString361()), new OrderLineDto(menuItems[2].Id, 2, menuItems[2].Price, StringTable.GetString361())], StringTable.GetString361()));
+        await ExecuteRequest(new SaveTableOrder(floor[4].TableId, [new OrderLineDto(menuItems[1].Id, 4, menuItems[1].Price, StringTable.GetString361())], StringTable.GetString4664()));
+        var orderId = await ExecuteRequest(new SaveTableOrder(floor[6].TableId, [new OrderLineDto(menuItems[3].Id, 2, menuItems[3].Price, StringTable.GetString361()), new OrderLineDto(menuItems[0].Id, 2, menuItems[0].Price, StringTable.GetString361())], StringTable.GetString361()));
         var refreshed = await ExecuteRequest(new GetFloor());
         // The bill is paid in full with the total read back from the refreshed floor, which is why
         // the floor is fetched again after the third order is saved.
         long total = global::System.Linq.Enumerable.First(refreshed, view => view.OrderId == orderId).Total;
         // Only the third table order is billed. The first two stay open on the floor.
-        await ExecuteRequest(new BillTableOrder(orderId, [new PaymentLineDto(PaymentMethod.Cash, total, companyId, StringTable.GetString361(), null, null, null)], 0));
+        await ExecuteRequest(new BillTableOrder(orderId, [new PaymentLineDto(PaymentMethod.Cash, total, cashBoxId, StringTable.GetString361(), null, null, null)], 0));
         await SeedUsersAsync();
     }
 }

@@ -73,14 +73,14 @@ public sealed partial class DemoCompany
             {
                 // Cycles through the first three suppliers: days 3, 23, 43 use indexes 0, 1, 2,
                 // then day 63 returns to index 0.
-                await PostCreditSaleAsync(currentDate, productIds[dayIndex / 20 % 3], false);
+                await PostCreditSaleAsync(currentDate, supplierIds[dayIndex / 20 % 3], false);
             }
 
             // The one-off credit sale lands on day 120, or earlier when the period is shorter than
             // 150 days.
             if (TryAddUsedCode(Schema.StringTable.GetString4674(), dayIndex, Math.Min(120, dayCount - 30)))
             {
-                await PostCreditSaleAsync(currentDate, productIds[2], true);
+                await PostCreditSaleAsync(currentDate, supplierIds[2], true);
             }
 
             for (int index = 0; index < checkpoints.Length; index++)
@@ -198,11 +198,11 @@ public sealed partial class DemoCompany
                 await ExecuteRequest<Guid>(new SaveTreasuryDoc(new TreasuryDocDto(
                     TreasuryKind.Receipt,
                     currentDate,
-                    receivableAccountId,
+                    partnerPartyId,
                     null,
                     null,
                     Schema.StringTable.GetString4685(),
-                    new Migrations.SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(40000000L), warehouseId, Schema.StringTable.GetString361(), null, null, null)),
+                    new Migrations.SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(40000000L), bankAccountId, Schema.StringTable.GetString361(), null, null, null)),
                     null)));
             }
 
@@ -216,9 +216,9 @@ public sealed partial class DemoCompany
                     docDate,
                     parentId,
                     accountId,
-                    bankId,
+                    firstCostCenterId,
                     Schema.StringTable.GetString4687(),
-                    new Migrations.SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(3250000L), warehouseId, Schema.StringTable.GetString361(), null, null, null)),
+                    new Migrations.SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(3250000L), bankAccountId, Schema.StringTable.GetString361(), null, null, null)),
                     null)));
             }
 

@@ -28,7 +28,7 @@ public sealed partial class DemoCompany
   private async Task SettleDueChequesAsync(DateOnly today)
   {
     var filter = new DueDateFilter { DueDate = today };
-    foreach (var cheque in customers.Where(filter.TestDueNear).ToList())
+    foreach (var cheque in receivedCheques.Where(filter.TestDueNear).ToList())
     {
       // A cheque due today is still in hand and gets deposited. Any other matched cheque was
       // deposited on an earlier pass and is now settled.
@@ -41,29 +41,29 @@ public sealed partial class DemoCompany
       if (row is null) continue;
       if (cheque.Due == today)
       {
-        await ExecuteRequest(new ChangeChequeStatus(row.Id, ChequeStatus.Deposited, today, warehouseId, null, StringTable.ChequeDepositNote()));
+        await ExecuteRequest(new ChangeChequeStatus(row.Id, ChequeStatus.Deposited, today, bankAccountId, null, StringTable.ChequeDepositNote()));
       }
       else
       {
         await ExecuteRequest(new ChangeChequeStatus(row.Id,
-          cheque.Bounces ? ChequeStatus.Bounced : ChequeStatus.Cleared, today, warehouseId, null,
+          cheque.Bounces ? ChequeStatus.Bounced : ChequeStatus.Cleared, today, bankAccountId, null,
           cheque.Bounces ? StringTable.ChequeBounceNote() : StringTable.GetString361()));
         // Only settled cheques leave the list. Deposited ones must remain so a later pass can
         // clear or bounce them.
-        customers.Remove(cheque);
+        receivedCheques.Remove(cheque);
       }
     }
 
-    foreach (var (number, due) in namedDates.Where(filter.TestDueTupleMatch).ToList())
+    foreach (var (number, due) in issuedCheques.Where(filter.TestDueTupleMatch).ToList())
     {
       var page = await ExecuteRequest(new ListCheques(ChequeDirection.Issued, ChequeStatus.Issued, null, null, number, null, 1, 200));
       var row = page.Items.FirstOrDefault();
       if (row is not null)
       {
-        await ExecuteRequest(new ChangeChequeStatus(row.Id, ChequeStatus.IssuedCleared, today, warehouseId, null, StringTable.GetString361()));
+        await ExecuteRequest(new ChangeChequeStatus(row.Id, ChequeStatus.IssuedCleared, today, bankAccountId, null, StringTable.GetString361()));
       }
       // Issued cheques are removed even when no row was found, so each is tried only once.
-      namedDates.Remove((number, due));
+      issuedCheques.Remove((number, due));
     }
   }
 }

@@ -81,14 +81,14 @@ public sealed partial class DemoCompany
 
     /// <summary>
     /// A day of instalment collections: the plans the instalment sales have opened so far are
-    /// picked up into <see cref="orders"/>, and every instalment of a tracked plan that has fallen
+    /// picked up into <see cref="installmentPlans"/>, and every instalment of a tracked plan that has fallen
     /// due by the date is paid, oldest first. The checkpoint index sets how the payer of a newly
     /// seen plan is recorded.
     /// </summary>
     private async Task CollectInstallmentsAsync(DateOnly date, int index)
     {
         await using var db = await databaseFactory.CreateDbContextAsync(cancellation);
-        var known = orders.Select(o => o.Id).ToHashSet();
+        var known = installmentPlans.Select(o => o.Id).ToHashSet();
         var plans = await db.InstallmentPlans.AsNoTracking().Where(p => p.Status == PlanStatus.Active)
             .OrderBy(p => p.CreatedAt).Select(p => p.Id).ToListAsync(cancellation);
         foreach (var planId in plans.Where(id => !known.Contains(id)))
@@ -96,10 +96,10 @@ public sealed partial class DemoCompany
             var dues = await db.Installments.AsNoTracking().Where(i => i.PlanId == planId).OrderBy(i => i.Sequence)
                 .Select(i => new { i.Sequence, i.DueDate }).ToListAsync(cancellation);
             if (dues.Count == 0) continue;
-            orders.Add(new PaymentPlan(planId, (PayerKind)((index + orders.Count) % 4), dues[0].DueDate,
+            installmentPlans.Add(new PaymentPlan(planId, (PayerKind)((index + installmentPlans.Count) % 4), dues[0].DueDate,
                 dues.Select(d => (d.Sequence, d.DueDate)).ToList()));
         }
-        foreach (var plan in orders.Where(o => !o.Done))
+        foreach (var plan in installmentPlans.Where(o => !o.Done))
         {
             while (plan.Paid < plan.Dues.Count && plan.Dues[plan.Paid].Item2 <= date)
             {
@@ -119,7 +119,7 @@ public sealed partial class DemoCompany
         var item = products.FirstOrDefault(IsSimpleSellable);
         if (item is null) return;
         AddBalance(item, storeId, -1m);
-        var id = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Waste, date, rootAccountId, storeId,
+        var id = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Waste, date, regularCustomerId, storeId,
             [new InvoiceLineDto(item.Id, 1m, item.Cost, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)])));
         await ExecuteRequest(new PostInvoice(id, null, null, null));
     }

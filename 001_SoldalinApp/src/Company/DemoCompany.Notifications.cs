@@ -14,7 +14,7 @@ public sealed partial class DemoCompany
         // Without a bounced cheque for the root account, a fixed fallback number keeps the alert
         // text complete.
         string chequeNumber = await db.Cheques.AsNoTracking()
-            .Where(cheque => cheque.PartyId == rootAccountId && cheque.Status == ChequeStatus.Bounced)
+            .Where(cheque => cheque.PartyId == regularCustomerId && cheque.Status == ChequeStatus.Bounced)
             .Select(cheque => cheque.Number)
             .FirstOrDefaultAsync(cancellation)
             ?? StringTable.GetString361();
@@ -27,7 +27,7 @@ public sealed partial class DemoCompany
                 Title = StringTable.ChequeAlertTitle(),
                 Message = string.Concat(StringTable.ChequeAlertMessagePrefix(), chequeNumber, StringTable.ChequeAlertMessageSuffix()),
                 RefType = StringTable.ChequeRefType(),
-                RefId = rootAccountId,
+                RefId = regularCustomerId,
                 IsRead = true,
             },
             new Notification

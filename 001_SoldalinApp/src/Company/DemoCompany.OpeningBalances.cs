@@ -16,21 +16,21 @@ public sealed partial class DemoCompany
         var openingDate = periodStart.AddDays(-1);
 
         var line1 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2849()),
-            ScaleByTen(180_000_000), 0, null, companyId);
+            ScaleByTen(180_000_000), 0, null, cashBoxId);
         var line2 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2850()),
-            ScaleByTen(1_450_000_000), 0, null, warehouseId);
+            ScaleByTen(1_450_000_000), 0, null, bankAccountId);
         var line3 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2850()),
-            ScaleByTen(320_000_000), 0, null, accountId);
+            ScaleByTen(320_000_000), 0, null, secondBankAccountId);
         var line4 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2856()),
             ScaleByTen(46_000_000), 0, partyIds[3], null);
         var line5 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2856()),
             ScaleByTen(28_500_000), 0, partyIds[7], null);
         var line6 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2893()),
-            0, ScaleByTen(310_000_000), productIds[0], null);
+            0, ScaleByTen(310_000_000), supplierIds[0], null);
         var line7 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2886()),
-            ProductSeeds.Sum(DelegateCache.Instance.ComputeBasePrice), 0, null, null);
+            OpeningAssets.Sum(DelegateCache.Instance.ComputeBasePrice), 0, null, null);
         var line8 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2888()),
-            0, ProductSeeds.Sum(DelegateCache.Instance.ComputeAdjustedPrice), null, null);
+            0, OpeningAssets.Sum(DelegateCache.Instance.ComputeAdjustedPrice), null, null);
 
         // The fixed amounts balance before scaling: debits 180 + 1,450 + 320 + 46 + 28.5 = 2,024.5
         // million, and credits 310 + 1,714.5 = 2,024.5 million. The product sums balance only if
@@ -39,12 +39,12 @@ public sealed partial class DemoCompany
         [
             line1, line2, line3, line4, line5, line6, line7, line8,
             new OpeningLine(await FindAccountIdByCode(StringTable.GetString2918()), 0,
-                ScaleByTen(1_714_500_000) + ProductSeeds.Sum(DelegateCache.Instance.ComputePriceDelta), null, null),
+                ScaleByTen(1_714_500_000) + OpeningAssets.Sum(DelegateCache.Instance.ComputePriceDelta), null, null),
         ]));
 
-        // Starts the running cash figure at the amount debited to companyId above. Cash payments
+        // Starts the running cash figure at the amount debited to cashBoxId above. Cash payments
         // add to it later.
-        seedOffset = ScaleByTen(180_000_000);
+        cashBalance = ScaleByTen(180_000_000);
 
         var stockLines = products
             .Where(DelegateCache.Instance.TestOpeningPositive)
@@ -57,10 +57,10 @@ public sealed partial class DemoCompany
             AddBalance(item, storeId, item.Opening);
         }
 
-        // The return item's opening stock is split 4 to storeId and 6 to taxId, 10 units in all,
+        // The return item's opening stock is split 4 to storeId and 6 to thirdWarehouseId, 10 units in all,
         // both at its cost.
         stockLines.Add(new OpeningStockLine(returnItem.Id, storeId, 4m, returnItem.Cost, StringTable.GetString361()));
-        stockLines.Add(new OpeningStockLine(returnItem.Id, taxId, 6m, returnItem.Cost, StringTable.GetString361()));
+        stockLines.Add(new OpeningStockLine(returnItem.Id, thirdWarehouseId, 6m, returnItem.Cost, StringTable.GetString361()));
         await ExecuteRequest(new SaveOpeningStock(openingDate, stockLines));
     }
 
@@ -71,11 +71,11 @@ public sealed partial class DemoCompany
             secondaryPartyId, storeId,
             [new InvoiceLineDto(saleItem.Id, 4m, saleItem.Price / 100 * 94, 0, null, null,
                 StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],
-            PaymentTerm.Credit, null, currencyId, 0, 0, null, 0m, 0, null, StringTable.GetString4530(), null)));
+            PaymentTerm.Credit, null, priceListId, 0, 0, null, 0m, 0, null, StringTable.GetString4530(), null)));
 
         var purchaseItem = products.First(DelegateCache.Instance.TestSerialPrefixC);
         await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.PurchaseOrder, invoiceDate,
-            productIds[2], storeId,
+            supplierIds[2], storeId,
             [new InvoiceLineDto(purchaseItem.Id, 10m, purchaseItem.Cost, 0, null, null,
                 StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],
             PaymentTerm.Credit, null, null, 0, 0, null, 0m, 0, null, StringTable.GetString4531(), null)));
@@ -99,7 +99,7 @@ public sealed partial class DemoCompany
 
         var id = await SaveEntity(StringTable.GetString1106(), fields);
         // Keeps the saved fields under the new id for later lookups.
-        entityValues[id] = fields;
+        partyValues[id] = fields;
         return id;
     }
 
@@ -107,13 +107,13 @@ public sealed partial class DemoCompany
     {
         // About one payment in three goes by bank transfer and the rest in cash.
         var method = random.Next(3) == 0 ? PaymentMethod.BankTransfer : PaymentMethod.Cash;
-        var treasuryAccountId = method == PaymentMethod.Cash ? companyId : warehouseId;
+        var treasuryAccountId = method == PaymentMethod.Cash ? cashBoxId : bankAccountId;
         await ExecuteRequest(new RecordInstallmentPayment(installment.Id, paymentDate, principal, fee,
             [new PaymentLineDto(method, principal + fee, treasuryAccountId, reference, null, null, null)]));
-        // Only cash payments change seedOffset, keeping it in step with the companyId account.
+        // Only cash payments change cashBalance, keeping it in step with the cashBoxId account.
         if (method == PaymentMethod.Cash)
         {
-            seedOffset += principal + fee;
+            cashBalance += principal + fee;
         }
     }
 }

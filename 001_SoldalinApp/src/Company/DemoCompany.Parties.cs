@@ -76,7 +76,7 @@ public sealed partial class DemoCompany
             };
             partyIds.Add(await CreatePartyAsync(PartyNames[Index], PartyRole.Customer, attributes));
         }
-        rootAccountId = await CreatePartyAsync(StringTable.GetString4572(), PartyRole.Customer, new Dictionary<string, string>
+        regularCustomerId = await CreatePartyAsync(StringTable.GetString4572(), PartyRole.Customer, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4573(),
             [StringTable.acnt()] = StringTable.agtn(),
@@ -108,35 +108,35 @@ public sealed partial class DemoCompany
         {
             string name = VendorNames[Index];
             Dictionary<string, string> attributes = new() { [StringTable.acnm()] = StringTable.aciq(), [StringTable.acnr()] = StringTable.GetString4590() };
-            // Supplier ids are collected in productIds, which PaySupplierAsync draws from.
-            productIds.Add(await CreatePartyAsync(name, PartyRole.Supplier, attributes));
+            // Supplier ids are collected in supplierIds, which PaySupplierAsync draws from.
+            supplierIds.Add(await CreatePartyAsync(name, PartyRole.Supplier, attributes));
         }
-        cashAccountId = await CreatePartyAsync(StringTable.GetString4591(), PartyRole.Employee, new Dictionary<string, string>
+        employeePartyId = await CreatePartyAsync(StringTable.GetString4591(), PartyRole.Employee, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4592(),
             [StringTable.acoq()] = StringTable.acis(),
         });
-        salesAccountId = await CreatePartyAsync(StringTable.GetString4593(), PartyRole.Broker, new Dictionary<string, string>
+        brokerPartyId = await CreatePartyAsync(StringTable.GetString4593(), PartyRole.Broker, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4594(),
         });
-        purchaseAccountId = await CreatePartyAsync(StringTable.GetString4595(), PartyRole.Courier, new Dictionary<string, string>
+        courierPartyId = await CreatePartyAsync(StringTable.GetString4595(), PartyRole.Courier, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4596(),
         });
-        inventoryAccountId = await CreatePartyAsync(StringTable.GetString4597(), PartyRole.Courier, new Dictionary<string, string>
+        secondCourierPartyId = await CreatePartyAsync(StringTable.GetString4597(), PartyRole.Courier, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4598(),
         });
-        receivableAccountId = await CreatePartyAsync(StringTable.GetString4599(), PartyRole.Partner, new Dictionary<string, string>
+        partnerPartyId = await CreatePartyAsync(StringTable.GetString4599(), PartyRole.Partner, new Dictionary<string, string>
         {
             [StringTable.acos()] = StringTable.GetString4600(),
         });
-        payableAccountId = await CreatePartyAsync(StringTable.GetString4601(), PartyRole.Technician, new Dictionary<string, string>
+        technicianPartyId = await CreatePartyAsync(StringTable.GetString4601(), PartyRole.Technician, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4598(),
         });
-        equityAccountId = await CreatePartyAsync(StringTable.GetString4602(), PartyRole.Guarantor, new Dictionary<string, string>
+        guarantorPartyId = await CreatePartyAsync(StringTable.GetString4602(), PartyRole.Guarantor, new Dictionary<string, string>
         {
             [StringTable.acno()] = StringTable.GetString4603(),
         });
@@ -151,7 +151,7 @@ public sealed partial class DemoCompany
         // Suppliers are visited in a random order each call. A supplier with no open invoice, or
         // with a zero allocation, is skipped and the next one is tried. If none qualifies, nothing
         // is written.
-        foreach (var CurrentId in productIds.OrderBy(_ => random.Next()))
+        foreach (var CurrentId in supplierIds.OrderBy(_ => random.Next()))
         {
             var invoices = await ExecuteRequest(new GetOpenInvoices(CurrentId, false));
             if (invoices.Count == 0)
@@ -173,7 +173,7 @@ public sealed partial class DemoCompany
 
             // Picks the first tracked cheque already due on AsOfDate. The list is in insertion
             // order, so this is not necessarily the earliest due date.
-            var Cheque = customers.FirstOrDefault(record => record.Due <= AsOfDate);
+            var Cheque = receivedCheques.FirstOrDefault(record => record.Due <= AsOfDate);
             // A matching cheque is sent back only when HasMore is false and a one-in-three random
             // draw succeeds. Otherwise control falls through to a normal payment.
             if (!HasMore && Cheque is not null && random.Next(3) == 0)
@@ -188,7 +188,7 @@ public sealed partial class DemoCompany
                     // The tracked entry is removed only after the status change is made. If no
                     // open row is found, the entry stays and a payment is made for this supplier
                     // instead.
-                    customers.Remove(Cheque);
+                    receivedCheques.Remove(Cheque);
                     // Each call settles or returns for at most one supplier.
                     return;
                 }
@@ -199,20 +199,20 @@ public sealed partial class DemoCompany
             // with equal odds.
             if (HasMore || random.Next(2) == 0)
             {
-                // Post-increments openingCount, so every cheque written here gets a new sequential
+                // Post-increments nextIssuedChequeNumber, so every cheque written here gets a new sequential
                 // number.
-                int number = openingCount++;
+                int number = nextIssuedChequeNumber++;
                 string chequeNumber = ToInvariantText(number);
                 // The due date falls 20 to 44 days after AsOfDate, because the upper bound of
                 // Random.Next is exclusive.
                 DateOnly dueDate = AsOfDate.AddDays(random.Next(20, 45));
-                line = new(PaymentMethod.Cheque, Allocation, warehouseId, StringTable.GetString361(), new ChequeDto(chequeNumber, StringTable.ahbk(), dueDate, InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString361(), null, BuildPaddedCode(chequeNumber)), null, null);
+                line = new(PaymentMethod.Cheque, Allocation, bankAccountId, StringTable.GetString361(), new ChequeDto(chequeNumber, StringTable.ahbk(), dueDate, InstrumentType.Cheque, StringTable.GetString361(), StringTable.GetString361(), null, BuildPaddedCode(chequeNumber)), null, null);
                 // Records the number and due date so the cheque can be tracked after it is issued.
-                namedDates.Add((chequeNumber, dueDate));
+                issuedCheques.Add((chequeNumber, dueDate));
             }
             else
             {
-                line = new(PaymentMethod.Cash, Allocation, warehouseId, ToInvariantText(random.Next(1000000, 9999999)), null, null, null);
+                line = new(PaymentMethod.Cash, Allocation, bankAccountId, ToInvariantText(random.Next(1000000, 9999999)), null, null, null);
             }
 
             // The whole allocation goes against the single chosen invoice. The invoice number is

@@ -20,7 +20,7 @@ public sealed partial class DemoCompany
         // Stock is taken down by the sold unit before the invoice is saved, keeping the seed's own
         // stock figures in step with what posting the sale removes.
         AddBalance(item, storeId, -1m);
-        var invoiceId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, date, rootAccountId, storeId,
+        var invoiceId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, date, regularCustomerId, storeId,
             [new InvoiceLineDto(item.Id, 1m, item.Price, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],
             PaymentTerm.Credit, date.AddDays(15), null, 0, 0, null, 0m, 0, null, StringTable.GetString361(), null)));
         await ExecuteRequest(new PostInvoice(invoiceId, null, null, null));
@@ -30,7 +30,7 @@ public sealed partial class DemoCompany
         // The cheque falls due thirty days after the sale, later than the fifteen-day credit term
         // on the invoice, so it is genuinely post-dated.
         var dueDate = date.AddDays(30);
-        await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, date.AddDays(2), rootAccountId, null, null,
+        await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, date.AddDays(2), regularCustomerId, null, null,
             StringTable.ChequeReceiptNote(),
             [new PaymentLineDto(PaymentMethod.Cheque, total, null, StringTable.GetString361(),
                 new ChequeDto(StringTable.ChequeBankName(), StringTable.ChequeBranchName(), dueDate, InstrumentType.Cheque,
@@ -39,7 +39,7 @@ public sealed partial class DemoCompany
             [new SettlementDto(invoiceId, total)])));
         // The same bank name and due date are recorded so later steps can find this cheque; the
         // flag marks it as received.
-        customers.Add(new ChequeRecord(StringTable.ChequeBankName(), dueDate, true));
+        receivedCheques.Add(new ChequeRecord(StringTable.ChequeBankName(), dueDate, true));
     }
 
     private async Task PostPayrollAsync(DateOnly periodDate, int iteration, int monthCount)
@@ -49,23 +49,23 @@ public sealed partial class DemoCompany
         var taxAccountId = await FindAccountIdByCode(StringTable.TaxAccountCode());
         var pensionAccountId = await FindAccountIdByCode(StringTable.PensionAccountCode());
         var insuranceAccountId = await FindAccountIdByCode(StringTable.InsuranceAccountCode());
-        await PostPaymentAsync(periodDate, payrollAccountId, bankId, StringTable.PayrollNote(), ScaleByTen(45_000_000), warehouseId);
-        await PostPaymentAsync(periodDate, payrollAccountId, costCenterId, StringTable.PayrollNote2(), ScaleByTen(22_000_000), warehouseId);
-        await PostPaymentAsync(periodDate, taxAccountId, bankId, StringTable.TaxNote(), ScaleByTen(3_800_000), companyId);
-        await PostPaymentAsync(periodDate, pensionAccountId, projectId, StringTable.PensionNote(), ScaleByTen(1_200_000), warehouseId);
-        await PostPaymentAsync(periodDate, insuranceAccountId, costCenterId, StringTable.InsuranceNote(), ScaleByTen(2_500_000), companyId);
+        await PostPaymentAsync(periodDate, payrollAccountId, firstCostCenterId, StringTable.PayrollNote(), ScaleByTen(45_000_000), bankAccountId);
+        await PostPaymentAsync(periodDate, payrollAccountId, costCenterId, StringTable.PayrollNote2(), ScaleByTen(22_000_000), bankAccountId);
+        await PostPaymentAsync(periodDate, taxAccountId, firstCostCenterId, StringTable.TaxNote(), ScaleByTen(3_800_000), cashBoxId);
+        await PostPaymentAsync(periodDate, pensionAccountId, projectId, StringTable.PensionNote(), ScaleByTen(1_200_000), bankAccountId);
+        await PostPaymentAsync(periodDate, insuranceAccountId, costCenterId, StringTable.InsuranceNote(), ScaleByTen(2_500_000), cashBoxId);
         await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, periodDate,
-            null, null, null, StringTable.CardPaymentNote(), [new PaymentLineDto(PaymentMethod.CardPos, ScaleByTen(3_000_000), companyId, StringTable.GetString361(), null, null, staffId)], null)));
-        // Only the card payment moves this offset; the transfer documents below do not adjust it.
-        seedOffset -= ScaleByTen(3_000_000);                                           // bank balance falls with it
+            null, null, null, StringTable.CardPaymentNote(), [new PaymentLineDto(PaymentMethod.CardPos, ScaleByTen(3_000_000), cashBoxId, StringTable.GetString361(), null, null, pettyCashId)], null)));
+        // Only the card payment moves the cash balance; the transfer documents below do not adjust it.
+        cashBalance -= ScaleByTen(3_000_000);                                           // cash balance falls with it
 
         // The large transfer receipt and payment are posted only in the first five iterations.
         if (iteration < 5)
         {
-            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, periodDate, receivableAccountId, null, null,
-                StringTable.TransferReceiptNote(), [new PaymentLineDto(PaymentMethod.BankTransfer, ScaleByTen(250_000_000), warehouseId, StringTable.GetString361(), null, null, null)], null)));
+            await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, periodDate, partnerPartyId, null, null,
+                StringTable.TransferReceiptNote(), [new PaymentLineDto(PaymentMethod.BankTransfer, ScaleByTen(250_000_000), bankAccountId, StringTable.GetString361(), null, null, null)], null)));
             await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, periodDate, null, null, null,
-                StringTable.TransferPaymentNote(), [new PaymentLineDto(PaymentMethod.BankTransfer, ScaleByTen(20_000_000), warehouseId, StringTable.GetString361(), null, null, branchId)], null)));
+                StringTable.TransferPaymentNote(), [new PaymentLineDto(PaymentMethod.BankTransfer, ScaleByTen(20_000_000), bankAccountId, StringTable.GetString361(), null, null, tillId)], null)));
         }
 
         var month = monthCount - 1;
@@ -89,6 +89,6 @@ public sealed partial class DemoCompany
         await ExecuteRequest(new ChangePrices(null, true, 8m, 1_000_000, rows.Select(r => r.ItemId).ToList(), null, null));
         // The second change runs over the same product rows after the first, applying the 5% to
         // the currency price list rather than the base list.
-        await ExecuteRequest(new ChangePrices(currencyId, true, 5m, 1_000_000, rows.Select(r => r.ItemId).ToList(), null, null));
+        await ExecuteRequest(new ChangePrices(priceListId, true, 5m, 1_000_000, rows.Select(r => r.ItemId).ToList(), null, null));
     }
 }

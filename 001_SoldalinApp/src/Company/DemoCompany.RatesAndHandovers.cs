@@ -43,19 +43,19 @@ public sealed partial class DemoCompany {
         // the same teams, slots and dates on every run.
         var handovers = await context.HandoverJobs.Join(context.Invoices, x => x.InvoiceId, x => x.Id, (x, i) => new { Reference = x, Label = i })
             .OrderBy(x => x.Label.Date).ThenBy(x => x.Label.Number).Select(x => new CodeDatePair<HandoverJob, DateOnly>(x.Reference, x.Label.Date)).ToListAsync(cancellation);
-        var teams = new[] { purchaseAccountId, inventoryAccountId };
+        var teams = new[] { courierPartyId, secondCourierPartyId };
         int done = 0;
         foreach (var handover in handovers.Where(IsOverdueHandover)) {
             var visitDate = handover.Date;
             var doneDate = visitDate.AddDays(1 + done % 2);
             // Install jobs take the sales account on every third completed job. All other jobs
             // alternate between the two teams.
-            var team = handover.Code.Kind == HandoverKind.Install && done % 3 == 0 ? salesAccountId : teams[done % 2];
+            var team = handover.Code.Kind == HandoverKind.Install && done % 3 == 0 ? brokerPartyId : teams[done % 2];
             handover.Code.Status = HandoverStatus.Done; handover.Code.TeamId = team; handover.Code.Date = doneDate; handover.Code.Slot = done % 4; handover.Code.DoneOn = doneDate; handover.Code.NotifiedAt = doneDate.AddDays(-1).ToDateTime(new TimeOnly(18, 0), DateTimeKind.Utc);
             done++;
         }
         var upcoming = handovers.Where(IsRecentHandover).Select(x => x.Code).ToList();
-        var plan = new (Guid Team, int Offset, int Slot)[] { (purchaseAccountId, 0, 1), (inventoryAccountId, 0, 2), (purchaseAccountId, 1, 0) };
+        var plan = new (Guid Team, int Offset, int Slot)[] { (courierPartyId, 0, 1), (secondCourierPartyId, 0, 2), (courierPartyId, 1, 0) };
         // At most three upcoming jobs are planned. When fewer are recent, the remaining plan rows
         // go unused.
         for (int index = 0; index < Math.Min(plan.Length, upcoming.Count); index++) {

@@ -30,14 +30,14 @@ public sealed partial class DemoCompany
         // About one credit sale in three gets a part payment by transfer.
         if (random.Next(3) == 0)
             payments = [new PaymentLineDto(PaymentMethod.BankTransfer, total / 3 / ScaleByTen(1000) * ScaleByTen(1000),
-                warehouseId, StringTable.GetString2766(), null, null, null)];
+                bankAccountId, StringTable.GetString2766(), null, null, null)];
 
         await ExecuteRequest(new PostInvoice(invoiceId, payments, null, null));
     }
 
     private async Task SaveLineItemsAsync()
     {
-        foreach (var (item, _, _, _) in lineItems)
+        foreach (var (item, _, _, _) in batchItems)
             await ExecuteRequest(new SaveEntity(StringTable.GetString1334(), item.Id, new Dictionary<string, string?>
             {
                 [StringTable.GetString1465()] = item.Name, [StringTable.GetString1519()] = StringTable.GetString1799()
@@ -65,7 +65,7 @@ public sealed partial class DemoCompany
             PaymentLineDto line;
             if (method == 0)
             {
-                var number = ToInvariantText(limitCount++);
+                var number = ToInvariantText(nextReceivedChequeNumber++);
                 var dueDate = date.AddDays(random.Next(15, 50));
                 line = new PaymentLineDto(PaymentMethod.Cheque, amount, null, StringTable.GetString361(),
                     new ChequeDto(number,
@@ -78,20 +78,20 @@ public sealed partial class DemoCompany
                         BuildPaddedCode(number)),
                     null, null);
                 // Only one cheque is ever flagged: the first one from the party at index 12, while
-                // seeded is still false.
-                var flagged = partyId == partyIds[12] && !seeded;
-                seeded |= flagged;
-                customers.Add(new ChequeRecord(number, dueDate, flagged));
+                // bounceFlagged is still false.
+                var flagged = partyId == partyIds[12] && !bounceFlagged;
+                bounceFlagged |= flagged;
+                receivedCheques.Add(new ChequeRecord(number, dueDate, flagged));
             }
             else
                 line = method == 1
-                    ? new PaymentLineDto(PaymentMethod.BankTransfer, amount, warehouseId,
+                    ? new PaymentLineDto(PaymentMethod.BankTransfer, amount, bankAccountId,
                         ToInvariantText(random.Next(1000000, 9999999)), null, null, null)
-                    : new PaymentLineDto(PaymentMethod.Cash, amount, companyId, StringTable.GetString361(), null, null, null);
+                    : new PaymentLineDto(PaymentMethod.Cash, amount, cashBoxId, StringTable.GetString361(), null, null, null);
 
-            // Cash receipts add to seedOffset, and the cash refund for a return subtracts from it,
+            // Cash receipts add to cashBalance, and the cash refund for a return subtracts from it,
             // so it tracks the net cash taken in.
-            if (method == 2) seedOffset += amount;
+            if (method == 2) cashBalance += amount;
 
             await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Receipt, date, partyId, null, null,
                 StringTable.GetString4635() + invoice.Number, [line], [new SettlementDto(invoice.Id, amount)])));
@@ -106,7 +106,7 @@ public sealed partial class DemoCompany
         var context = new IssueContext { Company = this };
         // When no assignment matches, the default tuple has Guid.Empty as its invoice id, and the
         // return block is skipped.
-        var (sourceInvoiceId, targetItem, customerId) = assignments.FirstOrDefault(DelegateCache.Instance.ComputeBasePrice);
+        var (sourceInvoiceId, targetItem, customerId) = cashSales.FirstOrDefault(DelegateCache.Instance.ComputeBasePrice);
         context.TargetItem = targetItem;
 
         if (sourceInvoiceId != Guid.Empty)
@@ -119,16 +119,16 @@ public sealed partial class DemoCompany
                 PaymentTerm.Cash, null, null, 0, 0, null, decimal.Zero, 0, null, StringTable.GetString4636(), sourceInvoiceId)));
             var total = (await ExecuteRequest(new GetInvoice(returnId))).Total;
             await ExecuteRequest(new PostInvoice(returnId,
-                [new PaymentLineDto(PaymentMethod.Cash, total, companyId, StringTable.GetString361(), null, null, null)],
+                [new PaymentLineDto(PaymentMethod.Cash, total, cashBoxId, StringTable.GetString361(), null, null, null)],
                 null, null));
-            seedOffset -= total;
+            cashBalance -= total;
             AddBalance(context.TargetItem, storeId, decimal.One);
         }
 
         // First throws if no product passes the stock test.
         var restock = products.Where(context.TestStockableAbove4).OrderByDescending(context.GetStockQuantity).First();
         AddBalance(restock, storeId, -2m);
-        var purchaseId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase, date, productIds[0], storeId,
+        var purchaseId = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase, date, supplierIds[0], storeId,
             [new InvoiceLineDto(restock.Id, 2m, restock.Cost, 0, null, null,
                 StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)],
             PaymentTerm.Credit, null, null, 0, 0, null, decimal.Zero, 0, null, StringTable.GetString4637(), null)));

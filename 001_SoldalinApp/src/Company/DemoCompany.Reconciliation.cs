@@ -17,17 +17,17 @@ public sealed partial class DemoCompany
     {
         // Copies the root account's stored values so the two overridden fields replace existing
         // keys while every other field is saved unchanged.
-        var values = new Dictionary<string, string>(entityValues[rootAccountId])
+        var values = new Dictionary<string, string>(partyValues[regularCustomerId])
         {
             [StringTable.RootFieldKey1()] = StringTable.RootFieldValue1(),
             [StringTable.RootFieldKey2()] = StringTable.RootFieldValue2(),
         };
-        await ExecuteRequest<Guid>(new SaveEntity(StringTable.RootEntityName(), rootAccountId, values));
+        await ExecuteRequest<Guid>(new SaveEntity(StringTable.RootEntityName(), regularCustomerId, values));
 
         // Only lines accepted by IsStaleReconciliation are marked, all with the same reconciled
         // date of 18 days before period end; an account with no such lines is skipped rather than
         // sent an empty list.
-        foreach (var id in new[] { warehouseId, accountId })
+        foreach (var id in new[] { bankAccountId, secondBankAccountId })
         {
             var view = await ExecuteRequest<ReconciliationView>(new GetReconciliation(id, null, null));
             var lineIds = view.Lines.Where(IsStaleReconciliation).Select(l => l.Id).ToList();
@@ -48,13 +48,13 @@ public sealed partial class DemoCompany
         await ExecuteRequest<Guid>(new SaveVoucher(new VoucherDto(null, periodEnd.AddDays(-4), StringTable.VoucherDescription2(),
         [
             new VoucherLineDto(await FindAccountIdByCode(StringTable.VoucherAccountCode3()), ScaleByTen(185000L), 0L, null, null, null, StringTable.GetString361()),
-            new VoucherLineDto(await FindAccountIdByCode(StringTable.VoucherAccountCode4()), 0L, ScaleByTen(185000L), null, warehouseId, null, StringTable.GetString361()),
+            new VoucherLineDto(await FindAccountIdByCode(StringTable.VoucherAccountCode4()), 0L, ScaleByTen(185000L), null, bankAccountId, null, StringTable.GetString361()),
         ])));
 
         var voucherId = await ExecuteRequest<Guid>(new SaveVoucher(new VoucherDto(null, periodEnd.AddDays(-30), StringTable.VoucherDescription3(),
         [
-            new VoucherLineDto(creditAccountId, ScaleByTen(4500000L), 0L, null, null, bankId, StringTable.GetString361()),
-            new VoucherLineDto(await FindAccountIdByCode(StringTable.VoucherAccountCode5()), 0L, ScaleByTen(4500000L), null, companyId, null, StringTable.GetString361()),
+            new VoucherLineDto(creditAccountId, ScaleByTen(4500000L), 0L, null, null, firstCostCenterId, StringTable.GetString361()),
+            new VoucherLineDto(await FindAccountIdByCode(StringTable.VoucherAccountCode5()), 0L, ScaleByTen(4500000L), null, cashBoxId, null, StringTable.GetString361()),
         ])));
         // The loan voucher is posted before it is reversed; the reversal is dated two days after
         // it and is posted as well, so the loan nets to zero within the period.

@@ -21,9 +21,9 @@ public sealed partial class DemoCompany
         // Only the two main parties count as big buyers. They need at least ten units on hand, get
         // six percent off big items and pay by card or instalments.
         bool big = customerId == this.primaryPartyId || customerId == this.secondaryPartyId;
-        // Stock is taken from the product group only after ids have been used, and then only about
+        // Stock is taken from the second warehouse only after items went there, and then only about
         // one time in six.
-        Guid TargetId = this.usedIds.Count > 0 && this.random.Next(6) == 0 ? this.productGroupId : this.storeId;
+        Guid TargetId = this.transferredItemIds.Count > 0 && this.random.Next(6) == 0 ? this.secondWarehouseId : this.storeId;
 
         List<StockItem> candidates = this.products.Where(r => this.GetBalance(r, TargetId) >= (big ? 10 : 1)).ToList();
         List<InvoiceLineDto> InvoiceLines = [];
@@ -46,7 +46,7 @@ public sealed partial class DemoCompany
             hasBig |= row.Big;
 
             if (row.Serial && !big)
-                this.scheduledItems.Add((Guid.Empty, customerId, Date, row));
+                this.serialSales.Add((Guid.Empty, customerId, Date, row));
         }
 
         // If every candidate was skipped, nothing is saved.
@@ -71,8 +71,8 @@ public sealed partial class DemoCompany
         PaymentTerm term = paymentChoice == StringTable.GetString4638() || paymentChoice == StringTable.GetString4640() ? PaymentTerm.Installment : PaymentTerm.Cash;
 
         Guid invoiceId = await this.ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, Date, customerId, TargetId, InvoiceLines, term, term == PaymentTerm.Installment ? Date.AddDays(30) : null,
-            big ? this.currencyId : null, this.random.Next(12) == 0 ? ScaleByTen(500000) : 0, prepaid ? ScaleByTen(600000) : 0,
-            flagged ? this.cashAccountId : null, flagged ? 2 : 0, 0, prepaid ? this.salesAccountId : null, prepaid ? StringTable.GetString4641() : StringTable.GetString361(), null)));
+            big ? this.priceListId : null, this.random.Next(12) == 0 ? ScaleByTen(500000) : 0, prepaid ? ScaleByTen(600000) : 0,
+            flagged ? this.employeePartyId : null, flagged ? 2 : 0, 0, prepaid ? this.brokerPartyId : null, prepaid ? StringTable.GetString4641() : StringTable.GetString361(), null)));
 
         // The payment lines need the total as computed when the invoice was saved, so the invoice
         // is read back instead of summing the lines here.
@@ -80,11 +80,11 @@ public sealed partial class DemoCompany
 
         IReadOnlyList<PaymentLineDto>? payment = paymentChoice switch
         {
-            var k when k == StringTable.GetString389() => [new PaymentLineDto(PaymentMethod.Cash, invoice.Total, this.companyId, StringTable.GetString361(), null, null, null)],
+            var k when k == StringTable.GetString389() => [new PaymentLineDto(PaymentMethod.Cash, invoice.Total, this.cashBoxId, StringTable.GetString361(), null, null, null)],
 
-            var k when k == StringTable.GetString4639() => [new PaymentLineDto(PaymentMethod.CardPos, invoice.Total, this.accountId, ToInvariantText(this.random.Next(100000, 999999)), null, null, null)],
+            var k when k == StringTable.GetString4639() => [new PaymentLineDto(PaymentMethod.CardPos, invoice.Total, this.secondBankAccountId, ToInvariantText(this.random.Next(100000, 999999)), null, null, null)],
 
-            var k when k == StringTable.GetString4640() => [new PaymentLineDto(PaymentMethod.Cash, invoice.Total / 2 / ScaleByTen(1000) * ScaleByTen(1000), this.companyId, StringTable.GetString361(), null, null, null)],
+            var k when k == StringTable.GetString4640() => [new PaymentLineDto(PaymentMethod.Cash, invoice.Total / 2 / ScaleByTen(1000) * ScaleByTen(1000), this.cashBoxId, StringTable.GetString361(), null, null, null)],
 
             _ => null
         };
@@ -93,20 +93,20 @@ public sealed partial class DemoCompany
 
         if (paymentChoice == StringTable.GetString389())
         {
-            this.seedOffset += invoice.Total;
+            this.cashBalance += invoice.Total;
             // This uses First, so it throws when products has no Big item.
-            this.assignments.Add((invoiceId, this.products.First(r => r.Big), customerId));
+            this.cashSales.Add((invoiceId, this.products.First(r => r.Big), customerId));
         }
 
         if (paymentChoice == StringTable.GetString4640())
-            this.seedOffset += invoice.Total / 2 / ScaleByTen(1000) * ScaleByTen(1000);
+            this.cashBalance += invoice.Total / 2 / ScaleByTen(1000) * ScaleByTen(1000);
 
         // Every scheduled entry still holding Guid.Empty gets this invoice's id, so entries queued
         // for serial items earlier in this call are tied to the invoice that sold them. This must
         // run after SaveInvoice has returned the id.
-        for (int i = 0; i < this.scheduledItems.Count; i++)
-            if (this.scheduledItems[i].PendingInvoice == Guid.Empty)
-                this.scheduledItems[i] = (invoiceId, this.scheduledItems[i].Kind, this.scheduledItems[i].At, this.scheduledItems[i].Row);
+        for (int i = 0; i < this.serialSales.Count; i++)
+            if (this.serialSales[i].InvoiceId == Guid.Empty)
+                this.serialSales[i] = (invoiceId, this.serialSales[i].CustomerId, this.serialSales[i].Date, this.serialSales[i].Item);
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ public sealed partial class DemoCompany
         List<InvoiceLineDto> lines = [];
 
         // The discarded tuple fields are not used here.
-        foreach ((StockItem row, string batch, int left, int age) in this.lineItems.OrderBy(_ => this.jitterRandom.Next()).Take(this.jitterRandom.Next(1, 3)))
+        foreach ((StockItem row, string batch, int left, int age) in this.batchItems.OrderBy(_ => this.jitterRandom.Next()).Take(this.jitterRandom.Next(1, 3)))
         {
             // An item with no batch available on Date adds no line, so an invoice can end up with
             // fewer lines than were drawn.
@@ -143,11 +143,11 @@ public sealed partial class DemoCompany
         if (QuickSale)
         {
             // Each line total is floored to a multiple of 1000 before summing. This sum is both
-            // the settlement amount and the seedOffset increase.
+            // the settlement amount and the cashBalance increase.
             long lineSum = lines.Sum(l => (long)(l.UnitPrice * l.Quantity) / 1000 * 1000);
 
-            await this.ExecuteRequest(new global::Soldalin.App.Sales.QuickSale(lines, [new PaymentLineDto(PaymentMethod.Cash, lineSum, this.companyId, StringTable.GetString361(), null, null, null)], null, 0, this.companyId));
-            this.seedOffset += lineSum;
+            await this.ExecuteRequest(new global::Soldalin.App.Sales.QuickSale(lines, [new PaymentLineDto(PaymentMethod.Cash, lineSum, this.cashBoxId, StringTable.GetString361(), null, null, null)], null, 0, this.cashBoxId));
+            this.cashBalance += lineSum;
         }
         else
         {
@@ -155,8 +155,8 @@ public sealed partial class DemoCompany
             Guid invoiceId = await this.ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, Date, this.partyIds[this.jitterRandom.Next(this.partyIds.Count)], this.storeId, lines, PaymentTerm.Cash, null, null, 0, 0, null, 0, 0, null, StringTable.GetString361(), null)));
             InvoiceView invoice = await this.ExecuteRequest(new GetInvoice(invoiceId));
 
-            await this.ExecuteRequest(new PostInvoice(invoiceId, [new PaymentLineDto(PaymentMethod.Cash, invoice.Total, this.companyId, StringTable.GetString361(), null, null, null)], null, null));
-            this.seedOffset += invoice.Total;
+            await this.ExecuteRequest(new PostInvoice(invoiceId, [new PaymentLineDto(PaymentMethod.Cash, invoice.Total, this.cashBoxId, StringTable.GetString361(), null, null, null)], null, null));
+            this.cashBalance += invoice.Total;
         }
     }
 

@@ -15,8 +15,8 @@ public sealed partial class DemoCompany
     {
         var loginScope = new LoginScope { Company = this };
         loginScope.Session = await dispatcher.Execute<Soldalin.App.SessionInfo>(new Login(StringTable.GetString3023(), StringTable.GetString3012()), null, cancellation);
-        await loginScope.CloseShiftAsync(companyId, ScaleByTen(50000), StringTable.GetString4650());
-        await loginScope.CloseShiftAsync(branchId, 0, StringTable.GetString361());
+        await loginScope.CloseShiftAsync(cashBoxId, ScaleByTen(50000), StringTable.GetString4650());
+        await loginScope.CloseShiftAsync(tillId, 0, StringTable.GetString361());
         // Two quick sales of batch items are made on the period end.
         for (var attempts = 0; attempts < 2; attempts++)
         {
@@ -26,7 +26,7 @@ public sealed partial class DemoCompany
 
     private async Task BuyShortDatedBatchAsync(DateOnly billDate)
     {
-        var item = lineItems[1].Item1;
+        var item = batchItems[1].Item1;
         var batch = new StockBatch
         {
             Batch = NextCode(StringTable.GetString4471()),
@@ -39,7 +39,7 @@ public sealed partial class DemoCompany
             null,
             InvoiceKind.Purchase,
             billDate,
-            productIds[1],
+            supplierIds[1],
             storeId,
             [new InvoiceLineDto(item.Id, batch.Left, item.Cost / 100 * 60, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), batch.Batch, batch.Expiry)],
             PaymentTerm.Credit,
@@ -88,7 +88,7 @@ public sealed partial class DemoCompany
                 foreach (var (userName, fullName, role) in staffOrdered.Take(takeCount))
                 {
                     var draft = new AdminUserDraft { RoleLabel = role };
-                    Guid? userBranch = userName == StringTable.GetString3023() ? branchId : null;
+                    Guid? userBranch = userName == StringTable.GetString3023() ? tillId : null;
                     await ExecuteRequest<Guid>(new SaveUser(null, userName, fullName, roles.First(draft.TestRoleLabel).Id, StringTable.GetString3012(), true, userBranch));
                     ActiveStaff.Add(userName);
                 }
@@ -116,7 +116,7 @@ public sealed partial class DemoCompany
     private async Task RestockBatchesAsync(DateOnly billDate)
     {
         var lines = new List<InvoiceLineDto>();
-        foreach (var (item, prefix, shelfDays, quantity) in lineItems)
+        foreach (var (item, prefix, shelfDays, quantity) in batchItems)
         {
             // A restock happens only when the usable quantity left in batches falls below a
             // quarter of the usual quantity. Example: with a usual quantity of 100, 25 left skips
@@ -151,7 +151,7 @@ public sealed partial class DemoCompany
             null,
             InvoiceKind.Purchase,
             billDate,
-            productIds[0],
+            supplierIds[0],
             storeId,
             lines,
             PaymentTerm.Credit,

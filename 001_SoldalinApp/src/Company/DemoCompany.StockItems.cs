@@ -24,7 +24,7 @@ public sealed partial class DemoCompany
         (StringTable.GetString3026(), StringTable.GetString3027(), StringTable.GetString3028()),
     };
 
-    private static readonly (string, long, int, int, long)[] ProductSeeds =
+    private static readonly (string, long, int, int, long)[] OpeningAssets =
     {
         (StringTable.GetString3029(), 950_000_000L, 5, 400, 150_000_000L),
         (StringTable.GetString3030(), 120_000_000L, 3, 200, 10_000_000L),
@@ -120,7 +120,7 @@ public sealed partial class DemoCompany
         return await ExecuteRequest(new PlaceBuildOrder(
             new BuildOrderDto(partyIds[partyIndex], item.Id, title, specs, description, ScaleByTen(extraPrice), ScaleByTen(basePrice),
                 withAddOn, 30, StringTable.GetString4260(), StringTable.GetString4261(), depositPercent),
-            [new PaymentLineDto(PaymentMethod.Cash, deposit, companyId, StringTable.GetString361(), null, null, null)],
+            [new PaymentLineDto(PaymentMethod.Cash, deposit, cashBoxId, StringTable.GetString361(), null, null, null)],
             null, null));
     }
 

@@ -21,7 +21,7 @@ public sealed partial class DemoCompany
 		{
 			[Schema.StringTable.aech()] = Schema.StringTable.adag(),
 			[Schema.StringTable.aecu()] = Schema.StringTable.GetString380(),
-			[Schema.StringTable.acuo()] = warehouseId.ToString()
+			[Schema.StringTable.acuo()] = bankAccountId.ToString()
 		}));
 
 		// Only stocked goods, ordered so the picks stay the same between runs.

@@ -34,7 +34,7 @@ public sealed partial class DemoCompany
         {
             // Fills the target up to 6 while keeping at least 3 at the source. For example, with 2
             // at the target and 10 at the source, min(4, 7) moves 4.
-            var quantity = Math.Min(6m - GetBalance(item, productGroupId), GetBalance(item, storeId) - 3m);
+            var quantity = Math.Min(6m - GetBalance(item, secondWarehouseId), GetBalance(item, storeId) - 3m);
             // Also skips items where either limit is already reached, since the result is then
             // zero or negative.
             if (quantity < 1m) continue;
@@ -42,26 +42,26 @@ public sealed partial class DemoCompany
             // Updates the local stock tallies so later steps see the quantities after this
             // transfer.
             AddBalance(item, storeId, -quantity);
-            AddBalance(item, productGroupId, quantity);
-            usedIds.Add(item.Id);
+            AddBalance(item, secondWarehouseId, quantity);
+            transferredItemIds.Add(item.Id);
         }
 
         var serialItem = products.First(DelegateCache.Instance.TestSerialPrefixA);
         // Moves 2 serials only when the target holds none and the source has at least 3, so the
         // source keeps at least one.
-        if (GetBalance(serialItem, productGroupId) == 0m && AvailableSerialCount(serialItem, storeId) >= 3)
+        if (GetBalance(serialItem, secondWarehouseId) == 0m && AvailableSerialCount(serialItem, storeId) >= 3)
         {
             var serials = PeekSerials(serialItem, 2, storeId);
             foreach (var serial in serials.Split(StringTable.GetString262(), StringSplitOptions.None))
-                SerialQueue(serialItem, productGroupId).Enqueue(serial);
+                SerialQueue(serialItem, secondWarehouseId).Enqueue(serial);
             lines.Add(new TransferLineDto(serialItem.Id, 2m, serials));
             AddBalance(serialItem, storeId, -2m);
-            AddBalance(serialItem, productGroupId, 2m);
-            usedIds.Add(serialItem.Id);
+            AddBalance(serialItem, secondWarehouseId, 2m);
+            transferredItemIds.Add(serialItem.Id);
         }
 
         if (lines.Count > 0)
-            await ExecuteRequest(new SaveTransfer(date, storeId, productGroupId, StringTable.GetString4665(), lines));
+            await ExecuteRequest(new SaveTransfer(date, storeId, secondWarehouseId, StringTable.GetString4665(), lines));
     }
 
     private async Task SeedVariantsAsync()
@@ -76,7 +76,7 @@ public sealed partial class DemoCompany
         // Counts match the matrix cells by position. Zero-count cells are dropped, so the invoice
         // carries 13 units.
         var lines = m.Cells.Select((c, i) => new InvoiceLineDto(c.ItemId, counts[i], c.Price)).Where(l => l.Quantity > 0).ToList();
-        var posted = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, Soldalin.Domain.InvoiceKind.Sale, periodEnd.AddDays(-3), productIds[0], storeId, lines, Soldalin.Domain.PaymentTerm.Cash, periodEnd.AddDays(27), null, 0, 0, null, 0, 0, null, StringTable.GetString4667(), null)));
+        var posted = await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, Soldalin.Domain.InvoiceKind.Sale, periodEnd.AddDays(-3), supplierIds[0], storeId, lines, Soldalin.Domain.PaymentTerm.Cash, periodEnd.AddDays(27), null, 0, 0, null, 0, 0, null, StringTable.GetString4667(), null)));
         await ExecuteRequest(new PostInvoice(posted, null, null, null));
     }
 }
