@@ -177,7 +177,7 @@ public sealed partial class DemoCompany
     }
 
     /// <summary>The sale return made from an earlier cash sale and the restock after it.</summary>
-    private sealed class IssueContext
+    private sealed class ReturnContext
     {
         public DemoCompany Company;
         public StockItem TargetItem;
@@ -218,7 +218,7 @@ public sealed partial class DemoCompany
         public bool TestRoleNameMatch(RoleRow role) => role.Name == RoleName;
     }
 
-    private sealed class AdminUserDraft
+    private sealed class RoleLabelMatcher
     {
         public string RoleLabel;
         public bool TestRoleLabel(RoleRow role) => role.Name == RoleLabel;
@@ -234,14 +234,14 @@ public sealed partial class DemoCompany
 
     private sealed class NameMatcher
     {
-        public string Name2;
-        public bool TestName(StockItem item) => item.Name == Name2;
+        public string Name;
+        public bool TestName(StockItem item) => item.Name == Name;
     }
 
-    private sealed class CodeMatcher
+    private sealed class GroupMatcher
     {
-        public string Code;
-        public bool TestCode((string Name, string Group, decimal Price, decimal Rate) row) => row.Group == Code;
+        public string Group;
+        public bool TestGroup((string Name, string Group, decimal Price, decimal Rate) row) => row.Group == Group;
     }
 
     private sealed class AccountIdQuery
@@ -252,11 +252,11 @@ public sealed partial class DemoCompany
     }
 
     /// <summary>Makes the serials of one item, each from the demo's running serial counter.</summary>
-    private sealed class ReferenceResolver
+    private sealed class SerialMaker
     {
         public DemoCompany Owner;
-        public StockItem Reference;
-        public string ResolveReference(int _) => Owner.NextSerial(Reference);
+        public StockItem Item;
+        public string MakeSerial(int _) => Owner.NextSerial(Item);
     }
 
     /// <summary>Takes serials off the front of a queue, one per call.</summary>
@@ -283,20 +283,20 @@ public sealed partial class DemoCompany
         public DateOnly GetOpenInvoiceDate(OpenInvoiceRow row) => row.Date;
 
         /// <summary>An opening asset at its cost: (name, cost, life, days, accumulated).</summary>
-        public long ComputeBasePrice((string, long, int, int, long) asset) => ScaleByTen(asset.Item2);
+        public long AssetCost((string, long, int, int, long) asset) => ScaleByTen(asset.Item2);
         /// <summary>The depreciation already accumulated on an opening asset.</summary>
-        public long ComputeAdjustedPrice((string, long, int, int, long) asset) => ScaleByTen(asset.Item5);
+        public long AssetDepreciation((string, long, int, int, long) asset) => ScaleByTen(asset.Item5);
         /// <summary>The book value left, so cost = accumulated + book value and the opening balances.</summary>
-        public long ComputePriceDelta((string, long, int, int, long) asset) => ScaleByTen(asset.Item2 - asset.Item5);
+        public long AssetBookValue((string, long, int, int, long) asset) => ScaleByTen(asset.Item2 - asset.Item5);
 
         /// <summary>A cash sale a non-serial item can be returned from.</summary>
-        public bool ComputeBasePrice((Guid, StockItem, Guid) sale) => sale.Item1 != Guid.Empty && !sale.Item2.Serial;
+        public bool IsReturnableSale((Guid, StockItem, Guid) sale) => sale.Item1 != Guid.Empty && !sale.Item2.Serial;
 
         /// <summary>
         /// The staff order for seats: the cashier the shift close signs in as comes first, then the
         /// list's own order.
         /// </summary>
-        public int ComputeBasePrice((string, string, string) staff) =>
+        public int StaffSeatOrder((string, string, string) staff) =>
             staff.Item1 == StringTable.GetString3023() ? -1 : Array.IndexOf(Staff, staff);
 
         public bool TestRoleName(RoleRow role) => !role.IsAdministrator;

@@ -28,9 +28,9 @@ public sealed partial class DemoCompany
         var line6 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2893()),
             0, ScaleByTen(310_000_000), supplierIds[0], null);
         var line7 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2886()),
-            OpeningAssets.Sum(DelegateCache.Instance.ComputeBasePrice), 0, null, null);
+            OpeningAssets.Sum(DelegateCache.Instance.AssetCost), 0, null, null);
         var line8 = new OpeningLine(await FindAccountIdByCode(StringTable.GetString2888()),
-            0, OpeningAssets.Sum(DelegateCache.Instance.ComputeAdjustedPrice), null, null);
+            0, OpeningAssets.Sum(DelegateCache.Instance.AssetDepreciation), null, null);
 
         // The fixed amounts balance before scaling: debits 180 + 1,450 + 320 + 46 + 28.5 = 2,024.5
         // million, and credits 310 + 1,714.5 = 2,024.5 million. The product sums balance only if
@@ -39,7 +39,7 @@ public sealed partial class DemoCompany
         [
             line1, line2, line3, line4, line5, line6, line7, line8,
             new OpeningLine(await FindAccountIdByCode(StringTable.GetString2918()), 0,
-                ScaleByTen(1_714_500_000) + OpeningAssets.Sum(DelegateCache.Instance.ComputePriceDelta), null, null),
+                ScaleByTen(1_714_500_000) + OpeningAssets.Sum(DelegateCache.Instance.AssetBookValue), null, null),
         ]));
 
         // Starts the running cash figure at the amount debited to cashBoxId above. Cash payments

@@ -19,7 +19,7 @@ public sealed partial class DemoCompany {
         // matches. Prices and rates are written as invariant text so the decimal separator does
         // not depend on the current culture.
         foreach (var (name, group, price, rate) in catalog)
-            await ExecuteRequest<Guid>(new SaveEntity(StringTable.ItemEntityName(), products.First(new NameMatcher { Name2 = name }.TestName).Id, new Dictionary<string, string> { [StringTable.NameField()] = name, [StringTable.GroupField()] = group, [StringTable.PriceField()] = price.ToString(CultureInfo.InvariantCulture), [StringTable.RateField()] = rate.ToString(CultureInfo.InvariantCulture) }));
+            await ExecuteRequest<Guid>(new SaveEntity(StringTable.ItemEntityName(), products.First(new NameMatcher { Name = name }.TestName).Id, new Dictionary<string, string> { [StringTable.NameField()] = name, [StringTable.GroupField()] = group, [StringTable.PriceField()] = price.ToString(CultureInfo.InvariantCulture), [StringTable.RateField()] = rate.ToString(CultureInfo.InvariantCulture) }));
         (string Group, long Base, long Step)[] readings = [(StringTable.PriceGroup1(), 95400L, 250L), (StringTable.PriceGroup2(), 26000L, 70L), (StringTable.PriceGroup3(), 104000L, 300L), (StringTable.PriceGroup4(), 13250L, 30L)];
         // Twelve monthly readings per group, oldest first: month 0 sits eleven steps below the
         // base and month 11 equals it. Months 1, 4, 7 and 10 get an extra half step, so the series
@@ -33,7 +33,7 @@ public sealed partial class DemoCompany {
         foreach (var (group, rate) in rates) {
             // Only catalog rows whose group matches the current rate are collected, so each rate
             // touches only its own group's items.
-            var itemIds = catalog.Where(new CodeMatcher { Code = group }.TestCode).Select(FindItemId).ToList();
+            var itemIds = catalog.Where(new GroupMatcher { Group = group }.TestGroup).Select(FindItemId).ToList();
             await ExecuteRequest<int>(new ApplyCurrencyRate(group, ScaleByTen(rate), ScaleByTen(100000L), itemIds));
         }
     }

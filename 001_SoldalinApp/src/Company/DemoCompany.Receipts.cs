@@ -103,10 +103,10 @@ public sealed partial class DemoCompany
 
     private async Task ReturnAndRestockAsync(DateOnly date)
     {
-        var context = new IssueContext { Company = this };
+        var context = new ReturnContext { Company = this };
         // When no assignment matches, the default tuple has Guid.Empty as its invoice id, and the
         // return block is skipped.
-        var (sourceInvoiceId, targetItem, customerId) = cashSales.FirstOrDefault(DelegateCache.Instance.ComputeBasePrice);
+        var (sourceInvoiceId, targetItem, customerId) = cashSales.FirstOrDefault(DelegateCache.Instance.IsReturnableSale);
         context.TargetItem = targetItem;
 
         if (sourceInvoiceId != Guid.Empty)

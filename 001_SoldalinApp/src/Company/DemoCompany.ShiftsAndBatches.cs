@@ -71,7 +71,7 @@ public sealed partial class DemoCompany
             var takeCount = (int)Math.Min(maxUsers - activeUsers, Staff.Length);
             if (takeCount > 0)
             {
-                var staffOrdered = Staff.OrderBy(s => DelegateCache.Instance.ComputeBasePrice(s)).ToList();
+                var staffOrdered = Staff.OrderBy(s => DelegateCache.Instance.StaffSeatOrder(s)).ToList();
 
                 // Staff beyond the seat count are saved with the active flag false, so they use no
                 // license seat.
@@ -87,9 +87,9 @@ public sealed partial class DemoCompany
                 // are recorded in ActiveStaff.
                 foreach (var (userName, fullName, role) in staffOrdered.Take(takeCount))
                 {
-                    var draft = new AdminUserDraft { RoleLabel = role };
+                    var matcher = new RoleLabelMatcher { RoleLabel = role };
                     Guid? userBranch = userName == StringTable.GetString3023() ? tillId : null;
-                    await ExecuteRequest<Guid>(new SaveUser(null, userName, fullName, roles.First(draft.TestRoleLabel).Id, StringTable.GetString3012(), true, userBranch));
+                    await ExecuteRequest<Guid>(new SaveUser(null, userName, fullName, roles.First(matcher.TestRoleLabel).Id, StringTable.GetString3012(), true, userBranch));
                     ActiveStaff.Add(userName);
                 }
             }

@@ -157,12 +157,12 @@ public sealed partial class DemoCompany
 
     private string IssueSerials(StockItem item, int count, Guid warehouse)
     {
-        var resolver = new ReferenceResolver { Owner = this, Reference = item };
-        if (!resolver.Reference.Serial)
+        var maker = new SerialMaker { Owner = this, Item = item };
+        if (!maker.Item.Serial)
             return StringTable.GetString361();
-        List<string> serials = Enumerable.Range(0, count).Select(resolver.ResolveReference).ToList();
+        List<string> serials = Enumerable.Range(0, count).Select(maker.MakeSerial).ToList();
         foreach (string serial in serials)
-            SerialQueue(resolver.Reference, warehouse).Enqueue(serial);
+            SerialQueue(maker.Item, warehouse).Enqueue(serial);
         return string.Join(StringTable.GetString262(), serials);
     }
 
