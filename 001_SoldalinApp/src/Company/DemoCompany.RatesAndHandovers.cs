@@ -41,20 +41,20 @@ public sealed partial class DemoCompany {
         await using var context = await databaseFactory.CreateDbContextAsync(cancellation);
         // Ordering by invoice date and then number fixes the order, so the done counter assigns
         // the same teams, slots and dates on every run.
-        var handovers = await context.HandoverJobs.Join(context.Invoices, x => x.InvoiceId, x => x.Id, (x, i) => new { Reference = x, Label = i })
-            .OrderBy(x => x.Label.Date).ThenBy(x => x.Label.Number).Select(x => new CodeDatePair<HandoverJob, DateOnly>(x.Reference, x.Label.Date)).ToListAsync(cancellation);
+        var handovers = await context.HandoverJobs.Join(context.Invoices, x => x.InvoiceId, x => x.Id, (x, i) => new { Job = x, Invoice = i })
+            .OrderBy(x => x.Invoice.Date).ThenBy(x => x.Invoice.Number).Select(x => new JobDatePair<HandoverJob, DateOnly>(x.Job, x.Invoice.Date)).ToListAsync(cancellation);
         var teams = new[] { courierPartyId, secondCourierPartyId };
         int done = 0;
         foreach (var handover in handovers.Where(IsOverdueHandover)) {
             var visitDate = handover.Date;
             var doneDate = visitDate.AddDays(1 + done % 2);
-            // Install jobs take the sales account on every third completed job. All other jobs
+            // Install jobs go to the broker on every third completed job. All other jobs
             // alternate between the two teams.
-            var team = handover.Code.Kind == HandoverKind.Install && done % 3 == 0 ? brokerPartyId : teams[done % 2];
-            handover.Code.Status = HandoverStatus.Done; handover.Code.TeamId = team; handover.Code.Date = doneDate; handover.Code.Slot = done % 4; handover.Code.DoneOn = doneDate; handover.Code.NotifiedAt = doneDate.AddDays(-1).ToDateTime(new TimeOnly(18, 0), DateTimeKind.Utc);
+            var team = handover.Job.Kind == HandoverKind.Install && done % 3 == 0 ? brokerPartyId : teams[done % 2];
+            handover.Job.Status = HandoverStatus.Done; handover.Job.TeamId = team; handover.Job.Date = doneDate; handover.Job.Slot = done % 4; handover.Job.DoneOn = doneDate; handover.Job.NotifiedAt = doneDate.AddDays(-1).ToDateTime(new TimeOnly(18, 0), DateTimeKind.Utc);
             done++;
         }
-        var upcoming = handovers.Where(IsRecentHandover).Select(x => x.Code).ToList();
+        var upcoming = handovers.Where(IsRecentHandover).Select(x => x.Job).ToList();
         var plan = new (Guid Team, int Offset, int Slot)[] { (courierPartyId, 0, 1), (secondCourierPartyId, 0, 2), (courierPartyId, 1, 0) };
         // At most three upcoming jobs are planned. When fewer are recent, the remaining plan rows
         // go unused.

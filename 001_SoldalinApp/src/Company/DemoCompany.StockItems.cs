@@ -98,10 +98,10 @@ public sealed partial class DemoCompany
     /// Dates strictly before six days ahead of periodEnd count as overdue. IsRecentHandover takes
     /// the rest, so each pair falls in exactly one group.
     /// </summary>
-    private bool IsOverdueHandover(CodeDatePair<HandoverJob, DateOnly> pair) =>
+    private bool IsOverdueHandover(JobDatePair<HandoverJob, DateOnly> pair) =>
         pair.Date < periodEnd.AddDays(-6);
 
-    private bool IsRecentHandover(CodeDatePair<HandoverJob, DateOnly> pair) =>
+    private bool IsRecentHandover(JobDatePair<HandoverJob, DateOnly> pair) =>
         pair.Date >= periodEnd.AddDays(-6);
 
     private static StoreOrderLineInput BuildStoreOrderLine(StockItem item, int quantity, IReadOnlyDictionary<Guid, Item> itemsById, long discount = 0L) =>

@@ -360,20 +360,20 @@ internal sealed class ReferenceLabelPair<T0, T1>
     }
 }
 /// <summary>
-/// Code paired with a date, both used for equality and hashing.
+/// A job paired with a date, both used for equality and hashing.
 /// </summary>
-internal sealed class CodeDatePair<T0, T1>
+internal sealed class JobDatePair<T0, T1>
 {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    private readonly T0 code;
+    private readonly T0 job;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     private readonly T1 date;
-    public T0 Code => code;
+    public T0 Job => job;
     public T1 Date => date;
     [global::System.Diagnostics.DebuggerHidden]
-    public CodeDatePair(T0 Code, T1 Date)
+    public JobDatePair(T0 Job, T1 Date)
     {
-        code = Code;
+        job = Job;
         date = Date;
     }
     [global::System.Diagnostics.DebuggerHidden]
@@ -381,19 +381,19 @@ internal sealed class CodeDatePair<T0, T1>
     {
         if (this == obj)
             return true;
-        if (obj is not CodeDatePair<T0, T1> other)
+        if (obj is not JobDatePair<T0, T1> other)
             return false;
-        return global::System.Collections.Generic.EqualityComparer<T0>.Default.Equals(code, other.code) && global::System.Collections.Generic.EqualityComparer<T1>.Default.Equals(date, other.date);
+        return global::System.Collections.Generic.EqualityComparer<T0>.Default.Equals(job, other.job) && global::System.Collections.Generic.EqualityComparer<T1>.Default.Equals(date, other.date);
     }
     [global::System.Diagnostics.DebuggerHidden]
     public override int GetHashCode()
     {
-        return ((((((unchecked(1866320308 * -1521134295) + global::System.Collections.Generic.EqualityComparer<T0>.Default.GetHashCode(code))) * -1521134295) + global::System.Collections.Generic.EqualityComparer<T1>.Default.GetHashCode(date))));
+        return ((((((unchecked(1866320308 * -1521134295) + global::System.Collections.Generic.EqualityComparer<T0>.Default.GetHashCode(job))) * -1521134295) + global::System.Collections.Generic.EqualityComparer<T1>.Default.GetHashCode(date))));
     }
     [global::System.Diagnostics.DebuggerHidden]
     public override string ToString()
     {
-        return global::System.String.Format(null, global::Schema.StringTable.GetString23(), code?.ToString(), date?.ToString());
+        return global::System.String.Format(null, global::Schema.StringTable.GetString23(), job?.ToString(), date?.ToString());
     }
 }
 /// <summary>
@@ -474,7 +474,7 @@ internal sealed class DocumentInvoicePair<T0, T1>
 /// Notification snapshot with reference type, reference id, message, read flag and creation time.
 /// Being immutable, a state change such as reading needs a new instance.
 /// </summary>
-internal sealed class Notification2<T0, T1, T2, T3, T4>
+internal sealed class NotificationSnapshot<T0, T1, T2, T3, T4>
 {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     private readonly T0 refType;
@@ -492,7 +492,7 @@ internal sealed class Notification2<T0, T1, T2, T3, T4>
     public T3 IsRead => isRead;
     public T4 CreatedAt => createdAt;
     [global::System.Diagnostics.DebuggerHidden]
-    public Notification2(T0 RefType, T1 RefId, T2 Message, T3 IsRead, T4 CreatedAt)
+    public NotificationSnapshot(T0 RefType, T1 RefId, T2 Message, T3 IsRead, T4 CreatedAt)
     {
         refType = RefType;
         refId = RefId;
@@ -505,7 +505,7 @@ internal sealed class Notification2<T0, T1, T2, T3, T4>
     {
         if (this == obj)
             return true;
-        if (obj is not Notification2<T0, T1, T2, T3, T4> other)
+        if (obj is not NotificationSnapshot<T0, T1, T2, T3, T4> other)
             return false;
         return global::System.Collections.Generic.EqualityComparer<T0>.Default.Equals(refType, other.refType) && global::System.Collections.Generic.EqualityComparer<T1>.Default.Equals(refId, other.refId) && global::System.Collections.Generic.EqualityComparer<T2>.Default.Equals(message, other.message) && global::System.Collections.Generic.EqualityComparer<T3>.Default.Equals(isRead, other.isRead) && global::System.Collections.Generic.EqualityComparer<T4>.Default.Equals(createdAt, other.createdAt);
     }
