@@ -1,4 +1,3 @@
-using Migrations;
 using Schema;
 using Soldalin.App.Treasury;
 using Soldalin.Domain;
@@ -19,7 +18,7 @@ public sealed partial class DemoCompany
         // is left as it is.
         if (amount < ScaleByTen(30_000_000)) return;
         await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Transfer, date, null, null, null, StringTable.aguc(),
-            new SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.BankTransfer, amount, cashBoxId, StringTable.GetString361(), null, null, bankAccountId)), null)));
+            [new PaymentLineDto(PaymentMethod.BankTransfer, amount, cashBoxId, StringTable.GetString361(), null, null, bankAccountId)], null)));
         // This runs only after the transfer request returns, so a failed request leaves the
         // balance unchanged.
         cashBalance -= amount;
@@ -73,7 +72,7 @@ public sealed partial class DemoCompany
         // through the bank.
         var method = payerId == cashBoxId ? PaymentMethod.Cash : PaymentMethod.BankTransfer;
         await ExecuteRequest(new SaveTreasuryDoc(new TreasuryDocDto(TreasuryKind.Payment, date, null, debitAccountId, creditAccountId, description,
-            new SingleItemList<PaymentLineDto>(new PaymentLineDto(method, amount, payerId, StringTable.GetString361(), null, null, null)), null)));
+            [new PaymentLineDto(method, amount, payerId, StringTable.GetString361(), null, null, null)], null)));
         // Only cash payments reduce the running cash balance. It must match the method chosen
         // above.
         if (payerId == cashBoxId)

@@ -202,7 +202,7 @@ public sealed partial class DemoCompany
                     null,
                     null,
                     Schema.StringTable.GetString4685(),
-                    new Migrations.SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(40000000L), bankAccountId, Schema.StringTable.GetString361(), null, null, null)),
+                    [new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(40000000L), bankAccountId, Schema.StringTable.GetString361(), null, null, null)],
                     null)));
             }
 
@@ -218,7 +218,7 @@ public sealed partial class DemoCompany
                     accountId,
                     firstCostCenterId,
                     Schema.StringTable.GetString4687(),
-                    new Migrations.SingleItemList<PaymentLineDto>(new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(3250000L), bankAccountId, Schema.StringTable.GetString361(), null, null, null)),
+                    [new PaymentLineDto(PaymentMethod.Cash, ScaleByTen(3250000L), bankAccountId, Schema.StringTable.GetString361(), null, null, null)],
                     null)));
             }
 
