@@ -17,8 +17,7 @@ public sealed partial class DemoCompany
         // The consignee both buys from and returns goods to the company, so it carries both roles.
         Guid partyId = await CreatePartyAsync("فروشگاه تست", PartyRole.Customer | PartyRole.Supplier, null);
 
-        var ctx = await databaseFactory.CreateDbContextAsync(cancellation);
-        await using var owned = ctx;
+        await using var ctx = await databaseFactory.CreateDbContextAsync(cancellation);
         var sellableIds = products.Where(p => p.Sellable && !p.Serial).Select(p => p.Id).ToList();
         // Only items holding at least 5 units in the store warehouse qualify, so the 3 and 4 unit
         // lines below fit within stock.

@@ -208,13 +208,11 @@ public sealed partial class DemoCompany
 
             if (TryAddUsedCode(Schema.StringTable.GetString4686(), dayIndex, dayCount - 30))
             {
-                DateOnly docDate = currentDate;
-                Guid? parentId = null;
                 Guid accountId = await FindAccountIdByCode(Schema.StringTable.aest());
                 await ExecuteRequest<Guid>(new SaveTreasuryDoc(new TreasuryDocDto(
                     TreasuryKind.Transfer,
-                    docDate,
-                    parentId,
+                    currentDate,
+                    null,
                     accountId,
                     firstCostCenterId,
                     Schema.StringTable.GetString4687(),

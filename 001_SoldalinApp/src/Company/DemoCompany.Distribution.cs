@@ -18,12 +18,11 @@ public sealed partial class DemoCompany
         // The route visits the secondary party before the primary one.
         await ExecuteRequest<Guid>(new SaveRoute(null, StringTable.GetString4670(),sam,
             StringTable.GetString4671(),
-            (new[]
+            new[]
             {
                 secondaryPartyId,
                 primaryPartyId
-            }
-            as IReadOnlyList<Guid>)));
+            }));
 
         // Needs at least three non-bottle, non-sachet products; First throws otherwise.
         var carton = products.Where(x=>x.Sellable&&!x.Serial).OrderBy(x=>x.Name, StringComparer.Ordinal).Skip(2).First();

@@ -81,9 +81,8 @@ public sealed partial class DemoCompany
 
     public async Task ChangePricesAsync()
     {
-        Guid? categoryId = null;
-        var groupId = await EnsureCategoryAsync(StringTable.PriceGroupName());
-        var rows = await ExecuteRequest(new ListPriceRows(categoryId, groupId, null));
+        var categoryId = await EnsureCategoryAsync(StringTable.PriceGroupName());
+        var rows = await ExecuteRequest(new ListPriceRows(null, categoryId, null));
 
         // ── Price changing: an 8% raise across the group, then 5% in the currency list. ──
         await ExecuteRequest(new ChangePrices(null, true, 8m, 1_000_000, rows.Select(r => r.ItemId).ToList(), null, null));
