@@ -14,7 +14,7 @@ public sealed partial class DemoCompany
 {
     public async Task SeedClosingDayAsync()
     {
-        var catalog = global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Where(products, IsSmallSellable));
+        var catalog = products.Where(IsSmallSellable).ToList();
         // Cycles through the small sellable items, wrapping when fewer than six exist, and posts
         // nothing if none qualify. The quantity alternates 1, 2, 1, and every third sale, at n = 1
         // and n = 4, is paid by cheque from the account with a number starting at 400100.
@@ -31,19 +31,19 @@ public sealed partial class DemoCompany
             // any remainder under 100. A price of 250 pays 2 × 110 = 220, not 275.
             await ExecuteRequest(new QuickSale([new InvoiceLineDto(d.Id, qtyD, d.Price, 0, 10, 0, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], [new PaymentLineDto(cheque ? PaymentMethod.Cheque : PaymentMethod.Cash, d.Price * qtyD / 100 * 110, cheque ? secondBankAccountId : cashBoxId, cheque ? ToInvariantText(400100 + n) : StringTable.GetString361(), null)], null, 0, cashBoxId));
         }
-        var seat = global::System.Linq.Enumerable.First(products, HasSerialStock);
+        var seat = products.First(HasSerialStock);
         AddBalance(seat, storeId, -1);
         // The serial numbers are peeked from the store's stock after the local adjustment, and one
         // serial is required to match the quantity of 1.
         await ExecuteRequest(new QuickSale([new InvoiceLineDto(seat.Id, 1, seat.Price, 0, 10, 0, StringTable.GetString361(), PeekSerials(seat, 1, storeId), StringTable.GetString361(), null)], [new PaymentLineDto(PaymentMethod.Cheque, seat.Price / 100 * 110, secondBankAccountId, StringTable.GetString4659(), null)], null, 0, cashBoxId));
-        var auto = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameD);
+        var auto = products.First(DelegateCache.Instance.TestNameD);
         await using (var db = await databaseFactory.CreateDbContextAsync(cancellation))
         {
             var onHand = await db.StockBalances.AsNoTracking().Where(b => b.ItemId == auto.Id).Select(b => b.Quantity).ToListAsync(cancellation);
             // Caps the credit sale at the stock left in the store and at the summed balance across
             // all balance rows less 7, so the sale cannot overdraw the store. With 20 on hand in
             // total, at most 13 are taken.
-            int take = (int)global::System.Math.Min(GetBalance(auto, storeId), global::System.Linq.Enumerable.Sum(onHand) - 10 + 3);
+            int take = (int)Math.Min(GetBalance(auto, storeId), onHand.Sum() - 10 + 3);
             if (take > 0)
             {
                 // Only reached when take is positive. A zero or negative take skips the invoice
@@ -66,10 +66,10 @@ public sealed partial class DemoCompany
         // Only the first purchase line carries a lot code and an expiry 720 days after the period
         // end. The bulk line has neither.
         await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Purchase, periodEnd, supplierIds[0], storeId, [new InvoiceLineDto(batchItem.Id, 12, batchItem.Cost, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), NextCode(StringTable.GetBatchPrefix()), periodEnd.AddDays(720)), new InvoiceLineDto(bulkItem.Id, 24, bulkItem.Cost, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, periodEnd.AddDays(30), null, 0, 0, null, 0, 0, null, StringTable.GetString4662(), null)));
-        var first = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameStartsA);
-        var second = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameE);
+        var first = products.First(DelegateCache.Instance.TestNameStartsA);
+        var second = products.First(DelegateCache.Instance.TestNameE);
         await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, periodEnd, partyIds[3], storeId, [new InvoiceLineDto(first.Id, 1, first.Price, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null), new InvoiceLineDto(second.Id, 2, second.Price, ScaleByTen(2_000_000), null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null), new InvoiceLineDto(featuredItem.Id, 3, featuredItem.Price, 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, null, null, 0, 0, null, 0, 0, null, StringTable.GetString4663(), null)));
-        var custom = global::System.Linq.Enumerable.First(products, DelegateCache.Instance.TestNameF);
+        var custom = products.First(DelegateCache.Instance.TestNameF);
         await ExecuteRequest(new SaveInvoice(new InvoiceDto(null, InvoiceKind.Sale, periodEnd, partyIds[9], storeId, [new InvoiceLineDto(custom.Id, 1, ScaleByTen(21_800_000), 0, null, null, StringTable.GetString361(), StringTable.GetString361(), StringTable.GetString361(), null)], PaymentTerm.Credit, null, null, 0, 0, null, 0, 0, null, StringTable.GetString361(), null)));
         var floor = await ExecuteRequest(new GetFloor());
         await ExecuteRequest(new SaveTableOrder(floor[1].TableId, [new OrderLineDto(menuItems[0].Id, 3, menuItems[0].Price, StringTable.GetString361()), new OrderLineDto(menuItems[2].Id, 2, menuItems[2].Price, StringTable.GetString361())], StringTable.GetString361()));
@@ -78,7 +78,7 @@ public sealed partial class DemoCompany
         var refreshed = await ExecuteRequest(new GetFloor());
         // The bill is paid in full with the total read back from the refreshed floor, which is why
         // the floor is fetched again after the third order is saved.
-        long total = global::System.Linq.Enumerable.First(refreshed, view => view.OrderId == orderId).Total;
+        long total = refreshed.First(view => view.OrderId == orderId).Total;
         // Only the third table order is billed. The first two stay open on the floor.
         await ExecuteRequest(new BillTableOrder(orderId, [new PaymentLineDto(PaymentMethod.Cash, total, cashBoxId, StringTable.GetString361(), null, null, null)], 0));
         await SeedUsersAsync();
