@@ -146,7 +146,7 @@ public sealed partial class DemoCompany
     /// برای یک تأمین‌کننده، قدیمی‌ترین فاکتور باز را به صورت نقدی یا چکی پرداخت می‌کند
     /// یا وضعیت یک چک باز متناظر را تغییر می‌دهد.
     /// </summary>
-    private async Task PaySupplierAsync(DateOnly AsOfDate, bool HasMore)
+    private async Task PaySupplierAsync(DateOnly AsOfDate, bool forceCheque)
     {
         // Suppliers are visited in a random order each call. A supplier with no open invoice, or
         // with a zero allocation, is skipped and the next one is tried. If none qualifies, nothing
@@ -174,9 +174,9 @@ public sealed partial class DemoCompany
             // Picks the first tracked cheque already due on AsOfDate. The list is in insertion
             // order, so this is not necessarily the earliest due date.
             var Cheque = receivedCheques.FirstOrDefault(record => record.Due <= AsOfDate);
-            // A matching cheque is sent back only when HasMore is false and a one-in-three random
+            // A matching cheque is sent back only when forceCheque is false and a one-in-three random
             // draw succeeds. Otherwise control falls through to a normal payment.
-            if (!HasMore && Cheque is not null && random.Next(3) == 0)
+            if (!forceCheque && Cheque is not null && random.Next(3) == 0)
             {
                 // Looks up an open payable cheque by the tracked number, requesting page 1 with a
                 // page size of 200. Only the first row returned is used.
@@ -195,9 +195,9 @@ public sealed partial class DemoCompany
             }
 
             PaymentLineDto line;
-            // When HasMore is true, a cheque is always used. Otherwise cheque and cash are chosen
+            // When forceCheque is true, a cheque is always used. Otherwise cheque and cash are chosen
             // with equal odds.
-            if (HasMore || random.Next(2) == 0)
+            if (forceCheque || random.Next(2) == 0)
             {
                 // Post-increments nextIssuedChequeNumber, so every cheque written here gets a new sequential
                 // number.

@@ -35,7 +35,7 @@ public sealed partial class DemoCompany
         await ExecuteRequest(new PostInvoice(invoiceId, payments, null, null));
     }
 
-    private async Task SaveLineItemsAsync()
+    private async Task SaveBatchItemsAsync()
     {
         foreach (var (item, _, _, _) in batchItems)
             await ExecuteRequest(new SaveEntity(StringTable.GetString1334(), item.Id, new Dictionary<string, string?>

@@ -34,7 +34,7 @@ public sealed partial class DemoCompany
         await SeedEmployeesAsync();
         await SaveSettingsAsync();
         await SeedCatalogAsync();
-        await SaveLineItemsAsync();
+        await SaveBatchItemsAsync();
         await SeedOpeningBalancesAsync();
         await ChangePricesAsync();
         await SeedCurrencyRatesAsync();
