@@ -6,7 +6,7 @@ using Soldalin.Domain;
 namespace Soldalin.App.Inventory;
 
 /// <summary>
-/// Phase 33 — product labels. This handler materialises the label query, joining
+/// Product labels. This handler materialises the label query, joining
 /// what no single entity carries: the resolved unit and the label's custom-field set
 /// (names + values).
 /// </summary>
