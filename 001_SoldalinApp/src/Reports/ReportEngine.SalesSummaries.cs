@@ -38,7 +38,7 @@ public sealed partial class ReportEngine :
         return new ReportResult(
             StringTable.ackt(),
             FormatPeriod(startDate, endDate),
-            new ReadOnlyListWrapper<ReportColumn>(columns),
+            columns.AsReadOnly(),
             entries
                 .GroupBy(DelegateCache.Selectors.SelectItemId)
                 .OrderByDescending(DelegateCache.Selectors.BuildBatchRow)
@@ -58,12 +58,11 @@ public sealed partial class ReportEngine :
         return new ReportResult(
             StringTable.ackr(),
             FormatPeriod(startDate, endDate),
-            new ReadOnlyArray<ReportColumn>(
             [
                 new ReportColumn(StringTable.afwi(), ColumnKind.Text, false),
                 new ReportColumn(StringTable.afwh(), ColumnKind.Integer, true),
                 .. ReportColumns
-            ]),
+            ],
             entries
                 .GroupBy(DelegateCache.Selectors.GetInvoiceMonth)
                 .OrderBy(DelegateCache.Selectors.BuildBatchRow)
@@ -90,12 +89,11 @@ public sealed partial class ReportEngine :
         return new ReportResult(
             StringTable.ackv(),
             FormatPeriod(startDate, endDate),
-            new ReadOnlyArray<ReportColumn>(
             [
                 new ReportColumn(StringTable.acjs(), ColumnKind.Text, false),
                 new ReportColumn(StringTable.afwh(), ColumnKind.Integer, true),
                 .. ReportColumns
-            ]),
+            ],
             entries
                 .GroupBy(DelegateCache.Selectors.SelectPartyId)
                 .OrderByDescending(DelegateCache.Selectors.BuildDateGroupRow)
@@ -121,13 +119,12 @@ public sealed partial class ReportEngine :
         return new ReportResult(
             StringTable.ackz(),
             FormatPeriod(startDate, endDate),
-            new ReadOnlyArray<ReportColumn>(new ReportColumn[]
-            {
+            [
                 new ReportColumn(StringTable.achn(), ColumnKind.Date, false),
                 new ReportColumn(StringTable.acyw(), ColumnKind.Text, false),
                 new ReportColumn(StringTable.afwh(), ColumnKind.Integer, true),
                 new ReportColumn(StringTable.aclz(), ColumnKind.Money, true)
-            }),
+            ],
             entries
                 .GroupBy(DelegateCache.Selectors.SelectDateAndUser)
                 .OrderBy(DelegateCache.Selectors.BuildBatchRow)
