@@ -24,7 +24,7 @@ public sealed partial class ReportEngine :
         context.IncludeZero = parameters.GetValueOrDefault(StringTable.acjj()) == StringTable.adag();
 
         context.AccountLookup = await database.Accounts.AsNoTracking()
-            .ToDictionaryAsync(DelegateCache.Selectors.GetCostAccountId, cancellationToken);
+            .ToDictionaryAsync(DelegateCache.Selectors.GetAccountId, cancellationToken);
 
         // Postings of the fiscal year up to the report date; closing vouchers are left out.
         var lines = await BuildVoucherLines()
@@ -34,28 +34,28 @@ public sealed partial class ReportEngine :
 
         context.DebitTotals = lines
             .GroupBy(DelegateCache.Selectors.GetVoucherAccountId)
-            .ToDictionary(DelegateCache.Selectors.BuildBatchRow, DelegateCache.Selectors.BuildDateGroupRow);
+            .ToDictionary(DelegateCache.Selectors.AccountIdOf, DelegateCache.Selectors.NetOf);
         context.CreditTotals = lines
             .Where(context.IsCarriedVoucher)
             .GroupBy(DelegateCache.Selectors.GetVoucherSourceAccountId)
-            .ToDictionary(DelegateCache.Selectors.BuildMonthlyRow, DelegateCache.Selectors.SumStockQuantityAndValue);
+            .ToDictionary(DelegateCache.Selectors.ClosingAccountIdOf, DelegateCache.Selectors.ClosingNetOf);
 
         context.OutputRows = new List<ReportRow>();
 
         // Each branch returns a pair that CreateRow takes as its two amount arguments; the first
         // side uses sign 1 and the second sign -1.
-        var first = context.AggregateBranch(DelegateCache.Selectors.IsGroupAccount, 1, default);
+        var first = context.AggregateBranch(DelegateCache.Selectors.IsAsset, 1, default);
         context.OutputRows.Add(context.CreateRow(StringTable.afve(), first.Item1, first.Item2, true));
 
-        // The period result is the negated debit sum over the accounts matching IsActiveAccount,
+        // The period result is the negated debit sum over the accounts matching IsResultAccount,
         // passed as the second side's starting pair.
         var periodResult = -context.AccountLookup.Values
-            .Where(DelegateCache.Selectors.IsActiveAccount)
+            .Where(DelegateCache.Selectors.IsResultAccount)
             .Sum(context.DebitOfAccount);
-        var second = context.AggregateBranch(DelegateCache.Selectors.IsPostingAccount, -1, (periodResult, 0L));
+        var second = context.AggregateBranch(DelegateCache.Selectors.IsLiabilityOrEquity, -1, (periodResult, 0L));
 
         // Without an account to carry the period's result, it gets a row of its own and joins the side's total.
-        if (!context.AccountLookup.Values.Any(DelegateCache.Selectors.IsTopLevelAccount))
+        if (!context.AccountLookup.Values.Any(DelegateCache.Selectors.IsEquityGroup))
         {
             context.OutputRows.Add(context.CreateRow(StringTable.afvd(), periodResult, 0L, false));
             // Only this branch adds the result into the second side's first amount; when a

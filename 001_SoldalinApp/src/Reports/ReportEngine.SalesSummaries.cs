@@ -34,14 +34,14 @@ public sealed partial class ReportEngine :
         columns.AddRange(ReportColumns);
 
         // An empty period gives a report with the columns and no rows. Groups are sorted in
-        // descending order of the BuildBatchRow key.
+        // descending order of their net sales.
         return new ReportResult(
             StringTable.ackt(),
             FormatPeriod(startDate, endDate),
             columns.AsReadOnly(),
             entries
                 .GroupBy(DelegateCache.Selectors.SelectItemId)
-                .OrderByDescending(DelegateCache.Selectors.BuildBatchRow)
+                .OrderByDescending(DelegateCache.Selectors.SumNetOfItem)
                 .Select(context.CreateDetailRow)
                 .ToList());
     }
@@ -53,8 +53,7 @@ public sealed partial class ReportEngine :
         var (startDate, endDate) = await ParsePeriodAsync(parameters, cancellationToken);
         var entries = await LoadLines(startDate, endDate, cancellationToken);
 
-        // Groups are sorted by the BuildBatchRow key, and ties are broken by the BuildDateGroupRow
-        // key.
+        // Groups are sorted by year, and ties are broken by month.
         return new ReportResult(
             StringTable.ackr(),
             FormatPeriod(startDate, endDate),
@@ -65,8 +64,8 @@ public sealed partial class ReportEngine :
             ],
             entries
                 .GroupBy(DelegateCache.Selectors.GetInvoiceMonth)
-                .OrderBy(DelegateCache.Selectors.BuildBatchRow)
-                .ThenBy(DelegateCache.Selectors.BuildDateGroupRow)
+                .OrderBy(DelegateCache.Selectors.YearOf)
+                .ThenBy(DelegateCache.Selectors.MonthOf)
                 .Select(DelegateCache.Selectors.BuildMonthlyRow)
                 .ToList());
     }
@@ -84,7 +83,7 @@ public sealed partial class ReportEngine :
         context.CustomerNames = await database.Parties.AsNoTracking()
             .ToDictionaryAsync(DelegateCache.Selectors.GetPartyId, DelegateCache.Selectors.GetPartyName, cancellationToken);
 
-        // Rows are sorted in descending order of the BuildDateGroupRow key. The column order here
+        // Rows are sorted in descending order of their net sales. The column order here
         // must match the values that CreateCustomerRow produces.
         return new ReportResult(
             StringTable.ackv(),
@@ -96,7 +95,7 @@ public sealed partial class ReportEngine :
             ],
             entries
                 .GroupBy(DelegateCache.Selectors.SelectPartyId)
-                .OrderByDescending(DelegateCache.Selectors.BuildDateGroupRow)
+                .OrderByDescending(DelegateCache.Selectors.SumNetOfParty)
                 .Select(context.CreateCustomerRow)
                 .ToList());
     }
@@ -127,7 +126,7 @@ public sealed partial class ReportEngine :
             ],
             entries
                 .GroupBy(DelegateCache.Selectors.SelectDateAndUser)
-                .OrderBy(DelegateCache.Selectors.BuildBatchRow)
+                .OrderBy(DelegateCache.Selectors.DayOf)
                 .Select(context.CreateMovementRow)
                 .ToList());
     }

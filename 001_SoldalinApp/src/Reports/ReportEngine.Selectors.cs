@@ -19,7 +19,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             object name = PersianText.Digits($"{Jalali.MonthName(g.Key.Item2)}{StringTable.acdc()}{g.Key.Item1}");
             // Counts distinct invoices, so an invoice with several ledger lines in the month
             // counts once.
-            object invoices = g.Select(InvoiceIdSelector2 ??= Selectors.SelectInvoiceId).Distinct().Count();
+            object invoices = g.Select(InvoiceIdSelector ??= Selectors.SelectInvoiceId).Distinct().Count();
             // The name and invoice count come before the totals from SumTotals, which sets the
             // column order.
             return ReportCells.CreateRow([name, invoices, .. SumTotals(g)]);
@@ -33,7 +33,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal Guid SelectItemId(LedgerEntry a) => a.ItemId;
 
-        internal long BuildBatchRow(IGrouping<Guid, LedgerEntry> a) =>
+        internal long SumNetOfItem(IGrouping<Guid, LedgerEntry> a) =>
             a.Sum(InvoiceNetTotalSelector ??= Selectors.SelectNet);
 
         internal long SelectNet(LedgerEntry a) => a.Net;
@@ -46,7 +46,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal Guid SelectPartyId(LedgerEntry a) => a.PartyId;
 
-        internal long BuildDateGroupRow(IGrouping<Guid, LedgerEntry> a) =>
+        internal long SumNetOfParty(IGrouping<Guid, LedgerEntry> a) =>
             a.Sum(InvoiceNetValueSelector ??= Selectors.SelectNetForParty);
 
         internal long SelectNetForParty(LedgerEntry a) => a.Net;
@@ -71,7 +71,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal (DateOnly, Guid?) SelectDateAndUser(LedgerEntry a) => (a.Date, a.UserId);
 
-        internal DateOnly BuildBatchRow(IGrouping<(DateOnly, Guid?), LedgerEntry> g) => g.Key.Item1;
+        internal DateOnly DayOf(IGrouping<(DateOnly, Guid?), LedgerEntry> g) => g.Key.Item1;
 
         internal Guid SelectInvoiceIdForUser(LedgerEntry a) => a.InvoiceId;
 
@@ -83,7 +83,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             ReportCells.CreateRow([
                 a.Key,
                 a.Count(),
-                a.Sum(NamedDebitSelector ??= Selectors.GetNamedRowTotal),
+                a.Sum(BrokerTotalSelector ??= Selectors.GetNamedRowTotal),
                 a.Sum(BrokerAmountSelector ??= Selectors.GetNamedRowBrokerAmount)
             ]);
 
@@ -129,11 +129,11 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal Guid GetStockBalanceItemId(StockBalance a) => a.ItemId;
 
-        internal Guid BuildMonthlyRow(IGrouping<Guid, StockBalance> a) => a.Key;
+        internal Guid ItemIdOf(IGrouping<Guid, StockBalance> a) => a.Key;
 
         internal (decimal, long) SumStockQuantityAndValue(IGrouping<Guid, StockBalance> a) =>
             (a.Sum(StockQuantitySelector ??= Selectors.GetStockBalanceQuantity),
-             a.Sum(StockCountSelector ??= Selectors.GetStockBalanceValue));
+             a.Sum(StockValueSelector ??= Selectors.GetStockBalanceValue));
 
         internal decimal GetStockBalanceQuantity(StockBalance a) => a.Quantity;
 
@@ -146,7 +146,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             IGrouping<(Guid, string, string), BatchStock<Guid, string, string, DateOnly?, decimal>> g) =>
             (g.Key.Item2,
              g.Key.Item3,
-             g.Max(DueDateSelector ??= Selectors.GetBatchExpiry),
+             g.Max(BatchExpirySelector ??= Selectors.GetBatchExpiry),
              g.Sum(BatchQuantitySelector ??= Selectors.GetBatchQuantity));
 
         internal DateOnly? GetBatchExpiry(BatchStock<Guid, string, string, DateOnly?, decimal> a) => a.ExpiryDate;
@@ -273,15 +273,15 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         // The one shared instance and the delegates cached from its methods on first use.
         internal static readonly DelegateCache Selectors = new();
-        internal static Func<LedgerEntry, Guid>? InvoiceIdSelector2;
+        internal static Func<LedgerEntry, Guid>? InvoiceIdSelector;
         internal static Func<LedgerEntry, long>? InvoiceNetTotalSelector;
         internal static Func<LedgerEntry, long>? InvoiceNetValueSelector;
-        internal static Func<BrokerSummary<string, long, long>, long>? NamedDebitSelector;
+        internal static Func<BrokerSummary<string, long, long>, long>? BrokerTotalSelector;
         internal static Func<BrokerSummary<string, long, long>, long>? BrokerAmountSelector;
         internal static Func<StockBalance, decimal>? QuantitySelector;
         internal static Func<StockBalance, decimal>? StockQuantitySelector;
-        internal static Func<StockBalance, long>? StockCountSelector;
-        internal static Func<BatchStock<Guid, string, string, DateOnly?, decimal>, DateOnly?>? DueDateSelector;
+        internal static Func<StockBalance, long>? StockValueSelector;
+        internal static Func<BatchStock<Guid, string, string, DateOnly?, decimal>, DateOnly?>? BatchExpirySelector;
         internal static Func<BatchStock<Guid, string, string, DateOnly?, decimal>, decimal>? BatchQuantitySelector;
         internal static Func<global::Records.LedgerEntry<Guid, DateOnly, long, long>, long>? LedgerDebitSumSelector;
         internal static Func<global::Records.LedgerEntry<Guid, DateOnly, long, long>, long>? LedgerCreditSumSelector;
@@ -300,7 +300,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal long GetCreditNet(global::App.Records2.LedgerEntry<Guid, long, long> a) => a.Credit - a.Debit;
 
-        internal long BuildTupleRow((Account, long) x) => x.Item2;
+        internal long AmountOf((Account, long) x) => x.Item2;
 
         /// <summary>The Jalali year and month of the entry's date.</summary>
         internal (int, int) GetInvoiceMonth(LedgerEntry a)
@@ -309,37 +309,37 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             return (year, month);
         }
 
-        internal int BuildBatchRow(IGrouping<(int, int), LedgerEntry> g) => g.Key.Item1;
+        internal int YearOf(IGrouping<(int, int), LedgerEntry> g) => g.Key.Item1;
 
-        internal int BuildDateGroupRow(IGrouping<(int, int), LedgerEntry> g) => g.Key.Item2;
+        internal int MonthOf(IGrouping<(int, int), LedgerEntry> g) => g.Key.Item2;
 
-        internal Guid GetCostAccountId(Account a) => a.Id;
+        internal Guid GetAccountId(Account a) => a.Id;
 
         internal Guid GetVoucherAccountId(LedgerEntry2<Guid, DateOnly, VoucherSource, long, long> a) => a.AccountId;
 
-        internal Guid BuildBatchRow(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) => g.Key;
+        internal Guid AccountIdOf(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) => g.Key;
 
-        internal long BuildDateGroupRow(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) =>
+        internal long NetOf(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) =>
             g.Sum(x => x.Debit - x.Credit);
 
         internal Guid GetVoucherSourceAccountId(LedgerEntry2<Guid, DateOnly, VoucherSource, long, long> a) => a.AccountId;
 
-        internal Guid BuildMonthlyRow(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) => g.Key;
+        internal Guid ClosingAccountIdOf(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) => g.Key;
 
-        internal long SumStockQuantityAndValue(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) =>
+        internal long ClosingNetOf(IGrouping<Guid, LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>> g) =>
             g.Sum(x => x.Debit - x.Credit);
 
         /// <summary>The balance sheet's first side: assets.</summary>
-        internal bool IsGroupAccount(Account a) => IsAccountOfType(a, AccountType.Asset);
+        internal bool IsAsset(Account a) => IsAccountOfType(a, AccountType.Asset);
 
         /// <summary>The accounts whose net makes the period's result: revenue, cost of sales and expense.</summary>
-        internal bool IsActiveAccount(Account a) => IsAccountOfType(a, AccountType.Revenue, AccountType.CostOfSales, AccountType.Expense);
+        internal bool IsResultAccount(Account a) => IsAccountOfType(a, AccountType.Revenue, AccountType.CostOfSales, AccountType.Expense);
 
         /// <summary>The balance sheet's second side: liabilities and equity.</summary>
-        internal bool IsPostingAccount(Account a) => IsAccountOfType(a, AccountType.Liability, AccountType.Equity);
+        internal bool IsLiabilityOrEquity(Account a) => IsAccountOfType(a, AccountType.Liability, AccountType.Equity);
 
         /// <summary>A group-level equity account, which the period's result is folded into.</summary>
-        internal bool IsTopLevelAccount(Account a) => a.Level == AccountLevel.Group && a.Type == AccountType.Equity;
+        internal bool IsEquityGroup(Account a) => a.Level == AccountLevel.Group && a.Type == AccountType.Equity;
     }
 
     private sealed class ListReportsState
@@ -547,7 +547,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                 Rows.Add(ReportCells.CreateRow([account.Name, amount]));
             // The section total sums only the rows just listed, so it always agrees with what is
             // shown.
-            return matching.Sum(DelegateCache.AccountBalanceSelector ??= DelegateCache.Selectors.BuildTupleRow);
+            return matching.Sum(DelegateCache.AccountBalanceSelector ??= DelegateCache.Selectors.AmountOf);
         }
     }
 

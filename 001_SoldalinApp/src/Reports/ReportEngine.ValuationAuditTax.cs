@@ -33,7 +33,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
         context.StockValues = balances
             .GroupBy(DelegateCache.Selectors.GetStockBalanceItemId)
             .ToDictionary(
-                DelegateCache.Selectors.BuildMonthlyRow,
+                DelegateCache.Selectors.ItemIdOf,
                 DelegateCache.Selectors.SumStockQuantityAndValue);
 
         // Only active goods items are listed, ordered by name; the row order of the report follows
