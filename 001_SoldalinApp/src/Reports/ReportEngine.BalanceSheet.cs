@@ -19,16 +19,16 @@ public sealed partial class ReportEngine :
         context.ReportDate = ParseDate(parameters, DateToParam.Key) ?? clock.Today;
         // The window starts at the fiscal-year start resolved from the report date, so postings
         // before it are excluded.
-        context.AsOfDate = await AsOf(context.ReportDate, cancellationToken);
-        context.HasErrors = parameters.GetValueOrDefault(StringTable.acio()) != StringTable.aciq();
-        context.IncludeZero = parameters.GetValueOrDefault(StringTable.acjj()) == StringTable.adag();
+        context.YearStart = await FiscalYearStart(context.ReportDate, cancellationToken);
+        context.Detailed = parameters.GetValueOrDefault(StringTable.acio()) != StringTable.aciq();
+        context.ComparePrevious = parameters.GetValueOrDefault(StringTable.acjj()) == StringTable.adag();
 
         context.AccountLookup = await database.Accounts.AsNoTracking()
             .ToDictionaryAsync(DelegateCache.Selectors.GetAccountId, cancellationToken);
 
         // Postings of the fiscal year up to the report date; closing vouchers are left out.
         var lines = await BuildVoucherLines()
-            .Where(line => line.Date >= context.AsOfDate && line.Date <= context.ReportDate && line.Source != VoucherSource.Closing)
+            .Where(line => line.Date >= context.YearStart && line.Date <= context.ReportDate && line.Source != VoucherSource.Closing)
             .Select(line => new LedgerEntry2<Guid, DateOnly, VoucherSource, long, long>(line.AccountId, line.Date, line.Source, line.Debit, line.Credit))
             .ToListAsync(cancellationToken);
 
@@ -65,14 +65,14 @@ public sealed partial class ReportEngine :
 
         context.OutputRows.Add(context.CreateRow(StringTable.afvf(), second.Item1, second.Item2, true));
 
-        // With IncludeZero, a prior column is dated the day before the resolved start, and a
+        // With ComparePrevious, a prior column is dated the day before the resolved start, and a
         // percent column follows it.
-        ReportColumn[] columns = context.IncludeZero
+        ReportColumn[] columns = context.ComparePrevious
             ?
             [
                 new ReportColumn(StringTable.achp(), ColumnKind.Text, false),
                 new ReportColumn(StringTable.afvg() + Jalali.Format(context.ReportDate), ColumnKind.Money, false),
-                new ReportColumn(StringTable.afvg() + Jalali.Format(context.AsOfDate.AddDays(-1)), ColumnKind.Money, false),
+                new ReportColumn(StringTable.afvg() + Jalali.Format(context.YearStart.AddDays(-1)), ColumnKind.Money, false),
                 new ReportColumn(StringTable.afvh(), ColumnKind.Percent, false)
             ]
             :

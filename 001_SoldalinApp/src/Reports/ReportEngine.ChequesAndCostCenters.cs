@@ -68,9 +68,9 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>,
     private async Task<ReportResult> CostCenterBalancesAsync(Dictionary<string, string> p, CancellationToken ct)
     {
         var to = ParseDate(p, DateToParam.Key) ?? clock.Today;
-        // The start is resolved only after the end is known, because ResolveDate takes the end
+        // The start is resolved only after the end is known, because FiscalYearStart takes the end
         // date as input.
-        var from = ParseDate(p, DateFromParam.Key) ?? await AsOf(to, ct);
+        var from = ParseDate(p, DateFromParam.Key) ?? await FiscalYearStart(to, ct);
 
         var names = await database.CostCenters.AsNoTracking()
             .ToDictionaryAsync(c => c.Id, c => c.Name, ct);

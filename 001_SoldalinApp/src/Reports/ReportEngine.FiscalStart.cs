@@ -12,7 +12,7 @@ public sealed partial class ReportEngine :
 /// Returns the start of the fiscal year covering the date, or the date itself when no fiscal year
 /// spans it.
 /// </summary>
-private async Task<DateOnly> AsOf(DateOnly? asOf, CancellationToken ct)
+private async Task<DateOnly> FiscalYearStart(DateOnly? asOf, CancellationToken ct)
 	{
 		var today = asOf ?? clock.Today;
 		// Overlapping fiscal years yield whichever row comes first, since no ordering is applied.

@@ -13,7 +13,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     {
         var to = ParseDate(parameters, DateToParam.Key) ?? clock.Today;
         // The period start is resolved from the end date, so the end must be known first.
-        var from = ParseDate(parameters, DateFromParam.Key) ?? await AsOf(to, ct);
+        var from = ParseDate(parameters, DateFromParam.Key) ?? await FiscalYearStart(to, ct);
         var accounts = await database.Accounts.AsNoTracking()
             .Where(account => account.Type == AccountType.Revenue || account.Type == AccountType.CostOfSales
                 || account.Type == AccountType.Expense)

@@ -20,7 +20,7 @@ public sealed partial class ReportEngine :
         var end = ParseDate(filters, DateToParam.Key) ?? clock.Today;
         // With no start date, the start is resolved from the end date, which is resolved first so
         // the window is never computed from a missing end.
-        var start = ParseDate(filters, DateFromParam.Key) ?? await AsOf(end, ct);
+        var start = ParseDate(filters, DateFromParam.Key) ?? await FiscalYearStart(end, ct);
 
         // Account names are fetched once so each journal row can look its account up without a
         // further query.

@@ -58,7 +58,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
     {
         var to = ParseDate(settings, DateToParam.Key) ?? clock.Today;
         // A missing start date is resolved relative to the end date, so the end has to be read first.
-        var from = ParseDate(settings, DateFromParam.Key) ?? await AsOf(to, ct);
+        var from = ParseDate(settings, DateFromParam.Key) ?? await FiscalYearStart(to, ct);
         return (from, to);
     }
 }

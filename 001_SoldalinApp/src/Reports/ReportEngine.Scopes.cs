@@ -25,9 +25,9 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal bool IsCarriedVoucher(LedgerEntry2<Guid, DateOnly, VoucherSource, long, long> entry)
         {
-            // The date bound is inclusive: a closing voucher dated exactly AsOfDate counts as
+            // The date bound is inclusive: a closing voucher dated exactly YearStart counts as
             // carried.
-            return entry.Source == VoucherSource.Closing && entry.Date <= AsOfDate;
+            return entry.Source == VoucherSource.Closing && entry.Date <= YearStart;
         }
 
         internal object PercentChange(long current, long previous)
@@ -36,14 +36,14 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             // division by zero. Dividing by the absolute previous value keeps the sign of the
             // change. For example, current 150 against previous -100 gives 250, and current 50
             // against previous 200 gives -75. The result is rounded to a whole percent.
-            return IncludeZero && previous != 0 ? Math.Round((decimal)(current - previous) * 100m / Math.Abs(previous)) : null;
+            return ComparePrevious && previous != 0 ? Math.Round((decimal)(current - previous) * 100m / Math.Abs(previous)) : null;
         }
 
         internal ReportRow CreateRow(string title, long current, long previous, bool heading)
         {
             // With comparison on, a row has four cells: title, current, previous and percent.
             // Without it, a row has two cells and the previous value is ignored.
-            return (IncludeZero
+            return (ComparePrevious
                 ? ReportCells.CreateRow([title, current, previous, PercentChange(current, previous)])
                 : ReportCells.CreateRow([title, current])) with { IsHeading = heading };
         }
@@ -81,9 +81,9 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                     long tBd = items.Sum(x => x.Bd) + (extra ? profit.Bd : 0);
                     long tBc = items.Sum(x => x.Bc) + (extra ? profit.Bc : 0);
                     OutputRows.Add(CreateRow(g.Name, tBd, tBc, true));
-                    // The per-ledger lines and the profit line are written only when HasErrors is
+                    // The per-ledger lines and the profit line are written only when Detailed is
                     // set; the heading and the returned totals include them either way.
-                    if (HasErrors)
+                    if (Detailed)
                     {
                         foreach (var x in items) OutputRows.Add(CreateRow(x.acc.Name, x.Bd, x.Bc, false));
                         if (extra) OutputRows.Add(CreateRow(StringTable.afvd(), profit.Bd, profit.Bc, false));

@@ -564,14 +564,14 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private sealed partial class ReportContext
     {
-        public DateOnly AsOfDate;
+        public DateOnly YearStart;
         public DateOnly ReportDate;
         public Dictionary<Guid, Account> AccountLookup = null!;
-        public bool IncludeZero;
+        public bool ComparePrevious;
         public Dictionary<Guid, long> DebitTotals = null!;
         public Dictionary<Guid, long> CreditTotals = null!;
         public List<ReportRow> OutputRows = null!;
-        public bool HasErrors;
+        public bool Detailed;
         public Func<Guid, Account>? AccountResolver;
         public Func<Guid, Guid>? ParentResolver;
         public Func<Guid, long>? DebitResolver;

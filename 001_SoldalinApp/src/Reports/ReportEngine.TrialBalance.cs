@@ -12,11 +12,11 @@ public sealed partial class ReportEngine :
     private async Task<ReportResult> BuildTrialBalance(Dictionary<string, string> parameters, CancellationToken ct)
     {
         var periodEnd = ParseDate(parameters, DateToParam.Key) ?? clock.Today;
-        var cutoffDate = ParseDate(parameters, DateFromParam.Key) ?? await AsOf(periodEnd, ct);
+        var cutoffDate = ParseDate(parameters, DateFromParam.Key) ?? await FiscalYearStart(periodEnd, ct);
         var maxLevel = (AccountLevel)(ParseInt(parameters, StringTable.GetString1339()) ?? 3);
         // Postings are read from periodStart even when cutoffDate is later, so lines between the
         // two dates fall into Open instead of being dropped.
-        var periodStart = await AsOf(periodEnd, ct);
+        var periodStart = await FiscalYearStart(periodEnd, ct);
 
         var accounts = await database.Accounts.AsNoTracking().ToDictionaryAsync(a => a.Id, ct);
 
