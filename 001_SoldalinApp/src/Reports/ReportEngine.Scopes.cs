@@ -208,7 +208,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private sealed class CashAccountFilter
     {
-        public Guid ItemId2;
+        public Guid CashAccountId;
     }
 
     private sealed class ChequeDateFilter
@@ -297,18 +297,18 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
         internal long TotalForKind(InvoiceKind kind)
         {
-            var scope = new KindScope { Kind2 = kind };
+            var scope = new KindScope { Kind = kind };
             return Invoices.Where(scope.MatchesKind).Sum(x => x.Total);
         }
     }
 
     private sealed class KindScope
     {
-        public InvoiceKind Kind2;
+        public InvoiceKind Kind;
 
         internal bool MatchesKind(Invoice invoice)
         {
-            return invoice.Kind == Kind2;
+            return invoice.Kind == Kind;
         }
     }
 

@@ -367,7 +367,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private sealed class DateCapture
     {
-        public DateOnly Date2;
+        public DateOnly Date;
     }
 
     private sealed class AccountRollup
@@ -460,11 +460,11 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private sealed class AccountScope
     {
-        public Guid AccountId2;
+        public Guid AccountId;
         public HashSet<Guid> DescendantIds = null!;
         public Func<Account, bool>? ChildFilter;
 
-        internal bool IsSelectedAccount(Account a) => a.Id == AccountId2;
+        internal bool IsSelectedAccount(Account a) => a.Id == AccountId;
 
         /// <summary>
         /// Matches accounts whose parent is already in DescendantIds but which are not in it
