@@ -6,10 +6,10 @@ namespace Soldalin.App.Sales;
 public sealed partial class InvoicePoster
 {
     /// <summary>
-    /// Returns a total cost for the whole line quantity, despite the name. Example: source cost 900
+    /// Returns a total cost for the whole line quantity. Example: source cost 900
     /// for 3 units, line quantity 2 gives 600.
     /// </summary>
-    private async Task<long> CostPoolRatePerUnitAsync(InvoiceLine l, Guid warehouseId, Invoice invoice, CancellationToken ct)
+    private async Task<long> LineCostAsync(InvoiceLine l, Guid warehouseId, Invoice invoice, CancellationToken ct)
     {
         if (invoice.SourceInvoiceId is Guid src)
         {

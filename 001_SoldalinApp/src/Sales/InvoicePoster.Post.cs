@@ -53,7 +53,7 @@ public sealed partial class InvoicePoster
                 // A purchase comes in at its net price; a return comes back at the cost it left at.
                 l.Cost = invoice.Kind == InvoiceKind.Purchase
                     ? NetLineAmount(l)
-                    : await CostPoolRatePerUnitAsync(l, warehouseId, invoice, ct);
+                    : await LineCostAsync(l, warehouseId, invoice, ct);
                 await stockService.Receive(item.Id, warehouseId, l.Quantity, l.Cost, invoice.Date, movement,
                     invoice.Id, l.Id, memo, l.BatchNumber, l.ExpiryDate, ct);
             }
