@@ -14,7 +14,7 @@ public sealed partial class PharmacyHandlers
     /// The prescriptions received from From to To, both inclusive, newest first, with the patient's
     /// name and the invoice's number.
     /// </summary>
-    private async Task<IReadOnlyList<PrescriptionRow>> ListLists(ListPrescriptions r, CancellationToken ct)
+    private async Task<IReadOnlyList<PrescriptionRow>> ListPrescriptionRows(ListPrescriptions r, CancellationToken ct)
     {
         var rows = await _db.Prescriptions.AsNoTracking()
             .Where(p => p.Date >= r.From && p.Date <= r.To)

@@ -270,7 +270,7 @@ public sealed partial class PharmacyHandlers :
 
     public async Task<IReadOnlyList<PrescriptionRow>> Handle(ListPrescriptions r, CancellationToken ct)
     {
-        return await ListLists(r, ct);
+        return await ListPrescriptionRows(r, ct);
     }
 
     public async Task<IReadOnlyList<InsurerClaim>> Handle(ListInsuranceClaims r, CancellationToken ct)
