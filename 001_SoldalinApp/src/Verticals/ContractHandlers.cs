@@ -190,7 +190,7 @@ public sealed partial class ContractHandlers(AppDbContext db, Numbering numberin
 
     public async Task<IReadOnlyList<Guid>> Handle(IssueBills r, CancellationToken ct)
     {
-        var (serviceItemId, _) = await this.EnsureCafe(ct);
+        var (serviceItemId, _) = await this.EnsureServiceItem(ct);
         // Bills are rebuilt from the live listing, so a requested key that is no longer open, or
         // is unknown, is silently skipped.
         var open = (await this.Handle(new ListBillables(r.Until), ct)).Where(b => b.State == BillState.Ready && r.Keys.Contains(b.Key)).ToList();

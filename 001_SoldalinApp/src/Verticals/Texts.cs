@@ -58,13 +58,13 @@ internal static class Loc
     public static string Other => "[Loc.Other]";
 }
 
-/// <summary>The contract service item EnsureCafe finds or makes: its code is ContractHandlers.ServiceItemCode.</summary>
-internal static class Cafe
+/// <summary>The contract service item EnsureServiceItem finds or makes: its code is ContractHandlers.ServiceItemCode.</summary>
+internal static class ContractServiceItem
 {
     public const string Code = ContractHandlers.ServiceItemCode;
 }
 
-/// <summary>The name EnsureCafe gives the contract service item.</summary>
+/// <summary>The name EnsureServiceItem gives the contract service item.</summary>
 internal static class L10n
 {
     public static string ContractsMilestoneItemName() => "[L10n.ContractsMilestoneItemName]";
