@@ -83,15 +83,15 @@ public sealed class SerialScanHandler(AppDbContext db, SettingsStore settings)
             return new SerialScanResult(ScanVerdict.Mismatch, other.Serial, other.ItemId, other.Name, note, "");
         }
         // An unknown serial with no item chosen is still accepted as Extra, with no item attached.
-        if (r.ItemId is not Guid p2)
+        if (r.ItemId is not Guid itemId)
             return new SerialScanResult(ScanVerdict.Extra, serial, null, "",
                 "این شماره در هیچ اسناد این مجموعه موجود نیست و اضافه‌آمد محسوب می‌شود", "");
         // With an item chosen, it must be serial-tracked; unlike Opening, Kind is not checked
         // here.
-        var it2 = await db.Items.AsNoTracking().Where(i => i.Id == p2 && i.TrackSerial).Select(i => i.Name).FirstOrDefaultAsync(ct);
-        return it2 is null
+        var itemName = await db.Items.AsNoTracking().Where(i => i.Id == itemId && i.TrackSerial).Select(i => i.Name).FirstOrDefaultAsync(ct);
+        return itemName is null
             ? Rejected("کالای انتخاب‌شده تحت کنترل سریال نیست")
-            : new SerialScanResult(ScanVerdict.Extra, serial, p2, it2,
+            : new SerialScanResult(ScanVerdict.Extra, serial, itemId, itemName,
                 "این شماره ایجاد حساب می‌شود و در شمارش وارد می‌گردد", "");
     }
     /// <summary>

@@ -65,8 +65,8 @@ public sealed class VariantHandlers(AppDbContext db, IDispatcherInner inner) :
             // An axis the model doesn't record yields no canonical values, and only the values
             // members use are listed.
             var canonical = axes.ElementAtOrDefault(axis).Values ?? [];
-            var used2 = used.Distinct().ToList();
-            return [.. canonical.Where(used2.Contains), .. used2.Where(a => !canonical.Contains(a))];
+            var distinctUsed = used.Distinct().ToList();
+            return [.. canonical.Where(distinctUsed.Contains), .. distinctUsed.Where(a => !canonical.Contains(a))];
         }
 
         return new VariantMatrix(model.Id, model.Name, model.SalePrice,

@@ -14,11 +14,11 @@ public sealed partial class ReportEngine
     {
         (DateOnly begins, DateOnly ends) = await this.ParsePeriodAsync(parameters, cancellation);
 
-        IQueryable<Invoice> movement = this.database.Invoices.AsNoTracking();
-        IQueryable<Party> partied = this.database.Parties.AsNoTracking();
+        IQueryable<Invoice> invoices = this.database.Invoices.AsNoTracking();
+        IQueryable<Party> parties = this.database.Parties.AsNoTracking();
 
-        var grouping = from invoice in movement
-            join record in partied on invoice.BrokerId equals (Guid?) record.Id
+        var grouping = from invoice in invoices
+            join record in parties on invoice.BrokerId equals (Guid?) record.Id
             where invoice.Status == InvoiceStatus.Posted && invoice.Date >= begins && invoice.Date <= ends && invoice.BrokerAmount > 0
             select new { record.Name, invoice.Total, invoice.BrokerAmount };
 

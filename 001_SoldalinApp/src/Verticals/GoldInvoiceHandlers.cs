@@ -43,13 +43,13 @@ public sealed class GoldInvoiceHandlers(AppDbContext db, IDispatcherInner inner,
 
         var invoice = await db.Invoices.AsNoTracking().FirstAsync(x => x.Id == id, ct);
         var party = await db.Parties.FirstAsync(x => x.Id == r.PartyId, ct);
-        var id2 = PersianText.LatinDigits(r.NationalId).Trim();
+        var nationalId = PersianText.LatinDigits(r.NationalId).Trim();
         // A national ID already on the party is kept as it is and the one sent in is ignored; only
         // an empty one is validated and stored.
         if (party.NationalId.Length == 0)
         {
-            if (!IranValidators.IsValidNationalId(id2)) throw new DomainException(StringTable.afia(), StringTable.GetString485());
-            party.NationalId = id2;
+            if (!IranValidators.IsValidNationalId(nationalId)) throw new DomainException(StringTable.afia(), StringTable.GetString485());
+            party.NationalId = nationalId;
         }
         var g = await settings.Get<GeneralSettings>(ct);
         var scrap = await GoldMath.ScrapItem(db, ct);

@@ -44,10 +44,10 @@ public sealed class ReminderHandlers(AppDbContext db, SettingsStore settings, Sm
 
             // The tracked entity is loaded so the stage set below is written by the single save at
             // the end of the run.
-            var inst2 = await db.Installments.FirstAsync(i => i.PlanId == row.PlanId && i.Sequence == row.Sequence, ct);
+            var installment = await db.Installments.FirstAsync(i => i.PlanId == row.PlanId && i.Sequence == row.Sequence, ct);
             // Stages rise from 1 to 3, so a stage is sent only if it is higher than the stored
             // one. Once the overdue stage is stored, earlier stages and repeats are skipped.
-            if (inst2.ReminderStage >= stage) continue;
+            if (installment.ReminderStage >= stage) continue;
             if (remaining is 0) { blocked++; continue; }
 
             var text = SmsGateway.Render(template!, new()
@@ -63,7 +63,7 @@ public sealed class ReminderHandlers(AppDbContext db, SettingsStore settings, Sm
                 await sms.Send(smsSettings, row.PartyMobile, text, ct);
                 // The stage is stored only after a successful send, so a failed send is retried on
                 // the next run.
-                inst2.ReminderStage = stage;
+                installment.ReminderStage = stage;
                 quota.Record(row.PartyMobile,
                     stage == 1 ? Y.SmsReasonReminder : stage == 2 ? Y.SmsReasonDue : Y.SmsReasonOverdue);
                 // This decrements only when there is a cap, for example 3 becomes 2. A null quota
