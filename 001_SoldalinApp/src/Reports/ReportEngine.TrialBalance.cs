@@ -21,7 +21,7 @@ public sealed partial class ReportEngine :
         var accounts = await database.Accounts.AsNoTracking().ToDictionaryAsync(a => a.Id, ct);
 
         var postings = await BuildVoucherLines()
-            .Where(l => l.Date >= periodStart && l.Date <= periodEnd && (int)l.Source != (int)VoucherSource.Closing)
+            .Where(l => l.Date >= periodStart && l.Date <= periodEnd && l.Source != VoucherSource.Closing)
             .Select(l => new { l.AccountId, l.Date, l.Debit, l.Credit })
             .ToListAsync(ct);
 
@@ -123,7 +123,7 @@ public sealed partial class ReportEngine :
         var lines = BuildVoucherLines().Where(l => l.Date <= asOf);
         if (fromDate is { } start) lines = lines.Where(l => l.Date >= start);
         // The closing-seed lines are dropped only when includeUnposted is true.
-        if (includeUnposted) lines = lines.Where(l => (int)l.Source != (int)VoucherSource.Closing);
+        if (includeUnposted) lines = lines.Where(l => l.Source != VoucherSource.Closing);
 
         var amounts = await lines
             .Select(l => new { l.AccountId, l.Debit, l.Credit })

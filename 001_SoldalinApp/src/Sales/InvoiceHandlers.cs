@@ -232,8 +232,8 @@ public sealed class InvoiceHandlers(
         var query = from s in db.Invoices.AsNoTracking()
                     join p in db.Parties.AsNoTracking() on s.PartyId equals p.Id
                     select new { i = s, PartyName = p.Name };
-        if (f.Kind is { } kind) query = query.Where(x => (int)x.i.Kind == (int)kind);
-        if (f.Status is { } status) query = query.Where(x => (int)x.i.Status == (int)status);
+        if (f.Kind is { } kind) query = query.Where(x => x.i.Kind == kind);
+        if (f.Status is { } status) query = query.Where(x => x.i.Status == status);
         if (f.PartyId is { } partyId) query = query.Where(x => x.i.PartyId == partyId);
         if (f.From is { } from) query = query.Where(x => x.i.Date >= from);
         if (f.To is { } to) query = query.Where(x => x.i.Date <= to);
