@@ -44,7 +44,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         var expense = AppendTypeSection(Strings.Expense, AccountType.Expense);
         // Net profit adds the negative expense total to gross profit, e.g. 400 + (−150) = 250.
         rows.Add(ReportCells.CreateHeaderRow(Strings.NetProfit, revenue + cost + expense));
-        var result = new ReportResult(
+        return new ReportResult(
             Strings.IncomeStatementName,
             FormatPeriod(from, to),
             [
@@ -52,7 +52,6 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
                 new(Strings.TotalResult, ColumnKind.Money),
             ],
             rows);
-        return result;
 
         // Sections read the shared sorted group, so rows within a section stay in ordinal code
         // order; an account type with no lines still gets a header showing zero.

@@ -61,10 +61,9 @@ public sealed class HandoverHandlers :
         // out.
         var due = await ToCardsAsync(db, db.HandoverJobs.AsNoTracking()
             .Where(j => j.Date == r.Day && (j.Status == HandoverStatus.Scheduled || j.Status == HandoverStatus.Done)), ct);
-        var card = new HandoverBoard(r.Day, Handovers.Slots, await TeamsAsync(db, ct),
+        return new HandoverBoard(r.Day, Handovers.Slots, await TeamsAsync(db, ct),
             open.OrderBy(c => c.InvoiceDate).ThenBy(c => c.InvoiceNumber).ToList(),
             due);
-        return card;
     }
 
     public async Task<HandoverCard> Handle(GetHandover r, CancellationToken ct)
