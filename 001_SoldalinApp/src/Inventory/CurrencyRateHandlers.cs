@@ -24,7 +24,7 @@ public sealed class CurrencyRateHandlers(AppDbContext db, IClock clock)
         return await db.InvoiceLines.AsNoTracking()
             .Join(db.Items.AsNoTracking(), l => l.ItemId, i => i.Id, (l, i) => new { l, i })
             // کالای بر پایهٔ ارزی که قیمتش پس از این فاکتور اصلاح شده و با فاکتور هم‌خوان نیست
-            .Where(x => x.l.InvoiceId == r.InvoiceId && x.i.Kind == 0 && x.i.PriceChangedAt > ps.UpdatedAt
+            .Where(x => x.l.InvoiceId == r.InvoiceId && x.i.Kind == ItemKind.Goods && x.i.PriceChangedAt > ps.UpdatedAt
                         && x.i.SalePrice != x.l.UnitPrice)
             .OrderBy(x => x.l.Row)
             .Select(x => new PriceChange(x.i.Name, x.l.UnitPrice, x.i.SalePrice)).ToListAsync(ct);

@@ -211,10 +211,10 @@ public sealed class StockDocumentHandlers
         if (item is not { TrackSerial: true, Kind: ItemKind.Goods }) return;
 
         List<string> tagged = SerialLedger.Parse(line.Serials);
-        // Status 0 selects serials currently held; only those at this warehouse are compared with
+        // InStock selects serials currently held; only those at this warehouse are compared with
         // the counted list.
         List<string> onHand = await db.SerialNumbers.AsNoTracking()
-            .Where(x => x.ItemId == item.Id && x.Status == 0 && x.WarehouseId == count.WarehouseId)
+            .Where(x => x.ItemId == item.Id && x.Status == SerialStatus.InStock && x.WarehouseId == count.WarehouseId)
             .Select(x => x.Serial).ToListAsync(ct);
 
         foreach (string s in onHand.Except(tagged))
@@ -240,7 +240,7 @@ public sealed class StockDocumentHandlers
         // On-hand serials are sorted and joined per item so each row shows a stable list; items
         // without serials get an empty string.
         Dictionary<Guid, string> onHand = (await db.SerialNumbers.AsNoTracking()
-            .Where(x => x.Status == 0 && x.WarehouseId == r.WarehouseId)
+            .Where(x => x.Status == SerialStatus.InStock && x.WarehouseId == r.WarehouseId)
             .Select(x => new { x.ItemId, x.Serial })
             .ToListAsync(ct))
             .GroupBy(x => x.ItemId)

@@ -13,7 +13,7 @@ public sealed partial class ReportEngine :
     {
         var periodEnd = ParseDate(parameters, DateToParam.Key) ?? clock.Today;
         var cutoffDate = ParseDate(parameters, DateFromParam.Key) ?? await FiscalYearStart(periodEnd, ct);
-        var maxLevel = (AccountLevel)(ParseInt(parameters, StringTable.GetString1339()) ?? 3);
+        var maxLevel = (AccountLevel)(ParseInt(parameters, StringTable.GetString1339()) ?? (int)AccountLevel.Subsidiary);
         // Postings are read from periodStart even when cutoffDate is later, so lines between the
         // two dates fall into Open instead of being dropped.
         var periodStart = await FiscalYearStart(periodEnd, ct);

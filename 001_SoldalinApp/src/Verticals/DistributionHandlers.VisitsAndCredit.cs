@@ -80,11 +80,11 @@ public sealed partial class DistributionHandlers
         Invoice inv = await database.Invoices.FirstOrDefaultAsync(
                           f => f.Id == c.OrderId && f.Kind == InvoiceKind.SaleOrder, ct)
                       ?? throw new NotFoundException("سفارش یافت نشد");
-        // Only an order still in dispatch state 0 can be approved; it moves to state 5.
-        if (inv.DispatchState != 0)
+        // Only an order still at None can be approved; it moves to Queued.
+        if (inv.DispatchState != (int)DispatchState.None)
             throw new DomainException("این سفارش برگشت اعتبار دارد نثبت شده",
                 "فقط سفارش ارسال‌شدهٔ بدون گزارش نهایی قابل بررسی است");
-        inv.DispatchState = 5;
+        inv.DispatchState = (int)DispatchState.Queued;
         await database.SaveChangesAsync(ct);
         return default;
     }

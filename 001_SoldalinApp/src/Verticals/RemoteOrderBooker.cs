@@ -29,7 +29,7 @@ public sealed class RemoteOrderBooker
         // Ids are read untracked and oldest first, so orders are booked in the order they were
         // created.
         List<Guid> ids = await _db.RemoteOrders.AsNoTracking()
-            .Where(o => (int)o.Status == 0).OrderBy(o => o.CreatedAt).Select(o => o.Id).ToListAsync(ct);
+            .Where(o => o.Status == RemoteOrderStatus.Waiting).OrderBy(o => o.CreatedAt).Select(o => o.Id).ToListAsync(ct);
         if (ids.Count == 0)
             return 0;
         GeneralSettings g = await _settings.Get<GeneralSettings>(ct);
