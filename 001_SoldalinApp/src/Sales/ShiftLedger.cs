@@ -17,12 +17,12 @@ public static class TillNotes
     /// </summary>
     public static readonly (string Label, long Value)[] All =
     [
-        (Tr.Ayn() + Ns.Dll(20_000_000) + " " + Ns.Dll(2_000_000), 20_000_000L),
-        (Tr.Ayn() + Ns.Dll(5_000_000)  + " " + Ns.Dll(500_000),    5_000_000L),
-        (Tr.Ayn() + Ns.Dll(1_000_000),                             1_000_000L),
-        (Tr.Ayn() + Ns.Dll(500_000),                                 500_000L),
-        (Tr.Ayn() + Ns.Dll(200_000),                                 200_000L),
-        (Tr.Ayn() + Ns.Dll(100_000),                                 100_000L),
+        (Tr.Ayn() + PersianText.Number(20_000_000) + " " + PersianText.Number(2_000_000), 20_000_000L),
+        (Tr.Ayn() + PersianText.Number(5_000_000)  + " " + PersianText.Number(500_000),    5_000_000L),
+        (Tr.Ayn() + PersianText.Number(1_000_000),                             1_000_000L),
+        (Tr.Ayn() + PersianText.Number(500_000),                                 500_000L),
+        (Tr.Ayn() + PersianText.Number(200_000),                                 200_000L),
+        (Tr.Ayn() + PersianText.Number(100_000),                                 100_000L),
     ];
 }
 
@@ -53,11 +53,4 @@ internal static class Tr
 
     /// <summary>What a note's label begins with.</summary>
     public static string Ayn() => "[Tr.Ayn]";
-}
-
-/// <summary>How the till writes an amount.</summary>
-internal static class Ns
-{
-    /// <summary>The rial amount in Persian digits with thousands separators.</summary>
-    public static string Dll(long rial) => PersianText.Number(rial);
 }
