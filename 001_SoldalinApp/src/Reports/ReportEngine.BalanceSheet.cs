@@ -13,7 +13,7 @@ public sealed partial class ReportEngine :
     /// Builds the balance sheet as two totalled sides, with rows added in display order: first
     /// side, the result row when present, then second side.
     /// </summary>
-    private async Task<ReportResult> Run(Dictionary<string, string> parameters, CancellationToken cancellationToken)
+    private async Task<ReportResult> BalanceSheet(Dictionary<string, string> parameters, CancellationToken cancellationToken)
     {
         var context = new ReportContext();
         context.ReportDate = ParseDate(parameters, DateToParam.Key) ?? clock.Today;

@@ -55,7 +55,7 @@ public sealed partial class ReportEngine :IHandler<RunReport,ReportResult>
                 ,new ReportParam(StringTable.GetString1339(),StringTable.GetString1340(),ParamKind.Choice,null,[new(StringTable.GetString1341(),StringTable.GetString1342()),new(StringTable.GetString1343(),StringTable.GetString1359())])
                 ,new ReportParam(StringTable.GetString1360(),StringTable.GetString1361(),ParamKind.YesNo)
             ],
-            static (e,p,c)=>e.Run(p,c)),
+            static (e,p,c)=>e.BalanceSheet(p,c)),
         new(StringTable.GetString1362(),StringTable.GetString1363(),StringTable.GetString1364(),StringTable.GetString320(),null,[PartyLookupParam,DateFromParam,DateToParam],
             static (e,p,c)=>e.PartyStatementReport(p,c)),
         new(StringTable.GetString1365(),StringTable.GetString1366(),StringTable.GetString1364(),StringTable.GetString320(),null,

@@ -200,7 +200,7 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
             engine.IncomeStatement(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartFive(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
-            engine.Run(parameters, cancellation);
+            engine.BalanceSheet(parameters, cancellation);
 
         internal Task<ReportResult> RunReportPartSix(ReportEngine engine, Dictionary<string, string> parameters, CancellationToken cancellation) =>
             engine.PartyStatementReport(parameters, cancellation);
