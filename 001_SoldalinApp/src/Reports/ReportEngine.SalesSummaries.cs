@@ -20,7 +20,7 @@ public sealed partial class ReportEngine :
         // The whole item table is read into memory, and ToDictionaryAsync throws if two items
         // share an id. The lookup must be filled before the rows are built, because
         // CreateDetailRow reads it from the context.
-        context.PartyDetails = await database.Items.AsNoTracking()
+        context.ItemDetails = await database.Items.AsNoTracking()
             .ToDictionaryAsync(DelegateCache.Selectors.GetItemId, DelegateCache.Selectors.GetItemCodeAndName, cancellationToken);
 
         // These three columns come first and the shared ReportColumns follow. Each row built by
@@ -110,7 +110,7 @@ public sealed partial class ReportEngine :
 
         // Every user is loaded so the context can look up a display label. This must happen before
         // CreateMovementRow is called.
-        context.Labels = await database.Users.AsNoTracking()
+        context.UserNames = await database.Users.AsNoTracking()
             .ToDictionaryAsync(DelegateCache.Selectors.GetUserId, DelegateCache.Selectors.GetUserDisplayName, cancellationToken);
 
         // Unlike the other reports, this one uses a fixed set of four columns and does not append

@@ -239,11 +239,11 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private sealed class ItemNameContext
     {
-        public Dictionary<Guid, (string Name, string Mobile)> PartyDetails;
+        public Dictionary<Guid, (string Code, string Name)> ItemDetails;
 
         internal ReportRow CreateDetailRow(IGrouping<Guid, LedgerEntry> group)
         {
-            var c = new List<object> { PartyDetails[group.Key].Name, PartyDetails[group.Key].Mobile };
+            var c = new List<object> { ItemDetails[group.Key].Code, ItemDetails[group.Key].Name };
             c.Add(group.Sum(x => x.Quantity));
             c.AddRange(SumTotals(group));
             return ReportCells.CreateRow([.. c]);
@@ -274,12 +274,12 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
 
     private sealed class MovementRows
     {
-        public Dictionary<Guid, string> Labels;
+        public Dictionary<Guid, string> UserNames;
 
-        internal ReportRow CreateMovementRow(IGrouping<(DateOnly Day, Guid? ProductId), LedgerEntry> g)
+        internal ReportRow CreateMovementRow(IGrouping<(DateOnly Day, Guid? UserId), LedgerEntry> g)
         {
             return ReportCells.CreateRow(
-                [g.Key.Day, g.Key.ProductId is Guid p ? Labels.GetValueOrDefault(p) : StringTable.afqv(), g.Select(x => x.InvoiceId).Distinct().Count(), g.Sum(x => x.Net)]);
+                [g.Key.Day, g.Key.UserId is Guid p ? UserNames.GetValueOrDefault(p) : StringTable.afqv(), g.Select(x => x.InvoiceId).Distinct().Count(), g.Sum(x => x.Net)]);
         }
     }
 

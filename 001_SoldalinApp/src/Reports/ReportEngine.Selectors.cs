@@ -96,18 +96,18 @@ public sealed partial class ReportEngine : IHandler<RunReport, ReportResult>, IH
         /// <summary>
         /// Only exactly zero quantities are dropped; negative stock is still listed.
         /// </summary>
-        internal bool HasStockQuantity(WarehouseItem<StockBalance, string, string, string> a) => a.ItemId.Quantity != 0m;
+        internal bool HasStockQuantity(WarehouseItem<StockBalance, string, string, string> a) => a.Balance.Quantity != 0m;
 
         internal string GetStockRowName(WarehouseItem<StockBalance, string, string, string> a) => a.Name;
 
         internal ReportRow BuildStockRow(WarehouseItem<StockBalance, string, string, string> a) =>
-            ReportCells.CreateRow(StringTable.acij(), a.ItemId.ItemId, [
+            ReportCells.CreateRow(StringTable.acij(), a.Balance.ItemId, [
                 a.Code,
                 a.Name,
                 a.Warehouse,
-                a.ItemId.Quantity,
-                a.ItemId.Quantity > 0m ? (long)(a.ItemId.Value / a.ItemId.Quantity) : 0L,
-                a.ItemId.Value
+                a.Balance.Quantity,
+                a.Balance.Quantity > 0m ? (long)(a.Balance.Value / a.Balance.Quantity) : 0L,
+                a.Balance.Value
             ]);
 
         internal DateOnly GetMovementDate(StockMovement a) => a.Date;

@@ -11,8 +11,8 @@ internal sealed record LedgerEntry2<T0, T1, T2, T3, T4>(T0 AccountId, T1 Date, T
 /// <summary>A broker's name with an invoice total and the broker's amount on it.</summary>
 internal sealed record BrokerSummary<T0, T1, T2>(T0 Name, T1 Total, T2 BrokerAmount);
 
-/// <summary>A stock balance (held in ItemId) with its item's code and name and the warehouse name.</summary>
-internal sealed record WarehouseItem<T0, T1, T2, T3>(T0 ItemId, T1 Code, T2 Name, T3 Warehouse);
+/// <summary>A stock balance with its item's code and name and the warehouse name.</summary>
+internal sealed record WarehouseItem<T0, T1, T2, T3>(T0 Balance, T1 Code, T2 Name, T3 Warehouse);
 
 /// <summary>One batched stock movement: item, item name, batch, expiry and quantity.</summary>
 internal sealed record BatchStock<T0, T1, T2, T3, T4>(T0 ItemId, T1 Name, T2 BatchNumber, T3 ExpiryDate, T4 Quantity);
