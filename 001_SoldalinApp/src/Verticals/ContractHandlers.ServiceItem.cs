@@ -21,10 +21,10 @@ public sealed partial class ContractHandlers
     private async Task<(Guid ItemId, decimal VatPercent)> EnsureServiceItem(CancellationToken ct)
     {
         var vat = (await Settings.Get<GeneralSettings>(ct)).DefaultVatPercent;
-        var id = await Db.Items.AsNoTracking().Where(i => i.Code == ContractServiceItem.Code).Select(i => (Guid?)i.Id).FirstOrDefaultAsync(ct);
+        var id = await Db.Items.AsNoTracking().Where(i => i.Code == Cafe.Code).Select(i => (Guid?)i.Id).FirstOrDefaultAsync(ct);
         // An existing item is reused, so repeated calls never add a duplicate code.
         if (id is { } found) return (found, vat);
-        var item = new Item { Code = ContractServiceItem.Code, Name = L10n.ContractsMilestoneItemName(), Kind = ItemKind.Service, VatPercent = vat };
+        var item = new Item { Code = Cafe.Code, Name = L10n.ContractsMilestoneItemName(), Kind = ItemKind.Service, VatPercent = vat };
         Db.Items.Add(item);
         // Saving here gives the new item its Id before returning.
         await Db.SaveChangesAsync(ct);

@@ -59,7 +59,7 @@ internal static class Loc
 }
 
 /// <summary>The contract service item EnsureServiceItem finds or makes: its code is ContractHandlers.ServiceItemCode.</summary>
-internal static class ContractServiceItem
+internal static class Cafe
 {
     public const string Code = ContractHandlers.ServiceItemCode;
 }
