@@ -32,7 +32,7 @@ public sealed class MoadianClient
     {
         using var nonceResp = await _http.GetAsync(Url("nonce?timeToLive=30"), ct);
         JsonNode? nonceNode = await Read(nonceResp, ct);
-        var nonce = (string?)nonceNode?["nonce"]?.GetValue<string>()
+        var nonce = nonceNode?["nonce"]?.GetValue<string>()
             ?? throw new MoadianException("پاسخ سامانه مودیان نامعتبر است (nonce).");
         var claims = new JsonObject { ["nonce"] = nonce, ["clientId"] = _memoryId };
         return _signer.Sign(TaxInvoiceBuilder.Canonical(claims));
@@ -64,7 +64,7 @@ public sealed class MoadianClient
         if (!response.IsSuccessStatusCode)
         {
             var errs = (node?["errors"]?.AsArray()
-                .Select(e => (Code: (string?)e?["code"]?.GetValue<string>() ?? "", Message: (string?)e?["message"]?.GetValue<string>() ?? ""))
+                .Select(e => (Code: e?["code"]?.GetValue<string>() ?? "", Message: e?["message"]?.GetValue<string>() ?? ""))
                 .ToList()) ?? new List<(string, string)>();
             throw new MoadianException(errs.Count > 0 ? string.Join(" | ", errs.Select(e => e.Code + ": " + e.Message))
                                                       : $"خطای سامانه مودیان ({(int)response.StatusCode})", errs);
@@ -129,7 +129,7 @@ public sealed class MoadianClient
         {
             // Error entries are rendered as "code: message", with blanks where either part is
             // absent.
-            var errors = r?["data"]?["error"]?.AsArray().Select(e => (string)$"{e?["code"]}: {e?["message"]}").ToList()
+            var errors = r?["data"]?["error"]?.AsArray().Select(e => $"{e?["code"]}: {e?["message"]}").ToList()
                          ?? new List<string>();
             return new InquiryResult(
                 r?["uid"]?.GetValue<string>() ?? "",
