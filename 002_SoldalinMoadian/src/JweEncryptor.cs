@@ -41,12 +41,12 @@ public static class MoadianEncryptor
     {
         var parts = jwe.Split('.');
         var sessionKey = privateKey.Decrypt(Jose.FromBase64Url(parts[1]), RSAEncryptionPadding.OaepSHA256);
-        var tag = Jose.FromBase64Url(parts[3]);
-        var data = new byte[tag.Length];
+        var ciphertext = Jose.FromBase64Url(parts[3]);
+        var plaintext = new byte[ciphertext.Length];
         using var gcm = new AesGcm(sessionKey, 16);
-        // Here the variable named tag holds the ciphertext segment, and segment 4 is the real tag,
-        // so output length equals ciphertext length.
-        gcm.Decrypt(Jose.FromBase64Url(parts[2]), tag, Jose.FromBase64Url(parts[4]), data, Encoding.ASCII.GetBytes(parts[0]));
-        return Encoding.UTF8.GetString(data);
+        // Segment 3 is the ciphertext and segment 4 the tag, so output length equals ciphertext
+        // length.
+        gcm.Decrypt(Jose.FromBase64Url(parts[2]), ciphertext, Jose.FromBase64Url(parts[4]), plaintext, Encoding.ASCII.GetBytes(parts[0]));
+        return Encoding.UTF8.GetString(plaintext);
     }
 }
