@@ -63,7 +63,7 @@ public sealed class CloudStub : Loopback
         lock (Gate) devices.TryGetValue(auth[(auth.IndexOf(' ') + 1)..], out device);
         if (device is null)
         {
-            await Answer(c, 401, new ApiError(CloudErrors.DeviceRevoked, "This device is not known to the cloud."));
+            await Answer(c, StatusCodes.Status401Unauthorized, new ApiError(CloudErrors.DeviceRevoked, "This device is not known to the cloud."));
             return;
         }
         var path = c.Request.Path.Value ?? "";
@@ -78,13 +78,13 @@ public sealed class CloudStub : Loopback
                 foreach (var ch in push?.Changes ?? [])
                     if (changeIds.Add(ch.ChangeId)) { Append(device.Id, ch.EntityType, ch.EntityId, ch.Deleted, ch.Json); accepted++; }
                     else duplicates++;
-            await Answer(c, 200, new SyncPushResponse(accepted, duplicates, now));
+            await Answer(c, StatusCodes.Status200OK, new SyncPushResponse(accepted, duplicates, now));
         }
         else if (!post && path == "/sync/pull")
         {
             if (!long.TryParse(q["after"], out var after) || after < 0 || !int.TryParse(q["take"], out var take) || take < 1)
             {
-                await Answer(c, 400, new ApiError(CloudErrors.Validation, "after and take are required."));
+                await Answer(c, StatusCodes.Status400BadRequest, new ApiError(CloudErrors.Validation, "after and take are required."));
                 return;
             }
             var own = q["own"] == "1";
@@ -102,40 +102,40 @@ public sealed class CloudStub : Loopback
                 }
                 more = feed.Count > last;
             }
-            await Answer(c, 200, new SyncPullResponse(page, last, more, now));
+            await Answer(c, StatusCodes.Status200OK, new SyncPullResponse(page, last, more, now));
         }
         else if (post && path == "/errors")
         {
             var report = await c.Request.ReadFromJsonAsync<ErrorReportRequest>(Json);
             var stored = report?.Errors.Count(e => !string.IsNullOrWhiteSpace(e.Text)) ?? 0;
             lock (Gate) errors.AddRange(report?.Errors.Where(e => !string.IsNullOrWhiteSpace(e.Text)) ?? []);
-            await Answer(c, 200, new ErrorReportResponse(stored));
+            await Answer(c, StatusCodes.Status200OK, new ErrorReportResponse(stored));
         }
         else if (path == "/backups" && post)
         {
             using var file = new MemoryStream();
             await c.Request.Body.CopyToAsync(file);
-            if (file.Length == 0) { await Answer(c, 400, new ApiError(CloudErrors.Validation, "The backup is empty.")); return; }
+            if (file.Length == 0) { await Answer(c, StatusCodes.Status400BadRequest, new ApiError(CloudErrors.Validation, "The backup is empty.")); return; }
             string label = $"{q["label"]}", from = $"{q["device"]}";
             var info = new CloudBackupInfo(Guid.NewGuid(), now, file.Length, label, from.Length > 0 ? from : device.Name);
             lock (Gate) backups.Add((info, file.ToArray()));
-            await Answer(c, 200, info);
+            await Answer(c, StatusCodes.Status200OK, info);
         }
         else if (path == "/backups")
         {
             CloudBackupInfo[] list;
             lock (Gate) list = [.. backups.Select(b => b.Info).OrderByDescending(b => b.CreatedAtUtc)];
-            await Answer(c, 200, list);
+            await Answer(c, StatusCodes.Status200OK, list);
         }
         else if (!post && path.StartsWith("/backups/") && Guid.TryParse(path["/backups/".Length..], out var id))
         {
             byte[]? bytes;
             lock (Gate) bytes = backups.FirstOrDefault(b => b.Info.Id == id).File;
-            if (bytes is null) { await Answer(c, 404, new ApiError(CloudErrors.Validation, "No such backup.")); return; }
+            if (bytes is null) { await Answer(c, StatusCodes.Status404NotFound, new ApiError(CloudErrors.Validation, "No such backup.")); return; }
             c.Response.ContentType = "application/octet-stream";
             await c.Response.Body.WriteAsync(bytes);
         }
         else
-            await Answer(c, 404, new ApiError(CloudErrors.Validation, "Unknown route " + path));
+            await Answer(c, StatusCodes.Status404NotFound, new ApiError(CloudErrors.Validation, "Unknown route " + path));
     }
 }

@@ -56,20 +56,20 @@ public sealed class MoadianStub : Loopback
             var nonce = Convert.ToHexString(RandomNumberGenerator.GetBytes(16));
             var expires = DateTime.UtcNow.AddSeconds(ttl);
             lock (Gate) nonces[nonce] = expires;
-            await Answer(c, 200, new { nonce, expDate = expires });
+            await Answer(c, StatusCodes.Status200OK, new { nonce, expDate = expires });
             return;
         }
         if (op is not ("server-information" or "invoice" or "inquiry-by-uid"))
         {
-            await Fail(c, 404, "route", "Unknown route " + path);
+            await Fail(c, StatusCodes.Status404NotFound, "route", "Unknown route " + path);
             return;
         }
         string clientId;
         try { clientId = Authorize(c.Request.Headers.Authorization.ToString()); }
-        catch (Exception e) when (Refusal(e)) { await Fail(c, 401, "token", e.Message); return; }
+        catch (Exception e) when (Refusal(e)) { await Fail(c, StatusCodes.Status401Unauthorized, "token", e.Message); return; }
 
         if (op == "server-information" && get)
-            await Answer(c, 200, new
+            await Answer(c, StatusCodes.Status200OK, new
             {
                 serverTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
                 publicKeys = new[] { new { key = Convert.ToBase64String(key.ExportSubjectPublicKeyInfo()), id = keyId, algorithm = "RSA", purpose = 1 } },
@@ -78,7 +78,7 @@ public sealed class MoadianStub : Loopback
         {
             JsonArray packets;
             try { packets = JsonNode.Parse(await Text(c)) as JsonArray ?? throw new InvalidDataException("Not a list."); }
-            catch (Exception e) when (Refusal(e)) { await Fail(c, 400, "body", "The body is not a list of packets."); return; }
+            catch (Exception e) when (Refusal(e)) { await Fail(c, StatusCodes.Status400BadRequest, "body", "The body is not a list of packets."); return; }
             var result = new JsonArray();
             foreach (var packet in packets)
             {
@@ -86,7 +86,7 @@ public sealed class MoadianStub : Loopback
                 var kept = Receive(clientId, (string?)packet?["header"]?["fiscalId"] ?? "", uid, (string?)packet?["payload"] ?? "");
                 result.Add(new JsonObject { ["uid"] = uid, ["referenceNumber"] = kept.ReferenceNumber });
             }
-            await Answer(c, 200, new JsonObject { ["timestamp"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ["result"] = result });
+            await Answer(c, StatusCodes.Status200OK, new JsonObject { ["timestamp"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ["result"] = result });
         }
         else if (op == "inquiry-by-uid" && get)
         {
@@ -100,10 +100,10 @@ public sealed class MoadianStub : Loopback
                             ["uid"] = h.Uid, ["referenceNumber"] = h.ReferenceNumber, ["status"] = h.Status,
                             ["data"] = new JsonObject { ["error"] = new JsonArray([.. h.Errors.Select(e => new JsonObject { ["code"] = e.Code, ["message"] = e.Message })]) },
                         });
-            await Answer(c, 200, answer);
+            await Answer(c, StatusCodes.Status200OK, answer);
         }
         else
-            await Fail(c, 405, "method", c.Request.Method + " is not served at " + path);
+            await Fail(c, StatusCodes.Status405MethodNotAllowed, "method", c.Request.Method + " is not served at " + path);
     }
 
     private static bool Refusal(Exception e) =>

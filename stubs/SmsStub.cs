@@ -17,7 +17,7 @@ public sealed class SmsStub : Loopback
 
     protected override async Task Serve(HttpContext c)
     {
-        if (c.Request.Path != "/send") { await Answer(c, 404, new { error = "unknown route" }); return; }
+        if (c.Request.Path != "/send") { await Answer(c, StatusCodes.Status404NotFound, new { error = "unknown route" }); return; }
         string? to = c.Request.Query["to"], text = c.Request.Query["text"];
         if (HttpMethods.IsPost(c.Request.Method))
         {
@@ -27,15 +27,15 @@ public sealed class SmsStub : Loopback
                 to = body.RootElement.TryGetProperty("to", out var t) ? t.GetString() : to;
                 text = body.RootElement.TryGetProperty("text", out var x) ? x.GetString() : text;
             }
-            catch (JsonException) { await Answer(c, 400, new { error = "body is not JSON" }); return; }
+            catch (JsonException) { await Answer(c, StatusCodes.Status400BadRequest, new { error = "body is not JSON" }); return; }
         }
         if (string.IsNullOrWhiteSpace(to) || string.IsNullOrEmpty(text))
         {
-            await Answer(c, 400, new { error = "a message needs to and text" });
+            await Answer(c, StatusCodes.Status400BadRequest, new { error = "a message needs to and text" });
             return;
         }
         Message sent;
         lock (Gate) messages.Add(sent = new(messages.Count + 1, to.Trim(), text, DateTime.UtcNow));
-        await Answer(c, 200, new { status = "sent", id = sent.Id });
+        await Answer(c, StatusCodes.Status200OK, new { status = "sent", id = sent.Id });
     }
 }
