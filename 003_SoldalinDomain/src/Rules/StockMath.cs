@@ -21,7 +21,7 @@ public static class StockMath
         // When the whole quantity is issued, the remaining value is taken as is, so rounding never
         // leaves a residue on zero stock.
         long cost = p.Quantity >= quantity && p.Quantity > 0
-            ? quantity == p.Quantity ? p.Value : (long)Math.Round((decimal)p.Value * quantity / p.Quantity, MidpointRounding.AwayFromZero)
+            ? quantity == p.Quantity ? p.Value : (long)Math.Round(p.Value * quantity / p.Quantity, MidpointRounding.AwayFromZero)
             : (long)Math.Round(p.LastUnitCost * quantity, MidpointRounding.AwayFromZero); // موجودی منفی: با آخرین بها
         // The unit cost is kept after an issue; only a receipt with a positive quantity changes
         // it.
