@@ -37,7 +37,7 @@ public static class AssembleDialog
             row.Children.Add(Col(l.TrackSerial ? sb : (FrameworkElement)new TextBlock { Text = T.NothingNeeded, Foreground = Ui.B(T.TextMuted) }, 2));
             // The line cost is rounded to a whole amount with the default banker's rounding. For
             // example, 2.5 × 1001 = 2502.5, which rounds to 2502.
-            row.Children.Add(Col(new TextBlock { Text = Fmt.Money((long)Math.Round(l.Quantity * (decimal)l.UnitCost)) }, 3));
+            row.Children.Add(Col(new TextBlock { Text = Fmt.Money((long)Math.Round(l.Quantity * l.UnitCost)) }, 3));
             var state = new TextBlock { FontSize = 12, FontWeight = FontWeights.SemiBold };
             row.Children.Add(Col(state, 4));
             head.Children.Add(new Border { Padding = new Thickness(0, 6, 0, 6), BorderBrush = Ui.B(T.LineSoft), BorderThickness = new Thickness(0, 0, 0, 1), Child = row });

@@ -100,7 +100,7 @@ public sealed class BuildBoardScreen : Screen
         // Overdue counts only orders still before ReadyForDelivery, by enum order. A late order
         // that is ready or delivered is not counted, so this total matches the red cards drawn by
         // CardView.
-        var overdue = _cards.Count(c => c.DaysLeft < 0 && (int)c.Stage < (int)BuildStage.Ready);
+        var overdue = _cards.Count(c => c.DaysLeft < 0 && c.Stage < BuildStage.Ready);
         // Every order that is not yet delivered counts as on the press, including ready orders
         // waiting for handover.
         var onPress = _cards.Count(c => c.Stage != BuildStage.Delivered);
@@ -139,7 +139,7 @@ public sealed class BuildBoardScreen : Screen
     private Border CardView(BuildCard card, string accent)
     {
         // A card is slipping when its due date has passed and it is not yet ready.
-        var slipping = card.DaysLeft < 0 && (int)card.Stage < (int)BuildStage.Ready;
+        var slipping = card.DaysLeft < 0 && card.Stage < BuildStage.Ready;
         // Delivered cards show done whatever their DaysLeft. A late card that is ready is not
         // slipping, so it falls through to due today or a count of days. For example, with
         // DaysLeft -2 and stage ReadyForDelivery, it shows 2 days and the due date, with no
@@ -151,7 +151,7 @@ public sealed class BuildBoardScreen : Screen
             : Fmt.N(card.DaysLeft) + L.BuildCardDue + Fmt.Date(card.DueDate);
         // Red wins over amber. Amber covers anything due within three days that is not delivered,
         // including a ready card that is already late. Anything else is muted.
-        var dueBrush = slipping ? Ui.Urgent : card.DaysLeft <= 3 && (int)card.Stage < (int)BuildStage.Delivered ? Ui.Warn : Ui.Muted;
+        var dueBrush = slipping ? Ui.Urgent : card.DaysLeft <= 3 && card.Stage < BuildStage.Delivered ? Ui.Warn : Ui.Muted;
 
         var content = new StackPanel();
         var title = new DockPanel();

@@ -83,7 +83,7 @@ public static class BuildOrderDialog
         // Example: total 37,400,000 at 30% is 11,220,000, which becomes 11 million; at 50% a total
         // of 3,000,000 gives 1,500,000, which rounds up to 2 million. Totals under half a million
         // at any percent give a zero deposit.
-        long Deposit() => (long)Math.Round((decimal)(Total() * prepay) / 100m / 1_000_000m, MidpointRounding.AwayFromZero) * 1_000_000L;
+        long Deposit() => (long)Math.Round(Total() * prepay / 100m / 1_000_000m, MidpointRounding.AwayFromZero) * 1_000_000L;
 
         bool BelowMinimum() => prepay < terms.MinPrepay;
 

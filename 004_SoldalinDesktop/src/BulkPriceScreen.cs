@@ -114,7 +114,7 @@ public sealed class BulkPriceScreen : Screen
                 // The margin is taken over the new price, not over cost. Example: cost 80,000 and
                 // price 100,000 give 20 percent. A price under cost gives a negative margin, shown
                 // with the down sign.
-                decimal pct = (decimal)(to - Row.Cost) * 100m / to;
+                decimal pct = (to - Row.Cost) * 100m / to;
                 marginBlock.Text = Fmt.T((pct < 0 ? S.DeltaDown : "") + Math.Abs(pct).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture) + S.Percent);
                 marginBlock.Foreground = Ui.B(pct < 0 ? S.Warn : S.TextPrimary);
             }

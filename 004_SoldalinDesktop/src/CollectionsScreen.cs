@@ -251,7 +251,7 @@ namespace Soldalin.Desktop
             // Round to whole thousands: rate × expected / 100000 gives thousands, then × 1000.
             // Example: 12,345,678 at rate 85 is 104,938.26, which rounds to 104,938 and becomes
             // 104,938,000. The rate is treated as a percentage, so 85 means 85%.
-            var expectedNextMonth = (long)Math.Round((decimal)dash.ExpectedNext30Days * dash.CollectionRate / 100000m) * 1000L;
+            var expectedNextMonth = (long)Math.Round(dash.ExpectedNext30Days * dash.CollectionRate / 100000m) * 1000L;
 
             // ── Summary cards ──
 

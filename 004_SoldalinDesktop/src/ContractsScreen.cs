@@ -199,7 +199,7 @@ public sealed class ContractsScreen : Screen
         var kind = existing?.Kind ?? ContractKind.Project;
         var rate = new AmountBox(existing?.HourlyRate ?? 0);
         var fee = new AmountBox(existing?.MonthlyFee ?? 0);
-        var day = new NumberBox((decimal)(existing?.BillingDay ?? 1)) { MinWidth = 0, Width = 70 };
+        var day = new NumberBox(existing?.BillingDay ?? 1) { MinWidth = 0, Width = 70 };
         var edits = new List<(TextBox T, JalaliDateBox D, NumberBox N, AmountBox A)>();
         var msWrap = new StackPanel();
         void AddMilestone(MilestoneView? m = null)

@@ -250,7 +250,7 @@ public sealed partial class CurrencyRatesScreen : Screen
 		// The change is measured against the old value and rounded to one decimal. From 1000 to
 		// 1155 gives +15.5. A fall shows the Minus sign with Good colouring, and a rise shows Plus
 		// with Warn.
-		decimal change = Math.Round((decimal)(to - from) * 100m / from, 1);
+		decimal change = Math.Round((to - from) * 100m / from, 1);
 		return ((change > 0 ? Msg.Plus : Msg.Minus) + Fmt.Pct(Math.Abs(change)),
 			change > 0 ? Warn : Good);
 	}

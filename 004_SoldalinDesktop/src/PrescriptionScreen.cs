@@ -300,7 +300,7 @@ public sealed class PrescriptionScreen : Screen
         {
             // Line amount is quantity times unit price rounded half away from zero to whole rials,
             // e.g. 3 × 12,345.5 = 37,036.5 becomes 37,037.
-            var amount = (long)Math.Round(l.Quantity.Value * (decimal)l.Price.Rial, MidpointRounding.AwayFromZero);
+            var amount = (long)Math.Round(l.Quantity.Value * l.Price.Rial, MidpointRounding.AwayFromZero);
             // The insurer's part is rounded per line, so the covered total is a sum of rounded
             // shares; at 70% a 37,037 line gives 25,925.9, which becomes 25,926, leaving the
             // patient 11,111.

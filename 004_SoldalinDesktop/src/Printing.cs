@@ -952,7 +952,7 @@ public static class Printing
         if (v.FabricPrice != 0) prices.Add(new[] { "افزایش قیمت قماش", Fmt.Money(v.FabricPrice) });
         if (v.RushFee != 0) prices.Add(new[] { "هزینه تحویل فوری", Fmt.Money(v.RushFee) });
         prices.Add(new[] { "جمع کل", Fmt.Money(v.Total) });
-        prices.Add(new[] { "پیش‌پرداخت " + Fmt.Pct((decimal)v.PrepayPercent), Fmt.Money(v.Prepaid) });
+        prices.Add(new[] { "پیش‌پرداخت " + Fmt.Pct(v.PrepayPercent), Fmt.Money(v.Prepaid) });
         // The amount due on delivery is worked out here as the total minus the prepayment. For
         // example, 10,000 total with 3,000 prepaid leaves 7,000.
         prices.Add(new[] { "مابقی هنگام تحویل", Fmt.Money(v.Total - v.Prepaid) });

@@ -316,7 +316,7 @@ public sealed class StockCountScreen : Screen
             // 1,000,000 over 4 units gives 250,000 per unit. A row with zero or negative quantity
             // gets a unit cost of 0, so its difference is always valued at 0 and the division
             // never sees zero.
-            _unit = row.Quantity > 0 ? (decimal)row.Value / row.Quantity : 0;
+            _unit = row.Quantity > 0 ? row.Value / row.Quantity : 0;
             _shown = new NumberBox
             {
                 MinWidth = 0, Width = 96, TextAlignment = TextAlignment.Center, FontWeight = FontWeights.Bold,

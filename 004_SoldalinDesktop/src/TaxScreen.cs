@@ -374,7 +374,7 @@ public sealed class TaxScreen : Screen
              });
         }
         detail.Children.Add
-        (Lists.Dashed().Also(b => ((FrameworkElement)b).Margin = new Thickness(0, 6, 0, 12)));
+        (Lists.Dashed().Also(b => b.Margin = new Thickness(0, 6, 0, 12)));
         // Send, resend, check and cancel all hang on the same permission; opening the invoice is
         // always offered.
         var canSend = S.Can(d.api.ndc());
