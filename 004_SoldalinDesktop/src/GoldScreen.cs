@@ -68,7 +68,7 @@ public sealed class GoldScreen : Screen
         };
         foreach (TextBox box in new TextBox[] { rateOverride, grams, fee, feeAmt, margin, tax })
             box.TextChanged += (_, _) => { if (!ignore) Debounce(); };
-        ((Selector)metal).SelectionChanged += async (_, _) =>
+        metal.SelectionChanged += async (_, _) =>
         {
             if (!ignore) await Ui.Run(RatesChanged, null);
         };

@@ -52,8 +52,8 @@ public sealed class TaxScreen : Screen
         // Action bar: Send runs the queue — and the retries, since a Failed document is waiting
         // to go again; Check pulls answers for everything still in flight.
         sendButton = Lists.Action(d.api.mkt(), d.api.nxd(), d.api.maq(), SendAll, true, false);
-        ((Panel)sheet.Actions).Children.Add(sendButton);
-        ((Panel)sheet.Actions).Children.Add(Lists.Action(d.api.nsf(), d.api.nxe(), d.api.maq(), Inquire, false, false));
+        sheet.Actions.Children.Add(sendButton);
+        sheet.Actions.Children.Add(Lists.Action(d.api.nsf(), d.api.nxe(), d.api.maq(), Inquire, false, false));
 
         // One output, into Reports like everything else read-only.
         sheet.Output(d.api.nxf(), Export);
