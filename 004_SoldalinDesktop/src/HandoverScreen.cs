@@ -299,8 +299,7 @@ public sealed class HandoverScreen : Screen
             }
         }
         body.Children.Add(row);
-        var cell = new Border { Background = Ui.B(done ? Palette.PanelMuted : Palette.Panel), BorderBrush = Ui.B(Palette.Line), BorderThickness = new Thickness(0, 0, 1, 1), Padding = new Thickness(8), MinHeight = 92, Uid = "Worked and awaiting settlement", Child = body };
-        return cell;
+        return new Border { Background = Ui.B(done ? Palette.PanelMuted : Palette.Panel), BorderBrush = Ui.B(Palette.Line), BorderThickness = new Thickness(0, 0, 1, 1), Padding = new Thickness(8), MinHeight = 92, Uid = "Worked and awaiting settlement", Child = body };
     }
 
     private static Button Link(string text, string color, Func<Task> onClick)
