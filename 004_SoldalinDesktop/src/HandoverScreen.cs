@@ -259,16 +259,16 @@ public sealed class HandoverScreen : Screen
         }
     }
 
-    private Border CardCell(HandoverCard a, bool allowed)
+    private Border CardCell(HandoverCard card, bool allowed)
     {
-        var done = a.Status == HandoverStatus.Done;
+        var done = card.Status == HandoverStatus.Done;
         var body = new StackPanel
         {
             Children =
             {
-                new TextBlock { Text = Fmt.T(a.Item), FontWeight = FontWeights.Bold, FontSize = 12, Foreground = Ui.B(Palette.Ink), TextWrapping = TextWrapping.Wrap },
-                new TextBlock { Text = Fmt.T($"{a.Customer} · {Handovers.Name(a.Kind)}"), FontSize = 12, TextWrapping = TextWrapping.Wrap },
-                new TextBlock { Text = Fmt.T(string.Join("، ", a.Address.Split('،').Take(2))), FontSize = 11, Foreground = Ui.B(Palette.Muted), TextWrapping = TextWrapping.Wrap },
+                new TextBlock { Text = Fmt.T(card.Item), FontWeight = FontWeights.Bold, FontSize = 12, Foreground = Ui.B(Palette.Ink), TextWrapping = TextWrapping.Wrap },
+                new TextBlock { Text = Fmt.T($"{card.Customer} · {Handovers.Name(card.Kind)}"), FontSize = 12, TextWrapping = TextWrapping.Wrap },
+                new TextBlock { Text = Fmt.T(string.Join("، ", card.Address.Split('،').Take(2))), FontSize = 11, Foreground = Ui.B(Palette.Muted), TextWrapping = TextWrapping.Wrap },
             },
         };
         var row = new WrapPanel { Margin = new Thickness(0, 4, 0, 0) };
@@ -277,23 +277,23 @@ public sealed class HandoverScreen : Screen
         if (done) row.Children.Add(Ui.Pill("مُنجز", Tone.Good));
         else
         {
-            if (a.Notified) row.Children.Add(Ui.IconText(Icon.Check, "تم الإخطار", Ui.B(Palette.CheckOk), 12).Also(x => { ((TextBlock)x.Children[1]).FontSize = 11; x.Margin = new Thickness(0, 0, 8, 0); }));
+            if (card.Notified) row.Children.Add(Ui.IconText(Icon.Check, "تم الإخطار", Ui.B(Palette.CheckOk), 12).Also(x => { ((TextBlock)x.Children[1]).FontSize = 11; x.Margin = new Thickness(0, 0, 8, 0); }));
             if (allowed)
             {
                 row.Children.Add(Link("مُنجز", Palette.AccentHot, async () =>
                 {
                     var note = Ui.Input("", null);
-                    var form = Ui.V(8, new UIElement[] { Ui.Note(a.Customer + " · " + Handovers.Slots[a.Slot], Tone.Muted), Ui.Form(1, new (string, UIElement)[] { ("ملاحظة", note) }) });
+                    var form = Ui.V(8, new UIElement[] { Ui.Note(card.Customer + " · " + Handovers.Slots[card.Slot], Tone.Muted), Ui.Form(1, new (string, UIElement)[] { ("ملاحظة", note) }) });
                     // Reload runs only when the dialog reports it went ahead. A cancelled form
                     // returns early and leaves the board unchanged.
-                    if (!Dialogs.Form("إنجاز " + Fmt.T(a.Item), form, () => S.Send<Done>(new FinishHandover(a.Id, note.Text)), 460, "مُنجز", false)) return;
+                    if (!Dialogs.Form("إنجاز " + Fmt.T(card.Item), form, () => S.Send<Done>(new FinishHandover(card.Id, note.Text)), 460, "مُنجز", false)) return;
                     await Reload();
                 }));
                 row.Children.Add(Link("أزِل المؤهل", Palette.Danger, async () =>
                 {
                     // Unscheduling has no confirmation. The job is sent back and the board
                     // reloaded straight away.
-                    await S.Send<Done>(new UnscheduleHandover(a.Id));
+                    await S.Send<Done>(new UnscheduleHandover(card.Id));
                     await Reload();
                 }));
             }
