@@ -213,37 +213,37 @@ public sealed class StartScreen
         Reload(null);
     }
 
-    private async Task OnKey(KeyEventArgs a)
+    private async Task OnKey(KeyEventArgs e)
     {
         // While the sign-in overlay is open, list navigation and open shortcuts must not act on
         // the list behind it. Only Escape gets through, and it closes the overlay.
         if (_overlay.Visibility == Visibility.Visible)
         {
-            if (a.Key == Key.Escape)
+            if (e.Key == Key.Escape)
             {
-                a.Handled = true;
+                e.Handled = true;
                 CloseLogin();
             }
             return;
         }
 
-        switch (a.Key)
+        switch (e.Key)
         {
             case Key.Up:
-                a.Handled = true;
+                e.Handled = true;
                 // Clamps at the first row instead of wrapping.
                 Select(Math.Max(_selected - 1, 0));
             break;
             case Key.Down:
-                a.Handled = true;
+                e.Handled = true;
                 Select(Math.Min(_selected + 1, _companies.Count - 1));
             break;
             default:
                 // The open shortcut is ignored on an empty list. OpenSelectedAsync would throw in
                 // that case.
-                if (_companies.Count > 0 && Shortcuts.Is(a, d.api.mdm(), d.api.mdn(), false))
+                if (_companies.Count > 0 && Shortcuts.Is(e, d.api.mdm(), d.api.mdn(), false))
                 {
-                    a.Handled = true;
+                    e.Handled = true;
                     await OpenSelectedAsync();
                 }
             break;
@@ -251,7 +251,7 @@ public sealed class StartScreen
     }
 
     /// <summary>Re-scans the known paths.</summary>
-    private void Reload(string? a = null)
+    private void Reload(string? path = null)
     {
         // Re-reads both the list of known companies and each company's card, so names, sync state
         // and last sign-in are current.
@@ -259,15 +259,15 @@ public sealed class StartScreen
         // A path that is null or not found gives -1. Math.Max then turns it into 0, so the first
         // company is selected. The comparison ignores case, matching Hash, which also lowercases
         // paths.
-        var b = a is null ? -1 : _companies.FindIndex(c =>
-            string.Equals(c.Entry.Path, a, StringComparison.OrdinalIgnoreCase));
+        var index = path is null ? -1 : _companies.FindIndex(c =>
+            string.Equals(c.Entry.Path, path, StringComparison.OrdinalIgnoreCase));
 
-        Select(Math.Max(0, b));
+        Select(Math.Max(0, index));
     }
 
-    private void Select(int a)
+    private void Select(int index)
     {
-        _selected = a;
+        _selected = index;
         _list.Children.Clear();
 
         // Empty state: shows the placeholder and disables Open, so nothing below ever indexes into
@@ -301,23 +301,23 @@ public sealed class StartScreen
         _openButton.IsEnabled = true;
         // Scrolls the selected card into view when keyboard navigation moves past the visible
         // area.
-        if (_list.Children[_selected] is FrameworkElement j)
+        if (_list.Children[_selected] is FrameworkElement card)
         {
-            j.BringIntoView();
+            card.BringIntoView();
         }
     }
 
-    private UIElement Card(int a)
+    private UIElement Card(int index)
     {
-        var (c, b) = _companies[a];
-        var name = Fmt.T(c.Name);
+        var (entry, card) = _companies[index];
+        var name = Fmt.T(entry.Name);
 
         var mark = new Border
         {
             Width = 44,
             Height = 44,
             CornerRadius = new CornerRadius(4),
-            Background = (Brush)new BrushConverter().ConvertFrom(Palette[Math.Abs(Hash(c.Path)) % Palette.Length])!,
+            Background = (Brush)new BrushConverter().ConvertFrom(Palette[Math.Abs(Hash(entry.Path)) % Palette.Length])!,
             Child = new TextBlock
             {
                 Text = name.Length > 0 ? name.Substring(0, 1) : d.api.mwk(),
@@ -333,17 +333,17 @@ public sealed class StartScreen
         string industry;
         // No card could be read for this path, so a fixed line is shown in place of industry, year
         // and unit.
-        if (b is not null)
+        if (card is not null)
         {
             industry = string.Join(
                 d.api.mij(),
                 new[]
                 {
-                    b.Industry,
-                    b.FiscalYear is { } year
+                    card.Industry,
+                    card.FiscalYear is { } year
                         ? d.api.mwl() + PersianText.Digits(year.ToString(CultureInfo.InvariantCulture))
                         : d.api.maq(),
-                    b.Unit == CurrencyUnit.Toman
+                    card.Unit == CurrencyUnit.Toman
                         ? d.api.mwn() : d.api.mwm(),
                 }.Where(s => s.Length > 0));
         }
@@ -358,21 +358,21 @@ public sealed class StartScreen
         info.Margin = new Thickness(14, 0, 14, 0);
 
         // Last sign-in is stored in UTC and shown in local time, as a date only.
-        var lastLogin = b?.LastLoginUtc is { } ll
+        var lastLogin = card?.LastLoginUtc is { } ll
             ? d.api.mwq() + Fmt.Date(DateOnly.FromDateTime(ll.ToLocalTime()))
             : d.api.mwp();
         var login = Ui.T(lastLogin, 12, false, Tone.Muted, false);
 
         // A null card, or any sync state other than Synced or Pending, falls into the default arm.
-        var (icon, status, tint) = b?.Sync switch
+        var (icon, status, tint) = card?.Sync switch
         {
             SyncState.Synced =>
-            (d.api.mwr(), b.LastSyncUtc is { } s
+            (d.api.mwr(), card.LastSyncUtc is { } s
                 ? d.api.mwt() + s.ToLocalTime().ToString(d.api.mcq())
                 : d.api.mws(), d.api.mct()),
 
             SyncState.LocalOnly =>
-            (d.api.mwu(), d.api.mwv() + Fmt.N(b.Pending)
+            (d.api.mwu(), d.api.mwv() + Fmt.N(card.Pending)
             + d.api.mww()
             , d.api.mcu()),
 
@@ -404,7 +404,7 @@ public sealed class StartScreen
 
         // The selected card gets a tinted background and a 4-unit leading border. Other cards get
         // neither.
-        var selected = a == _selected;
+        var selected = index == _selected;
         var cell = new Border
         {
             Padding = new Thickness(12, 14, 12, 14),
@@ -413,7 +413,7 @@ public sealed class StartScreen
             BorderBrush = Ui.B(d.api.mdx()),
             BorderThickness = new Thickness(selected ? 4 : 0, 0, 0, 0),
             Child = grid,
-            ToolTip = c.Path,
+            ToolTip = entry.Path,
             Uid = d.api.mwz(),
         };
         cell.MouseLeftButtonDown += async (_, e) =>
@@ -427,9 +427,9 @@ public sealed class StartScreen
                 // the event handler.
                 await Ui.Run(OpenSelectedAsync, null);
             }
-            else if (_selected != a)
+            else if (_selected != index)
             {
-                Select(a);
+                Select(index);
             }
         };
 
@@ -440,13 +440,13 @@ public sealed class StartScreen
     /// Case-insensitive string hash: start at 17, then multiply by 31 and add each character. For
     /// example, "a" gives 17*31 + 97 = 624. Overflow wraps on purpose.
     /// </summary>
-    private static int Hash(string a)
+    private static int Hash(string text)
     {
-        var b = 17;
-        foreach (var c in a.ToLowerInvariant())
-            b = unchecked((b * 31) + c);
+        var hash = 17;
+        foreach (var ch in text.ToLowerInvariant())
+            hash = unchecked((hash * 31) + ch);
         // int.MinValue is mapped to 0 because Math.Abs cannot negate it.
-        return b != int.MinValue ? b : 0;
+        return hash != int.MinValue ? hash : 0;
     }
 
     private async Task OpenAsync(string path)
