@@ -35,12 +35,12 @@ public sealed class TreasuryScreen : Screen {
         Jalali.Year(day) == Jalali.Year(S.Today) ? Fmt.Date(day)[5..] : Fmt.Date(day);
 
     /// <summary>انواعی که جمعشان در «دریافت‌ها» می‌آید.</summary>
-    static bool IsInflow(TreasuryKind a) =>
-        a is TreasuryKind.Receipt or TreasuryKind.Income or TreasuryKind.CapitalIn;
+    static bool IsInflow(TreasuryKind kind) =>
+        kind is TreasuryKind.Receipt or TreasuryKind.Income or TreasuryKind.CapitalIn;
 
-    static Tone KindTone(TreasuryKind a) => a switch {
+    static Tone KindTone(TreasuryKind kind) => kind switch {
         TreasuryKind.Transfer => Tone.Muted,
-        _ when IsInflow(a) => Tone.Good,
+        _ when IsInflow(kind) => Tone.Good,
         _ => Tone.Warn,
     };
 
@@ -179,11 +179,11 @@ public sealed class TreasuryScreen : Screen {
         };
     }
 
-    static string Counterparty(TreasuryRow a) {
+    static string Counterparty(TreasuryRow row) {
         // The counterpart falls back to the party name, and the note falls back to the detail.
         // Empty parts are dropped before joining, so there is no stray separator.
-        var who = a.Counterpart.Length > 0 ? a.Counterpart : a.PartyName;
-        var note = a.Description.Length > 0 ? a.Description : a.Detail;
+        var who = row.Counterpart.Length > 0 ? row.Counterpart : row.PartyName;
+        var note = row.Description.Length > 0 ? row.Description : row.Detail;
         return string.Join(S.JoinSep, new[] { who, note }.Where(x => x.Length > 0));
     }
 
@@ -198,8 +198,8 @@ public sealed class TreasuryScreen : Screen {
     }
 
     /// <summary>«+ سند جدید» — منوی انتخاب نوع سند.</summary>
-    void ShowNewMenu(Button a) {
-        var menu = new ContextMenu { PlacementTarget = a, Placement = PlacementMode.Bottom };
+    void ShowNewMenu(Button button) {
+        var menu = new ContextMenu { PlacementTarget = button, Placement = PlacementMode.Bottom };
         // The two cash kinds are left out of this loop and added after the separator, so they
         // appear last, under their own labels and without the ellipsis.
         foreach (var (title, kind, _) in Kinds.Where(k => k.Kind is not (TreasuryKind.Receipt or TreasuryKind.Payment)))
@@ -225,8 +225,8 @@ public sealed class TreasuryScreen : Screen {
     (DateOnly First, DateOnly Last) Range() =>
         (Jalali.FirstDayOfMonth(jy, jm), Jalali.LastDayOfMonth(jy, jm));
 
-    Task Move(int a) {
-        var m = jm + a;
+    Task Move(int months) {
+        var m = jm + months;
         (jy, jm) = m switch { 0 => (jy - 1, 12), 13 => (jy + 1, 1), _ => (jy, m) };
         return FirstPage();
     }
@@ -239,7 +239,7 @@ public sealed class TreasuryScreen : Screen {
     /// A reload only happens when pager.Turn returns true. Any other result leaves the list as it
     /// is.
     /// </summary>
-    Task TurnPage(int a) => pager.Turn(a) ? Reload() : Task.CompletedTask;
+    Task TurnPage(int by) => pager.Turn(by) ? Reload() : Task.CompletedTask;
 
     /// <summary>
     /// Any change of filter, search text or month resets the list to page 1, because the old page
@@ -291,9 +291,9 @@ public sealed class TreasuryScreen : Screen {
                 null, null, false)).ToList());
     }
 
-    static TextBlock SummaryText(string a, long b, string c) => new () {
-        Text = Fmt.T(a + S.Sep + Fmt.Money(b)), FontSize = 13, FontWeight = FontWeights.Bold,
-        Foreground = Ui.B(c), Margin = new Thickness(0, 0, 18, 0), VerticalAlignment = System.Windows.VerticalAlignment.Center,
+    static TextBlock SummaryText(string label, long amount, string color) => new () {
+        Text = Fmt.T(label + S.Sep + Fmt.Money(amount)), FontSize = 13, FontWeight = FontWeights.Bold,
+        Foreground = Ui.B(color), Margin = new Thickness(0, 0, 18, 0), VerticalAlignment = System.Windows.VerticalAlignment.Center,
     };
 
     async Task DeleteSelected() {
@@ -332,8 +332,8 @@ public sealed class TreasuryScreen : Screen {
             () => Task.CompletedTask, width: 620, action: Strings.Close);
     }
 
-    async Task ShowToast(string a) {
-        toast.Child = Ui.IconText(Icons.Check, a, Ui.B(Theme.Mint), 16)
+    async Task ShowToast(string text) {
+        toast.Child = Ui.IconText(Icons.Check, text, Ui.B(Theme.Mint), 16)
             .Also(p => ((TextBlock)p.Children[1]).FontWeight = FontWeights.SemiBold);
         toast.Opacity = 1;
         // The toast stays visible for 2400 ms and then hides. If two toasts overlap, the first one
