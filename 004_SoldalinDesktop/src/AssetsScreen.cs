@@ -185,37 +185,37 @@ public sealed class AssetsScreen : Screen
         runBtn.Opacity = runBtn.IsEnabled ? 1 : 0.55;
     }
 
-    private Border AssetRowView(AssetRow a)
+    private Border AssetRowView(AssetRow asset)
     {
-        var selected = a.Id == selectedId;
+        var selected = asset.Id == selectedId;
         // Disposed assets are drawn in the muted color throughout their row.
-        var accent = a.IsDisposed ? d.api.mbv() : d.api.mcg();
+        var accent = asset.IsDisposed ? d.api.mbv() : d.api.mcg();
         var grid = HoldingsColumns();
         var stack = new StackPanel { VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(22, 0, 8, 0) };
-        stack.Children.Add(new TextBlock { Text = Fmt.T(a.Name), FontWeight = FontWeights.Bold, Foreground = Ui.B(accent), TextTrimming = TextTrimming.CharacterEllipsis });
+        stack.Children.Add(new TextBlock { Text = Fmt.T(asset.Name), FontWeight = FontWeights.Bold, Foreground = Ui.B(accent), TextTrimming = TextTrimming.CharacterEllipsis });
         // Empty parts, such as a blank location, are dropped before joining so no separator is
         // left dangling.
-        stack.Children.Add(new TextBlock { Text = Fmt.T(string.Join(d.api.mij(), new[] { a.Location, d.api.pbw() + Fmt.Date(a.AcquiredOn), a.IsDisposed ? d.api.qgb() : d.api.maq() }.Where(s => s.Length > 0))),
-            FontSize = 12, Foreground = Ui.B(a.IsDisposed ? d.api.miv() : d.api.mbv()) });
+        stack.Children.Add(new TextBlock { Text = Fmt.T(string.Join(d.api.mij(), new[] { asset.Location, d.api.pbw() + Fmt.Date(asset.AcquiredOn), asset.IsDisposed ? d.api.qgb() : d.api.maq() }.Where(s => s.Length > 0))),
+            FontSize = 12, Foreground = Ui.B(asset.IsDisposed ? d.api.miv() : d.api.mbv()) });
         grid.Children.Add(stack);
 
-        grid.Children.Add(Cell(MethodCell(a), 1));
+        grid.Children.Add(Cell(MethodCell(asset), 1));
         // Degressive assets show a placeholder instead of a useful life in years.
-        grid.Children.Add(Cell(a.Method == DepreciationMethod.DecliningBalance ? d.api.mcp() : Fmt.N(a.UsefulLifeYears) + d.api.qgc(), 2));
-        grid.Children.Add(Cell(Fmt.Money(a.Cost), 3, color: d.api.mbv()));
+        grid.Children.Add(Cell(asset.Method == DepreciationMethod.DecliningBalance ? d.api.mcp() : Fmt.N(asset.UsefulLifeYears) + d.api.qgc(), 2));
+        grid.Children.Add(Cell(Fmt.Money(asset.Cost), 3, color: d.api.mbv()));
         // Disposed assets show a placeholder in place of a book value.
-        grid.Children.Add(Cell(a.IsDisposed ? d.api.mcp() : Fmt.Money(a.BookValue), 4, true));
+        grid.Children.Add(Cell(asset.IsDisposed ? d.api.mcp() : Fmt.Money(asset.BookValue), 4, true));
 
         // Progress is accumulated depreciation over cost, clamped to 0..1; a zero or negative cost
         // shows 0% rather than dividing by zero. Example: cost 1,000,000 with 250,000 accumulated
         // gives 0.25, shown as 25%.
-        var pct = a.Cost <= 0 ? 0d : Math.Clamp((double)a.Accumulated / a.Cost, 0, 1);
+        var pct = asset.Cost <= 0 ? 0d : Math.Clamp((double)asset.Accumulated / asset.Cost, 0, 1);
         var box = new Grid { Height = 4, Background = Ui.B(d.api.nmc()), Margin = new Thickness(8, 4, 12, 0) };
         // Star widths of exactly zero would collapse a column, so both sides keep at least 0.001;
         // at 0% or 100% the bar still renders with a sliver on the empty side.
         box.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(Math.Max(pct, 0.001), GridUnitType.Star) });
         box.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(Math.Max(1 - pct, 0.001), GridUnitType.Star) });
-        box.Children.Add(new Border { Background = Ui.B(a.IsDisposed ? d.api.mbv() : d.api.mhq()) });
+        box.Children.Add(new Border { Background = Ui.B(asset.IsDisposed ? d.api.mbv() : d.api.mhq()) });
         grid.Children.Add(new StackPanel { VerticalAlignment = VerticalAlignment.Center }.Also(s =>
         {
             s.Children.Add(new TextBlock { Text = Fmt.Pct(Math.Round((decimal)pct * 100)), FontSize = 12, Foreground = Ui.B(d.api.mbv()),
@@ -242,13 +242,13 @@ public sealed class AssetsScreen : Screen
             // click of the pair has already selected the row.
             if (e.ClickCount > 1)
             {
-                if (await EntityForms.Edit(d.api.rip(), a.Id))
+                if (await EntityForms.Edit(d.api.rip(), asset.Id))
                     await Reload();
                 return;
             }
             // Clicking the selected row again skips the re-render and the schedule request.
-            if (selectedId == a.Id) return;
-            selectedId = a.Id;
+            if (selectedId == asset.Id) return;
+            selectedId = asset.Id;
             // The list is rebuilt so the highlight moves, before the schedule is fetched for the
             // new selection.
             RenderHoldings();

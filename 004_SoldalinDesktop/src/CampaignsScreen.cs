@@ -19,7 +19,7 @@ public sealed class CampaignsScreen : Screen
 
     private IReadOnlyList<t.CampaignRow> rows = [];
 
-    private static (string, Tone) StateLabel(t.CampaignState a) => a switch
+    private static (string, Tone) StateLabel(t.CampaignState state) => state switch
     {
         t.CampaignState.Active => (d.api.met(), Tone.Good),
         t.CampaignState.Scheduled => (d.api.oel(), Tone.Warn),
@@ -375,10 +375,10 @@ public sealed class CampaignsScreen : Screen
     /// <summary>
     /// Used by Reload to detect that the remembered selection no longer matches any listed row.
     /// </summary>
-    private bool IsNotSelected(t.CampaignRow a) => a.Id != selectedId;
+    private bool IsNotSelected(t.CampaignRow row) => row.Id != selectedId;
 
-    internal static TextBlock Caption(string a) => new()
+    internal static TextBlock Caption(string text) => new()
     {
-        Text = a, FontSize = 12, Foreground = Ui.B(d.api.mbv()), Margin = new(0, 10, 0, 4),
+        Text = text, FontSize = 12, Foreground = Ui.B(d.api.mbv()), Margin = new(0, 10, 0, 4),
     };
 }

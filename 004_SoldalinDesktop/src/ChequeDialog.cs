@@ -54,7 +54,7 @@ public static partial class ChequeDialog
         _ => i18n.Get("blank"),
     };
 
-    private static string Arrow(ChequeStatus a) => a switch
+    private static string Arrow(ChequeStatus status) => status switch
     {
         ChequeStatus.InHand => "·",
         ChequeStatus.Endorsed => i18n.Get("icon_spent_cash"),
@@ -216,11 +216,11 @@ public static partial class ChequeDialog
         }
 
         // ---- one card per status ---------------------------------------------
-        private Button Tile(ChequeStatus a)
+        private Button Tile(ChequeStatus status)
         {
             // Only moves that ChequeRules.NextStates allows from the current status can be
             // clicked. All other cards stay visible but dimmed and inert.
-            bool enabled = Allowed.Contains(a);
+            bool enabled = Allowed.Contains(status);
 
             var center = new Border
             {
@@ -248,10 +248,10 @@ public static partial class ChequeDialog
                 VerticalAlignment = VerticalAlignment.Center,
                 Children =
                 {
-                    new TextBlock { Text = Short(a), FontWeight = FontWeights.Bold },
+                    new TextBlock { Text = Short(status), FontWeight = FontWeights.Bold },
                     new TextBlock
                     {
-                        Text = Action(a),
+                        Text = Action(status),
                         FontSize = 11,
                         Foreground = Ui.B(Pal.Muted),
                         TextWrapping = TextWrapping.Wrap,
@@ -277,12 +277,12 @@ public static partial class ChequeDialog
                 IsEnabled = enabled,
                 Opacity = enabled ? 1 : 0.4,
                 Cursor = enabled ? Cursors.Hand : Cursors.No,
-                Uid = "status-" + a,
+                Uid = "status-" + status,
             };
             // Each card is registered in statusCards so Pick can restyle every card, not just the
             // clicked one.
-            card.Click += (_, _) => Pick(a);
-            statusCards.Add((a, card, center, ring));
+            card.Click += (_, _) => Pick(status);
+            statusCards.Add((status, card, center, ring));
             return card;
         }
 

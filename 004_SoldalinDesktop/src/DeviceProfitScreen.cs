@@ -21,7 +21,7 @@ public sealed class DeviceProfitScreen : Screen
     /// A loss is always Bad; otherwise a margin under 10 is a Warn, so a sale with profit 0 and
     /// margin 0 shows as Warn.
     /// </summary>
-    static Tone TradeTone(DeviceProfit a) => a.Profit < 0 ? Tone.Bad : a.Margin < 10 ? Tone.Warn : Tone.Good;
+    static Tone TradeTone(DeviceProfit row) => row.Profit < 0 ? Tone.Bad : row.Margin < 10 ? Tone.Warn : Tone.Good;
 
     public DeviceProfitScreen()
     {

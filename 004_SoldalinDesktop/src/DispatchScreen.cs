@@ -116,10 +116,10 @@ public sealed class DispatchScreen : Screen
 
     /// <summary>
     /// Builds one table row on the shared Wide column ratios so the header and every order line
-    /// line up. custom may supply a cell by column index; where it returns null a text cell from a
-    /// is used. b marks the header row, which gets smaller, muted text and tighter padding.
+    /// line up. custom may supply a cell by column index; where it returns null a text cell from
+    /// cells is used. header marks the header row, which gets smaller, muted text and tighter padding.
     /// </summary>
-    private static Grid Row(Func<int, UIElement?>? custom, string[] a, bool b)
+    private static Grid Row(Func<int, UIElement?>? custom, string[] cells, bool header)
     {
         var grid = new Grid();
         foreach (var w in Wide)
@@ -127,19 +127,19 @@ public sealed class DispatchScreen : Screen
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new(w, GridUnitType.Star) });
         }
 
-        for (var i = 0; i < a.Length; i++)
+        for (var i = 0; i < cells.Length; i++)
         {
             // Columns 5 and 6 hold cartons and money, so their text is right-aligned.
             var cell = custom?.Invoke(i) ?? new TextBlock
             {
-                Text = Fmt.T(a[i]), FontSize = b ? 12 : 13,
-                Foreground = Ui.B(b ? d.api.mbv() : d.api.mcg()),
+                Text = Fmt.T(cells[i]), FontSize = header ? 12 : 13,
+                Foreground = Ui.B(header ? d.api.mbv() : d.api.mcg()),
                 VerticalAlignment = VerticalAlignment.Center, TextTrimming = TextTrimming.CharacterEllipsis,
                 TextAlignment = i is 5 or 6 ? TextAlignment.Right : TextAlignment.Left
             };
             if (cell is FrameworkElement fe)
             {
-                fe.Margin = new(5, b ? 6 : 8, 5, b ? 6 : 8);
+                fe.Margin = new(5, header ? 6 : 8, 5, header ? 6 : 8);
             }
 
             Grid.SetColumn(cell, i);

@@ -231,14 +231,14 @@ public sealed class FieldEditor
         return stack;
     }
 
-    static string Label(FieldDef a) => a.Required ? a.Label + d.api.mey() : a.Label;
+    static string Label(FieldDef field) => field.Required ? field.Label + d.api.mey() : field.Label;
 
-    static UIElement Label(FieldEditor a)
+    static UIElement Label(FieldEditor editor)
     {
         // Building the label also disables a read-only editor. This is a side effect of laying the
         // form out.
-        if (a.Def.ReadOnly) a.Element.IsEnabled = false;
-        return a.Def.Hint is { } h ? Ui.V(2, a.Element, Ui.Note(h)) : a.Element;
+        if (editor.Def.ReadOnly) editor.Element.IsEnabled = false;
+        return editor.Def.Hint is { } h ? Ui.V(2, editor.Element, Ui.Note(h)) : editor.Element;
     }
 
     /// <summary>Read every named editor's values.</summary>

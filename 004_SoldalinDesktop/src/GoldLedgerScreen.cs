@@ -162,18 +162,18 @@ public sealed class GoldLedgerScreen : Screen
         int r = 0;
         // Each call adds one auto-height row with a full-width band behind it, then advances r, so
         // rows stack in call order.
-        void Cell(string[] a, bool head = false)
+        void Cell(string[] cells, bool head = false)
         {
             g.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             var band = new Border { Background = head ? Ui.B(loc.mda()) : System.Windows.Media.Brushes.Transparent, BorderBrush = Ui.B(head ? loc.mcg() : loc.nmc()), BorderThickness = new Thickness(0, 0, 0, head ? 1.5 : 1) };
             Grid.SetRow(band, r);
             Grid.SetColumnSpan(band, w.Length);
             g.Children.Add(band);
-            for (int j = 0; j < a.Length; j++)
+            for (int j = 0; j < cells.Length; j++)
             {
                 var cell = new TextBlock
                 {
-                    Text = Fmt.T(a[j]), Margin = new Thickness(10, 8, 10, 8), TextTrimming = TextTrimming.CharacterEllipsis,
+                    Text = Fmt.T(cells[j]), Margin = new Thickness(10, 8, 10, 8), TextTrimming = TextTrimming.CharacterEllipsis,
                     FontSize = head ? 12 : 13, Foreground = Ui.B(head ? loc.mbv() : loc.mcg()),
                     FontWeight = !head && j == 4 ? FontWeights.Bold : FontWeights.Normal,
                     TextAlignment = j >= 2 ? TextAlignment.Right : TextAlignment.Left

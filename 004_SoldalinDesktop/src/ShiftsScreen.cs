@@ -59,9 +59,9 @@ public sealed class ShiftsScreen : Screen
     /// Balanced shifts are good; an approved difference is shown as bad and an unapproved one only
     /// as a warning, going by whether ApprovedBy is empty.
     /// </summary>
-    private static Tone DifferenceTone(ShiftRow a)
-        => a.Difference == 0 ? Soldalin.Desktop.Tone.Good
-         : a.ApprovedBy.Length > 0 ? Soldalin.Desktop.Tone.Bad : Soldalin.Desktop.Tone.Warn;
+    private static Tone DifferenceTone(ShiftRow row)
+        => row.Difference == 0 ? Soldalin.Desktop.Tone.Good
+         : row.ApprovedBy.Length > 0 ? Soldalin.Desktop.Tone.Bad : Soldalin.Desktop.Tone.Warn;
 
     /// <summary>
     /// The sign becomes a word and the amount is shown as its absolute value, so -150 shows as the

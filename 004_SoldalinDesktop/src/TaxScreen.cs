@@ -211,7 +211,7 @@ public sealed class TaxScreen : Screen
     /// Unknown states fall through to a neutral text rather than throwing, so a new state on the
     /// server still renders.
     /// </summary>
-    static string StatusText(TaxDocStatus a) => a switch
+    static string StatusText(TaxDocStatus status) => status switch
                                      {
                                          TaxDocStatus.Queued   => d.api.nwt(),
                                          TaxDocStatus.Sent     => d.api.nwu(),
@@ -221,7 +221,7 @@ public sealed class TaxScreen : Screen
                                          TaxDocStatus.Cancelled => d.api.mkc(), _
                                          => d.api.mcp()
                                      };
-    static Tone StatusTone(TaxDocStatus a) => a switch
+    static Tone StatusTone(TaxDocStatus status) => status switch
                                          {
                                              TaxDocStatus.Accepted =>
 
@@ -233,7 +233,7 @@ public sealed class TaxScreen : Screen
                                              TaxDocStatus.Cancelled => Tone
                                                  .Muted, _ => Tone.Normal
                                          };
-    static string StatusIcon(TaxDocStatus a) => a switch
+    static string StatusIcon(TaxDocStatus status) => status switch
                                      {
                                          TaxDocStatus.Queued   => d.api.nrp(),
                                          TaxDocStatus.Sent     => d.api.mkt(),
@@ -247,7 +247,7 @@ public sealed class TaxScreen : Screen
     /// The colour is derived from the tone, so a state's colour in the pane always matches the tone
     /// the table uses for it.
     /// </summary>
-    static string StatusColor(TaxDocStatus a) => StatusTone(a) switch
+    static string StatusColor(TaxDocStatus status) => StatusTone(status) switch
                                      {
                                          Tone.Good => d.api.mct(),  Tone.Bad => d.api.mcv(),
                                          Tone.Warn => d.api.miv(),

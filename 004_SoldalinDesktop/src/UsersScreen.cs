@@ -196,27 +196,27 @@ public sealed class UsersScreen : Screen {
             _rows.Children.Add(Row(u));
     }
 
-    private Border Row(UserRow a) {
+    private Border Row(UserRow user) {
         // The row for the user being edited gets an accent bar and a soft background. Filter is
         // rerun after every selection change to move this highlight.
-        var current = a.Id == _current?.Id;
-        var roleBrush = a.IsActive ? K.Line : K.Muted;
+        var current = user.Id == _current?.Id;
+        var roleBrush = user.IsActive ? K.Line : K.Muted;
         var cells = Columns();
         // Uses the first letter of the trimmed name, skipping digits and symbols. If there is
         // none, the default char makes the badge show "؟".
-        var initial = a.DisplayName.Trim().FirstOrDefault(char.IsLetter);
+        var initial = user.DisplayName.Trim().FirstOrDefault(char.IsLetter);
         var badge = new Border {
             Width = 30, Height = 30, CornerRadius = new CornerRadius(15)
-        }.Also(b => { b.Background = Ui.B(a.IsActive ? K.Accent : K.AccentFaint); b.Margin = new Thickness(0, 0, 10, 0); });
-        badge.Child = new TextBlock { Text = initial == default(char) ? "؟" : initial.ToString(), Foreground = a.IsActive ? Brushes.White : Ui.B(K.Line), FontWeight = FontWeights.Bold, HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center };
+        }.Also(b => { b.Background = Ui.B(user.IsActive ? K.Accent : K.AccentFaint); b.Margin = new Thickness(0, 0, 10, 0); });
+        badge.Child = new TextBlock { Text = initial == default(char) ? "؟" : initial.ToString(), Foreground = user.IsActive ? Brushes.White : Ui.B(K.Line), FontWeight = FontWeights.Bold, HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center };
         var nameCell = new StackPanel { Orientation = Orientation.Horizontal, VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(18, 0, 8, 0) };
         nameCell.Children.Add(badge);
-        nameCell.Children.Add(new TextBlock { Text = Fmt.T(a.DisplayName), FontWeight = FontWeights.Bold, Foreground = Ui.B(roleBrush), VerticalAlignment = VerticalAlignment.Center });
+        nameCell.Children.Add(new TextBlock { Text = Fmt.T(user.DisplayName), FontWeight = FontWeights.Bold, Foreground = Ui.B(roleBrush), VerticalAlignment = VerticalAlignment.Center });
         cells.Children.Add(nameCell);
-        cells.Children.Add(Cell(a.Username, 1, K.Muted, raw: true));
-        cells.Children.Add(Cell(a.RoleName, 2, roleBrush));
-        cells.Children.Add(Cell(LastLogin(a.LastLoginAt), 3, K.Muted));
-        cells.Children.Add(Cell(a.IsActive ? T.Common.Yes : T.Common.No, 4, a.IsActive ? K.Money : K.Muted, a.IsActive));
+        cells.Children.Add(Cell(user.Username, 1, K.Muted, raw: true));
+        cells.Children.Add(Cell(user.RoleName, 2, roleBrush));
+        cells.Children.Add(Cell(LastLogin(user.LastLoginAt), 3, K.Muted));
+        cells.Children.Add(Cell(user.IsActive ? T.Common.Yes : T.Common.No, 4, user.IsActive ? K.Money : K.Muted, user.IsActive));
         var box = new Border {
             Background = current ? Ui.B(K.DeskSoft) : Brushes.Transparent,
             BorderBrush = current ? Ui.B(K.Accent) : Ui.B(K.LineSoft),
@@ -227,8 +227,8 @@ public sealed class UsersScreen : Screen {
             Cursor = Cursors.Hand
         };
         box.Child = cells;
-        box.Uid = a.Id.ToString();
-        box.MouseLeftButtonUp += (_, _) => Edit(a);
+        box.Uid = user.Id.ToString();
+        box.MouseLeftButtonUp += (_, _) => Edit(user);
         return box;
     }
 

@@ -66,7 +66,7 @@ public sealed class VariantsScreen : Screen
 		Content = layout;
 	}
 
-	private bool IsNotSelected(ModelRow a) => a.Id != selectedId;
+	private bool IsNotSelected(ModelRow row) => row.Id != selectedId;
 
 	public override async Task Reload()
 	{
