@@ -22,39 +22,39 @@ public sealed partial class PosScreen : Screen
     [Serializable]
     private sealed class StaticLambdas
     {
-        internal void SetLineMargin(Line a)
+        internal void SetLineMargin(Line line)
         {
-            a.Margin = new Thickness(0, 4, 0, 0);
+            line.Margin = new Thickness(0, 4, 0, 0);
         }
 
-        internal void CenterTotalLabel(TextBlock a)
+        internal void CenterTotalLabel(TextBlock text)
         {
-            a.HorizontalAlignment = HorizontalAlignment.Center;
-            a.Margin = new Thickness(0, 10, 0, 4);
+            text.HorizontalAlignment = HorizontalAlignment.Center;
+            text.Margin = new Thickness(0, 10, 0, 4);
         }
 
-        internal void CenterText(TextBlock a)
+        internal void CenterText(TextBlock text)
         {
-            a.HorizontalAlignment = HorizontalAlignment.Center;
+            text.HorizontalAlignment = HorizontalAlignment.Center;
         }
 
-        internal void UseEuropeanDigits(TextBlock a)
+        internal void UseEuropeanDigits(TextBlock text)
         {
-            NumberSubstitution.SetSubstitution(a, NumberSubstitutionMethod.European);
+            NumberSubstitution.SetSubstitution(text, NumberSubstitutionMethod.European);
         }
 
         /// <summary>
         /// This assumes the panel's second child is a TextBlock.
         /// </summary>
-        internal void BoldSecondText(StackPanel a)
+        internal void BoldSecondText(StackPanel panel)
         {
-            ((TextBlock)a.Children[1]).FontWeight = FontWeights.Bold;
+            ((TextBlock)panel.Children[1]).FontWeight = FontWeights.Bold;
         }
 
-        internal InvoiceLineDto ToInvoiceLine(PosItemView a)
+        internal InvoiceLineDto ToInvoiceLine(PosItemView line)
         {
             // The serial list is joined into one value for the line.
-            return new InvoiceLineDto(a.Info.Id, a.Quantity, a.Info.Price, a.Discount, a.Info.VatPercent, a.Info.TollPercent, d.api.maq(), SerialLedger.Join(a.Serials), d.api.maq(), null);
+            return new InvoiceLineDto(line.Info.Id, line.Quantity, line.Info.Price, line.Discount, line.Info.VatPercent, line.Info.TollPercent, d.api.maq(), SerialLedger.Join(line.Serials), d.api.maq(), null);
         }
     }
 
@@ -87,7 +87,7 @@ public sealed partial class PosScreen : Screen
     {
         public Func<Task> Action;
 
-        internal async void OnClick(object a, RoutedEventArgs b)
+        internal async void OnClick(object sender, RoutedEventArgs e)
         {
             await Ui.Run(Action);
         }
@@ -97,11 +97,11 @@ public sealed partial class PosScreen : Screen
     {
         public Func<Task> Action;
 
-        internal async void OnClick(object a, RoutedEventArgs b)
+        internal async void OnClick(object sender, RoutedEventArgs e)
         {
             // Marking the event handled stops it from bubbling to parent elements, which could
             // otherwise act on the same click.
-            b.Handled = true;
+            e.Handled = true;
             await Ui.Run(Action);
         }
     }
@@ -110,7 +110,7 @@ public sealed partial class PosScreen : Screen
     {
         public Func<Task> Action;
 
-        internal async void OnClick(object a, RoutedEventArgs b)
+        internal async void OnClick(object sender, RoutedEventArgs e)
         {
             await Ui.Run(Action);
         }
@@ -152,7 +152,7 @@ public sealed partial class PosScreen : Screen
             ChangeText.Foreground = Ui.B((rial > 0 && rial < Totals.Total) ? d.api.mcv() : d.api.mcw());
         }
 
-        internal void FocusNext(object a, RoutedEventArgs b)
+        internal void FocusNext(object sender, RoutedEventArgs e)
         {
             NextControl.Focus();
         }
@@ -192,7 +192,7 @@ public sealed partial class PosScreen : Screen
 
         public Func<Task> CachedRun;
 
-        internal async void OnClick(object a, RoutedEventArgs b)
+        internal async void OnClick(object sender, RoutedEventArgs e)
         {
             // The delegate is created on the first click and reused on later clicks.
             await Ui.Run(CachedRun ?? (CachedRun = Run));
@@ -218,9 +218,9 @@ public sealed partial class PosScreen : Screen
 
         public ComboBox DisplayKindBox;
 
-        internal bool MatchesDisplayKind(ComboBoxItem a)
+        internal bool MatchesDisplayKind(ComboBoxItem item)
         {
-            return (PoleDisplayKind)a.Tag == Settings.DisplayKind;
+            return (PoleDisplayKind)item.Tag == Settings.DisplayKind;
         }
 
         internal Task Save()
@@ -239,9 +239,9 @@ public sealed partial class PosScreen : Screen
     {
         public string Value;
 
-        internal bool Matches(ComboBoxItem a)
+        internal bool Matches(ComboBoxItem item)
         {
-            return (string)a.Tag == Value;
+            return (string)item.Tag == Value;
         }
     }
 
@@ -249,9 +249,9 @@ public sealed partial class PosScreen : Screen
     {
         public int Value;
 
-        internal bool Matches(ComboBoxItem a)
+        internal bool Matches(ComboBoxItem item)
         {
-            return (int)a.Tag == Value;
+            return (int)item.Tag == Value;
         }
     }
 
@@ -268,7 +268,7 @@ public sealed partial class PosScreen : Screen
 
         public ChoiceResult Result;
 
-        internal void OnClick(object a, RoutedEventArgs b)
+        internal void OnClick(object sender, RoutedEventArgs e)
         {
             // The choice is stored before Close, so it is already set when the dialog's caller
             // resumes. If the dialog is closed any other way, Choice stays unset.
@@ -285,7 +285,7 @@ public sealed partial class PosScreen : Screen
 
         public Func<Task> CachedAdd;
 
-        internal async void OnMouseDown(object a, MouseButtonEventArgs b)
+        internal async void OnMouseDown(object sender, MouseButtonEventArgs e)
         {
             // The delegate is created on the first mouse-down and reused afterwards.
             await Ui.Run(CachedAdd ?? (CachedAdd = AddAsync));
@@ -316,9 +316,9 @@ public sealed partial class PosScreen : Screen
     {
         public SaleItemInfo Item;
 
-        internal bool Matches(PosItemView a)
+        internal bool Matches(PosItemView line)
         {
-            return a.Info.Id == Item.Id;
+            return line.Info.Id == Item.Id;
         }
     }
 
@@ -326,9 +326,9 @@ public sealed partial class PosScreen : Screen
     {
         public SaleItemInfo Item;
 
-        internal bool Matches(PosItemView a)
+        internal bool Matches(PosItemView line)
         {
-            return a.Info.Id == Item.Id;
+            return line.Info.Id == Item.Id;
         }
     }
 
@@ -351,7 +351,7 @@ public sealed partial class PosScreen : Screen
             return Owner.AddLine(1);
         }
 
-        internal void OnMouseDown(object a, MouseButtonEventArgs b)
+        internal void OnMouseDown(object sender, MouseButtonEventArgs e)
         {
             // This row becomes the current one before the screen is drawn again.
             Owner.selectedIndex = Index;
