@@ -126,7 +126,7 @@ public sealed class ContractsScreen : Screen
         double[] cols = [2.2, 1, 1.8, 1.3, 1.5];
         // Every table line shares the five star-sized column widths in cols, so header and
         // milestone rows line up. Column 3 is right-aligned for amounts.
-        Grid TableLine(string[] texts, Func<int, UIElement?>? custom = null, bool head_ = false)
+        Grid TableLine(string[] texts, Func<int, UIElement?>? custom = null, bool header = false)
         {
             var g = new Grid();
             foreach (var w in cols) g.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(w, GridUnitType.Star) });
@@ -134,13 +134,13 @@ public sealed class ContractsScreen : Screen
             {
                 // A custom element returned for an index replaces that cell's text. This is why
                 // milestone rows pass placeholder text in columns 2 and 4.
-                UIElement c = custom?.Invoke(i) ?? new TextBlock { Text = Fmt.T(texts[i]), FontSize = head_ ? 12 : 13, Foreground = Ui.B(head_ ? d.api.mbv() : d.api.mcg()), VerticalAlignment = System.Windows.VerticalAlignment.Center, TextAlignment = i == 3 ? TextAlignment.Right : TextAlignment.Left, FontWeight = !head_ && i == 0 ? System.Windows.FontWeights.Bold : System.Windows.FontWeights.Normal };
-                if (c is FrameworkElement f) f.Margin = new System.Windows.Thickness(6, head_ ? 6 : 9, 6, head_ ? 6 : 9);
+                UIElement c = custom?.Invoke(i) ?? new TextBlock { Text = Fmt.T(texts[i]), FontSize = header ? 12 : 13, Foreground = Ui.B(header ? d.api.mbv() : d.api.mcg()), VerticalAlignment = System.Windows.VerticalAlignment.Center, TextAlignment = i == 3 ? TextAlignment.Right : TextAlignment.Left, FontWeight = !header && i == 0 ? System.Windows.FontWeights.Bold : System.Windows.FontWeights.Normal };
+                if (c is FrameworkElement f) f.Margin = new System.Windows.Thickness(6, header ? 6 : 9, 6, header ? 6 : 9);
                 Grid.SetColumn(c, i); g.Children.Add(c);
             }
             return g;
         }
-        _detail.Children.Add(new Border { Background = Ui.B(d.api.mda()), BorderBrush = Ui.B(d.api.mcg()), BorderThickness = new System.Windows.Thickness(0, 0, 0, 1.5), Child = TableLine([d.api.pur(), d.api.pus(), d.api.put(), d.api.mcd() + S.UnitName + d.api.mce(), d.api.nnm()], head_: true) });
+        _detail.Children.Add(new Border { Background = Ui.B(d.api.mda()), BorderBrush = Ui.B(d.api.mcg()), BorderThickness = new System.Windows.Thickness(0, 0, 0, 1.5), Child = TableLine([d.api.pur(), d.api.pus(), d.api.put(), d.api.mcd() + S.UnitName + d.api.mce(), d.api.nnm()], header: true) });
         foreach (var m in v.Milestones)
         {
             var over = m.ActualHours > m.EstimatedHours;

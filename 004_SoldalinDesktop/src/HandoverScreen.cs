@@ -25,7 +25,7 @@ public sealed class HandoverScreen : Screen
     private readonly StackPanel days = new() { Orientation = Orientation.Horizontal };
     private readonly TextBlock summary = new() { FontSize = 12, VerticalAlignment = VerticalAlignment.Center };
 
-    private HandoverBoard? board_;
+    private HandoverBoard? boardData;
     private Guid? picked;
     private int dayOffset;
 
@@ -120,7 +120,7 @@ public sealed class HandoverScreen : Screen
     public override async Task Reload()
     {
         var d = await S.Send<HandoverBoard>(new GetHandoverBoard(Day));
-        board_ = d;
+        boardData = d;
         // This drops a selection whose item is no longer in the queue after a reload, for example
         // because it was scheduled elsewhere, so the board never offers to drop a stale id.
         if (picked is { } p && d.Queue.All(q => q.Id != p)) picked = null;
@@ -160,12 +160,12 @@ public sealed class HandoverScreen : Screen
         }
     }
 
-    private HandoverCard? Picked => board_?.Queue.FirstOrDefault(a => a.Id == picked);
+    private HandoverCard? Picked => boardData?.Queue.FirstOrDefault(a => a.Id == picked);
 
     private void RenderLane()
     {
         lane.Children.Clear();
-        foreach (var a in board_!.Queue)
+        foreach (var a in boardData!.Queue)
         {
             var on = a.Id == picked;
             var head = new DockPanel
@@ -208,12 +208,12 @@ public sealed class HandoverScreen : Screen
             btn.Click += (_, _) => { picked = a.Id; RenderLane(); RenderBoard(); };
             lane.Children.Add(btn);
         }
-        empty.Visibility = board_!.Queue.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
+        empty.Visibility = boardData!.Queue.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
     }
 
     private void RenderBoard()
     {
-        var b = board_!;
+        var b = boardData!;
         board.Children.Clear(); board.RowDefinitions.Clear(); board.ColumnDefinitions.Clear();
         board.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(140) });
         // Column 0 holds the 140-pixel team header, and each slot gets one star column after it,
@@ -361,7 +361,7 @@ public sealed class HandoverScreen : Screen
     /// <summary>
     /// With no board loaded yet, an empty array is printed instead of null.
     /// </summary>
-    private Task Print() => Printing.HandoverReceipts(board_?.Jobs ?? Array.Empty<HandoverCard>());
+    private Task Print() => Printing.HandoverReceipts(boardData?.Jobs ?? Array.Empty<HandoverCard>());
 
     /// <summary>
     /// Every board child goes through here, so row and column are set before it is added.

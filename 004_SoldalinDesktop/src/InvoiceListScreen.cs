@@ -25,7 +25,7 @@ public sealed partial class InvoiceListScreen : Screen
     InvoiceStatus? status;
     bool detailed;
     /// La pagina en la que esta — la lista lee 100 filas a la vez.
-    int page_ = 1;
+    int currentPage = 1;
     /// Cuantas filas tiene la condicion.
     int count;
     /// Cuantas filas trae cada pagina.
@@ -136,19 +136,19 @@ public sealed partial class InvoiceListScreen : Screen
     Task Search()
     {
         // A new condition changes the row count, so the old page number could point past the end.
-        page_ = 1;
+        currentPage = 1;
         return Reload();
     }
 
     /// Una pagina atras o adelante — con la misma busqueda de la que se llego.
     Task Turn(int delta)
     {
-        var wanted = page_ + delta;
+        var wanted = currentPage + delta;
         // Stops at the first page and at the first page past the data: with count 250 and 100
         // rows, wanted 4 starts at row 300 and is refused, while wanted 3 (rows 200 to 299) is
         // read. Until the first Reload sets count it is zero, so any turn is refused.
         if (wanted < 1 || (wanted - 1) * rows >= count) return Task.CompletedTask;
-        page_ = wanted;
+        currentPage = wanted;
         return Reload();
     }
 
@@ -157,13 +157,13 @@ public sealed partial class InvoiceListScreen : Screen
 
     public override async Task Reload()
     {
-        var founded = await S.Send(new ListInvoices(Query(page_, rows)));
+        var founded = await S.Send(new ListInvoices(Query(currentPage, rows)));
         data.Fill(founded.Items);
         count = founded.Total;
         // Rounds up, so a partial last page counts: 250 rows make 3 pages, 0 rows make 0 pages.
         var pages = (count + rows - 1) / rows;
         page.Count.Text = Fmt.T(Fmt.N(count) + T["rows"]);
-        page.Pages(page_, pages);
+        page.Pages(currentPage, pages);
         /// Los totales son de la pagina en la que esta, y sin las anuladas, que no se suman a nada.
         var visible = founded.Items.Where(i => i.Status != InvoiceStatus.Cancelled).ToList();
         // Only finalised documents carry an unpaid amount; a settled sum above the total is

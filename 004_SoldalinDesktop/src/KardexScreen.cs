@@ -165,12 +165,12 @@ public sealed class KardexScreen : Screen
             (F.K.Madhyavarti.Risk.Warn, F.L(F.K.Madhyavarti.Risk.Warn30Label), F.K.Color.Yellow),
             (F.K.Madhyavarti.Risk.Ok, F.L(F.K.Madhyavarti.Risk.OkLabel), F.K.Color.Green2),
         };
-        foreach (var filter_ in filters)
+        foreach (var choice in filters)
         {
             // The chip counts use the current horizon through RiskOf, so a horizon change moves
             // batches between the Warn and Ok counts. The All chip counts every row.
-            var count = rows.Count(r => filter_.Key == F.K.Madhyavarti.Risk.All || RiskOf(r) == filter_.Key);
-            var active = filter == filter_.Key;
+            var count = rows.Count(r => choice.Key == F.K.Madhyavarti.Risk.All || RiskOf(r) == choice.Key);
+            var active = filter == choice.Key;
             var button = new Button
             {
                 Template = Lists.Rounded(14),
@@ -185,16 +185,16 @@ public sealed class KardexScreen : Screen
                 // The lambda captures the loop variable, which is a fresh variable on each foreach
                 // pass, so each chip sets its own key. Repainting rebuilds every chip, so the
                 // active highlight follows the click.
-                this.filter = filter_.Key;
+                this.filter = choice.Key;
                 Paint();
             };
             var item = new StackPanel { Orientation = System.Windows.Controls.Orientation.Horizontal };
             item.Children.Add(new Border
             {
-                Width = 8, Height = 8, CornerRadius = new CornerRadius(4), Background = Ui.B(filter_.DotColor),
+                Width = 8, Height = 8, CornerRadius = new CornerRadius(4), Background = Ui.B(choice.DotColor),
                 Margin = new Thickness(0, 0, 6, 0), VerticalAlignment = VerticalAlignment.Center,
             });
-            item.Children.Add(new TextBlock { Text = Fmt.T(filter_.Label + F.K.Text.Placeholders.PercentSignValueRepetitionNotation + Fmt.N(count)) });
+            item.Children.Add(new TextBlock { Text = Fmt.T(choice.Label + F.K.Text.Placeholders.PercentSignValueRepetitionNotation + Fmt.N(count)) });
             button.Content = item;
             segments.Children.Add(button);
         }

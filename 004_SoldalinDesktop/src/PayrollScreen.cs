@@ -69,11 +69,11 @@ int cy, cm;
     /// of year 1403 gives month 12 of 1402, and stepping forward from month 12 gives month 1 of the
     /// next year. d is only ever ±1 here.
     /// </summary>
-    async Task Move(int d) { cm += d; if (cm < 1) { cy--; cm = 12; } if (cm > 12) { cy++; cm = 1; } await Reload_(); }
+    async Task Move(int d) { cm += d; if (cm < 1) { cy--; cm = 12; } if (cm > 12) { cy++; cm = 1; } await LoadMonth(); }
 
     bool InCurrentMonth(PayrollRow r) => r.JalaliYear == cy && r.JalaliMonth == cm;
 
-    async Task Create() { await S.Send(new CreatePayrollRun(cy, cm)); await Reload_(); }
+    async Task Create() { await S.Send(new CreatePayrollRun(cy, cm)); await LoadMonth(); }
 
     public override async Task Reload()
     {
@@ -83,10 +83,10 @@ int cy, cm;
         // month, it jumps to the first run in the list so the sheet opens on data. The months are
         // left as they are when no runs exist at all.
         if (first is not null && !runs.Any(InCurrentMonth)) { cy = first.JalaliYear; cm = first.JalaliMonth; }
-        await Reload_();
+        await LoadMonth();
     }
 
-    async Task Reload_()
+    async Task LoadMonth()
     {
         runs = await S.Send(new ListPayrollRuns());
         // The month is read from the run list fetched just above, so a run created in another
@@ -142,7 +142,7 @@ int cy, cm;
         // current values.
         if (!Dialogs.Form(Lit.ria() + l.EmployeeName, body, async () =>
             await S.Send(new UpdatePayrollLine(run.Id, new PayrollInput(l.EmployeeId, days.Value, otH.Value, bonus.Rial, loans.Rial))), 560, StdKey.mhs())) return;
-        await Reload_();
+        await LoadMonth();
     }
 
     async Task Export() { if (view is null) return; var run = view; var dir = Dialogs.PickFolder(); if (dir is null) return; Dialogs.Info(Lit.rib() + await S.Send(new ExportInsuranceList(run.Id, dir))); }
@@ -177,7 +177,7 @@ int cy, cm;
         // finalised. Cancelling leaves the run unposted.
         if (run is null || !Dialogs.Confirm(Fmt.T(Lit.ric() + Jalali.MonthName(run.JalaliMonth) + Lit.rid() + Fmt.MoneyUnit(run.TotalNet) + Lit.rie()))) return;
         await S.Send(new PostPayrollRun(run.Id));
-        await Reload_();
+        await LoadMonth();
     }
 
     static Grid NewGrid()

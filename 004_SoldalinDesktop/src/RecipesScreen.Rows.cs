@@ -98,14 +98,14 @@ public sealed partial class RecipesScreen
         stepBar.Children.Add(new TextBlock { Text = Loc.Get(Strings.Inventory.BuildableMenu), FontWeight = FontWeights.Bold, VerticalAlignment = VerticalAlignment.Center });
         _viewer.Children.Add(stepBar);
 
-        var short_ = new List<string>();
+        var shortParts = new List<string>();
         foreach (var part in _current.Lines)
         {
             // This is what stays on hand after producing _producing units. For example, on hand 40
             // with 3 used per unit at 10 units leaves 10. A part counts as short when exactly
             // nothing would be left, not only when the result goes negative.
             var left = part.OnHand - part.Used * _producing;
-            if (left <= 0) short_.Add(part.ItemName);
+            if (left <= 0) shortParts.Add(part.ItemName);
             // The bar fill is the remaining share of current stock, clamped to the range 0–1. For
             // example, 10 left of 40 gives 0.25, which is below .3 and so shows the warning tone.
             // When stock is already zero or negative, the fill is 0 and no division happens.
@@ -122,8 +122,8 @@ public sealed partial class RecipesScreen
             line.Children.Add(new TextBlock { Text = Fmt.T(part.ItemName), VerticalAlignment = VerticalAlignment.Center });
             _viewer.Children.Add(line);
         }
-        if (short_.Count > 0)
-            _viewer.Children.Add(new Border { Background = Ui.B(Theme.DangerSoft), Padding = new Thickness(12, 8, 12, 8), Margin = new Thickness(0, 6, 0, 0), Uid = Loc.Core.Ui.Warning, Child = new TextBlock { Text = Fmt.T(Loc.Get(Strings.Inventory.NotEnough) + string.Join(Loc.Core.Ui.Separator, short_) + Loc.Get(Strings.Inventory.NotEnoughEnd)), Foreground = Ui.B(Theme.Danger), TextWrapping = TextWrapping.Wrap } });
+        if (shortParts.Count > 0)
+            _viewer.Children.Add(new Border { Background = Ui.B(Theme.DangerSoft), Padding = new Thickness(12, 8, 12, 8), Margin = new Thickness(0, 6, 0, 0), Uid = Loc.Core.Ui.Warning, Child = new TextBlock { Text = Fmt.T(Loc.Get(Strings.Inventory.NotEnough) + string.Join(Loc.Core.Ui.Separator, shortParts) + Loc.Get(Strings.Inventory.NotEnoughEnd)), Foreground = Ui.B(Theme.Danger), TextWrapping = TextWrapping.Wrap } });
 
         _viewer.Children.Add(new Border { Background = Ui.B(Theme.SurfaceSunk), Padding = new Thickness(12, 10, 12, 10), Margin = new Thickness(0, 14, 0, 0), Child = new TextBlock { Text = Loc.Core.Parts.Intro, TextWrapping = TextWrapping.Wrap, FontSize = 12, Foreground = Ui.B(Theme.Ink) } });
     }

@@ -64,9 +64,9 @@ public sealed class ReportScreen : Screen
         var runBtn = Lists.Action(d.api.mia(), d.api.nll(), Shortcuts.Label(d.api.nlm(), d.api.nln()), RunAsync, primary: true);
         runBtn.Margin = new Thickness(0);
         runBtn.Uid = d.api.nlo();
-        var params_ = new DockPanel();
-        DockPanel.SetDock(runBtn, Dock.Right); params_.Children.Add(runBtn);
-        params_.Children.Add(paramsBar);
+        var paramsRow = new DockPanel();
+        DockPanel.SetDock(runBtn, Dock.Right); paramsRow.Children.Add(runBtn);
+        paramsRow.Children.Add(paramsBar);
 
         var headingText = Ui.T($"{d.api.nlp()}{info.Group}", 12, color: Tone.Muted);
         var headingLeft = new StackPanel { Orientation = Orientation.Horizontal }; headingLeft.Children.Add(new StackPanel { Children = { headingText, Ui.H1(info.Title) } }); headingLeft.Children.Add(badge);
@@ -83,7 +83,7 @@ public sealed class ReportScreen : Screen
         var bar = new DockPanel();
         DockPanel.SetDock(totalsBar, Dock.Right); bar.Children.Add(totalsBar); bar.Children.Add(countBar);
         var root = new DockPanel();
-        foreach (var piece in new UIElement[] { new Border { Padding = new Thickness(22, 12, 22, 12), BorderBrush = Ui.B(d.api.mcg()), BorderThickness = new Thickness(0, 0, 0, 1.5), Child = head }, new Border { Padding = new Thickness(22, 8, 22, 8), Child = params_ }, Lists.Dashed() })
+        foreach (var piece in new UIElement[] { new Border { Padding = new Thickness(22, 12, 22, 12), BorderBrush = Ui.B(d.api.mcg()), BorderThickness = new Thickness(0, 0, 0, 1.5), Child = head }, new Border { Padding = new Thickness(22, 8, 22, 8), Child = paramsRow }, Lists.Dashed() })
         { DockPanel.SetDock(piece, Dock.Top); root.Children.Add(piece); }
         var footer = new Border { Background = Ui.B(d.api.mda()), BorderBrush = Ui.B(d.api.mhx()), BorderThickness = new Thickness(0, 1, 0, 0), Padding = new Thickness(22, 9, 22, 9), MinHeight = 40, Child = bar };
         DockPanel.SetDock(footer, Dock.Bottom); root.Children.Add(footer);

@@ -93,13 +93,13 @@ public static class ShiftCloseDialog
 
             // This mirrors the check in Submit but reads the colour chosen above. Only the Bad
             // branch, which is a shortage past Tolerance, requires the manager.
-            bool short_ = signClass == RoleColors.Bad && !canWithoutPassword;
+            bool needsManager = signClass == RoleColors.Bad && !canWithoutPassword;
             // If a recount brings the shortage back within the limit, the panel hides again. A
             // later over-limit shortage then needs the two-click reveal once more.
-            if (!short_) passwordPanel.Visibility = Visibility.Collapsed;
+            if (!needsManager) passwordPanel.Visibility = Visibility.Collapsed;
             // The button label depends on whether the panel is already open, so Submit calls
             // Refresh after revealing it.
-            okButton.Content = !short_ ? "ثبت شیفت"
+            okButton.Content = !needsManager ? "ثبت شیفت"
                 : passwordPanel.Visibility == Visibility.Visible ? "تایید کسری با ورود مدیر" : "تایید و ورود مدیر...";
         }
 
@@ -126,11 +126,11 @@ public static class ShiftCloseDialog
             // With Expected 1,000,000, Tolerance 5,000 and a count of 995,000, the gap is 5,000,
             // so no manager is needed. Holders of "shift.close.shortage" skip the manager step
             // entirely.
-            bool short_ = Exceeding() && !canWithoutPassword;
+            bool needsManager = Exceeding() && !canWithoutPassword;
             // Submitting takes two clicks when the manager step applies. The first click only
             // reveals the reason and password fields, relabels the button and returns without
             // sending anything. The second click sends the close.
-            if (short_ && passwordPanel.Visibility != Visibility.Visible)
+            if (needsManager && passwordPanel.Visibility != Visibility.Visible)
             {
                 passwordPanel.Visibility = Visibility.Visible;
                 Refresh();
@@ -142,7 +142,7 @@ public static class ShiftCloseDialog
             if (Exceeding() && noteBox.Text.Trim().Length == 0) throw new DomainException("توضیح کسری را بنویسید.", "shift_note_required");
             // The reason and password are sent only when the manager step applied; otherwise both
             // go as null.
-            var shiftId = await S.Send(new CloseShift(registerId, counts, noteBox.Text, short_ ? tilt.Text : null, short_ ? pass.Password : null));
+            var shiftId = await S.Send(new CloseShift(registerId, counts, noteBox.Text, needsManager ? tilt.Text : null, needsManager ? pass.Password : null));
             // This is set before Close so that Show returns true once the shift is saved, even if
             // fetching or printing the report afterwards fails.
             closed = true;

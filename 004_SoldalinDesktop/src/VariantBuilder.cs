@@ -125,7 +125,7 @@ public static class VariantBuilder
                     if (!existed && !off) made++;
                     // The price adds the base price and both axis add-ons. For example, 1000 + 200
                     // + 50 gives 1250.
-                    var price_ = price + first[i].Adjust + second[j].Adjust;
+                    var variantPrice = price + first[i].Adjust + second[j].Adjust;
 
                     var cell = new Button
                     {
@@ -142,7 +142,7 @@ public static class VariantBuilder
                             {
                                 new TextBlock
                                 {
-                                    Text = off ? T.T("کنار گذاشته می‌شود") : Fmt.Money(price_),
+                                    Text = off ? T.T("کنار گذاشته می‌شود") : Fmt.Money(variantPrice),
                                     FontWeight = off ? FontWeights.Normal : FontWeights.Bold,
                                     Foreground = Ui.B(off ? Ui.TextMuted : Ui.PrimaryDark),
                                     HorizontalAlignment = HorizontalAlignment.Center
