@@ -111,7 +111,7 @@ public sealed class NetworkScreen : Screen
         // Uses 48290 when no port is saved or the saved text is not an integer.
         port.Value = await Host.LocalValue(d.api.pyn(), d.api.maq()) is { } saved && int.TryParse(saved, out var parsed)
             ? parsed
-            : 48290;
+            : LanServer.DefaultPort;
         loading = false;
         Paint();
     }

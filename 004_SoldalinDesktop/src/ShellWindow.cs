@@ -259,7 +259,7 @@ public sealed class ShellWindow
     private static async Task StartLanServer()
     {
         if (S.Has(ModuleCodes.Lan) && await Host.LocalValue(SettingKeys.LanEnabled, I18n.S.Blank) == "1")
-            await LanServer.Start(int.TryParse(await Host.LocalValue(SettingKeys.LanPort, I18n.S.Blank), out var port) ? port : 48290);
+            await LanServer.Start(int.TryParse(await Host.LocalValue(SettingKeys.LanPort, I18n.S.Blank), out var port) ? port : LanServer.DefaultPort);
     }
 
     /// Redraw the bell and the sync badge on the UI thread.

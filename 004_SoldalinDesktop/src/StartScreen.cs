@@ -1155,7 +1155,7 @@ public sealed class StartScreen
                 }
                 if (!text.Contains(':'))
                 {
-                    text = text + d.api.nkd() + 48290.ToString();
+                    text = text + d.api.nkd() + LanServer.DefaultPort.ToString();
                 }
                 // The 30-second timeout makes a stalled server surface as TaskCanceledException,
                 // which SignIn reports.
