@@ -97,18 +97,17 @@ public sealed class VariantsScreen : Screen
 		actions.Children.Clear();
 		// Actions are cleared before this early return so an edit button from a previous model
 		// never remains once no matrix is shown.
-		if (currentMatrix is not { } a) { titleText.Text = d.api.nbi(); subtitleText.Text = d.api.qdl(); matrixView.Content = null; return; }
-		// The matrix is copied into its own local so the edit handler below keeps the matrix that
-		// was rendered, even after currentMatrix is replaced by a later Reload.
-		var matrix = a;
-		titleText.Text = Fmt.T(a.ModelName);
-		subtitleText.Text = Fmt.T($"{a.Axis1}{(a.Axis2.Length > 0 ? d.api.mtl() + a.Axis2 : d.api.maq())}{d.api.mij()}{Fmt.N(a.Cells.Count)}{d.api.qdm()}{Fmt.MoneyUnit(a.Price)}");
+		if (currentMatrix is not { } matrix) { titleText.Text = d.api.nbi(); subtitleText.Text = d.api.qdl(); matrixView.Content = null; return; }
+		// The pattern gives the matrix its own local, so the edit handler below keeps the matrix
+		// that was rendered, even after currentMatrix is replaced by a later Reload.
+		titleText.Text = Fmt.T(matrix.ModelName);
+		subtitleText.Text = Fmt.T($"{matrix.Axis1}{(matrix.Axis2.Length > 0 ? d.api.mtl() + matrix.Axis2 : d.api.maq())}{d.api.mij()}{Fmt.N(matrix.Cells.Count)}{d.api.qdm()}{Fmt.MoneyUnit(matrix.Price)}");
 		if (S.Can(d.api.nat())) actions.Children.Add(Ui.Primary(d.api.qdn(), async () => { if (VariantBuilder.Show(matrix.ModelId, matrix.ModelName, matrix.Price, matrix)) await Reload(); }).Also(b => b.Uid = d.api.rej()));
 		var grid = new Grid();
 		grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(150) });
 		// Column 0 holds the row headers at a fixed 150; each value of the first axis gets one
 		// column, so the cell at column c sits at grid column c + 1.
-		foreach (var _ in a.Values1) grid.ColumnDefinitions.Add(new ColumnDefinition { MinWidth = 130 });
+		foreach (var _ in matrix.Values1) grid.ColumnDefinitions.Add(new ColumnDefinition { MinWidth = 130 });
 		// Grows the row definitions on demand, so placing an element at row 3 first adds rows up
 		// to index 3 at auto height.
 		void cell(UIElement element, int row, int column)
@@ -116,19 +115,19 @@ public sealed class VariantsScreen : Screen
 			while (grid.RowDefinitions.Count <= row) grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 			Grid.SetRow(element, row); Grid.SetColumn(element, column); grid.Children.Add(element);
 		}
-		for (int c = 0; c < a.Values1.Count; c++) cell(new TextBlock { Text = Fmt.T(a.Values1[c]), FontWeight = FontWeights.Bold, HorizontalAlignment = HorizontalAlignment.Center, Margin = new Thickness(0, 0, 0, 8) }, 0, c + 1);
+		for (int c = 0; c < matrix.Values1.Count; c++) cell(new TextBlock { Text = Fmt.T(matrix.Values1[c]), FontWeight = FontWeights.Bold, HorizontalAlignment = HorizontalAlignment.Center, Margin = new Thickness(0, 0, 0, 8) }, 0, c + 1);
 		// Row 0 holds the column headers, so the value of the second axis at index r lands on grid
 		// row r + 1.
-		for (int r = 0; r < a.Values2.Count; r++)
+		for (int r = 0; r < matrix.Values2.Count; r++)
 		{
 			// An empty second-axis value labels the row with the model name instead, which covers
 			// models with a single axis.
-			var rowHead = Swatches.Named(a.Values2[r].Length > 0 ? a.Values2[r] : a.ModelName, 13, true); rowHead.Margin = new Thickness(0, 0, 10, 6); cell(rowHead, r + 1, 0);
-			for (int c = 0; c < a.Values1.Count; c++)
+			var rowHead = Swatches.Named(matrix.Values2[r].Length > 0 ? matrix.Values2[r] : matrix.ModelName, 13, true); rowHead.Margin = new Thickness(0, 0, 10, 6); cell(rowHead, r + 1, 0);
+			for (int c = 0; c < matrix.Values1.Count; c++)
 			{
 				// A missing combination returns null and is drawn as a placeholder cell, not an
 				// error.
-				var item = a.Cell(a.Values1[c], a.Values2[r]);
+				var item = matrix.Cell(matrix.Values1[c], matrix.Values2[r]);
 				var cellView = new Border { BorderThickness = new Thickness(1), CornerRadius = new CornerRadius(4), Margin = new Thickness(4, 0, 4, 6), Padding = new Thickness(8, 6, 8, 6), MinHeight = 64, Uid = d.api.qdo() };
 				if (item is null) { cellView.Background = Ui.B(d.api.mda()); cellView.BorderBrush = Ui.B(d.api.nmc()); cellView.Child = new TextBlock { Text = d.api.pam(), FontSize = 11.5, Foreground = Ui.B(d.api.mbv()), HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center }; }
 				else
