@@ -217,12 +217,11 @@ namespace Soldalin.Desktop
         private static CoreDockPanel Column(UIElement top, CoreGrid headerGrid, CoreStackPanel list, UIElement? foot = null)
         {
             var panel = new CoreDockPanel();
-            UIElement header = top;
             var grid = new CoreBorder { Background = Ui.B(d.api.mda()), BorderBrush = Ui.B(d.api.mcg()), BorderThickness = new MThickness(0, 1.5, 0, 1.5), Height = 34, Child = headerGrid };
             // Both parts are docked to the top in order, card first and heading row second. The
             // footer is docked to the bottom before the list is added, so the list, added last,
             // fills the remaining space.
-            foreach (UIElement element in new UIElement[] { header, grid })
+            foreach (UIElement element in new UIElement[] { top, grid })
             {
                 CoreDockPanel.SetDock(element, MDock.Top);
                 panel.Children.Add(element);

@@ -401,8 +401,7 @@ public sealed class CustomFieldsScreen : Screen
             ? Get(rows.First(r => Get(r, Cf.Id) == id.ToString()), Cf.Order)!
             : (SetRows().Select(row => int.TryParse(Get(row, Cf.Order), out int value) ? value : 0).DefaultIfEmpty(0).Max() + 1).ToString(System.Globalization.CultureInfo.InvariantCulture);
         // The returned id is kept so that Reload finds the saved row and reopens it in the editor.
-        var id2 = await S.Send(new SaveEntity(CustomFieldEntities.Set, editingId, values));
-        editingId = id2;
+        editingId = await S.Send(new SaveEntity(CustomFieldEntities.Set, editingId, values));
         await Reload();
     }
 

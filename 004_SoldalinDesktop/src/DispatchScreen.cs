@@ -101,9 +101,8 @@ public sealed class DispatchScreen : Screen
         body.Children.Add(header);
         body.Children.Add(load);
         body.Children.Add(new Border { Margin = new(22, 0, 22, 0), Child = head });
-        var caption = body;
-        DockPanel.SetDock(caption, Dock.Top);
-        match.Children.Add(caption);
+        DockPanel.SetDock(body, Dock.Top);
+        match.Children.Add(body);
         match.Children.Add(Ui.Scroll(new Border { Margin = new(22, 0, 22, 16), Child = _rows }));
 
         Content = new Border

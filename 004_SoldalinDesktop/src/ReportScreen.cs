@@ -70,7 +70,6 @@ public sealed class ReportScreen : Screen
 
         var headingText = Ui.T($"{d.api.nlp()}{info.Group}", 12, color: Tone.Muted);
         var headingLeft = new StackPanel { Orientation = Orientation.Horizontal }; headingLeft.Children.Add(new StackPanel { Children = { headingText, Ui.H1(info.Title) } }); headingLeft.Children.Add(badge);
-        var headingBar = headingLeft;
         var actionsBar = new StackPanel { Orientation = Orientation.Horizontal, VerticalAlignment = VerticalAlignment.Center };
         stamp.Margin = new Thickness(0, 0, 14, 0); stamp.VerticalAlignment = VerticalAlignment.Center;
         actionsBar.Children.Add(stamp);
@@ -79,7 +78,7 @@ public sealed class ReportScreen : Screen
         actionsBar.Children.Add(Lists.Action(d.api.mie(), d.api.moi(), Shortcuts.Label(d.api.nlm(), d.api.nlr()), PrintAsync).Also(b => b.Margin = new Thickness(0)));
 
         var head = new DockPanel();
-        DockPanel.SetDock(actionsBar, Dock.Right); head.Children.Add(actionsBar); head.Children.Add(headingBar);
+        DockPanel.SetDock(actionsBar, Dock.Right); head.Children.Add(actionsBar); head.Children.Add(headingLeft);
         var bar = new DockPanel();
         DockPanel.SetDock(totalsBar, Dock.Right); bar.Children.Add(totalsBar); bar.Children.Add(countBar);
         var root = new DockPanel();

@@ -132,9 +132,8 @@ public static class VariantMatrixDialog
         bar.Children.Add(Ui.H(8, add, cancel).Also(a => DockPanel.SetDock(a, Dock.Right)));
         bar.Children.Add(total);
         footer.Child = bar;
-        Border shell = footer;
 
-        win.Content = Ui.Layout(null, Ui.Scroll(new Border { Padding = new Thickness(18) }.Also(a => a.Child = new StackPanel { Children = { header, new ScrollViewer { HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Disabled, Content = grid } } })), shell);
+        win.Content = Ui.Layout(null, Ui.Scroll(new Border { Padding = new Thickness(18) }.Also(a => a.Child = new StackPanel { Children = { header, new ScrollViewer { HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Disabled, Content = grid } } })), footer);
 
         // Called once before showing so the counters, colours and button opacities start from the
         // zero state.

@@ -134,21 +134,15 @@ public sealed class VoucherListScreen : Screen
                 });
             }
             button.Content = panel;
-            Button obj = button;
-            System.Windows.Media.Brush brush;
             if (!selected)
             {
-                brush = Ui.B(d.api.meq());
-                System.Windows.Media.Brush brush2 = Ui.B(d.api.mhx());
-                obj.Background = brush;
-                obj.BorderBrush = brush2;
+                button.Background = Ui.B(d.api.meq());
+                button.BorderBrush = Ui.B(d.api.mhx());
             }
             else
             {
-                System.Windows.Media.Brush brush3 = Ui.B(d.api.mbw());
-                brush = Ui.B(d.api.mhq());
-                obj.Background = brush3;
-                obj.BorderBrush = brush;
+                button.Background = Ui.B(d.api.mbw());
+                button.BorderBrush = Ui.B(d.api.mhq());
             }
         }
     }
@@ -303,11 +297,9 @@ public sealed class VoucherListScreen : Screen
         ];
         foreach ((string text, VoucherStatus? chipStatus, bool? chipReversed) in tuples)
         {
-            Generic.Dictionary<string, int> dictionary = this.counts;
-            Soldalin.App.Sales.PagedResult<VoucherRow> page2 = await S.Send<Soldalin.App.Sales.PagedResult<VoucherRow>>(
+            this.counts[text] = (await S.Send<Soldalin.App.Sales.PagedResult<VoucherRow>>(
                 new ListVouchers(this.fromBox.Value, this.toBox.Value, null, chipStatus, this.searchBox.Text, 1, 1, chipReversed)
-            );
-            dictionary[text] = page2.Total;
+            )).Total;
         }
         // The chips are repainted only after all four counts have arrived, so a count never shows
         // a value from a different filter than its neighbours.
@@ -427,9 +419,8 @@ public sealed class VoucherListScreen : Screen
         ListScreensExtensions.Span(this.sheet, this.fromBox, this.toBox, this.Search, d.api.olh());
         System.ValueTuple<Border, TextBox> search = Lists.Search(d.api.oli(), this.Search, 220.0);
         Border child = search.Item1;
-        TextBox item2 = search.Item2;
         child.Margin = new Thickness(0.0);
-        this.searchBox = item2;
+        this.searchBox = search.Item2;
         this.sheet.FilterEnd.Children.Add(child);
         this.PaintChips();
         Content = this.sheet.Root;
