@@ -44,7 +44,7 @@ public sealed class AssetsScreen : Screen
                 VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(i == 0 ? 22 : 8, 0, 8, 0) }
                 .Also(t => Grid.SetColumn(t, i)));
         }
-        var header2 = new Border { Background = Ui.B(d.api.mda()), BorderBrush = Ui.B(d.api.mcg()),
+        var headingsBar = new Border { Background = Ui.B(d.api.mda()), BorderBrush = Ui.B(d.api.mcg()),
             BorderThickness = new Thickness(0, 1.5, 0, 1.5), Height = 36, Child = hdr };
 
         runBtn = Lists.Action(d.api.mkx(), d.api.qfr(), d.api.maq(), () => RunAsync());
@@ -65,8 +65,8 @@ public sealed class AssetsScreen : Screen
         var left = new DockPanel();
         DockPanel.SetDock(header, Dock.Top);
         left.Children.Add(header);
-        DockPanel.SetDock(header2, Dock.Top);
-        left.Children.Add(header2);
+        DockPanel.SetDock(headingsBar, Dock.Top);
+        left.Children.Add(headingsBar);
         DockPanel.SetDock(scroll, Dock.Bottom);
         left.Children.Add(scroll);
         // The scrolling list is added last so it fills the space left between the top headers and

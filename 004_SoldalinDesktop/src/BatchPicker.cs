@@ -91,7 +91,7 @@ public static class BatchPicker
                     }.Where(s => s.Length > 0))),
                     FontSize = 12, Foreground = Ui.B(Ui.InkSubtle), Margin = new Thickness(20, 4, 0, 0)
                 };
-                TextBlock left0 = new() { Text = left, FontWeight = FontWeights.SemiBold, Foreground = Ui.B(stance), Margin = new Thickness(20, 2, 0, 0) };
+                TextBlock leftText = new() { Text = left, FontWeight = FontWeights.SemiBold, Foreground = Ui.B(stance), Margin = new Thickness(20, 2, 0, 0) };
                 Button row = new()
                 {
                     Template = Lists.Rounded(4), Background = Ui.B(expired ? Ui.SurfaceSunken : on ? Ui.CategorySoft : Ui.Surface),
@@ -99,7 +99,7 @@ public static class BatchPicker
                     Padding = new Thickness(12, 9, 12, 9), Margin = new Thickness(0, 0, 0, 8), HorizontalContentAlignment = HorizontalAlignment.Stretch,
                     Opacity = expired ? 0.55 : 1, Cursor = expired ? Cursors.No : Cursors.Hand, IsEnabled = !expired,
                     Uid = UiTests.StaffBatch,
-                    Content = new StackPanel { Children = { head, left0, detail } }
+                    Content = new StackPanel { Children = { head, leftText, detail } }
                 };
                 // Each click rebuilds the whole list so the selected ring, border and background
                 // move to the new pick.

@@ -65,7 +65,7 @@ public sealed class OpeningVoucherScreen : Screen
         var books = VoucherListScreen.Books(2);
         DockPanel.SetDock(books, Dock.Right);
         top.Children.Add(books);
-        var header2 = new StackPanel
+        var titleRow = new StackPanel
         {
             Orientation = Orientation.Horizontal,
             Children =
@@ -84,7 +84,7 @@ public sealed class OpeningVoucherScreen : Screen
                 },
             },
         };
-        top.Children.Add(header2);
+        top.Children.Add(titleRow);
 
         var head = GridRow();
         var titles = new[] { S.Dict.Debit, S.Dict.Account, S.Dict.Person, S.Dict.Money + S.UnitName + S.Dict.UnitClose, S.Dict.CreditAmount + S.UnitName + S.Dict.UnitClose, S.Dict.NeedData };

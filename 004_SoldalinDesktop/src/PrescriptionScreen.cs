@@ -304,11 +304,11 @@ public sealed class PrescriptionScreen : Screen
             // The insurer's part is rounded per line, so the covered total is a sum of rounded
             // shares; at 70% a 37,037 line gives 25,925.9, which becomes 25,926, leaving the
             // patient 11,111.
-            var share1 = l.Covered.IsChecked == true
+            var insurerShare = l.Covered.IsChecked == true
                 ? (long)Math.Round(amount * rate / 100m, MidpointRounding.AwayFromZero) : 0;
-            l.Patient.Text = Fmt.Money(amount - share1);
+            l.Patient.Text = Fmt.Money(amount - insurerShare);
             total += amount;
-            covered += share1;
+            covered += insurerShare;
         }
         return (total, covered);
     }

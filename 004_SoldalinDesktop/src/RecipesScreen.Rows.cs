@@ -110,13 +110,13 @@ public sealed partial class RecipesScreen
             // example, 10 left of 40 gives 0.25, which is below .3 and so shows the warning tone.
             // When stock is already zero or negative, the fill is 0 and no division happens.
             var fraction = part.OnHand <= 0 ? 0d : (double)Math.Max(0, Math.Min(1, left / part.OnHand));
-            var tone2 = left <= 0 ? Theme.Danger : fraction < .3 ? Theme.Warning : Theme.Positive;
+            var barColor = left <= 0 ? Theme.Danger : fraction < .3 ? Theme.Warning : Theme.Positive;
             var line = new DockPanel { Margin = new Thickness(0, 0, 0, 8) };
             var bar = new StackPanel { Orientation = Orientation.Horizontal };
             // The fill keeps a minimum width of 4 so an empty bar still shows its colour.
-            bar.Children.Add(new Border { Width = 220, Height = 8, CornerRadius = new CornerRadius(4), Background = Ui.B(Theme.Divider), Child = new Border { Height = 8, CornerRadius = new CornerRadius(4), Background = Ui.B(tone2), HorizontalAlignment = HorizontalAlignment.Left, Width = Math.Max(4, 220 * fraction) }, VerticalAlignment = VerticalAlignment.Center });
+            bar.Children.Add(new Border { Width = 220, Height = 8, CornerRadius = new CornerRadius(4), Background = Ui.B(Theme.Divider), Child = new Border { Height = 8, CornerRadius = new CornerRadius(4), Background = Ui.B(barColor), HorizontalAlignment = HorizontalAlignment.Left, Width = Math.Max(4, 220 * fraction) }, VerticalAlignment = VerticalAlignment.Center });
             // A negative remainder is shown as 0, and the value is rounded to three decimals.
-            bar.Children.Add(new TextBlock { Text = Fmt.T(Fmt.Qty(Math.Max(0, Math.Round(left, 3))) + Loc.Core.Ui.Space + part.Unit + Loc.Get(Strings.Inventory.RemainsSoon)), Width = 130, Margin = new Thickness(10, 0, 0, 0), Foreground = Ui.B(tone2) });
+            bar.Children.Add(new TextBlock { Text = Fmt.T(Fmt.Qty(Math.Max(0, Math.Round(left, 3))) + Loc.Core.Ui.Space + part.Unit + Loc.Get(Strings.Inventory.RemainsSoon)), Width = 130, Margin = new Thickness(10, 0, 0, 0), Foreground = Ui.B(barColor) });
             DockPanel.SetDock(bar, Dock.Right);
             line.Children.Add(bar);
             line.Children.Add(new TextBlock { Text = Fmt.T(part.ItemName), VerticalAlignment = VerticalAlignment.Center });

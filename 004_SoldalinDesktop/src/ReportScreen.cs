@@ -380,16 +380,16 @@ public sealed class ReportScreen : Screen
             var chevron = Ui.Icon(d.api.nmb(), Ui.B(d.api.mbv()), 14).Also(i => i.RenderTransformOrigin = new Point(.5, .5));
             var header = RowGrid(row, true, columns);
             ((TextBlock)header.Children[0]).Margin = new Thickness(6, 0, 8, 0);
-            var line2 = new Border { Background = Ui.B(d.api.mbw()), BorderBrush = Ui.B(d.api.nmc()), BorderThickness = new Thickness(0, 0, 0, 1), MinHeight = 38, Cursor = Cursors.Hand, Uid = d.api.nmd(), Child = new DockPanel { Children = { chevron.Also(i => DockPanel.SetDock(i, Dock.Left)), header }, Margin = new Thickness(16, 0, 0, 0) } };
-            line2.MouseLeftButtonUp += (_, _) =>
+            var groupRow = new Border { Background = Ui.B(d.api.mbw()), BorderBrush = Ui.B(d.api.nmc()), BorderThickness = new Thickness(0, 0, 0, 1), MinHeight = 38, Cursor = Cursors.Hand, Uid = d.api.nmd(), Child = new DockPanel { Children = { chevron.Also(i => DockPanel.SetDock(i, Dock.Left)), header }, Margin = new Thickness(16, 0, 0, 0) } };
+            groupRow.MouseLeftButtonUp += (_, _) =>
             {
                 // The state is read from the first member. A group with no members counts as
                 // closed, so each click just sets it to open and rotates the chevron.
                 var open = !(members.FirstOrDefault()?.Visibility == Visibility.Visible);
-                foreach (var line3 in members) line3.Visibility = open ? Visibility.Visible : Visibility.Collapsed;
+                foreach (var member in members) member.Visibility = open ? Visibility.Visible : Visibility.Collapsed;
                 chevron.RenderTransform = new RotateTransform(open ? 0 : 90);
             };
-            stack.Children.Add(line2);
+            stack.Children.Add(groupRow);
         }
         // Stat row
         var statRow = RowGrid(total, true, columns);

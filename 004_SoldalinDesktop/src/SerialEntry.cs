@@ -51,14 +51,14 @@ public static class SerialEntry
         var placeholder = new TextBlock { Text = noun + Strings.WaitingForTheScannerRef, FontSize = 20, Foreground = Ui.B(Tk.Muted),
             IsHitTestVisible = false, VerticalAlignment = VerticalAlignment.Center };
         var digits = new TextBlock { FontSize = 12, VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(12, 0, 0, 0), Visibility = phone ? Visibility.Visible : Visibility.Collapsed };
-        var m2 = new Border { Background = Ui.B(Tk.Ink), CornerRadius = new CornerRadius(3), Padding = new Thickness(8, 3, 8, 3), Margin = new Thickness(12, 0, 12, 0), VerticalAlignment = VerticalAlignment.Center };
+        var twinBadge = new Border { Background = Ui.B(Tk.Ink), CornerRadius = new CornerRadius(3), Padding = new Thickness(8, 3, 8, 3), Margin = new Thickness(12, 0, 12, 0), VerticalAlignment = VerticalAlignment.Center };
         var twinTag = new TextBlock { FontSize = 12, FontWeight = FontWeights.Bold, Foreground = Brushes.White };
-        m2.Child = twinTag;
+        twinBadge.Child = twinTag;
         var scan = Ui.Icon(A.ScanBarcode, Ui.B(Tk.Accent), 24);
         var field = new Grid { Children = { placeholder, input } };
         var capture = new DockPanel();
-        DockPanel.SetDock(scan, Dock.Left); DockPanel.SetDock(m2, Dock.Left); DockPanel.SetDock(digits, Dock.Right);
-        capture.Children.Add(scan); capture.Children.Add(m2); capture.Children.Add(digits); capture.Children.Add(field);
+        DockPanel.SetDock(scan, Dock.Left); DockPanel.SetDock(twinBadge, Dock.Left); DockPanel.SetDock(digits, Dock.Right);
+        capture.Children.Add(scan); capture.Children.Add(twinBadge); capture.Children.Add(digits); capture.Children.Add(field);
         var wash = new TranslateTransform();
         var captureBox = new Border { Height = 54, Background = Ui.B(Tk.BgCard), BorderThickness = new Thickness(2), CornerRadius = new CornerRadius(4), Padding = new Thickness(14, 0, 14, 0), Child = capture };
         var ring = new Border { BorderThickness = new Thickness(4), CornerRadius = new CornerRadius(7), Child = captureBox, RenderTransform = wash };
@@ -226,9 +226,9 @@ public static class SerialEntry
                         Background = i == pulse ? Ui.B(Tk.AlertSoft) : Brushes.Transparent, Uid = Strings.SaleRecordValueRef59 };
 
                     l.Children.Add(ColHead(Fmt.T(list[i].serial), 1, 15, false, Tk.Rule).Also(t => { t.FlowDirection = FlowDirection.LeftToRight; t.TextAlignment = TextAlignment.Right; }));
-                    bool second2 = second && i == list.Count - 1;
-                    var twin = ColHead(second2 ? Strings.SaleRecordValueRef60 : list[i].twin.Length > 0 ? Fmt.T(list[i].twin) : phone ? Strings.SaleRecordValueRef61 : Strings.Default, 2, second2 ? 12 : 15, false, second2 ? Tk.OkInk : Tk.Rule);
-                    if (!second2) twin.Also(t => { t.FlowDirection = FlowDirection.LeftToRight; t.TextAlignment = TextAlignment.Right; });
+                    bool awaitsTwin = second && i == list.Count - 1;
+                    var twin = ColHead(awaitsTwin ? Strings.SaleRecordValueRef60 : list[i].twin.Length > 0 ? Fmt.T(list[i].twin) : phone ? Strings.SaleRecordValueRef61 : Strings.Default, 2, awaitsTwin ? 12 : 15, false, awaitsTwin ? Tk.OkInk : Tk.Rule);
+                    if (!awaitsTwin) twin.Also(t => { t.FlowDirection = FlowDirection.LeftToRight; t.TextAlignment = TextAlignment.Right; });
                     l.Children.Add(twin);
                     l.Children.Add(ColHead(Fmt.T(list[i].warehouse), 3, 13, false, Tk.Muted));
                     var x = Lists.Bare(A.X, Strings.LetThisUnitGoBackOnTheShelf, Tk.Bad, () => { list.RemoveAt(gone); second = false; Status(Strings.SaleRecordValueRef62, Tone.Normal); Render(); return Task.CompletedTask; });

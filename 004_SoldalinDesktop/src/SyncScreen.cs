@@ -71,14 +71,14 @@ public sealed class SyncScreen : Screen
         var detail = new Border() { Background = Ui.B(WebDesktop.Panel), CornerRadius = new(4), Padding = new(18, 14, 18, 14), Child = _details };
         var side = new StackPanel() { Width = 420, Margin = new(18, 14, 9, 18), Children = { top, detail } };
 
-        var header2 = new DockPanel() { Margin = new(22, 16, 22, 12) };
+        var historyHeader = new DockPanel() { Margin = new(22, 16, 22, 12) };
         DockPanel.SetDock(_runNote, Dock.Right);
-        header2.Children.Add(_runNote);
-        header2.Children.Add(new TextBlock() { Text = WebDesktop.History, FontWeight = FontWeights.Bold, FontSize = 15 });
+        historyHeader.Children.Add(_runNote);
+        historyHeader.Children.Add(new TextBlock() { Text = WebDesktop.History, FontWeight = FontWeights.Bold, FontSize = 15 });
 
         var card = new DockPanel();
         var rule = new Border() { Height = 1.5, Background = Ui.B(WebDesktop.SidebarPicked) };
-        foreach (var child in new UIElement[] { header2, rule }) { DockPanel.SetDock(child, Dock.Top); card.Children.Add(child); }
+        foreach (var child in new UIElement[] { historyHeader, rule }) { DockPanel.SetDock(child, Dock.Top); card.Children.Add(child); }
 
         card.Children.Add(Ui.Scroll(_history));
         var history = Sheet(card);

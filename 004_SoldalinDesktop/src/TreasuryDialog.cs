@@ -84,12 +84,12 @@ public static class TreasuryDialog
             // Transfers carry one payment line of method Transfer, from and to accounts, and no
             // party, vehicle, round or settlements; other kinds send the button lines plus only
             // settlements with an amount above zero, or null when none remain.
-            var doc2 = kind == TreasuryKind.Transfer
+            var dto = kind == TreasuryKind.Transfer
                 ? new TreasuryDocDto(kind, date.Need(Ml.Date), null, null, null, doc.Text, [new PaymentLineDto(PaymentMethod.BankTransfer, amount.Rial,
                         fromAccount.Need(Ml.FromAccount), "", null, null, toAccount.Need(Ml.ToAccount))], null)
                 : new TreasuryDocDto(kind, date.Need(Ml.Date), person.Value, vehicle.Value, round.Value, doc.Text, lines.Read(), Settlements: settle.Where(s => s.Box.Rial > 0)
                     .Select(s => new SettlementDto(s.Id, s.Box.Rial)).ToList() is { Count: > 0 } sl ? sl : null);
-            await S.Send(new SaveTreasuryDoc(doc2));
+            await S.Send(new SaveTreasuryDoc(dto));
         }
 
         // Save runs on confirm and the result reports whether the document was saved.

@@ -123,11 +123,11 @@ public sealed class VoucherListScreen : Screen
             });
             // A chip with no count yet, as at construction before the first reload, shows its
             // label alone.
-            if (this.counts.TryGetValue(key, out int num))
+            if (this.counts.TryGetValue(key, out int count))
             {
                 panel.Children.Add(new System.Windows.Controls.TextBlock
                 {
-                    Text = Fmt.N(num),
+                    Text = Fmt.N(count),
                     Foreground = Ui.B(d.api.mbv()),
                     Margin = new System.Windows.Thickness(7.0, 0.0, 0.0, 0.0),
                     VerticalAlignment = System.Windows.VerticalAlignment.Center
@@ -180,16 +180,16 @@ public sealed class VoucherListScreen : Screen
         this.sheet.Summary.Children.Clear();
         // Only drafts count toward the pick; posted or other rows that are also checked are
         // ignored, so posting two drafts with one posted row checked reports and posts two.
-        System.Collections.Generic.List<VoucherRow> list = Linq.Enumerable.ToList<VoucherRow>(Linq.Enumerable.Where(this.table.Chosen,
+        System.Collections.Generic.List<VoucherRow> drafts = Linq.Enumerable.ToList<VoucherRow>(Linq.Enumerable.Where(this.table.Chosen,
             (VoucherRow row) => row.Status == VoucherStatus.Temporary
         ));
         // The post button needs both a draft in the pick and the posting permission; otherwise the
         // hint is shown, even when drafts are picked.
-        if (list.Count > 0 && S.Can(d.api.oll()))
+        if (drafts.Count > 0 && S.Can(d.api.oll()))
         {
             this.sheet.Summary.Children.Add(
                 Ui.T(
-                        Fmt.T(Fmt.N(list.Count) + d.api.olm()), 12.5, true, Tone.Normal, false
+                        Fmt.T(Fmt.N(drafts.Count) + d.api.olm()), 12.5, true, Tone.Normal, false
                     )
                     .Also(
                         delegate (TextBlock label)
@@ -203,7 +203,7 @@ public sealed class VoucherListScreen : Screen
             // the pick it displays.
             Button button = Lists.Action(d.api.npt(), d.api.oln(), d.api.maq(), delegate
             {
-                return this.PostChosen(list);
+                return this.PostChosen(drafts);
             }, false, false);
             button.MinHeight = 30.0;
             button.Uid = d.api.olo();
@@ -274,9 +274,9 @@ public sealed class VoucherListScreen : Screen
 
     public override async Task Reload()
     {
-        System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>> z = Filter();
-        VoucherStatus? status = z.Item1;
-        bool? reversed = z.Item2;
+        System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>> filter = Filter();
+        VoucherStatus? status = filter.Item1;
+        bool? reversed = filter.Item2;
         Soldalin.App.Sales.PagedResult<VoucherRow> page = await S.Send<Soldalin.App.Sales.PagedResult<VoucherRow>>(
                 new ListVouchers(this.fromBox.Value, this.toBox.Value, null, status, this.searchBox.Text, this.pager.Page, this.pager.Size, reversed)
             );
@@ -385,15 +385,15 @@ public sealed class VoucherListScreen : Screen
             this.sheet.Actions.Children.Add(Lists.Action(d.api.mio(), d.api.olc(), Shortcuts.ListNew, this.NewVoucher, true, false));
         }
         this.sheet.Output(Heading, this.Export);
-        System.ValueTuple<string, string>[] array = [
+        System.ValueTuple<string, string>[] chipKeys = [
             new(d.api.okx(), d.api.nlw()),
             new(d.api.old(), d.api.okt()),
             new(d.api.ole(), d.api.oku()),
             new(d.api.olf(), d.api.okv())
         ];
-        foreach ((string tip, string info) in array)
+        foreach ((string key, string text) in chipKeys)
         {
-            Button item = new Button
+            Button chipButton = new Button
             {
                 Template = ChipTemplate,
                 Margin = new Thickness(0.0, 3.0, 6.0, 3.0),
@@ -401,16 +401,16 @@ public sealed class VoucherListScreen : Screen
                 Cursor = System.Windows.Input.Cursors.Hand,
                 Uid = d.api.olg()
             };
-            item.Click += async delegate (object _, RoutedEventArgs _)
+            chipButton.Click += async delegate (object _, RoutedEventArgs _)
             {
                 // The chip is repainted at once to give feedback, and the search then reloads the
                 // list and repaints it again with fresh counts.
-                this.chip = tip;
+                this.chip = key;
                 this.PaintChips();
                 await Ui.Run(this.Search, null);
             };
-            this.chips.Add(new System.ValueTuple<Button, string, string>(item, tip, info));
-            this.sheet.Filters.Children.Add(item);
+            this.chips.Add(new System.ValueTuple<Button, string, string>(chipButton, key, text));
+            this.sheet.Filters.Children.Add(chipButton);
         }
         this.sheet.Filters.Children.Add(new Border
         {
@@ -418,10 +418,10 @@ public sealed class VoucherListScreen : Screen
         });
         ListScreensExtensions.Span(this.sheet, this.fromBox, this.toBox, this.Search, d.api.olh());
         System.ValueTuple<Border, TextBox> search = Lists.Search(d.api.oli(), this.Search, 220.0);
-        Border child = search.Item1;
-        child.Margin = new Thickness(0.0);
+        Border searchFrame = search.Item1;
+        searchFrame.Margin = new Thickness(0.0);
         this.searchBox = search.Item2;
-        this.sheet.FilterEnd.Children.Add(child);
+        this.sheet.FilterEnd.Children.Add(searchFrame);
         this.PaintChips();
         Content = this.sheet.Root;
         PreviewKeyDown += async delegate (object _, KeyEventArgs e)
@@ -439,9 +439,9 @@ public sealed class VoucherListScreen : Screen
     /// <summary>The whole filtered list as a report, for printing and export.</summary>
     private async System.Threading.Tasks.Task<ReportResult> Export()
     {
-        System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>> z = Filter();
+        System.ValueTuple<System.Nullable<VoucherStatus>, System.Nullable<bool>> filter = Filter();
         Soldalin.App.Sales.PagedResult<VoucherRow> page = await S.Send<Soldalin.App.Sales.PagedResult<VoucherRow>>(
-            new ListVouchers(this.fromBox.Value, this.toBox.Value, null, z.Item1, this.searchBox.Text, 1, 100000, z.Item2)
+            new ListVouchers(this.fromBox.Value, this.toBox.Value, null, filter.Item1, this.searchBox.Text, 1, 100000, filter.Item2)
         );
         return new ReportResult(
             Heading,
@@ -468,14 +468,14 @@ public sealed class VoucherListScreen : Screen
     }
 
     /// <summary>Posts the picked drafts — confirmed once for the whole pick.</summary>
-    private async Task PostChosen(System.Collections.Generic.List<VoucherRow> list)
+    private async Task PostChosen(System.Collections.Generic.List<VoucherRow> drafts)
     {
         // A single confirmation covers the whole pick, and the statuses are changed in one
         // request; the list is reloaded only when the user confirms.
-        if (Dialogs.Confirm(Fmt.T(Fmt.N(list.Count) + d.api.rkg())))
+        if (Dialogs.Confirm(Fmt.T(Fmt.N(drafts.Count) + d.api.rkg())))
         {
             await S.Send<int>(new SetVoucherStatus(
-                Linq.Enumerable.ToList(Linq.Enumerable.Select(list, (VoucherRow row) => row.Id)), VoucherStatus.Permanent));
+                Linq.Enumerable.ToList(Linq.Enumerable.Select(drafts, (VoucherRow row) => row.Id)), VoucherStatus.Permanent));
             await this.Reload();
         }
     }
