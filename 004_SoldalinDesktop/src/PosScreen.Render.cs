@@ -53,19 +53,19 @@ public sealed partial class PosScreen : Screen
         bottomLeftButton.Opacity = cart.Count == 0 && heldSales.Count == 0 ? 0.55 : 1;
 
         // Totals.
-        var rails = cart.Select(o => (Rail: o.Info.VatPercent, RailRate: o.Info.TollPercent)).Distinct().ToList();
-        // The rail caption names its rate only when every line shares one rail, that rail carries
-        // no separate rate, and the rail is above zero. Mixed rails, or an empty invoice where the
+        var taxRates = cart.Select(o => (Vat: o.Info.VatPercent, Toll: o.Info.TollPercent)).Distinct().ToList();
+        // The tax caption names the VAT rate only when every line shares one VAT rate, no line
+        // carries a toll, and the VAT rate is above zero. Mixed rates, or an empty invoice where the
         // list is empty, fall back to the plain total caption.
-        var railLabel = rails.Count == 1 && rails[0].RailRate == 0m && rails[0].Rail > 0m
-            ? Loc.L("rail") + Fmt.Qty(rails[0].Rail) + Loc.L("withRail") : Loc.L("total");
+        var taxLabel = taxRates.Count == 1 && taxRates[0].Toll == 0m && taxRates[0].Vat > 0m
+            ? Loc.L("rail") + Fmt.Qty(taxRates[0].Vat) + Loc.L("withRail") : Loc.L("total");
         detailsPanel.Children.Clear();
         detailsPanel.Children.Add(TotalRow(Loc.L("subtotal"), t.Subtotal == 0 ? Loc.L("zero") : Fmt.Money(t.Subtotal)));
         if (t.LineDiscounts > 0)
             detailsPanel.Children.Add(TotalRow(Loc.L("lineDiscounts"), "−" + Fmt.Money(t.LineDiscounts), Tone.Warn));
         // VAT and toll are shown as one summed figure, with zero shown as the zero word rather
         // than a formatted amount.
-        detailsPanel.Children.Add(TotalRow(railLabel, t.Vat + t.Toll == 0 ? Loc.L("zero") : Fmt.Money(t.Vat + t.Toll)));
+        detailsPanel.Children.Add(TotalRow(taxLabel, t.Vat + t.Toll == 0 ? Loc.L("zero") : Fmt.Money(t.Vat + t.Toll)));
         detailsPanel.Children.Add(DashedRule());
         detailsPanel.Children.Add(Status());
         // The sale tiles are dimmed on an empty invoice but stay clickable.
@@ -82,7 +82,7 @@ public sealed partial class PosScreen : Screen
     /// its serials, the (− qty +) stepper, the unit price, and the line total.
     /// Kept columns line up with the header above.
     /// </summary>
-    private Border LineRow(PosItemView over, int index)
+    private Border LineRow(PosItemView line, int index)
     {
         var grid = LineGrid();
 
@@ -91,7 +91,7 @@ public sealed partial class PosScreen : Screen
 
         var nameText = new TextBlock
         {
-            Text = Fmt.T(over.Info.Name),
+            Text = Fmt.T(line.Info.Name),
             FontSize = compact ? 14 : 16,
             FontWeight = FontWeights.SemiBold,
             TextTrimming = TextTrimming.CharacterEllipsis,
@@ -100,11 +100,11 @@ public sealed partial class PosScreen : Screen
         // The bare name is the cell unless a serial, promo or unit caption is stacked under it
         // below.
         FrameworkElement nameCell = nameText;
-        if (over.Serials.Count > 0)
+        if (line.Serials.Count > 0)
         {
             var serial = new TextBlock
             {
-                Text = Fmt.T(string.Join(Loc.L("serialDelimiter"), over.Serials)),
+                Text = Fmt.T(string.Join(Loc.L("serialDelimiter"), line.Serials)),
                 FontSize = 11.5,
                 Foreground = Ui.B(Tone.Muted),
                 TextWrapping = TextWrapping.NoWrap,
@@ -115,15 +115,15 @@ public sealed partial class PosScreen : Screen
             name.Children.Add(serial);
             nameCell = name;
         }
-        var weighed = over.Info.Weighed;
+        var weighed = line.Info.Weighed;
         // The promo caption appears only on counted lines without serials. Weighed lines get the
         // unit caption instead, and serial lines keep their serial list, so at most one second
         // line sits under the name.
-        if (over.Offer is { } offer && !weighed && over.Serials.Count == 0)
+        if (line.Offer is { } offer && !weighed && line.Serials.Count == 0)
         {
             var promo = new TextBlock
             {
-                Text = Fmt.T(Loc.L("promoLabel") + Fmt.Pct(offer.Percent) + " " + Loc.L("offerPriceOf") + Fmt.Money(over.Discount)),
+                Text = Fmt.T(Loc.L("promoLabel") + Fmt.Pct(offer.Percent) + " " + Loc.L("offerPriceOf") + Fmt.Money(line.Discount)),
                 FontSize = 11, FontWeight = FontWeights.Bold, Foreground = Ui.B(Tone.CampaignMark), Uid = "invoice-line-promo",
             };
             var named = new StackPanel();
@@ -135,7 +135,7 @@ public sealed partial class PosScreen : Screen
         // caption.
         if (weighed)
         {
-            var unit = new TextBlock { Text = Fmt.T(Loc.L("priced") + over.Info.UnitName), FontSize = 11, FontWeight = FontWeights.Bold, Foreground = Ui.B(Tone.Link), Uid = "invoice-line-unit-pill" };
+            var unit = new TextBlock { Text = Fmt.T(Loc.L("priced") + line.Info.UnitName), FontSize = 11, FontWeight = FontWeights.Bold, Foreground = Ui.B(Tone.Link), Uid = "invoice-line-unit-pill" };
             var named = new StackPanel();
             named.Children.Add(nameText);
             named.Children.Add(unit);
@@ -145,11 +145,11 @@ public sealed partial class PosScreen : Screen
         nameCell.Margin = new Thickness(10, 0, 10, 0);
         // The tooltip is set on the inner name text, so it survives whichever stack ends up
         // wrapping it.
-        nameText.ToolTip = Fmt.T($"{over.Label}{Loc.L("inStock")}{Fmt.Qty(over.Info.OnHand)}{Loc.L("pieceNamed")}{over.Info.UnitName}");
+        nameText.ToolTip = Fmt.T($"{line.Label}{Loc.L("inStock")}{Fmt.Qty(line.Info.OnHand)}{Loc.L("pieceNamed")}{line.Info.UnitName}");
 
         var qty = new TextBlock
         {
-            Text = weighed ? Fmt.Grams(over.Quantity) : Fmt.Qty(over.Quantity),
+            Text = weighed ? Fmt.Grams(line.Quantity) : Fmt.Qty(line.Quantity),
             FontSize = weighed ? 17 : 20,
             FontWeight = FontWeights.Bold,
             MinWidth = 26,
@@ -161,8 +161,8 @@ public sealed partial class PosScreen : Screen
         // Weighed lines, and lines at a quantity of 1 or below, show the trash glyph and delete
         // tooltip. Other lines show minus.
         var actions = new LineRowActions { Owner = this, Index = index };
-        var add = QtyButton(over.Quantity <= 1m || weighed ? Vec.Trash : Vec.Minus,
-            over.Quantity <= 1m || weighed ? Loc.L("delTooltip") : Loc.L("minusQtyTooltip"),
+        var add = QtyButton(line.Quantity <= 1m || weighed ? Vec.Trash : Vec.Minus,
+            line.Quantity <= 1m || weighed ? Loc.L("delTooltip") : Loc.L("minusQtyTooltip"),
             actions.Decrease);
         var dec = QtyButton(Vec.Plus, Loc.L("plusQtyTooltip"), actions.Increase);
         // Hidden rather than Collapsed, so the weighed row's stepper keeps the same width and the
@@ -173,12 +173,12 @@ public sealed partial class PosScreen : Screen
         stepper.Children.Add(qty);
         stepper.Children.Add(dec);
 
-        var price = Ui.T(Fmt.Money(over.Info.Price), compact ? 13 : 15, color: Tone.Muted);
+        var price = Ui.T(Fmt.Money(line.Info.Price), compact ? 13 : 15, color: Tone.Muted);
         price.Margin = new Thickness(6, 0, 6, 0);
         price.HorizontalAlignment = HorizontalAlignment.Stretch;
         // DownOnly shrinks long totals to fit the column but never enlarges short ones.
         var total = new Viewbox { StretchDirection = StretchDirection.DownOnly, HorizontalAlignment = HorizontalAlignment.Stretch, Margin = new Thickness(14, 0, 10, 0) };
-        total.Child = new TextBlock { Text = Fmt.Money(over.Sum), FontSize = 18, FontWeight = FontWeights.Bold, Uid = "invoice-line-total" };
+        total.Child = new TextBlock { Text = Fmt.Money(line.Sum), FontSize = 18, FontWeight = FontWeights.Bold, Uid = "invoice-line-total" };
 
         UIElement[] cells = [no, nameCell, stepper, price, total];
         for (var i = 0; i < cells.Length; i++) { Grid.SetColumn(cells[i], i); grid.Children.Add(cells[i]); }
