@@ -175,7 +175,7 @@ public sealed partial class PosScreen : Screen
         // The search layer is added last so the DockPanel gives it the space left between the scan
         // icon and the hint.
         searchRow.Children.Add(searchLayer);
-        var frame = new Border
+        searchFrame = new Border
         {
             Background        = Ui.B(d.api.meq()),
             BorderBrush       = Ui.B(d.api.mhq()),
@@ -185,7 +185,6 @@ public sealed partial class PosScreen : Screen
             Height            = 56,
             Child             = searchRow
         };
-        searchFrame = frame;
         // The outer ring has a transparent 4-pixel border that stays in the layout at all times,
         // so changing its brush on focus changes only colour and never shifts the search bar.
         searchRing = new Border { BorderThickness = new Thickness(4), CornerRadius = new CornerRadius(7),
@@ -193,15 +192,14 @@ public sealed partial class PosScreen : Screen
         // Focus changes on the search box drive the ring's look, which is why the ring is kept as
         // a field.
         searchBox.IsKeyboardFocusedChanged += OnSearchFocusChanged;
-        var bar = new Border
+        searchBar = new Border
         {
             Padding         = new Thickness(22, 16, 22, 16),
             BorderBrush     = Ui.B(d.api.mcg()),
             BorderThickness = new Thickness(0, 0, 0, 1.5),
             Child           = searchRing
         };
-        searchBar = bar;
-        var peek = new Border
+        peekBorder = new Border
         {
             Background        = Ui.B(d.api.ong()),
             BorderBrush       = Ui.B(d.api.mhx()),
@@ -209,9 +207,8 @@ public sealed partial class PosScreen : Screen
             Child             = peekPanel,
             Visibility        = Visibility.Collapsed
         };
-        peekBorder = peek;
         // quick-sell button rail
-        var rail = new Border
+        quickRail = new Border
         {
             Padding         = new Thickness(22, 10, 14, 10),
             BorderBrush     = Ui.B(d.api.nmc()),
@@ -220,7 +217,6 @@ public sealed partial class PosScreen : Screen
             Visibility      = Visibility.Collapsed,
             Uid = d.api.pnh()
         };
-        quickRail = rail;
 
         var strip = new Border
         {
@@ -232,10 +228,9 @@ public sealed partial class PosScreen : Screen
         };
         // Focusable is false so clicking in the lines area does not take keyboard focus away from
         // the search box or tender box.
-        var scroll = new ScrollViewer { VerticalScrollBarVisibility = ScrollBarVisibility.Auto,
+        linesScroll = new ScrollViewer { VerticalScrollBarVisibility = ScrollBarVisibility.Auto,
             HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled, Focusable = false,
             Content = new StackPanel { Children = { linesPanel, linesPlaceholder } } };
-        linesScroll = scroll;
         var linesArea = new DockPanel();
         DockPanel.SetDock(strip, Dock.Top);
         linesArea.Children.Add(strip);
