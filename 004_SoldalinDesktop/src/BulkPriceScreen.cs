@@ -87,8 +87,7 @@ public sealed class BulkPriceScreen : Screen
             Cell(col, new TextBlock { Text = row.Cost == 0 ? S.EmDash : Fmt.Money(row.Cost), FontSize = 13, Foreground = Ui.B(S.TextSecondary), VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(8, 0, 8, 0) }, 5);
             Cell(col, marginBlock, 6);
 
-            var gap = new Border { MinHeight = 46, Padding = new Thickness(0, 4, 0, 4), BorderBrush = Ui.B(S.RowDivider), BorderThickness = new Thickness(0, 0, 0, 1), Child = col, Uid = "BulkPrice.Item.gap" };
-            Root = gap;
+            Root = new Border { MinHeight = 46, Padding = new Thickness(0, 4, 0, 4), BorderBrush = Ui.B(S.RowDivider), BorderThickness = new Thickness(0, 0, 0, 1), Child = col, Uid = "BulkPrice.Item.gap" };
         }
 
         static void Cell(Grid col, UIElement child, int column)

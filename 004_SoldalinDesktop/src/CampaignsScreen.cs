@@ -359,15 +359,14 @@ public sealed class CampaignsScreen : Screen
             // Category and picked items are sent whatever scope is selected. The minimum total is
             // sent only for kind 1 and zeroed otherwise; the second-item flag is true only for
             // kind 2. A new campaign is saved active.
-            var id = await S.Send(new t.SaveCampaign(new(
+            // The returned id becomes the selection, so the reload after the dialog shows the
+            // saved campaign even when it is new.
+            selectedId = await S.Send(new t.SaveCampaign(new(
                 c?.Id, name.Text, from.Need(d.api.olh()), to.Need(d.api.mmg()), percent.Value,
                 scope, category.Value,
                 picked.Select(x => x.Id).ToList(),
                 kind == 1 ? minTotal.Rial : 0, kind == 2,
                 c?.IsActive ?? true)));
-            // The returned id becomes the selection, so the reload after the dialog shows the
-            // saved campaign even when it is new.
-            selectedId = id;
         }, 640, d.api.mhs())) return;
         await Reload();
     }

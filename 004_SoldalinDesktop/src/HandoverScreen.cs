@@ -328,8 +328,7 @@ public sealed class HandoverScreen : Screen
             cell.Child = new TextBlock { Text = "لا يحمل هذا الفريق النوع المحدد", FontSize = 11, Foreground = Ui.B(Palette.Muted), Margin = new Thickness(8), TextWrapping = TextWrapping.Wrap };
         if (!drop) return cell;
         var dash = new Rectangle { Stroke = Ui.B(Palette.AccentSoft), StrokeThickness = 1.5, StrokeDashArray = new DoubleCollection { 4, 3 }, Margin = new Thickness(3) };
-        var grid = new Grid { Children = { dash, new TextBlock { Text = "+", FontSize = 12, FontWeight = FontWeights.Bold, Foreground = Ui.B(Palette.AccentHot), Margin = new Thickness(10, 8, 10, 8) } } };
-        cell.Child = grid;
+        cell.Child = new Grid { Children = { dash, new TextBlock { Text = "+", FontSize = 12, FontWeight = FontWeights.Bold, Foreground = Ui.B(Palette.AccentHot), Margin = new Thickness(10, 8, 10, 8) } } };
         cell.Cursor = Cursors.Hand;
         cell.MouseLeftButtonUp += async (_, _) => await Ui.Run(async () =>
         {

@@ -85,8 +85,7 @@ public sealed class OnlineStoreScreen : Screen
     {
         // The store view is loaded before the orders so BuildFilters and BuildToolbar, which read
         // _store, see counts and settings from this reload.
-        var view = await S.Send(new GetOnlineStore());
-        _store = view;
+        _store = await S.Send(new GetOnlineStore());
         var page = await S.Send(new ListStoreOrders(_filter, _pager.Page, _pager.Size));
         // Capture the selected id before Fill, since refilling the table changes what Selected
         // returns.

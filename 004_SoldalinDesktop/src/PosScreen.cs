@@ -290,7 +290,7 @@ public sealed partial class PosScreen : Screen
         // The button starts with an empty label; its content is replaced just below by the icon
         // plus tenderButtonText, which other code can update without rebuilding the button.
         tenderButton = Ui.Primary(d.api.maq(), Search);
-        var tenderButtonContent = new StackPanel
+        tenderButton.Content = new StackPanel
         {
             Orientation = System.Windows.Controls.Orientation.Horizontal,
             Children =
@@ -299,7 +299,6 @@ public sealed partial class PosScreen : Screen
                 tenderButtonText
             }
         };
-        tenderButton.Content = tenderButtonContent;
         tenderButton.Height = 44;
         // Not focusable so pressing it keeps focus in the tender box and Enter there continues to
         // work.

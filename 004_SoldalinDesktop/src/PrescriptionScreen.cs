@@ -156,14 +156,13 @@ public sealed class PrescriptionScreen : Screen
         bottom.Children.Add(right);
         bottom.Children.Add(Ui.Scroll(form));
 
-        var card = new Border
+        Content = new Border
         {
             Margin = new Thickness(18, 6, 18, 18),
             Background = Ui.B(Theme.Surface),
             Child = bottom,
             Effect = (System.Windows.Media.Effects.Effect)Application.Current.FindResource(Theme.Shadow),
         };
-        Content = card;
         // Draws the zero totals before any line exists.
         Totals();
     }

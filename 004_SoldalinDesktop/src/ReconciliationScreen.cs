@@ -161,8 +161,7 @@ public sealed class ReconciliationScreen : Screen
         // unexpected item.
         if (picker.SelectedItem is not Choice<Guid> account) return;
         var statement = statementDate.Value ?? S.Today;
-        var result = await S.Send<ReconciliationView>(new GetReconciliation(account.Value, null, statement));
-        view = result;
+        view = await S.Send<ReconciliationView>(new GetReconciliation(account.Value, null, statement));
         var horizon = statement.AddDays(-ReconciliationLookback);
         // Reconciled lines older than the lookback window drop out of the table; unreconciled
         // lines always stay, however old. With a statement date of the 50th day and a lookback of

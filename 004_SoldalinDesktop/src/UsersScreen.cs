@@ -325,8 +325,7 @@ public sealed class UsersScreen : Screen {
         // Builds an 8-character password by picking each character with a cryptographic random
         // index into the fixed alphabet, so every character is equally likely. For an alphabet of
         // length n, the result has n^8 possible values.
-        var v = new string([.. Enumerable.Range(0, 8).Select(_ => "abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ23456789"[System.Security.Cryptography.RandomNumberGenerator.GetInt32("abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ23456789".Length)])]);
-        _password.Password = v;
+        _password.Password = new string([.. Enumerable.Range(0, 8).Select(_ => "abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ23456789"[System.Security.Cryptography.RandomNumberGenerator.GetInt32("abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ23456789".Length)])]);
         // Switching to the visible text box copies the new value across, so the user can read the
         // generated password.
         ShowPassword(true);
@@ -346,10 +345,9 @@ public sealed class UsersScreen : Screen {
         // An indeterminate checkbox counts as active.
         var isActive = _active.IsChecked ?? true;
         var cashAccountId = _cashAccount.Value;
-        Guid id = await S.Send(new SaveUser(saveId, username, display, roleId, plain, isActive, cashAccountId));
         // New users get their id only from the save result. Storing it lets Reload select the row
         // that was just created.
-        _selectedId = id;
+        _selectedId = await S.Send(new SaveUser(saveId, username, display, roleId, plain, isActive, cashAccountId));
         // Reload re-selects the saved user through _selectedId, and Edit resets the password hint.
         // The "saved" hint must therefore be set after Reload, or it would be overwritten.
         await Reload();
