@@ -101,7 +101,7 @@ public static class PostDialog
             // An unknown initial mode, or "plan" when no plan editor exists, falls back to "now".
             Mode = Tabs.Any(t => t.Mode == initial) ? initial : "now";
 
-            var menu = new StackPanel
+            var confirmContent = new StackPanel
             {
                 Orientation = Orientation.Horizontal,
                 Children =
@@ -113,7 +113,7 @@ public static class PostDialog
                 },
             };
             Confirm = Ui.Btn("common.confirm", Submit, "common.confirm-trm");
-            Confirm.Content = menu;
+            Confirm.Content = confirmContent;
             Confirm.Background = Ui.B(Th.Accent); Confirm.BorderBrush = Ui.B(Th.Accent);
             Confirm.MinHeight = 38; Confirm.Padding = new(18, 0, 18, 0); Confirm.Margin = new(0);
         }
