@@ -292,16 +292,16 @@ public static class Lists
         // initializer.
         void Paint()
         {
-            var checkd = chip.IsChecked == true;
-            var ink = Ui.B(checkd ? d.api.mcw() : d.api.mcg());
+            var isChecked = chip.IsChecked == true;
+            var ink = Ui.B(isChecked ? d.api.mcw() : d.api.mcg());
             // While on, the check glyph replaces any given icon. When off with no icon, only a
             // plain caption is shown.
-            var glyph = checkd ? d.api.mor() : icon;
+            var glyph = isChecked ? d.api.mor() : icon;
             chip.Content = glyph is null
-                ? new TextBlock { Text = Fmt.T(text), Foreground = ink, FontWeight = checkd ? FontWeights.Bold : FontWeights.Normal, VerticalAlignment = VerticalAlignment.Center }
-                : Ui.IconText(glyph, Fmt.T(text), ink, 12).Also(s => ((TextBlock)s.Children[1]).FontWeight = checkd ? FontWeights.Bold : FontWeights.Normal);
-            chip.Background = Ui.B(checkd ? d.api.mbw() : d.api.meq());
-            chip.BorderBrush = Ui.B(checkd ? d.api.mhq() : d.api.mep());
+                ? new TextBlock { Text = Fmt.T(text), Foreground = ink, FontWeight = isChecked ? FontWeights.Bold : FontWeights.Normal, VerticalAlignment = VerticalAlignment.Center }
+                : Ui.IconText(glyph, Fmt.T(text), ink, 12).Also(s => ((TextBlock)s.Children[1]).FontWeight = isChecked ? FontWeights.Bold : FontWeights.Normal);
+            chip.Background = Ui.B(isChecked ? d.api.mbw() : d.api.meq());
+            chip.BorderBrush = Ui.B(isChecked ? d.api.mhq() : d.api.mep());
         }
         chip.Checked += (_, _) => Paint();
         chip.Unchecked += (_, _) => Paint();
@@ -326,12 +326,12 @@ public static class Lists
         };
         void Paint()
         {
-            var checkd = toggle.IsChecked == true;
-            track.Background = Ui.B(checkd ? (danger ? d.api.mcv() : d.api.mhq()) : d.api.mep());
+            var isChecked = toggle.IsChecked == true;
+            track.Background = Ui.B(isChecked ? (danger ? d.api.mcv() : d.api.mhq()) : d.api.mep());
             // The thumb moves by alignment, with no animation: left is off, right is on.
-            thumb.HorizontalAlignment = checkd ? HorizontalAlignment.Right : HorizontalAlignment.Left;
-            caption.Text = Fmt.T(checkd ? onText : offText);
-            caption.Foreground = Ui.B(checkd ? (danger ? d.api.mcv() : d.api.mcg()) : d.api.mbv());
+            thumb.HorizontalAlignment = isChecked ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+            caption.Text = Fmt.T(isChecked ? onText : offText);
+            caption.Foreground = Ui.B(isChecked ? (danger ? d.api.mcv() : d.api.mcg()) : d.api.mbv());
         }
         toggle.Checked += (_, _) => Paint();
         toggle.Unchecked += (_, _) => Paint();

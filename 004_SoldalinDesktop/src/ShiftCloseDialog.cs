@@ -17,7 +17,7 @@ public static class ShiftCloseDialog
     {
         var summary = await S.Send(new GetShiftSummary(registerId));
         var counts = new int[TillNotes.All.Length];
-        var tboxes = new TextBox[TillNotes.All.Length];
+        var countBoxes = new TextBox[TillNotes.All.Length];
         var rowTotals = new TextBlock[TillNotes.All.Length];
 
         var total = new TextBlock { FontWeight = FontWeights.Bold, FontSize = 15, Uid = "c2b4d6f8a0e3b5c7d9f1a3b5c7d9e1f3" };
@@ -63,7 +63,7 @@ public static class ShiftCloseDialog
             counts[i] = Math.Max(0, counts[i] + delta);
             // Writing the box text fires its TextChanged handler. That handler re-parses the value
             // and calls Refresh, so stepper clicks update the totals through it.
-            tboxes[i].Text = Soldalin.Domain.PersianText.Digits(counts[i].ToString(System.Globalization.CultureInfo.InvariantCulture));
+            countBoxes[i].Text = Soldalin.Domain.PersianText.Digits(counts[i].ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         bool Exceeding()
         {
@@ -179,7 +179,7 @@ public static class ShiftCloseDialog
             // signs and separators. Empty, non-numeric or int-overflowing input counts as 0 but
             // stays in the box as typed.
             box.TextChanged += (_, _) => { counts[index] = int.TryParse(PersianText.LatinDigits(box.Text).Trim(), System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out int value) ? value : 0; Refresh(); }; box.GotKeyboardFocus += (_, _) => box.SelectAll();
-            tboxes[index] = box;
+            countBoxes[index] = box;
             var stepper = new StackPanel
             {
                 Orientation = Orientation.Horizontal,
@@ -292,7 +292,7 @@ public static class ShiftCloseDialog
         Refresh();
         // Focus goes to the first count box once the window has loaded, since focusing earlier has
         // no visual tree to land on.
-        win.Loaded += (_, _) => tboxes[0].Focus();
+        win.Loaded += (_, _) => countBoxes[0].Focus();
         Dialogs.Show(win);
         // The result is read after Dialogs.Show returns. It is true only if Submit got as far as
         // saving the shift.
