@@ -7,7 +7,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Soldalin.App.Data.Migrations
 {
     /// <summary>
-    /// Phase 18 foundation migration: add the <c>SerialTwin</c> table.
+    /// Foundation migration: add the <c>SerialTwin</c> table.
     ///
     /// <para>
     /// A "twin" is a user-declared kinship between two <c>SerialItem</c>s (same brand
