@@ -23,7 +23,7 @@ namespace Soldalin.App.Data.Migrations
     ///
     /// <para>
     /// Normalization: the repository guarantees <c>SerialItemId &lt; TwinSerialItemId</c>
-    /// (ordinal comparison by Id字符串) for every row written through
+    /// (ordinal comparison by Id string) for every row written through
     /// <c>ISerialTwinRepository</c>. That makes the <c>(SerialItemId, TwinSerialItemId)</c>
     /// unique index catch both directions: attempting to insert <c>Sn=B,Twin=A</c>
     /// after <c>Sn=A,Twin=B</c> exists will fail UNIQUE because the write path
