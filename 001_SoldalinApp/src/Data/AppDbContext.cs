@@ -212,16 +212,16 @@ public sealed class AppDbContext : DbContext
     /// fails at the database rather than cascading; in normal saves deletes become soft deletes and
     /// never reach that check.
     /// </summary>
-    private static void Rel<T0, T1>(ModelBuilder a, System.Linq.Expressions.Expression<Func<T0, object?>> key)
-        where T0 : class where T1 : class
-        => a.Entity<T0>().HasOne<T1>().WithMany().HasForeignKey(key).OnDelete(DeleteBehavior.Restrict);
+    private static void Rel<TDependent, TPrincipal>(ModelBuilder modelBuilder, System.Linq.Expressions.Expression<Func<TDependent, object?>> key)
+        where TDependent : class where TPrincipal : class
+        => modelBuilder.Entity<TDependent>().HasOne<TPrincipal>().WithMany().HasForeignKey(key).OnDelete(DeleteBehavior.Restrict);
 
     /// <summary>
     /// These indexes are not unique, so duplicate codes, barcodes or mobile numbers are not
     /// rejected here.
     /// </summary>
-    private static void Idx<T0>(ModelBuilder a, System.Linq.Expressions.Expression<Func<T0, object?>> columns) where T0 : class
-        => a.Entity<T0>().HasIndex(columns);
+    private static void Idx<TEntity>(ModelBuilder modelBuilder, System.Linq.Expressions.Expression<Func<TEntity, object?>> columns) where TEntity : class
+        => modelBuilder.Entity<TEntity>().HasIndex(columns);
 
     /// <summary>
     /// Both save paths call Prepare before the base save, so stamping, soft deletion and queuing
