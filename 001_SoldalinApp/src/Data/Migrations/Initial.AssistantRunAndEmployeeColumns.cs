@@ -28,7 +28,7 @@ namespace Soldalin.App.Data.Migrations
             /// using it on a second table in the same migration would give two constraints the same
             /// name.
             /// </summary>
-            internal void AddPrimaryKeyOnId(CreateTableBuilder<KeyedEntry<ColumnOp, ColumnOp>> table) { var __typing = table; __typing.PrimaryKey("PK_AssistantRun", x => x.Key); }
+            internal void AddPrimaryKeyOnId(CreateTableBuilder<KeyedEntry<ColumnOp, ColumnOp>> table) { table.PrimaryKey("PK_AssistantRun", x => x.Key); }
 
             /// <summary>
             /// SQLite has no native GUID, date, bool or DateTime types: Guid, DateOnly and DateTime
