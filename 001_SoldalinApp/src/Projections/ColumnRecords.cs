@@ -6,7 +6,7 @@ namespace Projections;
 // known, so those builders are not kept. The migrations are not in the chain EF runs.
 
 /// <summary>
-/// Column set of a table built by Initial.BuildTableColumns2 (Initial.4.cs). One builder per
+/// Column set of a table built by Initial.BuildTableColumns2 (Initial.AssistantRunAndEmployeeColumns.cs). One builder per
 /// column, passed by position to the constructor.
 /// </summary>
 internal sealed class EmployeeRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17>
@@ -17,7 +17,7 @@ internal sealed class EmployeeRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10
 }
 
 /// <summary>
-/// Column set of a table built by Initial.BuildColumnPair (Initial.4.cs). One builder per column,
+/// Column set of a table built by Initial.BuildColumnPair (Initial.AssistantRunAndEmployeeColumns.cs). One builder per column,
 /// passed by position to the constructor. The key is the first column.
 /// </summary>
 internal sealed class KeyedEntry<T0, T1>

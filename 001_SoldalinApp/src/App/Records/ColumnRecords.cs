@@ -6,7 +6,7 @@ namespace App.Records;
 // known, so those builders are not kept. The migrations are not in the chain EF runs.
 
 /// <summary>
-/// Column set of a table whose key Initial.AddPrimaryKey (Initial.7.cs) sets; only the key column
+/// Column set of a table whose key Initial.AddPrimaryKey (Initial.AddressKeyAndDeviceContractColumns.cs) sets; only the key column
 /// is read.
 /// </summary>
 internal sealed class AddressRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9>
@@ -15,7 +15,7 @@ internal sealed class AddressRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9>
 }
 
 /// <summary>
-/// Column set of a table whose key ServiceContracts.AddPrimaryKey (ServiceContracts.2.cs) sets;
+/// Column set of a table whose key ServiceContracts.AddPrimaryKey (ServiceContracts.ContractKeyAndTimeEntryColumns.cs) sets;
 /// only the key column is read.
 /// </summary>
 internal sealed class ContractRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14>
@@ -24,7 +24,7 @@ internal sealed class ContractRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10
 }
 
 /// <summary>
-/// Column set of a table built by Initial.DefineColumns7 (Initial.7.cs). One builder per column,
+/// Column set of a table built by Initial.DefineColumns7 (Initial.AddressKeyAndDeviceContractColumns.cs). One builder per column,
 /// passed by position to the constructor.
 /// </summary>
 internal sealed class DeviceContractRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14>
@@ -35,7 +35,7 @@ internal sealed class DeviceContractRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T
 }
 
 /// <summary>
-/// Column set of a table built by Initial.DefineColumns11 (Initial.9.cs). One builder per column,
+/// Column set of a table built by Initial.DefineColumns11 (Initial.InstallmentColumns.cs). One builder per column,
 /// passed by position to the constructor. The key is the first column and the plan link the second.
 /// </summary>
 internal sealed class InstallmentRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9>
@@ -51,7 +51,7 @@ internal sealed class InstallmentRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9>
 }
 
 /// <summary>
-/// Column set of a table whose key GoldLedger.ConfigurePrimaryKeyOnCreate (GoldLedger.2.cs) sets;
+/// Column set of a table whose key GoldLedger.ConfigurePrimaryKeyOnCreate (GoldLedger.EntityTables.cs) sets;
 /// only the key column is read.
 /// </summary>
 internal sealed class LedgerEntry<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14>
@@ -60,7 +60,7 @@ internal sealed class LedgerEntry<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T
 }
 
 /// <summary>
-/// Column set of a table whose key HandoverJobs.DefineJobKey (HandoverJobs.4.cs) sets; only the key
+/// Column set of a table whose key HandoverJobs.DefineJobKey (HandoverJobs.JobKeyAndTables.cs) sets; only the key
 /// column is read.
 /// </summary>
 internal sealed class ServiceJobRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18, T19, T20, T21>
@@ -69,7 +69,7 @@ internal sealed class ServiceJobRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T
 }
 
 /// <summary>
-/// Column set of a table built by Initial.BuildColumns12 (Initial.8.cs). One builder per column,
+/// Column set of a table built by Initial.BuildColumns12 (Initial.StockMovementColumns.cs). One builder per column,
 /// passed by position to the constructor.
 /// </summary>
 internal sealed class StockMovementRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15>
@@ -80,7 +80,7 @@ internal sealed class StockMovementRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9
 }
 
 /// <summary>
-/// Column set of a table built by ServiceContracts.BuildColumns2 (ServiceContracts.2.cs). One
+/// Column set of a table built by ServiceContracts.BuildColumns2 (ServiceContracts.ContractKeyAndTimeEntryColumns.cs). One
 /// builder per column, passed by position to the constructor.
 /// </summary>
 internal sealed class TimeEntryRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11>

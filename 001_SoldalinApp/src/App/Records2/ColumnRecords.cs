@@ -6,7 +6,7 @@ namespace App.Records2;
 // known, so those builders are not kept. The migrations are not in the chain EF runs.
 
 /// <summary>
-/// Column set of a table built by Initial.BuildFirstTableColumns (Initial.3.cs). One builder per
+/// Column set of a table built by Initial.BuildFirstTableColumns (Initial.AssetLedgerAndRoomColumns.cs). One builder per
 /// column, passed by position to the constructor. The key is the first column.
 /// </summary>
 internal sealed class AssetLedgerEntry<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9>
@@ -20,7 +20,7 @@ internal sealed class AssetLedgerEntry<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9>
 }
 
 /// <summary>
-/// Column set of a table built by Initial.BuildTableColumns (Initial.2.cs). One builder per column,
+/// Column set of a table built by Initial.BuildTableColumns (Initial.CategoryAndUserActivityColumns.cs). One builder per column,
 /// passed by position to the constructor. The key is the first column.
 /// </summary>
 internal sealed class CategoryRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13>
@@ -34,7 +34,7 @@ internal sealed class CategoryRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10
 }
 
 /// <summary>
-/// Column set of a table built by Initial.BuildLookupColumns (Initial.5.cs). One builder per
+/// Column set of a table built by Initial.BuildLookupColumns (Initial.ProductKeyAndLookupColumns.cs). One builder per
 /// column, passed by position to the constructor.
 /// </summary>
 internal sealed class LookupPair<T0, T1>
@@ -45,7 +45,7 @@ internal sealed class LookupPair<T0, T1>
 }
 
 /// <summary>
-/// Column set of a table whose key Initial.AddPrimaryKeyOnId (Initial.5.cs) sets; only the key
+/// Column set of a table whose key Initial.AddPrimaryKeyOnId (Initial.ProductKeyAndLookupColumns.cs) sets; only the key
 /// column is read.
 /// </summary>
 internal sealed class Product<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18, T19, T20, T21, T22, T23, T24, T25, T26, T27, T28, T29>
@@ -54,7 +54,7 @@ internal sealed class Product<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, 
 }
 
 /// <summary>
-/// Column set of a table built by Initial.BuildSecondTableColumns (Initial.3.cs). One builder per
+/// Column set of a table built by Initial.BuildSecondTableColumns (Initial.AssetLedgerAndRoomColumns.cs). One builder per
 /// column, passed by position to the constructor. The key is the first column.
 /// </summary>
 internal sealed class RoomRecord<T0, T1, T2, T3, T4, T5, T6, T7>
@@ -68,7 +68,7 @@ internal sealed class RoomRecord<T0, T1, T2, T3, T4, T5, T6, T7>
 }
 
 /// <summary>
-/// Column set of a table built by Initial.BuildOtherTableColumns (Initial.2.cs). One builder per
+/// Column set of a table built by Initial.BuildOtherTableColumns (Initial.CategoryAndUserActivityColumns.cs). One builder per
 /// column, passed by position to the constructor.
 /// </summary>
 internal sealed class UserActivityRecord<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11>
