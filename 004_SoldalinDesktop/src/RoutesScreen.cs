@@ -116,7 +116,7 @@ public sealed class RoutesScreen : Screen {
             return;
         }
         var title = new TextBlock { Text = Fmt.T(view.Name), FontFamily = Ui.Display, FontWeight = Ui.DisplayWeight, FontSize = 22, Foreground = Ui.B(Tone.Ink) };
-        var actions = Ui.H(8, Ui.Btn(Product.Actions.Record, async () => await Assign(view).ConfigureAwait(true), Tone.Primary));
+        var actions = Ui.H(8, S.Can(Rights.Manage) ? Ui.Btn(Product.Actions.Record, async () => await Assign(view).ConfigureAwait(true), Tone.Primary) : null);
         var heading = new DockPanel { Margin = new Thickness(0, 0, 0, 4) };
         DockPanel.SetDock(actions, Dock.Right);
         heading.Children.Add(actions);
