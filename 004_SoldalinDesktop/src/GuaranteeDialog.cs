@@ -165,7 +165,7 @@ public static class GuaranteeDialog
             Field(T.GFGuarantor, Label(T.GuarantorLbl), f.GParty);
             // Receivable is preselected and matches the default of CheqId, so leaving the toggle
             // untouched still records a receivable.
-            var dirs = Lists.Segments(new[] { (T.GFPay, ChequeDirection.Received), (T.GFReceive, ChequeDirection.Issued) },
+            var dirs = Lists.Segments(new[] { (T.GFPay, ChequeDirection.Issued), (T.GFReceive, ChequeDirection.Received) },
                 ChequeDirection.Received, direction =>
                 {
                     f.CheqId = direction; return Task.CompletedTask;
