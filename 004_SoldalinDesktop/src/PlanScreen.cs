@@ -131,7 +131,7 @@ public sealed class PlanScreen : Screen {
             .Col("مبلغ (" + S.UnitName + ")", i => Fmt.Money(i.Amount), width: 150, number: true)
             .Col("مانده", i => i.Remaining == 0 ? "پرداخت شده" : Fmt.Money(i.Remaining), width: 150, number: true,
                 ink: i => i.State == InstallmentState.Overdue ? Tone.Bad : i.Remaining == 0 ? Tone.Muted : Tone.Normal)
-            .Col("جریمه", i => i.Penalty == 0 ? "پرداخت شده" : Fmt.Money(i.Penalty), star: true, ink: i => i.Penalty > 0 ? Tone.Bad : Tone.Muted);
+            .Col("جریمه", i => i.Remaining == 0 ? "پرداخت شده" : Fmt.Money(i.Penalty), star: true, ink: i => i.Penalty > 0 ? Tone.Bad : Tone.Muted);
         installments.Fill(p.Installments);
         // Preselects the first row that still has money owing; when all are paid, nothing is
         // selected.
