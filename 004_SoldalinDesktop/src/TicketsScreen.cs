@@ -56,7 +56,7 @@ public sealed class TicketsScreen : Screen
     private static readonly double[] Widths = [0, 22, 170, 130, 128];
     private static readonly (string Label, TicketStatus Status)[] Steps = Stages;
 
-    private static string Stage(TicketStatus s) => Stages.First(x => x.Status == s).Label;
+    private static string Stage(TicketStatus s) => Stages.FirstOrDefault(x => x.Status == s).Label ?? Fmt.Dash;
     private static string Stage(TicketStatus s, DateOnly? promised) => s switch
     {
         TicketStatus.Ready => ResourcesApi.mct(), TicketStatus.Cancelled => ResourcesApi.mcv(),
