@@ -34,7 +34,7 @@ public sealed class TicketsScreen : Screen
     [
         (ResourcesApi.qew(), null!),
         (ResourcesApi.qex(), [TicketStatus.Received]),
-        (ResourcesApi.qey(), [TicketStatus.Diagnosing, TicketStatus.InRepair]),
+        (ResourcesApi.qey(), [TicketStatus.Diagnosing, TicketStatus.WaitingParts, TicketStatus.InRepair]),
         (ResourcesApi.qez(), [TicketStatus.Ready]),
         (ResourcesApi.qfa(), [TicketStatus.Delivered, TicketStatus.Cancelled]),
     ];
