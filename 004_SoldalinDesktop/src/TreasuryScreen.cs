@@ -18,8 +18,8 @@ public sealed class TreasuryScreen : Screen {
         (Strings.TreasuryReceiptCash, TreasuryKind.Receipt, Icons.ArrowD),
         (Strings.TreasuryPaymentCash, TreasuryKind.Payment, Icons.ArrowU),
         (Strings.TreasuryTransfer, TreasuryKind.Transfer, Icons.Transfer),
-        (Strings.TreasuryCashReceipt, TreasuryKind.Expense, Icons.ArrowD),
-        (Strings.TreasuryCashIssue, TreasuryKind.Income, Icons.ArrowU),
+        (Strings.TreasuryCashReceipt, TreasuryKind.Income, Icons.ArrowD),
+        (Strings.TreasuryCashIssue, TreasuryKind.Expense, Icons.ArrowU),
         (Strings.TreasuryCashWithdrawal, TreasuryKind.CapitalIn, Icons.Fingerprint),
         (Strings.TreasuryCashDeposit, TreasuryKind.CapitalOut, Icons.Inbox),
     ];
