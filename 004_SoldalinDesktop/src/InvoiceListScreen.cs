@@ -59,9 +59,9 @@ public sealed partial class InvoiceListScreen : Screen
 
         if (financial)
         {
-            // This column shows the Settled amount under the unpaid label; the remainder column
+            // This column shows the Settled amount under the settled label; the remainder column
             // below derives the open amount, and only for finalised documents.
-            data.Col(T["unpaid-amount"], i => Fmt.Money(i.Settled), number: true).
+            data.Col(d.api.osw(), i => Fmt.Money(i.Settled), number: true).
                 Col(T["remainder"], i => i.Status == InvoiceStatus.Posted
                     ? Fmt.Money(Math.Max(0, i.Total - i.Settled)) : "—", number: true).
                 Col(T["financial"], i => PaymentOf(i.Term), 96);
@@ -191,7 +191,7 @@ public sealed partial class InvoiceListScreen : Screen
             new(T["date"], ColumnKind.Date),
             new(T["supplier"], ColumnKind.Text),
             new(T["amount"], ColumnKind.Money, true),
-            new(T["unpaid-amount"], ColumnKind.Money, true),
+            new(d.api.osw(), ColumnKind.Money, true),
             new(T["remainder"], ColumnKind.Money, true),
             new(T["financial"], ColumnKind.Text),
             new(T["state"], ColumnKind.Text),
