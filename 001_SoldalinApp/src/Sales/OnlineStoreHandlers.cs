@@ -29,7 +29,7 @@ public sealed class OnlineStoreHandlers(
     {
         var cfg = await settings.Get<OnlineStoreSettings>(ct);
         // The trailing slash is trimmed so the appended path gets exactly one separator. An unset
-        // host gives an empty check URL at line 60.
+        // host gives an empty plugin URL.
         var host = ((await local.Get("store-listing-host", ct)) ?? "").TrimEnd('/');
         var warehouse = cfg.WarehouseId is { } wid
             ? await db.Warehouses.Where(w => w.Id == wid).Select(w => w.Name).FirstOrDefaultAsync(ct)
@@ -66,7 +66,7 @@ public sealed class OnlineStoreHandlers(
             cfg.KeyHint,
             cfg.KeyCreatedAt,
             host,
-            host == "" ? "" : host + "/store/check-order.php",
+            host == "" ? "" : host + PluginPath,
             cfg.SkuField,
             warehouse,
             priceList,

@@ -27,6 +27,9 @@ public class OnlineStoreTests
         var store = await d.Execute(new GetOnlineStore(), admin);
         Assert.Equal((false, 0), (store.Licensed, store.Counts.All));   // the licence carries no online store
         Assert.Equal("no-tenant", (await Assert.ThrowsAsync<DomainException>(() => d.Execute(new NewStoreKey(), admin))).Code);
+        await host.Db(async db => { await new LocalSettingsStore(db).Set("store-listing-host", "https://shop.example/"); return 0; });
+        store = await d.Execute(new GetOnlineStore(), admin);
+        Assert.Equal(("https://shop.example", "https://shop.example" + OnlineStoreHandlers.PluginPath), (store.ServerUrl, store.PluginUrl));
 
         // The website's order is held by the cloud; RunSync's pull stops at HttpCloudApi's hidden auth
         // scheme (notes/limits.md), so the feed is read on the stand-in's own route and applied as
