@@ -36,6 +36,13 @@ public sealed partial class ImportExportHandlers
             throw new DomainException(Texts.ExcelFileNotFound, Texts.CheckFieldsCaption);
         }
 
+        // A .csv file is plain text: one row a line, its cells split at commas.
+        if (string.Equals(Path.GetExtension(path), ".csv", StringComparison.OrdinalIgnoreCase))
+        {
+            var lines = File.ReadAllLines(path).Where(l => l.Trim().Length > 0).Select(l => l.Split(',').Select(c => c.Trim()).ToList()).ToList();
+            return lines.Count > 0 ? (lines[0], lines.Skip(1).ToList()) : throw new DomainException(Texts.ExcelEmpty, Texts.CheckFieldsCaption);
+        }
+
         using var workbook = new XLWorkbook(path);
         var sheet = workbook.Worksheets.First();
         var range =

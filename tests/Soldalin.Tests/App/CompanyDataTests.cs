@@ -99,7 +99,7 @@ public class CompanyDataTests
     // ---- job 6: Excel ----
 
     [Fact]
-    public async Task Data_and_a_report_are_exported_to_Excel_and_a_workbook_previewed()
+    public async Task Data_and_a_report_are_exported_to_Excel_and_a_workbook_and_a_csv_file_previewed()
     {
         var b = await Open();
         await using var _h = b.Host;
@@ -117,6 +117,12 @@ public class CompanyDataTests
         Assert.Equal("sales", preview.Headers[0]);
         Assert.Contains(preview.Sample, row => row.Contains("party"));
         Assert.Contains(preview.Sample, row => row.Contains("Sara"));
+
+        var csv = Path.Combine(b.Host.Folder, "parties.csv");
+        await File.WriteAllTextAsync(csv, "code,name\nC5,Sara\n");
+        var fromCsv = await d.Execute(new PreviewExcel(csv, KeyOf<Party>()), b.Admin);
+        Assert.Equal(["code", "name"], fromCsv.Headers);
+        Assert.Equal(["C5", "Sara"], Assert.Single(fromCsv.Sample));
     }
 
     // ---- job 25: reports ----
