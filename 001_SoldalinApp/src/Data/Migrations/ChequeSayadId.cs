@@ -404,8 +404,8 @@ namespace Soldalin.App.Data.Migrations
 
             modelBuilder.Entity("Soldalin.Domain.Cheques.ChequeTypical", b =>
                 {
-                    b.Property<Guid>("Id")
-                        .HasColumnType("TEXT");
+                    b.Property<int>("Id")
+                        .HasColumnType("INTEGER");
 
                     b.Property<DateTime>("At")
                         .HasColumnType("TEXT");
