@@ -381,9 +381,6 @@ public partial class GoldLedger : Migration
             name: "gold_periods");
 
         migrationBuilder.DropTable(
-            name: "gold_products");
-
-        migrationBuilder.DropTable(
             name: "gold_purchase_invoices");
 
         migrationBuilder.DropTable(
@@ -391,6 +388,9 @@ public partial class GoldLedger : Migration
 
         migrationBuilder.DropTable(
             name: "gold_stock_balances");
+
+        migrationBuilder.DropTable(
+            name: "gold_products");
 
         migrationBuilder.DropTable(
             name: "gold_stock_document_lines");
