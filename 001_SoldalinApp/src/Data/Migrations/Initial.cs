@@ -60,12 +60,6 @@ namespace Soldalin.App.Data.Migrations
             migrationBuilder.DropTable(
                 name: "DraftEntries");
 
-            // Employees is dropped mid-list while tables like Attendances, Leaves and
-            // PaySheetEntries have already gone. Any table added later that links to Employees
-            // must also be dropped before this call.
-            migrationBuilder.DropTable(
-                name: "Employees");
-
             migrationBuilder.DropTable(
                 name: "Evaluations");
 
@@ -183,8 +177,14 @@ namespace Soldalin.App.Data.Migrations
             migrationBuilder.DropTable(
                 name: "Trainings");
 
-            // UserRoles has to be removed before Roles. The two calls are the one pair in this
-            // method whose order is kept on purpose, so leave Roles as the final drop.
+            // Employees is dropped after the tables that link to it, like Attendances, Leaves and
+            // PaySheetEntries, have already gone. Any table added later that links to Employees
+            // must also be dropped before this call.
+            migrationBuilder.DropTable(
+                name: "Employees");
+
+            // UserRoles has to be removed before Roles. The two calls are kept in this order on
+            // purpose, so leave Roles as the final drop.
             migrationBuilder.DropTable(
                 name: "UserRoles");
 
