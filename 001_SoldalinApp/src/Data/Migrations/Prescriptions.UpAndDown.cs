@@ -373,7 +373,6 @@ namespace Soldalin.App.Data.Migrations
                     BillPresTypeFlag = table.Column<int>(type: "INTEGER", nullable: false),
                     IsPackUse = table.Column<bool>(type: "INTEGER", nullable: false),
                     IsDivideUse = table.Column<bool>(type: "INTEGER", nullable: false),
-                    RowVersion = table.Column<long>(type: "INTEGER", nullable: false),
                     DefiningConsumption = table.Column<int>(type: "INTEGER", nullable: false),
                     RuleId = table.Column<Guid>(type: "TEXT", nullable: false),
                     Db = table.Column<string>(type: "TEXT", nullable: false),
