@@ -274,8 +274,8 @@ namespace Soldalin.App.Data.Migrations
                 name: "PrintedQuantity",
                 table: "KitchenTicketItems");
 
-            // Existing rows receive the default value in this column, and the key on Id is added
-            // only in the next step.
+            // Existing rows receive the default value in this column, and the UPDATE below gives
+            // each row its own Id before the key on Id is added.
             migrationBuilder.AddColumn<Guid>(
                 name: "Id",
                 table: "TicketSequence",
@@ -283,8 +283,11 @@ namespace Soldalin.App.Data.Migrations
                 nullable: false,
                 defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
 
-            // The key on Id is added only after the column exists and already holds a value on
-            // every row.
+            migrationBuilder.Sql(
+                "UPDATE TicketSequence SET Id = hex(randomblob(4)) || '-' || hex(randomblob(2)) || '-' || hex(randomblob(2)) || '-' || hex(randomblob(2)) || '-' || hex(randomblob(6))");
+
+            // The key on Id is added only after the column exists and already holds its own value
+            // on every row.
             migrationBuilder.AddPrimaryKey(
                 name: "PK_TicketSequence",
                 table: "TicketSequence",
