@@ -386,6 +386,10 @@ public sealed partial class ContractHandlers :
 
             invoice.IssueMoadian(cmd.DecimalTax);
 
+            // The bill's entries and milestone are marked, so ListBillables no longer offers them.
+            foreach (var t in entries.Where(e => e.ContractId == b.ContractId && (b.MilestoneId == null || e.MilestoneId == b.MilestoneId))) t.BillId = bill.Id;
+            foreach (var m in milestones.Where(x => x.Id == b.MilestoneId)) m.State = MilestoneState.Invoiced;
+
             Db.Bills.Add(bill);
             Db.Invoices.Add(invoice);
             await Db.SaveChangesAsync(ct);
