@@ -94,7 +94,6 @@ public sealed partial class ContractHandlers(SoldalinDbContext Db, IDispatcherIn
 
     public async Task<TimesheetView> Handle(GetTimesheet r, CancellationToken ct)
     {
-        LedgerHandlers.EnsurePeriodOpen(r.Date, await Db.FiscalYears.ToListAsync(ct));
         var d = new DateOnly(r.Year, r.Month, 1);
         var cs = await Db.ServiceContracts.AsNoTracking().Where(c => c.State == ContractState.Active).OrderBy(c => c.Number).ToListAsync(ct);
         var entries = await Db.TimeEntries.Where(e => e.Worker == r.Worker && e.Date.Year == r.Year && e.Date.Month == r.Month).ToListAsync(ct);
